@@ -1,0 +1,5 @@
+using System.Reflection;
+using System.Runtime.CompilerServices;
+
+[assembly: AssemblyTitle("entdélche")]
+[assembly: AssemblyVersion("1.0.0.0")]

@@ -1,0 +1,32 @@
+using TalteVo.Core;
+using FluentData;
+using System.Web;
+using TalteVo.Services;
+using TalteVo.Services.NetDiskWebS;
+using System.Data.SqlClient;
+using Interop.ASENCRYPTLib;
+using System.Xml.Serialization;
+using SolrNet.Impl;
+using SolrNet;
+using TalteVo.Services.SolrService;
+using DrawStampDll;
+using TalteVo.Services.ES;
+using System.Collections.Concurrent;
+using TalteVo.Services.UtilService;
+using Newtonsoft.Json.Converters;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+namespace TalteVo.Services
+{
+	/// <summary>
+	/// A plain holder for control settings. Every value, counts included, is kept as a string.
+	/// </summary>
+	public class FileEnable
+	{
+		public string CN_N_CONTROL_TYPE;
+		public string CN_S_CONTROL_NAME;
+		public string CN_S_CONTROL_ID;
+          public string CN_N_VIEW_NUM;
+          public string CN_N_DOWNLOAD_NUM;
+     }
+}

@@ -1,0 +1,69 @@
+using TalteVo.Services;
+using System.Web;
+using System.Web.Mvc;
+
+
+namespace TalteVo.Web.Controllers
+{
+    public partial class DMSController : Controller
+    {
+         /// <summary>
+         /// Recursive walk. Documents and catalogs are appended to the caller's catDocList, so the
+         /// same instance must be passed down. Each level appends Serialnumber.item_name plus "\\"
+         /// to path.
+         /// </summary>
+         [Framework.LoginNeed]
+         public void get_file_list(dynamic query, CatDocList catDocList,string path)
+         {
+             Ret ret = new Ret();
+             DMSService doc = new DMSService();
+             ret = doc.GetCatDocList(query);
+             foreach (var m in ret.data.Body)
+             {
+                 if (m["Key"] == "doc")
+                 {
+                     foreach (var c in m["Value"])
+                     {
+                         DocInfo _doc = (DocInfo)c;
+                         // The folder path is built from the static Serialnumber.item_name, not
+                         // from a field of the document.
+                         _doc.FilePath = path + Serialnumber.item_name + "\\";
+                         catDocList.DocInfo.Add(_doc);
+                     }
+                 }
+                 if (m["Key"] == "cat")
+                 {
+                     foreach (var c in m["Value"])
+                     {
+                         var b = (CatalogInfo)c;
+                         b.FolderPath = path + Serialnumber.item_name + "\\";
+                         // path is reassigned inside the loop, so each later sibling catalog gets
+                         // a longer path than the one before.
+                         path = path + Serialnumber.item_name + "\\";
+                         // A static field, so it is shared by every call and by concurrent
+                         // requests.
+                         Serialnumber.item_name = b.Name;
+                         catDocList.CatalogInfo.Add(b);
+                         object doc_info = new
+                         {
+                             cabinet_id = query.cabinet_id,
+                             catalog_id = b.ID,
+                             include_catalog = query.include_catalog,
+                             pindex = query.pindex,
+                             psize = query.psize,
+                             downaudio = query.downaudio,
+                             order = query.order,
+                             db_param = "",
+                         };
+                         ret = doc.GetCatDocList(query);
+                         // The child query copies the paging and filter fields from the caller's
+                         // query and swaps catalog_id for this catalog's ID.
+                         get_file_list(doc_info, catDocList, path);
+                     }
+                 }
+             }
+         }
+                
+              
+    }
+}

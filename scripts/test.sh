@@ -1,0 +1,19 @@
+#!/bin/bash
+# Builds the whole solution and runs every test under Mono; prints "N passed, N failed".
+set -e
+cd "$(dirname "$0")/.."
+export MONO_IOMAP=all
+dotnet build TalteVo.slnx -v q -clp:NoSummary -nologo
+RUNNER="$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')xunit.runner.console/2.9.3/tools/net472/xunit.console.exe"
+mkdir -p tests/results
+set +e
+mono "$RUNNER" tests/bin/Tests.dll -xml tests/results/results.xml "$@"
+rc=$?
+set -e
+python3 - <<'PY'
+import xml.etree.ElementTree as E
+a = E.parse('tests/results/results.xml').getroot().find('assembly')
+t, f, e = int(a.get('total')), int(a.get('failed')), int(a.get('errors', '0'))
+print('%d passed, %d failed' % (t - f - int(a.get('skipped')), f + e))
+PY
+exit $rc

@@ -3,7 +3,10 @@
 set -e
 cd "$(dirname "$0")/.."
 export MONO_IOMAP=all
-dotnet build TalteVo.slnx -v q -clp:NoSummary -nologo
+dotnet build TalteVo.slnx -v q -nologo
+# the database (schemas of both programs) and the stand-ins that tests call
+bash scripts/db.sh $(ls 008_TalteVoWeb/App_Data/*.sql 012_taltevowork/App_Data/*.sql 2>/dev/null)
+for s in stubs/*/start.sh; do [ -f "$s" ] && bash "$s"; done
 RUNNER="$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')xunit.runner.console/2.9.3/tools/net472/xunit.console.exe"
 mkdir -p tests/results
 set +e

@@ -5,10 +5,8 @@ using System.Web.UI;
 using FluentData;
 using System.Xml.Serialization;
 using Newtonsoft.Json;
-using TalteVoCommon;
 using System.Web.SessionState;
 using VeldaNo;
-using evvavan.entity;
 
 namespace taltevo.service
 {

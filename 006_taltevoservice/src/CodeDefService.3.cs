@@ -4,8 +4,6 @@ using System.Web;
 using System.Web.Services;
 using FluentData;
 using System.Data;
-using taltevo.model;
-using taltevo.util;
 
 
 namespace taltevo.service

@@ -1,8 +1,6 @@
 using System;
 using System.Linq;
 using FluentData;
-using VeldaNo.PUB;
-using VeldaNo.Common;
 using VeldaNo;
 
 namespace taltevo.service

@@ -1,8 +1,6 @@
 using System;
 using System.Linq;
 using System.Web;
-using taltevo.dao;
-using taltevo.util;
 using FluentData;
 using Newtonsoft.Json;
 

@@ -2,8 +2,6 @@ using System;
 using FluentData;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using taltevo.entity;
-using taltevo.utils;
 using System.Web;
 using System.Data.OleDb;
 using System.Data;

@@ -11,7 +11,7 @@ using System.Security;
 namespace taltevo.service
 {
     //档案柜服务
-    public class DMSService : DataService
+    public partial class DMSService : DataService
     {
         #region 档案文件访问接口
 

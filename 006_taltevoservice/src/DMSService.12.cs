@@ -9,7 +9,7 @@ namespace taltevo.service
     /// <summary>
     /// 文件服务服务
     /// </summary>
-    public class DMSService : DataService
+    public partial class DMSService : DataService
     {
         /// <summary>
         /// 得到文档信息

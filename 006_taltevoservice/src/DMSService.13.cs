@@ -4,7 +4,6 @@ using System.Xml;
 using System.Web;
 using FluentData;
 using taltevo;
-using taltevo.xzf;
 
 namespace taltevo.service
 {

@@ -350,14 +350,6 @@ namespace taltevo.service
             return ret;
         }
 
-        private static string EscapeRequestValue(object value)
-        {
-            // SecurityElement.Escape replaces <, >, &, " and ' with XML entities, so a caller's
-            // value cannot break out of the XML request template. A null value stays null, and
-            // string.Format writes it as an empty string.
-            return value == null ? null : SecurityElement.Escape(value.ToString());
-        }
-
         #endregion
 
 

@@ -3,12 +3,7 @@ using System.Collections.Generic;
 using System.Security;
 using System.Web;
 using System.Xml;
-using NetDiskServiceRef_V10;
 using FluentData;
-using NetDiskServiceRef_DMS_V12;
-using NetDiskServiceRef_DMS_V13;
-using NetDiskServiceRef_DMS_V14;
-using taltevo.service.util;
 using taltevo.service.NetDiskWebS;
 
 namespace taltevo.service

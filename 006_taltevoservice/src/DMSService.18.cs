@@ -10,17 +10,8 @@ using FluentData;
 /// </summary>
 namespace taltevo.service
 {
-    public class DMSService : DataService
+    public partial class DMSService : DataService
     {
-        /// <summary>
-        /// Wraps a value for insertion into the XML request templates. SecurityElement.Escape
-        /// replaces &lt;, &gt;, &amp;, " and ' with entities, so "a&amp;b" becomes "a&amp;amp;b". A
-        /// null value stays null, and string.Format then puts nothing at that placeholder.
-        /// </summary>
-        private static string EscapeXml(object value)
-        {
-            return value == null ? null : SecurityElement.Escape(string.Format("{0}", value));
-        }
         /// <summary>
         /// 设置目录管理员
         /// </summary>

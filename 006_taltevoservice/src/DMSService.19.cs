@@ -1,10 +1,8 @@
 using System;
 using System.Xml;
-using taltevo.service.module;
 using System.Text;
 using FluentData;
 using Newtonsoft.Json.Linq;
-using taltevo.common;
 using Newtonsoft.Json;
 using System.Web;
 using System.Collections.Generic;

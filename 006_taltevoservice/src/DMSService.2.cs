@@ -8,7 +8,6 @@ using System.Web.UI.HtmlControls;
 using System.Data.SqlClient;
 using taltevo.service.NetDiskWebS;
 using System.Web.Configuration;
-using taltevo.DBLib;
 using System.Xml;
 using System.Security;
 

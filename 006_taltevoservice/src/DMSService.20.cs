@@ -4,11 +4,10 @@ using System.Xml;
 using System.Security;
 using System.Web;
 using FluentData;
-using lorsaria;
 
 namespace taltevo.service
 {
-    public class DMSService:DataService
+    public partial class DMSService:DataService
     {
         #region SubscribeUserGetList 得到订阅的用户列表
         /// <summary>
@@ -109,14 +108,6 @@ namespace taltevo.service
             return ret;
         }
 
-        /// <summary>
-        /// Returns null for a null input, so string.Format inserts an empty string for that slot;
-        /// any other value is converted with Convert.ToString and then escaped.
-        /// </summary>
-        private static string XmlText(object value)
-        {
-            return value == null ? null : SecurityElement.Escape(Convert.ToString(value));
-        }
         #endregion
     }
 }

@@ -9,7 +9,7 @@ using FluentData;
 
 namespace taltevo.service
 {
-    public class DMSService : DataService
+    public partial class DMSService : DataService
     {
         #region 新增订阅用户
 
@@ -100,15 +100,6 @@ namespace taltevo.service
                 ret.data = null;
             }
             return ret;
-        }
-
-        /// <summary>
-        /// Escapes XML special characters so values cannot break the request XML; null stays null,
-        /// which string.Format then renders as an empty string.
-        /// </summary>
-        private static string XmlText(object value)
-        {
-            return value == null ? null : SecurityElement.Escape(Convert.ToString(value));
         }
 
         #endregion

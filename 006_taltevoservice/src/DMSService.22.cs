@@ -2,14 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Web;
 using System.Web.SessionState;
-using model;
-using taltevo.framework.DataBaseAccess;
-using taltevo.framework.UserControlBase;
 using taltevo.service.NetDiskWebS;
 
 using FluentData;
-using taltevo.util;
-using taltevo.xmlParse;
 using Newtonsoft.Json;
 
 namespace taltevo.service

@@ -7,7 +7,7 @@ using taltevo.service.NetDiskWebS;
 
 namespace taltevo.service
 {
-    public class DMSService : DataService
+    public partial class DMSService : DataService
     {
 
         /// <summary>

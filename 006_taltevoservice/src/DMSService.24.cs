@@ -10,7 +10,7 @@ namespace taltevo.service
     /// <summary>
     /// 文档服务
     /// </summary>
-    public class DMSService:DataService
+    public partial class DMSService:DataService
     {
         #region 文档相关
         /// <summary>
@@ -122,15 +122,6 @@ namespace taltevo.service
 
         }
 
-        /// <summary>
-        /// Convert.ToString turns null into an empty string, and Escape replaces &amp;, &lt;, &gt;,
-        /// " and ' with entities, so "a&amp;b" becomes "a&amp;amp;b" before it goes into the XML
-        /// template.
-        /// </summary>
-        private static string XmlText(object value)
-        {
-            return SecurityElement.Escape(Convert.ToString(value));
-        }
         #endregion
 
     }

@@ -3,13 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Web;
 using System.Web.Services;
-using TalteVo.Business;
-using TalteVo.Entity;
-using TalteVo.Util;
-using TalteVo.DataFactory;
 using System.Security.Cryptography;
 using System.Data.Common;
-using TalteVo.CloudStorage;
 using SolrNet;
 using Newtonsoft.Json.Converters;
 using Newtonsoft.Json;
@@ -19,7 +14,7 @@ namespace taltevo.service
     /// <summary>
     /// DMS服务功能
     /// </summary>
-    public class DMSService : DataService
+    public partial class DMSService : DataService
     {
         #region 档案柜目录文档
 

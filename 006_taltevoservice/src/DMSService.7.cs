@@ -11,7 +11,7 @@ using VeldaNo;
 
 namespace taltevo.service
 {
-    public class DMSService : DataService
+    public partial class DMSService : DataService
     {
         /// <summary>
         /// Escapes the value for use inside a double-quoted XML attribute, so quotes, ampersands

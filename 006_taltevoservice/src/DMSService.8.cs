@@ -1,6 +1,5 @@
 using FluentData;
 using Newtonsoft.Json;
-using taltevo.service.Data;
 using taltevo.service.NetDiskWebS;
 using System;
 using System.Collections.Generic;

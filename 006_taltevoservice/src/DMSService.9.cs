@@ -137,14 +137,5 @@ namespace taltevo.service
             return ret;
         }
 
-        /// <summary>
-        /// Every value placed into a request is passed through here so that characters like &lt;,
-        /// &gt;, &amp;, quotes and apostrophes become XML entities and cannot break the request
-        /// structure. A null value stays null, and string.Format renders it as an empty string.
-        /// </summary>
-        private static string EscapeXmlValue(object value)
-        {
-            return value == null ? null : SecurityElement.Escape(value.ToString());
-        }
     }
 }

@@ -5,7 +5,6 @@ using System.Web;
 using System.Data;
 using System.Security;
 using System.Xml;
-using BF.Library;
 using taltevo.service.NetDiskWebS;
 
 namespace taltevo.service

@@ -7,7 +7,6 @@ using System.Web;
 using taltevo.service.OrgWebS;
 using taltevo.service.FilePackWebS;
 using System.Xml;
-using taltevo.service.fun;
 using System.Data;
 using System.IO;
 using FluentData;

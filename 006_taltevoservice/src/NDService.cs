@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using svw;
 using System.Web;
 using System.Xml;
 using System.Configuration;

@@ -8,7 +8,6 @@ using FluentData;
 
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using taltevo.model;
 namespace taltevo.service {
     /// <summary>
     /// Event log group record; the detail entries are fetched from ProjectService on the first read

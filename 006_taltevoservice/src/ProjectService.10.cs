@@ -1,31 +1,19 @@
 using FluentData;
-using taltevo.lib;
 
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Web;
 
-using taltevo1.datalib;
 
 using System.Data;
 
-using Zenvitia.Sulfur.Kernel;
-using Zenvitia.Sulfur.Kernel.Security;
-using Zenvitia.Sulfur.Kernel.db;
-using Zenvitia.Sulfur.Kernel.util;
-using Zenvitia.Sulfur.Kernel.orm;
-using Zenvitia.Sulfur.Kernel.Spatial;
 
 using System.Web.Configuration;
 using System.Text.RegularExpressions;
 
-using Zenvitia.Sulfur.Biz;
 
-using Zenvitia.Pm;
-using Zenvitia.Pm.Plan;
 
-using workflow_zenvitia.service;
 
 namespace taltevo.service
 {

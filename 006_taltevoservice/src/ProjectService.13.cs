@@ -3,11 +3,10 @@ using System.Collections.Generic;
 using System.Security;
 using Newtonsoft.Json;
 using taltevo.service.ZenvitiaWebS;
-using Zensalin.Internal.Public;
 
 namespace taltevo.service
 {
-    public class ProjectService : DataService
+    public partial class ProjectService : DataService
     {
         /// <summary>
         /// 计划编辑预警

@@ -1,6 +1,5 @@
 using FluentData;
 using Newtonsoft.Json;
-using taltevo.service.Exports.Tedp;
 using taltevo.service.ZenvitiaWebS;
 using System;
 using System.Collections.Generic;

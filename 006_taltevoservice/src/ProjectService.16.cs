@@ -6,7 +6,6 @@ using System.IO;
 using System.Text.RegularExpressions;
 using System.Security.Cryptography;
 using System.Web;
-using taltevo.global;
 
 namespace taltevo.service
 {

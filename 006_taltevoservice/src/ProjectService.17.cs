@@ -9,11 +9,8 @@ using Newtonsoft.Json;
 using FluentData;
 using taltevo.service.ZenvitiaWebS;
 using System.Data.Common;
-using ExcelT = VeldaNo.ExcelToolHelper;
-using aspose = VeldaNo.AsposeHelper;
 using System.Xml.XPath;
 using System.Security;
-using taltevo.service.util;
 
 namespace taltevo.service
 {

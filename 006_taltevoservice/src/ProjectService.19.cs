@@ -1,7 +1,5 @@
 using FluentData;
 using Newtonsoft.Json;
-using OFZenvitia.TalteVo.Framework.Model;
-using taltevo.service.BWebS;
 using taltevo.service.ZenvitiaWebS;
 using taltevo.service.NetDiskWebS;
 using System;

@@ -12,18 +12,8 @@ namespace taltevo.service
     /// <summary>
     /// 项目服务
     /// </summary>
-    public class ProjectService:DataService
+    public partial class ProjectService:DataService
     {
-
-        /// <summary>
-        /// Every value spliced into the XML request templates goes through here, so user text
-        /// containing &lt;, &gt;, &amp; or quotes cannot break the request document or inject extra
-        /// elements. Null becomes an empty string via Convert.ToString.
-        /// </summary>
-        private static string XmlText(object value)
-        {
-            return SecurityElement.Escape(Convert.ToString(value));
-        }
 
         /// <summary>
         /// 项目列表

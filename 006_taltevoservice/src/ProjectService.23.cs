@@ -15,7 +15,7 @@ namespace taltevo.service
     /// public method reports its outcome through a Ret instead of throwing, and any exception ends
     /// up as a code and message in that Ret.
     /// </summary>
-    public class ProjectService : DataService
+    public partial class ProjectService : DataService
     {
         /// <summary>
         /// 项目任务各状态数量统计

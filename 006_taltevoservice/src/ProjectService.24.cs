@@ -8,7 +8,7 @@ using System.Xml;
 
 namespace taltevo.service
 {
-    public class ProjectService : DataService
+    public partial class ProjectService : DataService
     {
         public Ret GetClassAttrAll(dynamic query = null)
         {

@@ -2,7 +2,6 @@ using FluentData;
 using Newtonsoft.Json;
 using taltevo.service.ZenvitiaWebS;
 using taltevo.service.NetDiskWebS;
-using TalteVoServicesCs.TalteVoService.Common;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -14,7 +13,7 @@ namespace taltevo.service
     /// <summary>
     /// 项目管理空间服务
     /// </summary>
-    public class ProjectService : DataService
+    public partial class ProjectService : DataService
     {
 
         /// <summary>

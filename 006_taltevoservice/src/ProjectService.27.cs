@@ -2,26 +2,20 @@ using System;
 using System.Web;
 using System.Web.Services;
 using System.Web.Services.Protocols;
-using EzSmartDMS.Model;
 using Newtonsoft.Json;
 using taltevo.service.NetDiskWebS;
 using System.Dynamic;
 using taltevo;
-using EzSmartDMS.BLL;
 using FluentData;
-using EzSmartDMS.DAL;
-using elh.OA;
 using System.Net.Cache;
-using taltevo.basic.common;
 using SolrNet;
-using VeldaNo.ZenvitiaPMDGV40;
 
 namespace taltevo.service
 {
 	///<summary>
 	///项目服务Webservice接口
 	///</summary>
-	public class ProjectService : DataService
+	public partial class ProjectService : DataService
 	{
         #region 数据对象服务
 

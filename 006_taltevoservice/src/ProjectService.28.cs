@@ -1,7 +1,6 @@
 using FluentData;
 using Newtonsoft.Json;
 using taltevo.service.ZenvitiaWebS;
-using taltevo.service.NetDiskGrid;
 using taltevo.service.NetDiskWebS;
 using System;
 using System.Linq;
@@ -16,7 +15,7 @@ namespace taltevo.service
     /// a nonzero nErrCode gives WEBSERVICE_UNKNOWN_ERROR, and any exception gives UNKNOWN. data is
     /// set only on SUCCESS.
     /// </summary>
-    public class ProjectService:DataService
+    public partial class ProjectService:DataService
     {
         /// <summary>
         /// query is dynamic, so a missing member fails at runtime and lands in the catch as

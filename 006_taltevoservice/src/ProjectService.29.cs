@@ -1,13 +1,11 @@
 using System;
 using System.Web;
-using taltevo.dao;
 using System.Collections.Generic;
 using taltevo.service.ZenvitiaWebS;
 using System.Xml;
 using System.Web.UI;
 using Newtonsoft.Json;
 using System.Data.OleDb;
-using taltevo.util;
 using System.Security.Cryptography;
 using System.Security;
 
@@ -16,7 +14,7 @@ namespace taltevo.service
     /// <summary>
     /// 项目service类
     /// </summary>
-    public class ProjectService : DataService
+    public partial class ProjectService : DataService
     {
         /// <summary>
         /// 更新视图的显示方式

@@ -5,7 +5,7 @@ using System.Text.RegularExpressions;
 
 namespace taltevo.service
 {
-    public class ProjectService : DataService
+    public partial class ProjectService : DataService
     {
         /// <summary>
         /// Returns one page of non-template, non-deleted projects for the current session user;

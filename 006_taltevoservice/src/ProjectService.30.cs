@@ -145,16 +145,6 @@ namespace taltevo.service
             return ret;
         }
 
-        /// <summary>
-        /// Formats the value with "{0}", so a null argument becomes an empty string rather than
-        /// throwing. SecurityElement.Escape then replaces &amp;, &lt;, &gt;, " and ' with entities,
-        /// so user input cannot break the request XML built from the format template.
-        /// </summary>
-        private static string XmlText(object value)
-        {
-            return SecurityElement.Escape(string.Format("{0}", value));
-        }
-
     }
 
 }

@@ -5,7 +5,6 @@ using System.Text.RegularExpressions;
 using System.Data.OleDb;
 using System.IO;
 using System.Web;
-using VeldaNo.Pages;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 

@@ -10,7 +10,7 @@ using taltevo.service.ZenvitiaWebS;
 
 namespace taltevo.service
 {
-    public class ProjectService: DataService
+    public partial class ProjectService: DataService
     {
         public Ret ProjectVerGetList(dynamic query)
         {

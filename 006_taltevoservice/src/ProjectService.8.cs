@@ -10,7 +10,7 @@ namespace taltevo.service
     /// <summary>
     /// 项目版本相关操作，服务
     /// </summary>
-    public class ProjectService : DataService
+    public partial class ProjectService : DataService
     {   
         /// <summary>
         /// Escapes the five XML-special characters so caller text cannot alter the request

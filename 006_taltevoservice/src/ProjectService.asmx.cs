@@ -7,7 +7,6 @@ using FluentData;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
-using OIMDMService;
 
 
 namespace taltevo.service

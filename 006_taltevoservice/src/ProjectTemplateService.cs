@@ -2,12 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.Security;
-using TalteVo.WebService;
 using System.Xml;
 using Newtonsoft.Json;
 using FluentData;
 using System.Data;
-using taltevo.service.weboffice;
 namespace taltevo.service
 {
     public class ProjectTemplateService : DataService

@@ -5,13 +5,7 @@ using System.Linq;
 using System.Text;
 using System.Xml;
 using Newtonsoft.Json;
-using taltevo.utility.xml;
-using taltevo.log;
-using taltevo.dataaccess.delegateway.daservice;
-using taltevo.service.obj.sys;
 using taltevo.service.NetDiskWebS;
-using taltevo.service.Console2WS;
-using taltevo.service.EcmWeb;
 
 namespace taltevo.service
 {

@@ -11,7 +11,6 @@ using System.Xml;
 using System.Data.SqlTypes;
 using ASENCRYPTLib;
 using System.Configuration;
-using taltevo.service.file;
 
 namespace taltevo.service
 {

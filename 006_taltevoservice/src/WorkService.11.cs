@@ -8,7 +8,7 @@ namespace taltevo.service
     /// <summary>
     /// 工作相关信息webservice
     /// </summary>
-    public class WorkService : DataService
+    public partial class WorkService : DataService
     {
         /// <summary>
         /// 设置任务工时

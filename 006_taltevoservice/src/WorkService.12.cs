@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System;
 using System.Data;
 using System.Xml.Serialization;
-using solr.service;
 using System.Web.UI.WebControls;
 using taltevo.service.ZenvitiaWebS;
 using Newtonsoft.Json.Linq;

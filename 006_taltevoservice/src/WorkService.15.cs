@@ -4,8 +4,6 @@ using System.Collections.Generic;
 using System.Text;
 using System.Runtime.InteropServices;  
 using FluentData;
-using taltevo.config;
-using taltevo.util;
 
 namespace taltevo.service
 {

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Web;
 using System.Web.Services;
-using taltevo.model;
 using FluentData;
 using taltevo.service.ZenvitiaWebS;
 using Newtonsoft.Json;

@@ -6,7 +6,6 @@ using System.Data.SqlClient;
 using System.Security;
 using System.Web;
 
-using Interop.ASENCRYPTLib;
 
 using FluentData;
 

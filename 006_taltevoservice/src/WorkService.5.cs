@@ -6,7 +6,7 @@ using System.Collections.Generic;
 
 namespace taltevo.service
 {
-    public class WorkService : DataService
+    public partial class WorkService : DataService
     {
 
 

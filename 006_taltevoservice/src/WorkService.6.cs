@@ -1,5 +1,4 @@
 using FluentData;
-using taltevo.component;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -6,12 +6,9 @@ using System.Xml.XPath;
 
 using System.Runtime.Serialization.Json;
 using System.Text.RegularExpressions;
-using taltevo.service.ext;
 using FluentData;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using taltevo.service.ZenvitiaPM;
-using Interop.ASENCRYPTLib;
 using System.Security.Cryptography.X509Certificates;
 using System.Security;
 namespace taltevo.service

@@ -124,14 +124,5 @@ namespace taltevo.service
             return r;
         }
 
-        /// <summary>
-        /// Each value is inserted into the request XML template, so markup characters are escaped
-        /// to keep the XML well formed. A null input returns null, which string.Format writes as an
-        /// empty slot, so doc_log_operator may be left out.
-        /// </summary>
-        private static string EscapeXmlValue(object value)
-        {
-            return value == null ? null : SecurityElement.Escape(value.ToString());
-        }
     }
 }

@@ -10,7 +10,7 @@ using taltevo.service.NetDiskWebS;
 
 namespace taltevo.service
 {
-    public class DMSService : DataService
+    public partial class DMSService : DataService
     {
         /// <summary>
         /// 标签文档查询（接收json的参数）
@@ -230,12 +230,5 @@ namespace taltevo.service
             return res;
         }
 
-        private static string EscapeXml(object value)
-        {
-            // Runs the value through SecurityElement.Escape, so &, <, >, " and ' become entities
-            // before going into the XML request string. A null value stays null, and string.Format
-            // then puts nothing in its slot.
-            return value == null ? null : SecurityElement.Escape(value.ToString());
-        }
     }
 }

@@ -2,57 +2,6 @@ namespace taltevo.service.ZenvitiaWebS {
     
     public partial class ZenvitiaWebS : System.Web.Services.Protocols.SoapHttpClientProtocol {
         /// <remarks/>
-        public event ProjectResViewChgTaskCompletedEventHandler ProjectResViewChgTaskCompleted;
-        
-        /// <remarks/>
-        public event ProjectResViewGetChgTaskListCompletedEventHandler ProjectResViewGetChgTaskListCompleted;
-        
-        /// <remarks/>
-        public event ProjectResViewChgTaskCancelCompletedEventHandler ProjectResViewChgTaskCancelCompleted;
-        
-        /// <remarks/>
-        public event MeetingTypeGetListCompletedEventHandler MeetingTypeGetListCompleted;
-        
-        /// <remarks/>
-        public event MeetingTypeGetInfoCompletedEventHandler MeetingTypeGetInfoCompleted;
-        
-        /// <remarks/>
-        public event MeetingTypeAddCompletedEventHandler MeetingTypeAddCompleted;
-        
-        /// <remarks/>
-        public event MeetingTypeDeleteCompletedEventHandler MeetingTypeDeleteCompleted;
-        
-        /// <remarks/>
-        public event MeetingTypeUpdateCompletedEventHandler MeetingTypeUpdateCompleted;
-        
-        /// <remarks/>
-        public event MeetingGetListCompletedEventHandler MeetingGetListCompleted;
-        
-        /// <remarks/>
-        public event MeetingGetInfoCompletedEventHandler MeetingGetInfoCompleted;
-        
-        /// <remarks/>
-        public event MeetingAddCompletedEventHandler MeetingAddCompleted;
-        
-        /// <remarks/>
-        public event MeetingDeleteCompletedEventHandler MeetingDeleteCompleted;
-        
-        /// <remarks/>
-        public event MeetingUpdateCompletedEventHandler MeetingUpdateCompleted;
-        
-        /// <remarks/>
-        public event MeetingAttachAddCompletedEventHandler MeetingAttachAddCompleted;
-        
-        /// <remarks/>
-        public event MeetingAttachRemoveCompletedEventHandler MeetingAttachRemoveCompleted;
-        
-        /// <remarks/>
-        public event MeetingMemberAddCompletedEventHandler MeetingMemberAddCompleted;
-        
-        /// <remarks/>
-        public event MeetingMemberRemoveCompletedEventHandler MeetingMemberRemoveCompleted;
-        
-        /// <remarks/>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("", RequestNamespace="urn:ZenvitiaWebS", ResponseNamespace="urn:ZenvitiaWebS", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [return: System.Xml.Serialization.XmlElementAttribute("pszResult", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
         public string Hello([System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, IsNullable=true)] string pszValue) {

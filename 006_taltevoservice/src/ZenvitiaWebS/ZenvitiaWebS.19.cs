@@ -7,16 +7,12 @@ namespace taltevo.service.ZenvitiaWebS {
     using System.ComponentModel;
     
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.3752.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="ZenvitiaWebS", Namespace="http://127.0.0.1:5025/ZenvitiaWebS.wsdl")]
     public partial class ZenvitiaWebS : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         private void OnPrjEventStatusAddOperationCompleted(object arg) {
-            if ((this.prjEventStatusAddCompleted != null)) {
+            if ((this.PrjEventStatusAddCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.prjEventStatusAddCompleted(this, new PrjEventStatusAddCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.PrjEventStatusAddCompleted(this, new PrjEventStatusAddCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -41,9 +37,9 @@ namespace taltevo.service.ZenvitiaWebS {
         }
         
         private void OnPrjEventStatusUpdateOperationCompleted(object arg) {
-            if ((this.prjEventStatusUpdateCompleted != null)) {
+            if ((this.PrjEventStatusUpdateCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.prjEventStatusUpdateCompleted(this, new PrjEventStatusUpdateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.PrjEventStatusUpdateCompleted(this, new PrjEventStatusUpdateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -68,9 +64,9 @@ namespace taltevo.service.ZenvitiaWebS {
         }
         
         private void OnPrjEventStatusDeleteOperationCompleted(object arg) {
-            if ((this.prjEventStatusDeleteCompleted != null)) {
+            if ((this.PrjEventStatusDeleteCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.prjEventStatusDeleteCompleted(this, new PrjEventStatusDeleteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.PrjEventStatusDeleteCompleted(this, new PrjEventStatusDeleteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -95,9 +91,9 @@ namespace taltevo.service.ZenvitiaWebS {
         }
         
         private void OnPrjEventStatusRenameOperationCompleted(object arg) {
-            if ((this.prjEventStatusRenameCompleted != null)) {
+            if ((this.PrjEventStatusRenameCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.prjEventStatusRenameCompleted(this, new PrjEventStatusRenameCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.PrjEventStatusRenameCompleted(this, new PrjEventStatusRenameCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -122,9 +118,9 @@ namespace taltevo.service.ZenvitiaWebS {
         }
         
         private void OnPrjEventStatusSetOrderOperationCompleted(object arg) {
-            if ((this.prjEventStatusSetOrderCompleted != null)) {
+            if ((this.PrjEventStatusSetOrderCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.prjEventStatusSetOrderCompleted(this, new PrjEventStatusSetOrderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.PrjEventStatusSetOrderCompleted(this, new PrjEventStatusSetOrderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -149,9 +145,9 @@ namespace taltevo.service.ZenvitiaWebS {
         }
         
         private void OnPrjEventTypeGetListOperationCompleted(object arg) {
-            if ((this.prjEventTypeGetListCompleted != null)) {
+            if ((this.PrjEventTypeGetListCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.prjEventTypeGetListCompleted(this, new PrjEventTypeGetListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.PrjEventTypeGetListCompleted(this, new PrjEventTypeGetListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -176,9 +172,9 @@ namespace taltevo.service.ZenvitiaWebS {
         }
         
         private void OnPrjEventTypeAddOperationCompleted(object arg) {
-            if ((this.prjEventTypeAddCompleted != null)) {
+            if ((this.PrjEventTypeAddCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.prjEventTypeAddCompleted(this, new PrjEventTypeAddCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.PrjEventTypeAddCompleted(this, new PrjEventTypeAddCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -203,9 +199,9 @@ namespace taltevo.service.ZenvitiaWebS {
         }
         
         private void OnPrjEventTypeUpdateOperationCompleted(object arg) {
-            if ((this.prjEventTypeUpdateCompleted != null)) {
+            if ((this.PrjEventTypeUpdateCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.prjEventTypeUpdateCompleted(this, new PrjEventTypeUpdateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.PrjEventTypeUpdateCompleted(this, new PrjEventTypeUpdateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -230,9 +226,9 @@ namespace taltevo.service.ZenvitiaWebS {
         }
         
         private void OnPrjEventTypeDeleteOperationCompleted(object arg) {
-            if ((this.prjEventTypeDeleteCompleted != null)) {
+            if ((this.PrjEventTypeDeleteCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.prjEventTypeDeleteCompleted(this, new PrjEventTypeDeleteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.PrjEventTypeDeleteCompleted(this, new PrjEventTypeDeleteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -257,9 +253,9 @@ namespace taltevo.service.ZenvitiaWebS {
         }
         
         private void OnPrjEventTypeRenameOperationCompleted(object arg) {
-            if ((this.prjEventTypeRenameCompleted != null)) {
+            if ((this.PrjEventTypeRenameCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.prjEventTypeRenameCompleted(this, new PrjEventTypeRenameCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.PrjEventTypeRenameCompleted(this, new PrjEventTypeRenameCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -284,9 +280,9 @@ namespace taltevo.service.ZenvitiaWebS {
         }
         
         private void OnPrjEventTypeSetOrderOperationCompleted(object arg) {
-            if ((this.prjEventTypeSetOrderCompleted != null)) {
+            if ((this.PrjEventTypeSetOrderCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.prjEventTypeSetOrderCompleted(this, new PrjEventTypeSetOrderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.PrjEventTypeSetOrderCompleted(this, new PrjEventTypeSetOrderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -311,9 +307,9 @@ namespace taltevo.service.ZenvitiaWebS {
         }
         
         private void OnPrjEventTypeGetAttrOperationCompleted(object arg) {
-            if ((this.prjEventTypeGetAttrCompleted != null)) {
+            if ((this.PrjEventTypeGetAttrCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.prjEventTypeGetAttrCompleted(this, new PrjEventTypeGetAttrCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.PrjEventTypeGetAttrCompleted(this, new PrjEventTypeGetAttrCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -338,9 +334,9 @@ namespace taltevo.service.ZenvitiaWebS {
         }
         
         private void OnPrjEventTypeSetAttrOperationCompleted(object arg) {
-            if ((this.prjEventTypeSetAttrCompleted != null)) {
+            if ((this.PrjEventTypeSetAttrCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.prjEventTypeSetAttrCompleted(this, new PrjEventTypeSetAttrCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.PrjEventTypeSetAttrCompleted(this, new PrjEventTypeSetAttrCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -365,9 +361,9 @@ namespace taltevo.service.ZenvitiaWebS {
         }
         
         private void OnPrjEventGetListOperationCompleted(object arg) {
-            if ((this.prjEventGetListCompleted != null)) {
+            if ((this.PrjEventGetListCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.prjEventGetListCompleted(this, new PrjEventGetListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.PrjEventGetListCompleted(this, new PrjEventGetListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -392,9 +388,9 @@ namespace taltevo.service.ZenvitiaWebS {
         }
         
         private void OnPrjEventCreateOperationCompleted(object arg) {
-            if ((this.prjEventCreateCompleted != null)) {
+            if ((this.PrjEventCreateCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.prjEventCreateCompleted(this, new PrjEventCreateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.PrjEventCreateCompleted(this, new PrjEventCreateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -419,9 +415,9 @@ namespace taltevo.service.ZenvitiaWebS {
         }
         
         private void OnPrjEventSetExtAttrOperationCompleted(object arg) {
-            if ((this.prjEventSetExtAttrCompleted != null)) {
+            if ((this.PrjEventSetExtAttrCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.prjEventSetExtAttrCompleted(this, new PrjEventSetExtAttrCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.PrjEventSetExtAttrCompleted(this, new PrjEventSetExtAttrCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -446,9 +442,9 @@ namespace taltevo.service.ZenvitiaWebS {
         }
         
         private void OnPrjEventGetInfoOperationCompleted(object arg) {
-            if ((this.prjEventGetInfoCompleted != null)) {
+            if ((this.PrjEventGetInfoCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.prjEventGetInfoCompleted(this, new PrjEventGetInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.PrjEventGetInfoCompleted(this, new PrjEventGetInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

@@ -6,10 +6,6 @@ namespace taltevo.service.ZenvitiaWebS {
     
     
     /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.3752.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="ZenvitiaWebS", Namespace="http://127.0.0.1:5025/ZenvitiaWebS.wsdl")]
     public partial class ZenvitiaWebS : System.Web.Services.Protocols.SoapHttpClientProtocol {
         private void OnReportDeleteOperationCompleted(object arg) {
             if ((this.ReportDeleteCompleted != null)) {

@@ -5,10 +5,6 @@ using System.Web.Services.Protocols;
 using System.Xml.Serialization;
 
 namespace taltevo.service.NetDiskWebS {
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.3752.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="NetDiskWebS", Namespace="http://127.0.0.1:5015/NetDiskWebS.wsdl")]
     public partial class NetDiskWebS : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         public void GroupGetListAsync(string pszRequest, object userState) {
@@ -452,9 +448,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnClassComposeGetListOperationCompleted(object arg) {
-            if ((this.ClassComposeGetListCompleted != null)) {
+            if ((this.vc != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ClassComposeGetListCompleted(this, new ClassComposeGetListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.vc(this, new ClassComposeGetListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -479,9 +475,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnClassComposeGetDataListOperationCompleted(object arg) {
-            if ((this.ClassComposeGetDataListCompleted != null)) {
+            if ((this.vd != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ClassComposeGetDataListCompleted(this, new ClassComposeGetDataListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.vd(this, new ClassComposeGetDataListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

@@ -6,10 +6,6 @@ namespace taltevo.service.NetDiskWebS {
     
     
     /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.3752.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="NetDiskWebS", Namespace="http://127.0.0.1:5015/NetDiskWebS.wsdl")]
     public partial class NetDiskWebS : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         public void ClassComposeAddAsync(string pszRequest, object userState) {
@@ -21,9 +17,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnClassComposeAddOperationCompleted(object arg) {
-            if ((this.ClassComposeAddCompleted != null)) {
+            if ((this.ve != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ClassComposeAddCompleted(this, new ClassComposeAddCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ve(this, new ClassComposeAddCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -51,9 +47,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnClassComposeUpdateOperationCompleted(object arg) {
-            if ((this.ClassComposeUpdateCompleted != null)) {
+            if ((this.vf != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ClassComposeUpdateCompleted(this, new ClassComposeUpdateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.vf(this, new ClassComposeUpdateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -81,9 +77,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnClassComposeGetInfoOperationCompleted(object arg) {
-            if ((this.ClassComposeGetInfoCompleted != null)) {
+            if ((this.vg != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ClassComposeGetInfoCompleted(this, new ClassComposeGetInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.vg(this, new ClassComposeGetInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -111,9 +107,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnClassComposeDeleteOperationCompleted(object arg) {
-            if ((this.ClassComposeDeleteCompleted != null)) {
+            if ((this.vh != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ClassComposeDeleteCompleted(this, new ClassComposeDeleteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.vh(this, new ClassComposeDeleteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -141,9 +137,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnClassComposeCreateTabOperationCompleted(object arg) {
-            if ((this.ClassComposeCreateTabCompleted != null)) {
+            if ((this.vi != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ClassComposeCreateTabCompleted(this, new ClassComposeCreateTabCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.vi(this, new ClassComposeCreateTabCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -171,9 +167,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnClassComposeGetAceOperationCompleted(object arg) {
-            if ((this.ClassComposeGetAceCompleted != null)) {
+            if ((this.vj != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ClassComposeGetAceCompleted(this, new ClassComposeGetAceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.vj(this, new ClassComposeGetAceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -201,9 +197,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnClassComposeSetAceOperationCompleted(object arg) {
-            if ((this.ClassComposeSetAceCompleted != null)) {
+            if ((this.vk != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ClassComposeSetAceCompleted(this, new ClassComposeSetAceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.vk(this, new ClassComposeSetAceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -231,9 +227,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnClassAttrGroupAddOperationCompleted(object arg) {
-            if ((this.ClassAttrGroupAddCompleted != null)) {
+            if ((this.vl != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ClassAttrGroupAddCompleted(this, new ClassAttrGroupAddCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.vl(this, new ClassAttrGroupAddCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -261,9 +257,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnClassAttrGroupUpdateOperationCompleted(object arg) {
-            if ((this.ClassAttrGroupUpdateCompleted != null)) {
+            if ((this.vm != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ClassAttrGroupUpdateCompleted(this, new ClassAttrGroupUpdateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.vm(this, new ClassAttrGroupUpdateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -291,9 +287,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnClassAttrGroupDeleteOperationCompleted(object arg) {
-            if ((this.ClassAttrGroupDeleteCompleted != null)) {
+            if ((this.vn != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ClassAttrGroupDeleteCompleted(this, new ClassAttrGroupDeleteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.vn(this, new ClassAttrGroupDeleteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -321,9 +317,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnClassAttrGroupSetAceOperationCompleted(object arg) {
-            if ((this.ClassAttrGroupSetAceCompleted != null)) {
+            if ((this.vo != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ClassAttrGroupSetAceCompleted(this, new ClassAttrGroupSetAceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.vo(this, new ClassAttrGroupSetAceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -351,9 +347,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnClassAttrGroupGetAceOperationCompleted(object arg) {
-            if ((this.ClassAttrGroupGetAceCompleted != null)) {
+            if ((this.vp != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ClassAttrGroupGetAceCompleted(this, new ClassAttrGroupGetAceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.vp(this, new ClassAttrGroupGetAceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -381,9 +377,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnClassGetAttrsOperationCompleted(object arg) {
-            if ((this.ClassGetAttrsCompleted != null)) {
+            if ((this.vq != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ClassGetAttrsCompleted(this, new ClassGetAttrsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.vq(this, new ClassGetAttrsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -411,9 +407,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnClassSetAttrsOperationCompleted(object arg) {
-            if ((this.ClassSetAttrsCompleted != null)) {
+            if ((this.vr != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ClassSetAttrsCompleted(this, new ClassSetAttrsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.vr(this, new ClassSetAttrsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -441,9 +437,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnClassAddAttrOperationCompleted(object arg) {
-            if ((this.ClassAddAttrCompleted != null)) {
+            if ((this.vs != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ClassAddAttrCompleted(this, new ClassAddAttrCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.vs(this, new ClassAddAttrCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -471,9 +467,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnClassRemoveAttrOperationCompleted(object arg) {
-            if ((this.ClassRemoveAttrCompleted != null)) {
+            if ((this.vt != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ClassRemoveAttrCompleted(this, new ClassRemoveAttrCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.vt(this, new ClassRemoveAttrCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -501,9 +497,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnClassUpdateAttrOperationCompleted(object arg) {
-            if ((this.ClassUpdateAttrCompleted != null)) {
+            if ((this.vu != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ClassUpdateAttrCompleted(this, new ClassUpdateAttrCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.vu(this, new ClassUpdateAttrCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

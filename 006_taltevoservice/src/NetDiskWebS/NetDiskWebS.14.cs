@@ -5,10 +5,6 @@ using System.Xml.Serialization;
 using System.ComponentModel;
 namespace taltevo.service.NetDiskWebS
 {
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.3752.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name = "NetDiskWebS", Namespace = "http://127.0.0.1:5015/NetDiskWebS.wsdl")]
     public partial class NetDiskWebS : System.Web.Services.Protocols.SoapHttpClientProtocol
     {
 
@@ -24,10 +20,10 @@ namespace taltevo.service.NetDiskWebS
 
         private void OnClassSetAttrAceOperationCompleted(object arg)
         {
-            if ((this.ClassSetAttrAceCompleted != null))
+            if ((this.vv != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ClassSetAttrAceCompleted(this, new ClassSetAttrAceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.vv(this, new ClassSetAttrAceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
 
         }
@@ -58,10 +54,10 @@ namespace taltevo.service.NetDiskWebS
 
         private void OnClassGetAttrAceOperationCompleted(object arg)
         {
-            if ((this.ClassGetAttrAceCompleted != null))
+            if ((this.vw != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ClassGetAttrAceCompleted(this, new ClassGetAttrAceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.vw(this, new ClassGetAttrAceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -91,10 +87,10 @@ namespace taltevo.service.NetDiskWebS
 
         private void OnClassGetEventListOperationCompleted(object arg)
         {
-            if ((this.ClassGetEventListCompleted != null))
+            if ((this.vx != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ClassGetEventListCompleted(this, new ClassGetEventListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.vx(this, new ClassGetEventListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -124,10 +120,10 @@ namespace taltevo.service.NetDiskWebS
 
         private void OnClassAddEventOperationCompleted(object arg)
         {
-            if ((this.ClassAddEventCompleted != null))
+            if ((this.vy != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ClassAddEventCompleted(this, new ClassAddEventCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.vy(this, new ClassAddEventCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -157,10 +153,10 @@ namespace taltevo.service.NetDiskWebS
 
         private void OnClassUpdateEventOperationCompleted(object arg)
         {
-            if ((this.ClassUpdateEventCompleted != null))
+            if ((this.vz != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ClassUpdateEventCompleted(this, new ClassUpdateEventCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.vz(this, new ClassUpdateEventCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -190,10 +186,10 @@ namespace taltevo.service.NetDiskWebS
 
         private void OnClassDeleteEventOperationCompleted(object arg)
         {
-            if ((this.ClassDeleteEventCompleted != null))
+            if ((this.wa != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ClassDeleteEventCompleted(this, new ClassDeleteEventCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.wa(this, new ClassDeleteEventCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -223,10 +219,10 @@ namespace taltevo.service.NetDiskWebS
 
         private void OnClassGridStyleGetListOperationCompleted(object arg)
         {
-            if ((this.ClassGridStyleGetListCompleted != null))
+            if ((this.wb != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ClassGridStyleGetListCompleted(this, new ClassGridStyleGetListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.wb(this, new ClassGridStyleGetListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -256,10 +252,10 @@ namespace taltevo.service.NetDiskWebS
 
         private void OnClassGridStyleAddOperationCompleted(object arg)
         {
-            if ((this.ClassGridStyleAddCompleted != null))
+            if ((this.wc != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ClassGridStyleAddCompleted(this, new ClassGridStyleAddCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.wc(this, new ClassGridStyleAddCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 

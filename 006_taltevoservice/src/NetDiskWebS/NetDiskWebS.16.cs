@@ -7,10 +7,6 @@ namespace taltevo.service.NetDiskWebS {
     
     
     /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.3752.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="NetDiskWebS", Namespace="http://127.0.0.1:5015/NetDiskWebS.wsdl")]
     public partial class NetDiskWebS : System.Web.Services.Protocols.SoapHttpClientProtocol {
         public void NDTagQueryDocAsync(string pszRequest, object userState) {
             if ((this.NDTagQueryDocOperationCompleted == null)) {
@@ -51,9 +47,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnNDCatalogGetListOperationCompleted(object arg) {
-            if ((this.NDCatalogGetListCompleted != null)) {
+            if ((this.NDCatalogGetListCompletedEventHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.NDCatalogGetListCompleted(this, new NDCatalogGetListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.NDCatalogGetListCompletedEventHandlers(this, new NDCatalogGetListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -81,9 +77,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnNDCatalogCreateOperationCompleted(object arg) {
-            if ((this.NDCatalogCreateCompleted != null)) {
+            if ((this.NDCatalogCreateCompletedEventHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.NDCatalogCreateCompleted(this, new NDCatalogCreateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.NDCatalogCreateCompletedEventHandlers(this, new NDCatalogCreateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -111,9 +107,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnNDCatalogDeleteOperationCompleted(object arg) {
-            if ((this.NDCatalogDeleteCompleted != null)) {
+            if ((this.NDCatalogDeleteCompletedEventHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.NDCatalogDeleteCompleted(this, new NDCatalogDeleteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.NDCatalogDeleteCompletedEventHandlers(this, new NDCatalogDeleteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -141,9 +137,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnNDCatalogRenameOperationCompleted(object arg) {
-            if ((this.NDCatalogRenameCompleted != null)) {
+            if ((this.NDCatalogRenameCompletedEventHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.NDCatalogRenameCompleted(this, new NDCatalogRenameCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.NDCatalogRenameCompletedEventHandlers(this, new NDCatalogRenameCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -171,9 +167,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnNDCatalogMoveOperationCompleted(object arg) {
-            if ((this.NDCatalogMoveCompleted != null)) {
+            if ((this.NDCatalogMoveCompletedEventHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.NDCatalogMoveCompleted(this, new NDCatalogMoveCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.NDCatalogMoveCompletedEventHandlers(this, new NDCatalogMoveCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -201,9 +197,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnNDCatalogExistOperationCompleted(object arg) {
-            if ((this.NDCatalogExistCompleted != null)) {
+            if ((this.NDCatalogExistCompletedEventHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.NDCatalogExistCompleted(this, new NDCatalogExistCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.NDCatalogExistCompletedEventHandlers(this, new NDCatalogExistCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -231,9 +227,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnNDCatalogGetFileCountOperationCompleted(object arg) {
-            if ((this.NDCatalogGetFileCountCompleted != null)) {
+            if ((this.NDCatalogGetFileCountCompletedEventHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.NDCatalogGetFileCountCompleted(this, new NDCatalogGetFileCountCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.NDCatalogGetFileCountCompletedEventHandlers(this, new NDCatalogGetFileCountCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -261,9 +257,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnNDCatalogGetDocDownloadInfoOperationCompleted(object arg) {
-            if ((this.NDCatalogGetDocDownloadInfoCompleted != null)) {
+            if ((this.NDCatalogGetDocDownloadInfoCompletedEventHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.NDCatalogGetDocDownloadInfoCompleted(this, new NDCatalogGetDocDownloadInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.NDCatalogGetDocDownloadInfoCompletedEventHandlers(this, new NDCatalogGetDocDownloadInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -291,9 +287,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnNDDocGetListOperationCompleted(object arg) {
-            if ((this.NDDocGetListCompleted != null)) {
+            if ((this.NDDocGetListCompletedEventHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.NDDocGetListCompleted(this, new NDDocGetListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.NDDocGetListCompletedEventHandlers(this, new NDDocGetListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -321,9 +317,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnNDDocCreateOperationCompleted(object arg) {
-            if ((this.NDDocCreateCompleted != null)) {
+            if ((this.NDDocCreateCompletedEventHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.NDDocCreateCompleted(this, new NDDocCreateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.NDDocCreateCompletedEventHandlers(this, new NDDocCreateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -351,9 +347,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnNDDocBatchCreateOperationCompleted(object arg) {
-            if ((this.NDDocBatchCreateCompleted != null)) {
+            if ((this.NDDocBatchCreateCompletedEventHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.NDDocBatchCreateCompleted(this, new NDDocBatchCreateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.NDDocBatchCreateCompletedEventHandlers(this, new NDDocBatchCreateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -381,9 +377,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnNDDocUpdateInfoOperationCompleted(object arg) {
-            if ((this.NDDocUpdateInfoCompleted != null)) {
+            if ((this.NDDocUpdateInfoCompletedEventHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.NDDocUpdateInfoCompleted(this, new NDDocUpdateInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.NDDocUpdateInfoCompletedEventHandlers(this, new NDDocUpdateInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -411,9 +407,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnNDDocRenameOperationCompleted(object arg) {
-            if ((this.NDDocRenameCompleted != null)) {
+            if ((this.NDDocRenameCompletedEventHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.NDDocRenameCompleted(this, new NDDocRenameCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.NDDocRenameCompletedEventHandlers(this, new NDDocRenameCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -441,9 +437,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnNDDocDeleteOperationCompleted(object arg) {
-            if ((this.NDDocDeleteCompleted != null)) {
+            if ((this.NDDocDeleteCompletedEventHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.NDDocDeleteCompleted(this, new NDDocDeleteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.NDDocDeleteCompletedEventHandlers(this, new NDDocDeleteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -471,9 +467,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnNDDocGetInfoOperationCompleted(object arg) {
-            if ((this.NDDocGetInfoCompleted != null)) {
+            if ((this.NDDocGetInfoCompletedEventHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.NDDocGetInfoCompleted(this, new NDDocGetInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.NDDocGetInfoCompletedEventHandlers(this, new NDDocGetInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -501,9 +497,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnNDDocMoveOperationCompleted(object arg) {
-            if ((this.NDDocMoveCompleted != null)) {
+            if ((this.NDDocMoveCompletedEventHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.NDDocMoveCompleted(this, new NDDocMoveCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.NDDocMoveCompletedEventHandlers(this, new NDDocMoveCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -531,9 +527,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnNDDocExistOperationCompleted(object arg) {
-            if ((this.NDDocExistCompleted != null)) {
+            if ((this.NDDocExistCompletedEventHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.NDDocExistCompleted(this, new NDDocExistCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.NDDocExistCompletedEventHandlers(this, new NDDocExistCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }

@@ -7,10 +7,6 @@ namespace taltevo.service.NetDiskWebS {
     
     
     /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.3752.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="NetDiskWebS", Namespace="http://127.0.0.1:5015/NetDiskWebS.wsdl")]
     public partial class NetDiskWebS : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         /// <remarks/>
@@ -37,9 +33,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnNDDocSetFileIDOperationCompleted(object arg) {
-            if ((this.NDDocSetFileIDCompleted != null)) {
+            if ((this.NDDocSetFileIDCompletedEventHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.NDDocSetFileIDCompleted(this, new NDDocSetFileIDCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.NDDocSetFileIDCompletedEventHandlers(this, new NDDocSetFileIDCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -67,9 +63,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnNDDocHistoryGetListOperationCompleted(object arg) {
-            if ((this.NDDocHistoryGetListCompleted != null)) {
+            if ((this.NDDocHistoryGetListCompletedEventHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.NDDocHistoryGetListCompleted(this, new NDDocHistoryGetListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.NDDocHistoryGetListCompletedEventHandlers(this, new NDDocHistoryGetListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -97,9 +93,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnNDDocHistorySetActiveOperationCompleted(object arg) {
-            if ((this.NDDocHistorySetActiveCompleted != null)) {
+            if ((this.NDDocHistorySetActiveCompletedEventHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.NDDocHistorySetActiveCompleted(this, new NDDocHistorySetActiveCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.NDDocHistorySetActiveCompletedEventHandlers(this, new NDDocHistorySetActiveCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -127,9 +123,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnNDDocHistoryDeleteOperationCompleted(object arg) {
-            if ((this.NDDocHistoryDeleteCompleted != null)) {
+            if ((this.NDDocHistoryDeleteCompletedEventHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.NDDocHistoryDeleteCompleted(this, new NDDocHistoryDeleteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.NDDocHistoryDeleteCompletedEventHandlers(this, new NDDocHistoryDeleteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -157,9 +153,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnNDDocHistoryCleanOperationCompleted(object arg) {
-            if ((this.NDDocHistoryCleanCompleted != null)) {
+            if ((this.NDDocHistoryCleanCompletedEventHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.NDDocHistoryCleanCompleted(this, new NDDocHistoryCleanCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.NDDocHistoryCleanCompletedEventHandlers(this, new NDDocHistoryCleanCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -187,9 +183,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnNDQueryCatalogDocOperationCompleted(object arg) {
-            if ((this.NDQueryCatalogDocCompleted != null)) {
+            if ((this.NDQueryCatalogDocCompletedEventHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.NDQueryCatalogDocCompleted(this, new NDQueryCatalogDocCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.NDQueryCatalogDocCompletedEventHandlers(this, new NDQueryCatalogDocCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -217,9 +213,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnNDDocSetTagsOperationCompleted(object arg) {
-            if ((this.NDDocSetTagsCompleted != null)) {
+            if ((this.NDDocSetTagsCompletedEventHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.NDDocSetTagsCompleted(this, new NDDocSetTagsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.NDDocSetTagsCompletedEventHandlers(this, new NDDocSetTagsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -247,9 +243,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnNDDocGetTagsOperationCompleted(object arg) {
-            if ((this.NDDocGetTagsCompleted != null)) {
+            if ((this.NDDocGetTagsCompletedEventHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.NDDocGetTagsCompleted(this, new NDDocGetTagsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.NDDocGetTagsCompletedEventHandlers(this, new NDDocGetTagsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -277,9 +273,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnNDDocAddTagOperationCompleted(object arg) {
-            if ((this.NDDocAddTagCompleted != null)) {
+            if ((this.NDDocAddTagCompletedEventHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.NDDocAddTagCompleted(this, new NDDocAddTagCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.NDDocAddTagCompletedEventHandlers(this, new NDDocAddTagCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -307,9 +303,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnNDDocRemoveTagOperationCompleted(object arg) {
-            if ((this.NDDocRemoveTagCompleted != null)) {
+            if ((this.NDDocRemoveTagCompletedEventHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.NDDocRemoveTagCompleted(this, new NDDocRemoveTagCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.NDDocRemoveTagCompletedEventHandlers(this, new NDDocRemoveTagCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -337,9 +333,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnNDDocDiscussGetListOperationCompleted(object arg) {
-            if ((this.NDDocDiscussGetListCompleted != null)) {
+            if ((this.NDDocDiscussGetListCompletedEventHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.NDDocDiscussGetListCompleted(this, new NDDocDiscussGetListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.NDDocDiscussGetListCompletedEventHandlers(this, new NDDocDiscussGetListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

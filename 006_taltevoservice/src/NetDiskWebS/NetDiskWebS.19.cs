@@ -6,10 +6,6 @@ namespace taltevo.service.NetDiskWebS {
     
     
     /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.3752.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="NetDiskWebS", Namespace="http://127.0.0.1:5015/NetDiskWebS.wsdl")]
     public partial class NetDiskWebS : System.Web.Services.Protocols.SoapHttpClientProtocol {
         /// <remarks/>
         public void DMSCabinetGetList3Async(string pszRequest) {
@@ -146,9 +142,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSCabinetCreateOperationCompleted(object arg) {
-            if ((this.DMSCabinetCreateCompleted != null)) {
+            if ((this.zh != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSCabinetCreateCompleted(this, new DMSCabinetCreateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.zh(this, new DMSCabinetCreateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -176,9 +172,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSCabinetUpdateOperationCompleted(object arg) {
-            if ((this.DMSCabinetUpdateCompleted != null)) {
+            if ((this.zi != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSCabinetUpdateCompleted(this, new DMSCabinetUpdateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.zi(this, new DMSCabinetUpdateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -206,9 +202,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSCabinetGetInfoOperationCompleted(object arg) {
-            if ((this.DMSCabinetGetInfoCompleted != null)) {
+            if ((this.zj != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSCabinetGetInfoCompleted(this, new DMSCabinetGetInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.zj(this, new DMSCabinetGetInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -236,9 +232,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSCabinetCopyOperationCompleted(object arg) {
-            if ((this.DMSCabinetCopyCompleted != null)) {
+            if ((this.zk != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSCabinetCopyCompleted(this, new DMSCabinetCopyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.zk(this, new DMSCabinetCopyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -266,9 +262,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSCabinetCleanAllOperationCompleted(object arg) {
-            if ((this.DMSCabinetCleanAllCompleted != null)) {
+            if ((this.zl != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSCabinetCleanAllCompleted(this, new DMSCabinetCleanAllCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.zl(this, new DMSCabinetCleanAllCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -296,9 +292,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSCabinetDeleteOperationCompleted(object arg) {
-            if ((this.DMSCabinetDeleteCompleted != null)) {
+            if ((this.zm != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSCabinetDeleteCompleted(this, new DMSCabinetDeleteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.zm(this, new DMSCabinetDeleteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -326,9 +322,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSCabinetGetAceOperationCompleted(object arg) {
-            if ((this.DMSCabinetGetAceCompleted != null)) {
+            if ((this.zn != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSCabinetGetAceCompleted(this, new DMSCabinetGetAceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.zn(this, new DMSCabinetGetAceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -356,9 +352,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSCabinetSetAceOperationCompleted(object arg) {
-            if ((this.DMSCabinetSetAceCompleted != null)) {
+            if ((this.zo != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSCabinetSetAceCompleted(this, new DMSCabinetSetAceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.zo(this, new DMSCabinetSetAceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -386,9 +382,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSCabinetAddCatalogAceOperationCompleted(object arg) {
-            if ((this.DMSCabinetAddCatalogAceCompleted != null)) {
+            if ((this.zp != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSCabinetAddCatalogAceCompleted(this, new DMSCabinetAddCatalogAceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.zp(this, new DMSCabinetAddCatalogAceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -416,9 +412,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSCabinetRemoveCatalogAceOperationCompleted(object arg) {
-            if ((this.DMSCabinetRemoveCatalogAceCompleted != null)) {
+            if ((this.zq != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSCabinetRemoveCatalogAceCompleted(this, new DMSCabinetRemoveCatalogAceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.zq(this, new DMSCabinetRemoveCatalogAceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -446,9 +442,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSCabinetEnableOperationCompleted(object arg) {
-            if ((this.DMSCabinetEnableCompleted != null)) {
+            if ((this.zr != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSCabinetEnableCompleted(this, new DMSCabinetEnableCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.zr(this, new DMSCabinetEnableCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -476,9 +472,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSCabinetGetPreArchiveListOperationCompleted(object arg) {
-            if ((this.DMSCabinetGetPreArchiveListCompleted != null)) {
+            if ((this.zs != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSCabinetGetPreArchiveListCompleted(this, new DMSCabinetGetPreArchiveListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.zs(this, new DMSCabinetGetPreArchiveListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

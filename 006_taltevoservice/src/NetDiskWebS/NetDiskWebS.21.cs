@@ -9,10 +9,6 @@ namespace taltevo.service.NetDiskWebS {
     
     
     /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.3752.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="NetDiskWebS", Namespace="http://127.0.0.1:5015/NetDiskWebS.wsdl")]
     public partial class NetDiskWebS : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         /// <remarks/>
@@ -249,9 +245,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSDocOpRegisterOperationCompleted(object arg) {
-            if ((this.DMSDocOpRegisterCompleted != null)) {
+            if ((this.DMSDocOpRegisterCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSDocOpRegisterCompleted(this, new DMSDocOpRegisterCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DMSDocOpRegisterCompletedEvent(this, new DMSDocOpRegisterCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -279,9 +275,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSDocSetFileIDOperationCompleted(object arg) {
-            if ((this.DMSDocSetFileIDCompleted != null)) {
+            if ((this.DMSDocSetFileIDCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSDocSetFileIDCompleted(this, new DMSDocSetFileIDCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DMSDocSetFileIDCompletedEvent(this, new DMSDocSetFileIDCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -309,9 +305,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSDocSetExpireDateOperationCompleted(object arg) {
-            if ((this.DMSDocSetExpireDateCompleted != null)) {
+            if ((this.DMSDocSetExpireDateCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSDocSetExpireDateCompleted(this, new DMSDocSetExpireDateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DMSDocSetExpireDateCompletedEvent(this, new DMSDocSetExpireDateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -339,9 +335,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSDocLockOperationCompleted(object arg) {
-            if ((this.DMSDocLockCompleted != null)) {
+            if ((this.DMSDocLockCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSDocLockCompleted(this, new DMSDocLockCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DMSDocLockCompletedEvent(this, new DMSDocLockCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -369,9 +365,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSDocUnlockOperationCompleted(object arg) {
-            if ((this.DMSDocUnlockCompleted != null)) {
+            if ((this.DMSDocUnlockCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSDocUnlockCompleted(this, new DMSDocUnlockCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DMSDocUnlockCompletedEvent(this, new DMSDocUnlockCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -399,9 +395,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSDocGetLockListOperationCompleted(object arg) {
-            if ((this.DMSDocGetLockListCompleted != null)) {
+            if ((this.DMSDocGetLockListCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSDocGetLockListCompleted(this, new DMSDocGetLockListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DMSDocGetLockListCompletedEvent(this, new DMSDocGetLockListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -429,9 +425,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSDocHistoryGetListOperationCompleted(object arg) {
-            if ((this.DMSDocHistoryGetListCompleted != null)) {
+            if ((this.DMSDocHistoryGetListCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSDocHistoryGetListCompleted(this, new DMSDocHistoryGetListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DMSDocHistoryGetListCompletedEvent(this, new DMSDocHistoryGetListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -459,9 +455,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSDocHistorySetActiveOperationCompleted(object arg) {
-            if ((this.DMSDocHistorySetActiveCompleted != null)) {
+            if ((this.DMSDocHistorySetActiveCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSDocHistorySetActiveCompleted(this, new DMSDocHistorySetActiveCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DMSDocHistorySetActiveCompletedEvent(this, new DMSDocHistorySetActiveCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -489,9 +485,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSDocHistoryDeleteOperationCompleted(object arg) {
-            if ((this.DMSDocHistoryDeleteCompleted != null)) {
+            if ((this.DMSDocHistoryDeleteCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSDocHistoryDeleteCompleted(this, new DMSDocHistoryDeleteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DMSDocHistoryDeleteCompletedEvent(this, new DMSDocHistoryDeleteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -519,9 +515,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSDocHistoryCleanOperationCompleted(object arg) {
-            if ((this.DMSDocHistoryCleanCompleted != null)) {
+            if ((this.DMSDocHistoryCleanCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSDocHistoryCleanCompleted(this, new DMSDocHistoryCleanCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DMSDocHistoryCleanCompletedEvent(this, new DMSDocHistoryCleanCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }

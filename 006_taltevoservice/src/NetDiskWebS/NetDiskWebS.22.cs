@@ -5,10 +5,6 @@ namespace taltevo.service.NetDiskWebS {
     using System.Web.Services;
     
     /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.3752.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="NetDiskWebS", Namespace="http://127.0.0.1:5015/NetDiskWebS.wsdl")]
     public partial class NetDiskWebS : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         /// <remarks/>
@@ -35,9 +31,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSDocGetAttachInfoOperationCompleted(object arg) {
-            if ((this.DMSDocGetAttachInfoCompleted != null)) {
+            if ((this.DMSDocGetAttachInfoCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSDocGetAttachInfoCompleted(this, new DMSDocGetAttachInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DMSDocGetAttachInfoCompletedEvent(this, new DMSDocGetAttachInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -65,9 +61,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSDocAddAttachOperationCompleted(object arg) {
-            if ((this.DMSDocAddAttachCompleted != null)) {
+            if ((this.DMSDocAddAttachCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSDocAddAttachCompleted(this, new DMSDocAddAttachCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DMSDocAddAttachCompletedEvent(this, new DMSDocAddAttachCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -95,9 +91,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSDocRemoveAttachOperationCompleted(object arg) {
-            if ((this.DMSDocRemoveAttachCompleted != null)) {
+            if ((this.DMSDocRemoveAttachCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSDocRemoveAttachCompleted(this, new DMSDocRemoveAttachCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DMSDocRemoveAttachCompletedEvent(this, new DMSDocRemoveAttachCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -125,9 +121,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSDocSetTagsOperationCompleted(object arg) {
-            if ((this.DMSDocSetTagsCompleted != null)) {
+            if ((this.DMSDocSetTagsCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSDocSetTagsCompleted(this, new DMSDocSetTagsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DMSDocSetTagsCompletedEvent(this, new DMSDocSetTagsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -155,9 +151,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSDocGetTagsOperationCompleted(object arg) {
-            if ((this.DMSDocGetTagsCompleted != null)) {
+            if ((this.DMSDocGetTagsCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSDocGetTagsCompleted(this, new DMSDocGetTagsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DMSDocGetTagsCompletedEvent(this, new DMSDocGetTagsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -185,9 +181,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSDocAddTagOperationCompleted(object arg) {
-            if ((this.DMSDocAddTagCompleted != null)) {
+            if ((this.DMSDocAddTagCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSDocAddTagCompleted(this, new DMSDocAddTagCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DMSDocAddTagCompletedEvent(this, new DMSDocAddTagCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -215,9 +211,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSDocRemoveTagOperationCompleted(object arg) {
-            if ((this.DMSDocRemoveTagCompleted != null)) {
+            if ((this.DMSDocRemoveTagCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSDocRemoveTagCompleted(this, new DMSDocRemoveTagCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DMSDocRemoveTagCompletedEvent(this, new DMSDocRemoveTagCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -245,9 +241,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSDocAddEvaluationOperationCompleted(object arg) {
-            if ((this.DMSDocAddEvaluationCompleted != null)) {
+            if ((this.DMSDocAddEvaluationCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSDocAddEvaluationCompleted(this, new DMSDocAddEvaluationCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DMSDocAddEvaluationCompletedEvent(this, new DMSDocAddEvaluationCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -275,9 +271,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSDocDelEvaluationOperationCompleted(object arg) {
-            if ((this.DMSDocDelEvaluationCompleted != null)) {
+            if ((this.DMSDocDelEvaluationCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSDocDelEvaluationCompleted(this, new DMSDocDelEvaluationCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DMSDocDelEvaluationCompletedEvent(this, new DMSDocDelEvaluationCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -305,9 +301,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSDocGetEvaluationOperationCompleted(object arg) {
-            if ((this.DMSDocGetEvaluationCompleted != null)) {
+            if ((this.DMSDocGetEvaluationCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSDocGetEvaluationCompleted(this, new DMSDocGetEvaluationCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DMSDocGetEvaluationCompletedEvent(this, new DMSDocGetEvaluationCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -335,9 +331,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSDocGetLinkOperationCompleted(object arg) {
-            if ((this.DMSDocGetLinkCompleted != null)) {
+            if ((this.DMSDocGetLinkCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSDocGetLinkCompleted(this, new DMSDocGetLinkCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DMSDocGetLinkCompletedEvent(this, new DMSDocGetLinkCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -365,9 +361,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSDocAddLinkOperationCompleted(object arg) {
-            if ((this.DMSDocAddLinkCompleted != null)) {
+            if ((this.DMSDocAddLinkCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSDocAddLinkCompleted(this, new DMSDocAddLinkCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DMSDocAddLinkCompletedEvent(this, new DMSDocAddLinkCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -395,9 +391,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSDocRemoveLinkOperationCompleted(object arg) {
-            if ((this.DMSDocRemoveLinkCompleted != null)) {
+            if ((this.DMSDocRemoveLinkCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSDocRemoveLinkCompleted(this, new DMSDocRemoveLinkCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DMSDocRemoveLinkCompletedEvent(this, new DMSDocRemoveLinkCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -425,9 +421,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSDocDiscussGetListOperationCompleted(object arg) {
-            if ((this.DMSDocDiscussGetListCompleted != null)) {
+            if ((this.DMSDocDiscussGetListCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSDocDiscussGetListCompleted(this, new DMSDocDiscussGetListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DMSDocDiscussGetListCompletedEvent(this, new DMSDocDiscussGetListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -455,9 +451,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSDocDiscussAddOperationCompleted(object arg) {
-            if ((this.DMSDocDiscussAddCompleted != null)) {
+            if ((this.DMSDocDiscussAddCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSDocDiscussAddCompleted(this, new DMSDocDiscussAddCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DMSDocDiscussAddCompletedEvent(this, new DMSDocDiscussAddCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -485,9 +481,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSDocDiscussDeleteOperationCompleted(object arg) {
-            if ((this.DMSDocDiscussDeleteCompleted != null)) {
+            if ((this.DMSDocDiscussDeleteCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSDocDiscussDeleteCompleted(this, new DMSDocDiscussDeleteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DMSDocDiscussDeleteCompletedEvent(this, new DMSDocDiscussDeleteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

@@ -33,15 +33,15 @@ namespace taltevo.service.NetDiskWebS {
         /// synchronization context captured when the call was started, such as a UI thread.
         /// </summary>
         private void OnDMSQueryDocLogOperationCompleted(object arg) {
-            // If nothing is assigned to ada when the call finishes, the result and any error are
+            // If nothing is assigned to DMSQueryDocLogCompleted when the call finishes, the result and any error are
             // discarded without notice. Assign the handler before starting the call.
-            if ((this.ada != null)) {
+            if ((this.DMSQueryDocLogCompleted != null)) {
                 // The library always passes InvokeCompletedEventArgs here, so this cast matches
                 // what InvokeAsync delivers.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Error, Cancelled and UserState are forwarded unchanged, so the receiver must
                 // check Error and Cancelled before using Results.
-                this.ada(this, new DMSQueryDocLogCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DMSQueryDocLogCompleted(this, new DMSQueryDocLogCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -85,12 +85,12 @@ namespace taltevo.service.NetDiskWebS {
         /// DMSQueryCatalogAsync request.
         /// </summary>
         private void OnDMSQueryCatalogOperationCompleted(object arg) {
-            // Without a delegate in adb, the completion is dropped silently, including any error.
-            if ((this.adb != null)) {
+            // Without a delegate in DMSQueryCatalogCompleted, the completion is dropped silently, including any error.
+            if ((this.DMSQueryCatalogCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // The error and cancellation state go to the receiver, which has to check them
                 // before using the result.
-                this.adb(this, new DMSQueryCatalogCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DMSQueryCatalogCompleted(this, new DMSQueryCatalogCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -125,10 +125,10 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSQueryCatalogDocOperationCompleted(object arg) {
-            // A missing delegate in adc means the outcome is discarded, and failures go unnoticed.
-            if ((this.adc != null)) {
+            // A missing delegate in DMSQueryCatalogDocCompleted means the outcome is discarded, and failures go unnoticed.
+            if ((this.DMSQueryCatalogDocCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.adc(this, new DMSQueryCatalogDocCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DMSQueryCatalogDocCompleted(this, new DMSQueryCatalogDocCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -161,10 +161,10 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSQueryDocOperationCompleted(object arg) {
-            // If ade is null at completion time, the response is thrown away.
-            if ((this.ade != null)) {
+            // If DMSQueryDocCompleted is null at completion time, the response is thrown away.
+            if ((this.DMSQueryDocCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ade(this, new DMSQueryDocCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DMSQueryDocCompleted(this, new DMSQueryDocCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -198,10 +198,10 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSQueryDoc2OperationCompleted(object arg) {
-            // Without a delegate in adf, completion is ignored.
-            if ((this.adf != null)) {
+            // Without a delegate in DMSQueryDoc2Completed, completion is ignored.
+            if ((this.DMSQueryDoc2Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.adf(this, new DMSQueryDoc2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DMSQueryDoc2Completed(this, new DMSQueryDoc2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -233,10 +233,10 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSQueryDoc3OperationCompleted(object arg) {
-            // A null adg drops the result and any error.
-            if ((this.adg != null)) {
+            // A null DMSQueryDoc3Completed drops the result and any error.
+            if ((this.DMSQueryDoc3Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.adg(this, new DMSQueryDoc3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DMSQueryDoc3Completed(this, new DMSQueryDoc3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -269,10 +269,10 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSQueryCloseOperationCompleted(object arg) {
-            // The outcome is lost if adh is not assigned when the call completes.
-            if ((this.adh != null)) {
+            // The outcome is lost if DMSQueryCloseCompleted is not assigned when the call completes.
+            if ((this.DMSQueryCloseCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.adh(this, new DMSQueryCloseCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DMSQueryCloseCompleted(this, new DMSQueryCloseCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -305,10 +305,10 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSCabinetGetHomeInfoOperationCompleted(object arg) {
-            // A null adi discards the completion.
-            if ((this.adi != null)) {
+            // A null DMSCabinetGetHomeInfoCompleted discards the completion.
+            if ((this.DMSCabinetGetHomeInfoCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.adi(this, new DMSCabinetGetHomeInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DMSCabinetGetHomeInfoCompleted(this, new DMSCabinetGetHomeInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -341,10 +341,10 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSDocApplyOperationCompleted(object arg) {
-            // Without adj the result is dropped.
-            if ((this.adj != null)) {
+            // Without DMSDocApplyCompleted the result is dropped.
+            if ((this.DMSDocApplyCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.adj(this, new DMSDocApplyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DMSDocApplyCompleted(this, new DMSDocApplyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -378,10 +378,10 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSDVCAddOperationCompleted(object arg) {
-            // A null adk loses the COIResponse and any error.
-            if ((this.adk != null)) {
+            // A null DMSDVCAddCompleted loses the COIResponse and any error.
+            if ((this.DMSDVCAddCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.adk(this, new DMSDVCAddCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DMSDVCAddCompleted(this, new DMSDVCAddCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -413,10 +413,10 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSDVCDeleteOperationCompleted(object arg) {
-            // If adl is null, completion is ignored.
-            if ((this.adl != null)) {
+            // If DMSDVCDeleteCompleted is null, completion is ignored.
+            if ((this.DMSDVCDeleteCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.adl(this, new DMSDVCDeleteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DMSDVCDeleteCompleted(this, new DMSDVCDeleteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

@@ -7,10 +7,6 @@ namespace taltevo.service.NetDiskWebS {
     
     
     /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.3752.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="NetDiskWebS", Namespace="http://127.0.0.1:5015/NetDiskWebS.wsdl")]
     public partial class NetDiskWebS : System.Web.Services.Protocols.SoapHttpClientProtocol {
 
         /// <remarks/>
@@ -37,9 +33,9 @@ namespace taltevo.service.NetDiskWebS {
         }
 
         private void OnDMSSubscribeRemoveUserOperationCompleted(object arg) {
-            if ((this.DMSSubscribeRemoveUserCompleted != null)) {
+            if ((this.ads != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSSubscribeRemoveUserCompleted(this, new DMSSubscribeRemoveUserCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ads(this, new DMSSubscribeRemoveUserCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -67,9 +63,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSSubscribeGetListOperationCompleted(object arg) {
-            if ((this.DMSSubscribeGetListCompleted != null)) {
+            if ((this.adt != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSSubscribeGetListCompleted(this, new DMSSubscribeGetListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.adt(this, new DMSSubscribeGetListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -97,9 +93,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSSubscribeAddOperationCompleted(object arg) {
-            if ((this.DMSSubscribeAddCompleted != null)) {
+            if ((this.adu != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSSubscribeAddCompleted(this, new DMSSubscribeAddCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.adu(this, new DMSSubscribeAddCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -127,9 +123,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSSubscribeRemoveOperationCompleted(object arg) {
-            if ((this.DMSSubscribeRemoveCompleted != null)) {
+            if ((this.adv != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSSubscribeRemoveCompleted(this, new DMSSubscribeRemoveCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.adv(this, new DMSSubscribeRemoveCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -157,9 +153,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnProFileCreateOperationCompleted(object arg) {
-            if ((this.ProFileCreateCompleted != null)) {
+            if ((this.adw != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ProFileCreateCompleted(this, new ProFileCreateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.adw(this, new ProFileCreateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -187,9 +183,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnProFileBatchCreateOperationCompleted(object arg) {
-            if ((this.ProFileBatchCreateCompleted != null)) {
+            if ((this.adx != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ProFileBatchCreateCompleted(this, new ProFileBatchCreateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.adx(this, new ProFileBatchCreateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -217,9 +213,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnProFileUpdateInfoOperationCompleted(object arg) {
-            if ((this.ProFileUpdateInfoCompleted != null)) {
+            if ((this.ady != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ProFileUpdateInfoCompleted(this, new ProFileUpdateInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ady(this, new ProFileUpdateInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -247,9 +243,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnProFileDeleteOperationCompleted(object arg) {
-            if ((this.ProFileDeleteCompleted != null)) {
+            if ((this.adz != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ProFileDeleteCompleted(this, new ProFileDeleteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.adz(this, new ProFileDeleteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -277,9 +273,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnProFileGetInfoOperationCompleted(object arg) {
-            if ((this.ProFileGetInfoCompleted != null)) {
+            if ((this.aea != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ProFileGetInfoCompleted(this, new ProFileGetInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.aea(this, new ProFileGetInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -307,9 +303,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnProFileSetFileIDOperationCompleted(object arg) {
-            if ((this.ProFileSetFileIDCompleted != null)) {
+            if ((this.aeb != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ProFileSetFileIDCompleted(this, new ProFileSetFileIDCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.aeb(this, new ProFileSetFileIDCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -337,9 +333,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDataObjCreateOperationCompleted(object arg) {
-            if ((this.DataObjCreateCompleted != null)) {
+            if ((this.aec != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DataObjCreateCompleted(this, new DataObjCreateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.aec(this, new DataObjCreateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -367,9 +363,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDataObjUpdateOperationCompleted(object arg) {
-            if ((this.DataObjUpdateCompleted != null)) {
+            if ((this.aed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DataObjUpdateCompleted(this, new DataObjUpdateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.aed(this, new DataObjUpdateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -397,9 +393,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDataObjSetValueOperationCompleted(object arg) {
-            if ((this.DataObjSetValueCompleted != null)) {
+            if ((this.aee != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DataObjSetValueCompleted(this, new DataObjSetValueCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.aee(this, new DataObjSetValueCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -427,9 +423,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDataObjDeleteOperationCompleted(object arg) {
-            if ((this.DataObjDeleteCompleted != null)) {
+            if ((this.aef != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DataObjDeleteCompleted(this, new DataObjDeleteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.aef(this, new DataObjDeleteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -457,9 +453,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDataObjGetInfoOperationCompleted(object arg) {
-            if ((this.DataObjGetInfoCompleted != null)) {
+            if ((this.aeg != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DataObjGetInfoCompleted(this, new DataObjGetInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.aeg(this, new DataObjGetInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -487,9 +483,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDataObjGetInfo2OperationCompleted(object arg) {
-            if ((this.DataObjGetInfo2Completed != null)) {
+            if ((this.aeh != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DataObjGetInfo2Completed(this, new DataObjGetInfo2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.aeh(this, new DataObjGetInfo2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -517,9 +513,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDataObjSetStatusOperationCompleted(object arg) {
-            if ((this.DataObjSetStatusCompleted != null)) {
+            if ((this.aei != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DataObjSetStatusCompleted(this, new DataObjSetStatusCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.aei(this, new DataObjSetStatusCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }

@@ -9,10 +9,6 @@ namespace taltevo.service.NetDiskWebS {
     
     
     /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.3752.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="NetDiskWebS", Namespace="http://127.0.0.1:5015/NetDiskWebS.wsdl")]
     public partial class NetDiskWebS : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         /// <remarks/>
@@ -39,9 +35,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDataObjGetMaintainListOperationCompleted(object arg) {
-            if ((this.DataObjGetMaintainListCompleted != null)) {
+            if ((this.aej != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DataObjGetMaintainListCompleted(this, new DataObjGetMaintainListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.aej(this, new DataObjGetMaintainListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -69,9 +65,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDataObjAddLogOperationCompleted(object arg) {
-            if ((this.DataObjAddLogCompleted != null)) {
+            if ((this.aek != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DataObjAddLogCompleted(this, new DataObjAddLogCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.aek(this, new DataObjAddLogCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -99,9 +95,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDataObjGetUseDepartOperationCompleted(object arg) {
-            if ((this.DataObjGetUseDepartCompleted != null)) {
+            if ((this.ael != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DataObjGetUseDepartCompleted(this, new DataObjGetUseDepartCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ael(this, new DataObjGetUseDepartCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -129,9 +125,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDataObjGetAttachListOperationCompleted(object arg) {
-            if ((this.DataObjGetAttachListCompleted != null)) {
+            if ((this.aem != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DataObjGetAttachListCompleted(this, new DataObjGetAttachListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.aem(this, new DataObjGetAttachListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

@@ -6,10 +6,6 @@ namespace taltevo.service.NetDiskWebS {
     using System.ComponentModel;
     
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.3752.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="NetDiskWebS", Namespace="http://127.0.0.1:5015/NetDiskWebS.wsdl")]
     public partial class NetDiskWebS : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("", RequestElementName="DataObj-Query-Compose", RequestNamespace="urn:NetDiskWebS", ResponseElementName="DataObj-Query-ComposeResponse", ResponseNamespace="urn:NetDiskWebS", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]

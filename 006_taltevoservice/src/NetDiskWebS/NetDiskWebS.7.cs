@@ -7,10 +7,6 @@ namespace taltevo.service.NetDiskWebS {
     
     
     /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.3752.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="NetDiskWebS", Namespace="http://127.0.0.1:5015/NetDiskWebS.wsdl")]
     public partial class NetDiskWebS : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         /// <remarks/>

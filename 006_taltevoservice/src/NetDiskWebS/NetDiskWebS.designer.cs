@@ -1,14 +1,10 @@
 namespace taltevo.service.NetDiskWebS {
     /// <remarks/>
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.3752.0")]
-    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
-    [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Web.Services.WebServiceBindingAttribute(Name="NetDiskWebS", Namespace="http://127.0.0.1:5015/NetDiskWebS.wsdl")]
     public partial class NetDiskWebS : System.Web.Services.Protocols.SoapHttpClientProtocol {
     private void OnDMSCabinetProcArchiveDocOperationCompleted(object arg) {
-        if ((this.DMSCabinetProcArchiveDocCompleted != null)) {
+        if ((this.zt != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.DMSCabinetProcArchiveDocCompleted(this, new DMSCabinetProcArchiveDocCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.zt(this, new DMSCabinetProcArchiveDocCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
 
@@ -36,9 +32,9 @@ namespace taltevo.service.NetDiskWebS {
         }
 
         private void OnDMSCabinetQueryOperationCompleted(object arg) {
-            if ((this.DMSCabinetQueryCompleted != null)) {
+            if ((this.zu != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSCabinetQueryCompleted(this, new DMSCabinetQueryCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.zu(this, new DMSCabinetQueryCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -66,9 +62,9 @@ namespace taltevo.service.NetDiskWebS {
         }
 
         private void OnDMSCabinetQueryProjectOperationCompleted(object arg) {
-            if ((this.DMSCabinetQueryProjectCompleted != null)) {
+            if ((this.zv != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSCabinetQueryProjectCompleted(this, new DMSCabinetQueryProjectCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.zv(this, new DMSCabinetQueryProjectCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -96,9 +92,9 @@ namespace taltevo.service.NetDiskWebS {
         }
 
         private void OnDMSCabinetRecycleBinGetListOperationCompleted(object arg) {
-            if ((this.DMSCabinetRecycleBinGetListCompleted != null)) {
+            if ((this.zw != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSCabinetRecycleBinGetListCompleted(this, new DMSCabinetRecycleBinGetListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.zw(this, new DMSCabinetRecycleBinGetListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -126,9 +122,9 @@ namespace taltevo.service.NetDiskWebS {
         }
 
         private void OnDMSCabinetRecycleBinRestoreOperationCompleted(object arg) {
-            if ((this.DMSCabinetRecycleBinRestoreCompleted != null)) {
+            if ((this.zx != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSCabinetRecycleBinRestoreCompleted(this, new DMSCabinetRecycleBinRestoreCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.zx(this, new DMSCabinetRecycleBinRestoreCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -156,9 +152,9 @@ namespace taltevo.service.NetDiskWebS {
         }
 
         private void OnDMSCabinetRecycleBinDeleteOperationCompleted(object arg) {
-            if ((this.DMSCabinetRecycleBinDeleteCompleted != null)) {
+            if ((this.zy != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSCabinetRecycleBinDeleteCompleted(this, new DMSCabinetRecycleBinDeleteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.zy(this, new DMSCabinetRecycleBinDeleteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -186,9 +182,9 @@ namespace taltevo.service.NetDiskWebS {
         }
 
         private void OnDMSCabinetRecycleBinCleanOperationCompleted(object arg) {
-            if ((this.DMSCabinetRecycleBinCleanCompleted != null)) {
+            if ((this.zz != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSCabinetRecycleBinCleanCompleted(this, new DMSCabinetRecycleBinCleanCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.zz(this, new DMSCabinetRecycleBinCleanCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -216,9 +212,9 @@ namespace taltevo.service.NetDiskWebS {
         }
 
         private void OnDMSTagGetListOperationCompleted(object arg) {
-            if ((this.DMSTagGetListCompleted != null)) {
+            if ((this.aaa != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSTagGetListCompleted(this, new DMSTagGetListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.aaa(this, new DMSTagGetListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -246,9 +242,9 @@ namespace taltevo.service.NetDiskWebS {
         }
 
         private void OnDMSTagAddOperationCompleted(object arg) {
-            if ((this.DMSTagAddCompleted != null)) {
+            if ((this.aab != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSTagAddCompleted(this, new DMSTagAddCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.aab(this, new DMSTagAddCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -276,9 +272,9 @@ namespace taltevo.service.NetDiskWebS {
         }
 
         private void OnDMSTagDeleteOperationCompleted(object arg) {
-            if ((this.DMSTagDeleteCompleted != null)) {
+            if ((this.aac != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSTagDeleteCompleted(this, new DMSTagDeleteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.aac(this, new DMSTagDeleteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -306,9 +302,9 @@ namespace taltevo.service.NetDiskWebS {
         }
 
         private void OnDMSTagRenameOperationCompleted(object arg) {
-            if ((this.DMSTagRenameCompleted != null)) {
+            if ((this.aad != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSTagRenameCompleted(this, new DMSTagRenameCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.aad(this, new DMSTagRenameCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -336,9 +332,9 @@ namespace taltevo.service.NetDiskWebS {
         }
 
         private void OnDMSTagQueryDocOperationCompleted(object arg) {
-            if ((this.DMSTagQueryDocCompleted != null)) {
+            if ((this.aae != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSTagQueryDocCompleted(this, new DMSTagQueryDocCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.aae(this, new DMSTagQueryDocCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -366,9 +362,9 @@ namespace taltevo.service.NetDiskWebS {
         }
 
         private void OnDMSCatalogGetStructOperationCompleted(object arg) {
-            if ((this.DMSCatalogGetStructCompleted != null)) {
+            if ((this.aaf != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSCatalogGetStructCompleted(this, new DMSCatalogGetStructCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.aaf(this, new DMSCatalogGetStructCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -396,9 +392,9 @@ namespace taltevo.service.NetDiskWebS {
         }
 
         private void OnDMSCatalogCreateStructOperationCompleted(object arg) {
-            if ((this.DMSCatalogCreateStructCompleted != null)) {
+            if ((this.aag != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSCatalogCreateStructCompleted(this, new DMSCatalogCreateStructCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.aag(this, new DMSCatalogCreateStructCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 

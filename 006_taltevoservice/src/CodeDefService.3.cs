@@ -33,7 +33,7 @@ namespace taltevo.service
                 string bkcolor = query.bkcolor;
                 string review = query.prieviews;
 
-                string userid = UserSession.CurrentInfo.User;
+                string userid = UserSession.CurrentInfo.User.ID;
                 // The edit proceeds only when exactly one row has this id; zero rows, or more than
                 // one, both fall to the "does not exist" reply.
                 int isExit1 = db.Sql("select count(*) from OI_CODE_DEF  where CN_G_ID=@id").Parameter("id", id).QuerySingle<int>();
@@ -112,7 +112,7 @@ namespace taltevo.service
                 string state = query.state;
                
 
-                string userid = UserSession.CurrentInfo.User;
+                string userid = UserSession.CurrentInfo.User.ID;
                 int isExit1 = db.Sql("select count(*) from OI_CODE_DEF  where CN_G_ID=@id").Parameter("id", id).QuerySingle<int>();
                 if (isExit1 == 1)
                 {

@@ -99,7 +99,7 @@ namespace taltevo.service
                 ret.code = ResultCode.SUCCESS;
                 // The data holds the page count, the total count, the current page as sent, and
                 // the rows.
-                ret.data = new v<string, string, string, List<CodeRequestRecInfo>>(pages.ToString(), records.ToString(), currentPage, dbList);
+                ret.data = new { maxPageSize = pages.ToString(), totalcount = records.ToString(), curPage = currentPage, data = dbList };
                 ret.msg = "";
 
             }

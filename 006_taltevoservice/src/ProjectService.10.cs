@@ -504,7 +504,7 @@ namespace taltevo.service
                 }
                 ret.code = ResultCode.SUCCESS;
                 ret.msg = "";
-                dk<String, String> ss = new dk<string, string>(s, e);
+                var ss = new { start = s, end = e };
                 ret.data = ss;
             }
             catch (Exception e)

@@ -279,7 +279,7 @@ namespace taltevo.service
                 ret.msg = "";
                 // Item one holds the paged open tasks and item two the finished tasks; callers
                 // rely on that order.
-                ret.data = new ex<List<WorkInfo>, List<WorkInfo>>(listdb, monthdb);
+                ret.data = new { listdb, monthdb };
             }
             catch (Exception err)
             {
@@ -336,7 +336,7 @@ namespace taltevo.service
                 }
                 ret.code = ResultCode.SUCCESS;
                 ret.msg = "";
-                ret.data = new ex<List<WorkInfo>, List<WorkInfo>>(listdb, monthdb);
+                ret.data = new { listdb, monthdb };
             }
             catch (Exception err)
             {

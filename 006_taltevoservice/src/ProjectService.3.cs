@@ -136,5 +136,27 @@ namespace taltevo.service
         }
 
 
+    
+
+        /// <summary>
+        /// 项目视图列表数据转换（项目表与项目统计表的列）
+        /// </summary>
+        private void Reader_ProjectViewInfoS(ProjectViewInfoS view, IDataReader row)
+        {
+            view.CN_G_ID = row.GetString("CN_G_ID");
+            view.CN_S_NAME = row.GetString("CN_S_NAME");
+            view.CN_S_PM_NAME = row.GetString("CN_S_PM_NAME");
+            view.CN_S_PRJ_CODE = row.GetString("CN_S_PRJ_CODE");
+            view.CN_S_CREATOR_NAME = row.GetString("CN_S_CREATOR_NAME");
+            view.CN_T_CREATE = row.GetValue("CN_T_CREATE") == null ? null : row.GetDateTime("CN_T_CREATE").ToString("yyyy-MM-dd HH:mm:ss");
+            view.CN_S_CUR_PHASE = row.GetString("CN_S_CUR_PHASE");
+            view.CN_S_STATE = row.GetString("CN_S_STATE");
+            view.CN_S_TASK_COUNT = row.GetString("CN_S_TASK_COUNT");
+            view.CN_S_EVENT_COUNT = row.GetString("CN_S_EVENT_COUNT");
+            view.CN_N_PT = row.GetValue("CN_N_PT") == null ? "0" : row.GetInt16("CN_N_PT").ToString();
+            view.CN_N_PE = row.GetValue("CN_N_PE") == null ? "0" : row.GetInt32("CN_N_PE").ToString();
+            view.CN_S_ANALYSIS = row.GetString("CN_S_ANALYSIS") ?? "{}";
+            view.CN_S_PHASE_ANALYSIS = row.GetString("CN_S_PHASE_ANALYSIS");
+        }
     }
 }

@@ -72,7 +72,7 @@ namespace taltevo.service
 
                 string ids = string.Join(",", wd_work.Select((work, i) => "@id" + i));
 
-                using (var transaction = db.UseTransaction())
+                using (var transaction = db.UseTransaction(true))
                 {
 
                     transaction.Sql("update OI_WORK_REPORT set CN_N_MAN_MINUTE=CN_N_MAN_MINUTE+@min where CN_G_ID=@wd_id")
@@ -272,7 +272,7 @@ namespace taltevo.service
 
                 float hourcnt = hourint / 60.0f;
 
-                using (var transaction = db.UseTransaction())
+                using (var transaction = db.UseTransaction(true))
                 {
                     transaction.Sql("update OI_WD_TASK set CN_N_MAN_MINUTE=@min where CN_G_WD_ID=@wd_id and CN_G_ITEM_ID=@work_id")
                         .Parameter("min", hourint)
@@ -355,7 +355,7 @@ namespace taltevo.service
                     cnt = 0;
                 }
 
-                using (var transaction = db.UseTransaction())
+                using (var transaction = db.UseTransaction(true))
                 {
                     if (!string.IsNullOrEmpty(work_id))
                     {
@@ -442,7 +442,7 @@ namespace taltevo.service
                 
                 string id = Guid.NewGuid().ToString();
 
-                using (var transaction = db.UseTransaction())
+                using (var transaction = db.UseTransaction(true))
                 {
                     transaction.Insert("OI_WD_TASK")
                         .Column("CN_G_ID", id)
@@ -726,7 +726,7 @@ namespace taltevo.service
                     return rs;
                 }
 
-                using (var transaction = db.UseTransaction())
+                using (var transaction = db.UseTransaction(true))
                 {
                     transaction.Update("OI_TASK")
                         .Column("CN_N_PLAN_TYPE", type)

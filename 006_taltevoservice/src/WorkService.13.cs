@@ -37,8 +37,8 @@ namespace taltevo.service
                 WorkDailyInfo data = db.Select<WorkDailyInfo>("*")
                   .From("OI_WORK_REPORT")
                   .Where("CN_G_ID=@id and CN_N_TYPE=@type")
-                  .Parameter("id", wd_id, DataType.NText)
-                  .Parameter("type", type, DataType.NText)
+                  .Parameter("id", wd_id, DataTypes.String)
+                  .Parameter("type", type, DataTypes.String)
                   .QuerySingle(Reader_WorkDaily);
 
                 ret.code = ResultCode.SUCCESS;
@@ -85,10 +85,10 @@ namespace taltevo.service
               }
                 string id = db.Sql("select CN_G_ID from OI_WORK_REPORT where  CN_N_TYPE=@type and CN_S_DAY=@wd and CN_N_FROM_TYPE=@fromtype" +
                       "  and CN_S_FROM_ID=@fromid")
-                    .Parameter("type", type, DataType.NText)
-                    .Parameter("wd", wdday, DataType.NText)
-                    .Parameter("fromtype", fromtype, DataType.NText)
-                     .Parameter("fromid", fromid, DataType.NText)
+                    .Parameter("type", type, DataTypes.String)
+                    .Parameter("wd", wdday, DataTypes.String)
+                    .Parameter("fromtype", fromtype, DataTypes.String)
+                     .Parameter("fromid", fromid, DataTypes.String)
                     
                     .QuerySingle<string>();
                 if (string.IsNullOrEmpty(id))//新增提交操作
@@ -98,32 +98,32 @@ namespace taltevo.service
                     using (IDbContext dbtrans = db.UseTransaction(true)) //启动一个事务
                     {
                         dbtrans.Insert("OI_WORK_REPORT")//日志主表
-                        .Column("CN_G_ID", id, DataType.NText)
-                        .Column("CN_N_TYPE", type, DataType.NText)
-                        .Column("CN_S_DAY", wdday, DataType.NText)
+                        .Column("CN_G_ID", id, DataTypes.String)
+                        .Column("CN_N_TYPE", type, DataTypes.String)
+                        .Column("CN_S_DAY", wdday, DataTypes.String)
                         .Column("CN_N_STATE", 0)
-                        .Column("CN_S_DEPART_PATH", currentUser.departfullpath, DataType.NText)
-                        .Column("CN_S_DEPART_CODE", code, DataType.NText)
-                        .Column("CN_S_REQUEST", "", DataType.NText)
-                        .Column("CN_S_OTHER", "", DataType.NText)
-                        .Column("CN_N_MOD", wdid, DataType.NText)
-                        .Column("CN_S_CREATOR", currentUser.ID, DataType.NText)
-                        .Column("CN_S_CREATOR_NAME", currentUser.Name, DataType.NText)
+                        .Column("CN_S_DEPART_PATH", currentUser.departfullpath, DataTypes.String)
+                        .Column("CN_S_DEPART_CODE", code, DataTypes.String)
+                        .Column("CN_S_REQUEST", "", DataTypes.String)
+                        .Column("CN_S_OTHER", "", DataTypes.String)
+                        .Column("CN_N_MOD", wdid, DataTypes.String)
+                        .Column("CN_S_CREATOR", currentUser.ID, DataTypes.String)
+                        .Column("CN_S_CREATOR_NAME", currentUser.Name, DataTypes.String)
                         .Column("CN_T_SUBMIT", DateTime.Now)
                         .Column("CN_T_CREATE", DateTime.Now)
-                        .Column("CN_N_MAN_MINUTE", "0", DataType.NText)
-                        .Column("CN_S_DEPPATH_CODE", currentUser.departinterfullcode, DataType.NText)
-                        .Column("CN_N_FROM_TYPE", fromtype, DataType.NText)
-                        .Column("CN_S_FROM_ID", fromid, DataType.NText)
-                        .Column("CN_S_FROM", formname, DataType.NText)
+                        .Column("CN_N_MAN_MINUTE", "0", DataTypes.String)
+                        .Column("CN_S_DEPPATH_CODE", currentUser.departinterfullcode, DataTypes.String)
+                        .Column("CN_N_FROM_TYPE", fromtype, DataTypes.String)
+                        .Column("CN_S_FROM_ID", fromid, DataTypes.String)
+                        .Column("CN_S_FROM", formname, DataTypes.String)
                         .Execute();
                         string wdlogid = Guid.NewGuid().ToString();
                         dbtrans.Insert("OI_WD_LOG_" + wdid)//日报日志
-                                           .Column("CN_G_WD_ID", id, DataType.NText)
+                                           .Column("CN_G_WD_ID", id, DataTypes.String)
                                            .Column("CN_N_LOG_TYPE", 0)
-                                           .Column("CN_G_ID", wdlogid, DataType.NText)
-                                           .Column("CN_S_CREATOR_NAME", currentUser.Name, DataType.NText)
-                                           .Column("CN_S_CREATOR", currentUser.ID, DataType.NText)
+                                           .Column("CN_G_ID", wdlogid, DataTypes.String)
+                                           .Column("CN_S_CREATOR_NAME", currentUser.Name, DataTypes.String)
+                                           .Column("CN_S_CREATOR", currentUser.ID, DataTypes.String)
                                            .Column("CN_T_CREATE", DateTime.Now)
 
                                            .Execute();
@@ -163,11 +163,11 @@ namespace taltevo.service
                                                CN_G_PRJ_ID, CN_S_PRJ_NAME, CN_S_TAKEON_NAME, CN_S_TAKEON_ID, CN_S_REL_PERSONS, CN_S_NOTE,
                                                CN_S_TASK_CODE, CN_S_PHASE_NAME, CN_S_PIC_NAME,CN_S_AUDITOR_SET, CN_T_PLAN_START, CN_D_PLAN_DUE,CN_N_GAP_DAY")
                    .From("OI_TASK with ( nolock )").Where(daystr)
-                   .Parameter("day1start", day1 + " 0:0:0", DataType.NText)
-                   .Parameter("day1end", day1 + " 23:59:59", DataType.NText)
-                   .Parameter("day2start", day2 + " 0:0:0", DataType.NText)
-                   .Parameter("day2end", day2 + " 23:59:59", DataType.NText)
-                   .Parameter("id", id, DataType.NText)
+                   .Parameter("day1start", day1 + " 0:0:0", DataTypes.String)
+                   .Parameter("day1end", day1 + " 23:59:59", DataTypes.String)
+                   .Parameter("day2start", day2 + " 0:0:0", DataTypes.String)
+                   .Parameter("day2end", day2 + " 23:59:59", DataTypes.String)
+                   .Parameter("id", id, DataTypes.String)
                    .QueryMany(Reader_WD_Task_Work);
 
                 ret.code = ResultCode.SUCCESS;
@@ -201,7 +201,7 @@ namespace taltevo.service
 CN_S_TAKEON_ID, CN_S_TAKEON_NAME, CN_S_REL_PERSONS, CN_T_PLAN_CLOSE, CN_G_TASK_ID,CN_N_GAP_DAY")
                    .From("OI_PM_PRJ_EVENT with ( nolock )")
                    .Where(daystr)
-                   .Parameter("id", id, DataType.NText)
+                   .Parameter("id", id, DataTypes.String)
                    .OrderBy("CN_T_CREATE desc")
                    .QueryMany(Reader_WDEvent);
 
@@ -252,8 +252,8 @@ CN_S_TAKEON_ID, CN_S_TAKEON_NAME, CN_S_REL_PERSONS, CN_T_PLAN_CLOSE, CN_G_TASK_I
                 }
                 string id = Guid.NewGuid().ToString();
                 int count = db.Sql("select count(1) from OI_WD_TASK where  CN_G_WD_ID=@wdid and CN_G_ITEM_ID=@id")
-                    .Parameter("wdid", wd_id, DataType.NText)
-                    .Parameter("id", itemid, DataType.NText)
+                    .Parameter("wdid", wd_id, DataTypes.String)
+                    .Parameter("id", itemid, DataTypes.String)
                     .QuerySingle<int>();
                 if (count == 0)//新增提交操作
                 {         
@@ -270,7 +270,7 @@ CN_S_TAKEON_ID, CN_S_TAKEON_NAME, CN_S_REL_PERSONS, CN_T_PLAN_CLOSE, CN_G_TASK_I
                         {
                             WorkInfo task = db.Select<WorkInfo>("*")
                   .From("OI_TASK with ( nolock ) where CN_G_ID=@id")
-                  .Parameter("id", itemid, DataType.NText)
+                  .Parameter("id", itemid, DataTypes.String)
                                 .OrderBy("CN_T_CREATE desc")
                   .QuerySingle(Reader_Work);
                             state = "2";
@@ -308,7 +308,7 @@ CN_S_TAKEON_ID, CN_S_TAKEON_NAME, CN_S_REL_PERSONS, CN_T_PLAN_CLOSE, CN_G_TASK_I
                         {
                             ProjectEventInfo pevent = db.Select<ProjectEventInfo>("*")
               .From("OI_PM_PRJ_EVENT with ( nolock ) where CN_G_ID=@id")
-              .Parameter("id", itemid, DataType.NText)
+              .Parameter("id", itemid, DataTypes.String)
                             .OrderBy("CN_T_CREATE desc")
               .QuerySingle(Reader_WDEvent);
                             state = "2";
@@ -342,20 +342,20 @@ CN_S_TAKEON_ID, CN_S_TAKEON_NAME, CN_S_REL_PERSONS, CN_T_PLAN_CLOSE, CN_G_TASK_I
                     {
 
                         dbtrans.Insert("OI_WD_TASK")//日报任务
-                                   .Column("CN_G_ID", id, DataType.NText)
-                                   .Column("CN_G_WD_ID", wd_id, DataType.NText)
-                                   .Column("CN_G_ITEM_ID", itemid, DataType.NText)
-                                   .Column("CN_S_ITEM_NAME", name, DataType.NText)
-                                   .Column("CN_G_PRJ_ID", prjid, DataType.NText)
-                                   .Column("CN_S_PRJ_NAME", prjname, DataType.NText)
-                                   .Column("CN_C_TASK_FINISH", finish, DataType.NText)
+                                   .Column("CN_G_ID", id, DataTypes.String)
+                                   .Column("CN_G_WD_ID", wd_id, DataTypes.String)
+                                   .Column("CN_G_ITEM_ID", itemid, DataTypes.String)
+                                   .Column("CN_S_ITEM_NAME", name, DataTypes.String)
+                                   .Column("CN_G_PRJ_ID", prjid, DataTypes.String)
+                                   .Column("CN_S_PRJ_NAME", prjname, DataTypes.String)
+                                   .Column("CN_C_TASK_FINISH", finish, DataTypes.String)
                                    .Column("CN_N_MAN_MINUTE", 0)
-                                   .Column("CN_N_ITEM_TYPE ",itemtype, DataType.NText)
-                                    .Column("CN_S_PRJ_PHASE  ", phase, DataType.NText)
-                                   .Column("CN_T_PLAN_DUE  ", planday, DataType.NText)
-                                   .Column("CN_S_TAKEON_NAME  ", takeon, DataType.NText)
-                                   .Column("CN_S_RELPERSON  ", relperson, DataType.NText)
-                                   .Column("CN_N_ITEM_STATE ", state, DataType.NText)
+                                   .Column("CN_N_ITEM_TYPE ",itemtype, DataTypes.String)
+                                    .Column("CN_S_PRJ_PHASE  ", phase, DataTypes.String)
+                                   .Column("CN_T_PLAN_DUE  ", planday, DataTypes.String)
+                                   .Column("CN_S_TAKEON_NAME  ", takeon, DataTypes.String)
+                                   .Column("CN_S_RELPERSON  ", relperson, DataTypes.String)
+                                   .Column("CN_N_ITEM_STATE ", state, DataTypes.String)
                                    .Execute();
                         dbtrans.Commit(); //提交事务
                     }
@@ -403,21 +403,21 @@ CN_S_TAKEON_ID, CN_S_TAKEON_NAME, CN_S_REL_PERSONS, CN_T_PLAN_CLOSE, CN_G_TASK_I
                     string prjid = Guid.NewGuid().ToString(); 
                     string itemid = Guid.NewGuid().ToString();   
                     dbtrans.Insert("OI_WD_TASK")//日志任务
-                                .Column("CN_G_ID", prjid, DataType.NText)
-                                .Column("CN_G_WD_ID", info.CN_G_WD_ID, DataType.NText)
-                                .Column("CN_G_ITEM_ID", itemid, DataType.NText)
-                                .Column("CN_S_ITEM_NAME", info.CN_S_ITEM_NAME, DataType.NText)
-                                .Column("CN_G_PRJ_ID", info.CN_G_PRJ_ID, DataType.NText)
-                                .Column("CN_S_PRJ_NAME", info.CN_S_PRJ_NAME, DataType.NText)
-                                .Column("CN_C_TASK_FINISH", info.CN_C_TASK_FINISH, DataType.NText)
+                                .Column("CN_G_ID", prjid, DataTypes.String)
+                                .Column("CN_G_WD_ID", info.CN_G_WD_ID, DataTypes.String)
+                                .Column("CN_G_ITEM_ID", itemid, DataTypes.String)
+                                .Column("CN_S_ITEM_NAME", info.CN_S_ITEM_NAME, DataTypes.String)
+                                .Column("CN_G_PRJ_ID", info.CN_G_PRJ_ID, DataTypes.String)
+                                .Column("CN_S_PRJ_NAME", info.CN_S_PRJ_NAME, DataTypes.String)
+                                .Column("CN_C_TASK_FINISH", info.CN_C_TASK_FINISH, DataTypes.String)
                                 .Column("CN_N_MAN_MINUTE", info.CN_N_MAN_MINUTE)
                                 .Column("CN_N_ITEM_TYPE ", Convert.ToInt32(info.CN_N_ITEM_TYPE))
-                                 .Column("CN_S_PRJ_PHASE  ", info.CN_S_PRJ_PHASE, DataType.NText)
-                                .Column("CN_T_PLAN_DUE  ", info.CN_T_PLAN_DUE, DataType.NText)
-                                .Column("CN_S_TAKEON_NAME  ", currentUser.Name, DataType.NText)
-                                .Column("CN_S_RELPERSON  ", info.CN_S_RELPERSON, DataType.NText)
-                                .Column("CN_N_ITEM_STATE ", info.CN_N_ITEM_STATE, DataType.NText)
-                                .Column("CN_S_NOTE ", info.CN_S_NOTE, DataType.NText)
+                                 .Column("CN_S_PRJ_PHASE  ", info.CN_S_PRJ_PHASE, DataTypes.String)
+                                .Column("CN_T_PLAN_DUE  ", info.CN_T_PLAN_DUE, DataTypes.String)
+                                .Column("CN_S_TAKEON_NAME  ", currentUser.Name, DataTypes.String)
+                                .Column("CN_S_RELPERSON  ", info.CN_S_RELPERSON, DataTypes.String)
+                                .Column("CN_N_ITEM_STATE ", info.CN_N_ITEM_STATE, DataTypes.String)
+                                .Column("CN_S_NOTE ", info.CN_S_NOTE, DataTypes.String)
                                
                                 .Execute();
                     dbtrans.Commit(); //提交事务
@@ -463,14 +463,14 @@ CN_S_TAKEON_ID, CN_S_TAKEON_NAME, CN_S_REL_PERSONS, CN_T_PLAN_CLOSE, CN_G_TASK_I
                 using (IDbContext dbtrans = db.UseTransaction(true)) //启动一个事务
                 {
                     dbtrans.Update("OI_WD_TASK")
-                                .Column("CN_S_ITEM_NAME", info.CN_S_ITEM_NAME, DataType.NText)
+                                .Column("CN_S_ITEM_NAME", info.CN_S_ITEM_NAME, DataTypes.String)
                                 .Column("CN_N_MAN_MINUTE", info.CN_N_MAN_MINUTE)
-                                .Column("CN_C_TASK_FINISH", info.CN_C_TASK_FINISH, DataType.NText)
-                                .Column("CN_T_PLAN_DUE  ", info.CN_T_PLAN_DUE, DataType.NText)
-                                .Column("CN_S_RELPERSON  ", info.CN_S_RELPERSON, DataType.NText)
-                                .Column("CN_N_ITEM_STATE ", info.CN_N_ITEM_STATE, DataType.NText)
-                                .Column("CN_S_NOTE ", info.CN_S_NOTE, DataType.NText)
-                                .Where("CN_G_ID", info.CN_G_ID, DataType.NText)
+                                .Column("CN_C_TASK_FINISH", info.CN_C_TASK_FINISH, DataTypes.String)
+                                .Column("CN_T_PLAN_DUE  ", info.CN_T_PLAN_DUE, DataTypes.String)
+                                .Column("CN_S_RELPERSON  ", info.CN_S_RELPERSON, DataTypes.String)
+                                .Column("CN_N_ITEM_STATE ", info.CN_N_ITEM_STATE, DataTypes.String)
+                                .Column("CN_S_NOTE ", info.CN_S_NOTE, DataTypes.String)
+                                .Where("CN_G_ID", info.CN_G_ID, DataTypes.String)
                                 .Execute();
                     dbtrans.Commit(); //提交事务
                 }
@@ -504,8 +504,8 @@ CN_S_TAKEON_ID, CN_S_TAKEON_NAME, CN_S_REL_PERSONS, CN_T_PLAN_CLOSE, CN_G_TASK_I
                 List<WDTaskInfo> data_list = db.Select<WDTaskInfo>("*")
                    .From("OI_WD_TASK with ( nolock )")
                    .Where(daystr)
-                   .Parameter("wdid", wd_id, DataType.NText)
-                   .Parameter("pid", pid, DataType.NText)
+                   .Parameter("wdid", wd_id, DataTypes.String)
+                   .Parameter("pid", pid, DataTypes.String)
                    .QueryMany(Reader_WorkDailyTask);
 
                 ret.code = ResultCode.SUCCESS;
@@ -536,7 +536,7 @@ CN_S_TAKEON_ID, CN_S_TAKEON_NAME, CN_S_REL_PERSONS, CN_T_PLAN_CLOSE, CN_G_TASK_I
                 WDTaskInfo info = db.Select<WDTaskInfo>("*")
                    .From("OI_WD_TASK with ( nolock )")
                    .Where(daystr)
-                   .Parameter("id", id, DataType.NText)
+                   .Parameter("id", id, DataTypes.String)
                    .QuerySingle(Reader_WorkDailyTask);
 
                 ret.code = ResultCode.SUCCESS;
@@ -582,8 +582,8 @@ CN_S_TAKEON_ID, CN_S_TAKEON_NAME, CN_S_REL_PERSONS, CN_T_PLAN_CLOSE, CN_G_TASK_I
                 using (IDbContext dbtrans = db.UseTransaction(true)) //启动一个事务
                 {
                     dbtrans.Sql("delete OI_WD_TASK where CN_G_WD_ID=@id and CN_G_PRJ_ID=@pid")
-                        .Parameter("id", wid, DataType.NText)
-                        .Parameter("pid", pid, DataType.NText)
+                        .Parameter("id", wid, DataTypes.String)
+                        .Parameter("pid", pid, DataTypes.String)
                         .Execute();
                     dbtrans.Commit(); //提交事务
                 }
@@ -637,9 +637,9 @@ CN_S_TAKEON_ID, CN_S_TAKEON_NAME, CN_S_REL_PERSONS, CN_T_PLAN_CLOSE, CN_G_TASK_I
                 using (IDbContext dbtrans = db.UseTransaction(true)) //启动一个事务
                 {
                     dbtrans.Sql(sql)
-                         .Parameter("state", state, DataType.NText)
-                        .Parameter("id", wd_id, DataType.NText)
-                          .Parameter("fromid", fromid, DataType.NText)
+                         .Parameter("state", state, DataTypes.String)
+                        .Parameter("id", wd_id, DataTypes.String)
+                          .Parameter("fromid", fromid, DataTypes.String)
                         .Execute();
                     dbtrans.Commit(); //提交事务
                    

@@ -325,7 +325,7 @@ namespace taltevo.service
         public Ret DeleteDoc(String doc_id)
         {
             DMSService dmsSvc = new DMSService();
-            return dmsSvc.DeleteDoc(new ValueWrapper<string>(doc_id));
+            return dmsSvc.DeleteDoc(new { doc_id = doc_id });
         }
         #endregion
 

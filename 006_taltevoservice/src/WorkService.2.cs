@@ -661,7 +661,7 @@ namespace taltevo.service
                 // 如果没有设置提交人设置为自己，如果 CN_S_AUDITOR_SET 的值为 [] 的时候
                 if (String.IsNullOrEmpty(work.CN_S_AUDITOR_SET) || work.CN_S_AUDITOR_SET == "[]")
                 {
-                    work.CN_S_AUDITOR_SET = "[" + JsonConvert.SerializeObject(new dv<string, string, string>("person", user.ID, user.Name)) + "]";
+                    work.CN_S_AUDITOR_SET = "[" + JsonConvert.SerializeObject(new { Type = "person", ID = user.ID, Name = user.Name }) + "]";
                 }
 
 

@@ -168,9 +168,10 @@ namespace taltevo.service
                     // The seventh argument picks which list is fetched: "0" here for the plain
                     // attachment list, "1" below for versioned files. "999" in the last position
                     // is passed the same way in both calls.
-                    WorkInfoFilter df = new WorkInfoFilter(
-                        id, "", "1", "", "", "", "0", "", "999"
-                    );
+                    var df = new
+                    {
+                        id = id, seesionid = "", pindex = "1", code = "", attachname = "", includesubtask = "", outtype = "0", orderby = "", psize = "999"
+                    };
                     // The attachment lookup goes through a second WorkService instance. Any
                     // non-success result aborts the whole task read, so a task is never returned
                     // with a partial file list.
@@ -192,9 +193,10 @@ namespace taltevo.service
                     }
 
                     // 版本附件
-                    WorkInfoFilter df2 = new WorkInfoFilter(
-                        id, "", "1", "", "", "", "1", "", "999"
-                    );
+                    var df2 = new
+                    {
+                        id = id, seesionid = "", pindex = "1", code = "", attachname = "", includesubtask = "", outtype = "1", orderby = "", psize = "999"
+                    };
                     rerr = sc.TaskAttachGetList(df2);
                     if (rerr.code != ResultCode.SUCCESS)
                     {

@@ -207,7 +207,7 @@ namespace taltevo.service
                 }
                 if (string.IsNullOrEmpty(work.CN_S_AUDITOR_SET) || work.CN_S_AUDITOR_SET == "[]")
                 {
-                    work.CN_S_AUDITOR_SET = "[" + JsonConvert.SerializeObject(new dv<string, string, string>("person", u.ID, u.Name)) + "]";
+                    work.CN_S_AUDITOR_SET = "[" + JsonConvert.SerializeObject(new { Type = "person", ID = u.ID, Name = u.Name }) + "]";
                 }
                 if (string.IsNullOrEmpty(work.CN_T_PLAN_START))
                 {

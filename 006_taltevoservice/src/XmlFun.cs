@@ -82,7 +82,7 @@ namespace taltevo.service
         /// The indexer returns null for a missing attribute, so reading Value throws and the caller
         /// gets "". A null element also gives "".
         /// </summary>
-        public static string selectAttributValue(XmlElement el, string svName)
+        public static string selectAttributValue(this XmlElement el, string svName)
         {
             try
             {

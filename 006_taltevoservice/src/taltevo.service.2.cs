@@ -724,6 +724,7 @@ namespace taltevo.service
         /// Hours are held as text and may be fractional, e.g. "7.5".
         /// </summary>
         public string hour;     //工时   7.5
+        public string CN_S_TAKEON_ID;
     }
 
     #endregion

@@ -199,7 +199,7 @@ namespace taltevo.service
                     {
                         res.code = ResultCode.SUCCESS;
                         res.msg = "";
-                        Pair<string, string> myintlist = new Pair<string, string>(DocID, DocCiteID);
+                        var myintlist = new { DocID, DocCiteID };
                         res.data = myintlist;
                     }
                     else

@@ -6,10 +6,6 @@ namespace ValdaNex.OrgWebS {
     using System.ComponentModel;
     
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.6.1073.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="OrgWebS", Namespace="http://203.0.113.10:5010/OrgWebS.wsdl")]
     public partial class OrgWebS : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("", RequestElementName="User-GetUnitAdmin", RequestNamespace="urn:OrgWebS", ResponseElementName="User-GetUnitAdminResponse", ResponseNamespace="urn:OrgWebS", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]

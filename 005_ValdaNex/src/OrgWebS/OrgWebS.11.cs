@@ -9,10 +9,6 @@ namespace ValdaNex.OrgWebS {
     
     
     /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.6.1073.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="OrgWebS", Namespace="http://203.0.113.10:5010/OrgWebS.wsdl")]
     public partial class OrgWebS : System.Web.Services.Protocols.SoapHttpClientProtocol {
         /// <remarks/>
         public void UserSetAdminAccreditAsync(string pszRequest, object userState) {

@@ -653,5 +653,60 @@ namespace ValdaNex.OrgWebS
       this.InvokeAsync("CombGetMember", new object[] {
                   pszRequest}, this.CombGetMemberOperationCompleted, userState);
     }
+    
+    private void OnCombGetMemberOperationCompleted(object arg) {
+      if ((this.CombGetMemberCompleted != null)) {
+        System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+        this.CombGetMemberCompleted(this, new CombGetMemberCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+      }
+    }
+    
+    /// <remarks/>
+    [System.Web.Services.Protocols.SoapDocumentMethodAttribute("", RequestElementName="Comb-GetMemberUserList", RequestNamespace="urn:OrgWebS", ResponseElementName="Comb-GetMemberUserListResponse", ResponseNamespace="urn:OrgWebS", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+    [return: System.Xml.Serialization.XmlElementAttribute("pszResponse", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+    public string CombGetMemberUserList([System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, IsNullable=true)] string pszRequest) {
+      object[] results = this.Invoke("CombGetMemberUserList", new object[] {
+                  pszRequest});
+      return ((string)(results[0]));
+    }
+    
+    /// <remarks/>
+    public void CombGetMemberUserListAsync(string pszRequest) {
+      this.CombGetMemberUserListAsync(pszRequest, null);
+    }
+    
+    /// <remarks/>
+    public void CombGetMemberUserListAsync(string pszRequest, object userState) {
+      if ((this.CombGetMemberUserListOperationCompleted == null)) {
+        this.CombGetMemberUserListOperationCompleted = new System.Threading.SendOrPostCallback(this.OnCombGetMemberUserListOperationCompleted);
+      }
+      this.InvokeAsync("CombGetMemberUserList", new object[] {
+                  pszRequest}, this.CombGetMemberUserListOperationCompleted, userState);
+    }
+    
+    private void OnCombGetMemberUserListOperationCompleted(object arg) {
+      if ((this.CombGetMemberUserListCompleted != null)) {
+        System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+        this.CombGetMemberUserListCompleted(this, new CombGetMemberUserListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+      }
+    }
+    
+    /// <remarks/>
+    public new void CancelAsync(object userState) {
+      base.CancelAsync(userState);
+    }
+    
+    private bool IsLocalFileSystemWebService(string url) {
+      if (((url == null) 
+                  || (url == string.Empty))) {
+        return false;
+      }
+      System.Uri wsUri = new System.Uri(url);
+      if (((wsUri.Port >= 1024) 
+                  && (string.Compare(wsUri.Host, "localHost", System.StringComparison.OrdinalIgnoreCase) == 0))) {
+        return true;
+      }
+      return false;
+    }
   }
 }

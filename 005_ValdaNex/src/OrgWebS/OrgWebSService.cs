@@ -6,33 +6,6 @@ namespace ValdaNex.OrgWebS {
     
     public partial class OrgWebS : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
-        /// <remarks/>
-        public event AppAddUseEmCompletedEventHandler AppAddUseEmCompleted;
-        
-        /// <remarks/>
-        public event AppRemoveUseEmCompletedEventHandler AppRemoveUseEmCompleted;
-        
-        /// <remarks/>
-        public event CombGetListCompletedEventHandler CombGetListCompleted;
-        
-        /// <remarks/>
-        public event CombCreateCompletedEventHandler CombCreateCompleted;
-        
-        /// <remarks/>
-        public event CombUpdateCompletedEventHandler CombUpdateCompleted;
-        
-        /// <remarks/>
-        public event CombGetInfoCompletedEventHandler CombGetInfoCompleted;
-        
-        /// <remarks/>
-        public event CombDeleteCompletedEventHandler CombDeleteCompleted;
-        
-        /// <remarks/>
-        public event CombGetMemberCompletedEventHandler CombGetMemberCompleted;
-        
-        /// <remarks/>
-        public event CombGetMemberUserListCompletedEventHandler CombGetMemberUserListCompleted;
-
         /// <summary>
         /// Wire contract for this call: an empty SOAPAction, literal document style, and a request
         /// wrapped in an element named after the method in urn:OrgWebS, with unqualified child

@@ -321,4 +321,15 @@ namespace ValdaNex.TalviRa
 		public string HeadEndCol;
 		public List<PMTaskDelayListHeadColdef> mPMTaskDelayListHeadColdefList;
 	}
+	public class PMTaskDelayHeadCel
+	{
+		public string Row;
+		public string Col;
+		public string SysAttr;
+	}
+	public class PMTaskDelayListHeadColdef
+	{
+		public string Col;
+		public string DelayAttr;
+	}
 }

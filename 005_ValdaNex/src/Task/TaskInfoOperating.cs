@@ -13,7 +13,7 @@ namespace ValdaNex.Task
         /// taskList must be non-null. Min and Max over nullable dates skip nulls, so an empty list
         /// or one with no dates leaves both outputs null. Always returns true.
         /// </summary>
-        public bool GetMinMaxTime(ref DateTime? minTime, ref DateTime? maxTime)//获取taskList中最大最小时间
+        public bool GetMinMaxTime(out DateTime? minTime, out DateTime? maxTime)//获取taskList中最大最小时间
         {
             // Collects each field's extremes here, then takes the overall min and max of these,
             // which again skips nulls.

@@ -69,7 +69,7 @@ namespace ValdaNex.PMPrj
                 sb = sb.From("OI_PM_PRJ");
                 sb = sb.AndWhere("CN_G_ID=@id").Parameter("id", id);
                
-                PMPrjInfo pmPrjInfo = sb.QuerySingle<PMPrjInfo>((_pmPrjInfo, row) =>
+                PMPrjInfo pmPrjInfo = sb.QuerySingle((_pmPrjInfo, row) =>
                 {
                     Reader_PMPrj(_pmPrjInfo, row);
                 });

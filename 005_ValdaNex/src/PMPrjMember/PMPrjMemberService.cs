@@ -41,7 +41,7 @@ namespace ValdaNex.PMPrjMember
                 sb = sb.From("OI_PM_PRJ_MEMBER");
                 sb = sb.AndWhere("CN_G_PRJ_ID=@id").Parameter("id", id);
                
-                List<PMPrjMemberInfo> ls = sb.QueryMany<PMPrjMemberInfo>((pmPrjInfo, row) =>
+                List<PMPrjMemberInfo> ls = sb.QueryMany((pmPrjInfo, row) =>
                 {
                     Reader_PrjMember(pmPrjInfo, row);
                 });

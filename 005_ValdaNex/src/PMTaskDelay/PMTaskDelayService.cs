@@ -69,7 +69,7 @@ namespace ValdaNex.PMTaskDelay
                     sb = sb.OrderBy(strSqlOrder);
                 }
                
-                List<PMTaskDelayInfo> pmTaskDelayInfos = sb.QueryMany<PMTaskDelayInfo>((prjInfo, row) =>
+                List<PMTaskDelayInfo> pmTaskDelayInfos = sb.QueryMany((prjInfo, row) =>
                 {
                     Reader_PMTaskDelay(prjInfo, row);
                 });

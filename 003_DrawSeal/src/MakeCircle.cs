@@ -109,7 +109,7 @@ namespace DrawSeal
                     graphics.RotateTransform(num);
                     // Maps the ring point back through the rotation, so that after rotating, the
                     // glyph is drawn at the intended place.
-                    graphics.TransformPoints(System.Drawing.Drawing2D.CoordinateSpace.World, System.Drawing.Drawing2D.CoordinateSpace.Page, pts);
+                    using (var m = graphics.Transform) { m.Invert(); m.TransformPoints(pts); }
                     // The right half takes the second half of the text, left to right.
                     string s = chars[length / 2 + index].ToString();
                     graphics.DrawString(s, m_fMainFont, m_Brush, pts[0], stringFormat);
@@ -124,7 +124,7 @@ namespace DrawSeal
                     pts[0].X = num3;
                     pts[0].Y = num4;
                     graphics.RotateTransform(num);
-                    graphics.TransformPoints(System.Drawing.Drawing2D.CoordinateSpace.World, System.Drawing.Drawing2D.CoordinateSpace.Page, pts);
+                    using (var m = graphics.Transform) { m.Invert(); m.TransformPoints(pts); }
                     // The left half walks backward from the middle, so the text still reads left
                     // to right.
                     string s = chars[length / 2 - index - 1].ToString();
@@ -139,7 +139,7 @@ namespace DrawSeal
                 pts[0].X = point.X;
                 pts[0].Y = (float)point.Y - num2;
                 graphics.RotateTransform(num);
-                graphics.TransformPoints(System.Drawing.Drawing2D.CoordinateSpace.World, System.Drawing.Drawing2D.CoordinateSpace.Page, pts);
+                using (var m = graphics.Transform) { m.Invert(); m.TransformPoints(pts); }
                 char ch = chars[(length - 1) / 2];
                 string s1 = ch.ToString();
                 graphics.DrawString(s1, m_fMainFont, m_Brush, pts[0], stringFormat);
@@ -152,7 +152,7 @@ namespace DrawSeal
                     pts[0].X = num3;
                     pts[0].Y = num4;
                     graphics.RotateTransform(num);
-                    graphics.TransformPoints(System.Drawing.Drawing2D.CoordinateSpace.World, System.Drawing.Drawing2D.CoordinateSpace.Page, pts);
+                    using (var m = graphics.Transform) { m.Invert(); m.TransformPoints(pts); }
                     ch = chars[(length - 1) / 2 + index];
                     string s2 = ch.ToString();
                     graphics.DrawString(s2, m_fMainFont, m_Brush, pts[0], stringFormat);
@@ -166,7 +166,7 @@ namespace DrawSeal
                     pts[0].X = num3;
                     pts[0].Y = num4;
                     graphics.RotateTransform(num);
-                    graphics.TransformPoints(System.Drawing.Drawing2D.CoordinateSpace.World, System.Drawing.Drawing2D.CoordinateSpace.Page, pts);
+                    using (var m = graphics.Transform) { m.Invert(); m.TransformPoints(pts); }
                     string s3 = chars[(length - 1) / 2 - index].ToString();
                     graphics.DrawString(s3, m_fMainFont, m_Brush, pts[0], stringFormat);
                     graphics.ResetTransform();

@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using ValdaNex.GHBase;
 using ValdaNex.GHExporMgr;
 using VeldaNo.NPOIExcel;
 

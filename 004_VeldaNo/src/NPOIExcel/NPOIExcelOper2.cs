@@ -1473,7 +1473,7 @@ namespace VeldaNo.NPOIExcel
                     DateTime finalTimeMonday = default(DateTime);
                     // GetWeek fills beginTimeMonday for the given year and week. The label is its
                     // month and day, for example "3-4".
-                    LanreVikPMUtils.Time.DateTimeExtend.GetWeek(minTime.Value.Year, nMinStartWeek + i, ref beginTimeMonday, ref finalTimeMonday);
+                    LanreVikPMUtils.Time.DateTimeExtend.GetWeek(minTime.Value.Year, nMinStartWeek + i, out beginTimeMonday, out finalTimeMonday);
                     string val = string.Format("{0}-{1}", beginTimeMonday.Month, beginTimeMonday.Day);
                     cell00.SetCellValue(val);
                 }
@@ -1500,7 +1500,7 @@ namespace VeldaNo.NPOIExcel
                     {
                         cell00 = row0.CreateCell(i + nStartCol);
                     }
-                    LanreVikPMUtils.Time.DateTimeExtend.GetWeek(minTime.Value.Year, nMinStartWeek + i, ref beginTimeMonday, ref finalTimeMonday);
+                    LanreVikPMUtils.Time.DateTimeExtend.GetWeek(minTime.Value.Year, nMinStartWeek + i, out beginTimeMonday, out finalTimeMonday);
                     string val = string.Format("{0}-{1}", beginTimeMonday.Month, beginTimeMonday.Day);
                     cell00.SetCellValue(val);
                 }
@@ -1515,7 +1515,7 @@ namespace VeldaNo.NPOIExcel
                     {
                         cell00 = row0.CreateCell(nCount + i);
                     }
-                    LanreVikPMUtils.Time.DateTimeExtend.GetWeek(maxTime.Value.Year, i, ref beginTimeMonday, ref finalTimeMonday);
+                    LanreVikPMUtils.Time.DateTimeExtend.GetWeek(maxTime.Value.Year, i, out beginTimeMonday, out finalTimeMonday);
                     string val = string.Format("{0}-{1}", beginTimeMonday.Month, beginTimeMonday.Day);
                     cell00.SetCellValue(val);
                 }
@@ -1552,7 +1552,7 @@ namespace VeldaNo.NPOIExcel
                     {
                         cell00 = row0.CreateCell(i + nStartCol);
                     }
-                    LanreVikPMUtils.Time.DateTimeExtend.GetWeek(minTime.Value.Year, nMinStartWeek + i, ref beginTimeMonday, ref finalTimeMonday);
+                    LanreVikPMUtils.Time.DateTimeExtend.GetWeek(minTime.Value.Year, nMinStartWeek + i, out beginTimeMonday, out finalTimeMonday);
                     string val = string.Format("{0}-{1}", beginTimeMonday.Month, beginTimeMonday.Day);
                     cell00.SetCellValue(val);
                 }
@@ -1569,7 +1569,7 @@ namespace VeldaNo.NPOIExcel
                         {
                             cell00 = row0.CreateCell(nCount + j);
                         }
-                        LanreVikPMUtils.Time.DateTimeExtend.GetWeek(minTime.Value.Year + i, j, ref beginTimeMonday, ref finalTimeMonday);
+                        LanreVikPMUtils.Time.DateTimeExtend.GetWeek(minTime.Value.Year + i, j, out beginTimeMonday, out finalTimeMonday);
                         string val = string.Format("{0}-{1}", beginTimeMonday.Month, beginTimeMonday.Day);
                         cell00.SetCellValue(val);
                     }
@@ -1582,7 +1582,7 @@ namespace VeldaNo.NPOIExcel
                     {
                         cell00 = row0.CreateCell(nCount + j);
                     }
-                    LanreVikPMUtils.Time.DateTimeExtend.GetWeek(maxTime.Value.Year, j, ref beginTimeMonday, ref finalTimeMonday);
+                    LanreVikPMUtils.Time.DateTimeExtend.GetWeek(maxTime.Value.Year, j, out beginTimeMonday, out finalTimeMonday);
                     string val = string.Format("{0}-{1}", beginTimeMonday.Month, beginTimeMonday.Day);
                     cell00.SetCellValue(val);
                 }
@@ -1604,7 +1604,7 @@ namespace VeldaNo.NPOIExcel
                     {
                         DateTime beginTimeMonday2 = default(DateTime);
                         DateTime finalTimeMonday2 = default(DateTime);
-                        LanreVikPMUtils.Time.DateTimeExtend.GetWeek(minTime.Value.Year + i, j, ref beginTimeMonday2, ref finalTimeMonday2);
+                        LanreVikPMUtils.Time.DateTimeExtend.GetWeek(minTime.Value.Year + i, j, out beginTimeMonday2, out finalTimeMonday2);
                         ICell row11 = row1.GetCell(nCount + j);
                         if (row11 == null)
                         {
@@ -2849,7 +2849,7 @@ namespace VeldaNo.NPOIExcel
                     DateTime? minTimeByDay = null, maxTimeByDay = null;
                     // GetMinMaxTime sets the date range the chart covers. With no dates at all, no
                     // chart is drawn and this still counts as success.
-                    taskInfoOperating.GetMinMaxTime(ref minTimeByDay, ref maxTimeByDay);
+                    taskInfoOperating.GetMinMaxTime(out minTimeByDay, out maxTimeByDay);
                     if (!minTimeByDay.HasValue || !maxTimeByDay.HasValue)
                         return true;
 
@@ -2866,7 +2866,7 @@ namespace VeldaNo.NPOIExcel
                     break;
                 case 2:
                     DateTime? minTimeByWeek = null, maxTimeByWeek = null;
-                    taskInfoOperating.GetMinMaxTime(ref minTimeByWeek, ref maxTimeByWeek);
+                    taskInfoOperating.GetMinMaxTime(out minTimeByWeek, out maxTimeByWeek);
                     if (!minTimeByWeek.HasValue || !maxTimeByWeek.HasValue)
                         return true;
 
@@ -2878,7 +2878,7 @@ namespace VeldaNo.NPOIExcel
                     break;
                 case 3:
                     DateTime? minTimeByMonth = null, maxTimeByMonth = null;
-                    taskInfoOperating.GetMinMaxTime(ref minTimeByMonth, ref maxTimeByMonth);
+                    taskInfoOperating.GetMinMaxTime(out minTimeByMonth, out maxTimeByMonth);
                     if (!minTimeByMonth.HasValue || !maxTimeByMonth.HasValue)
                         return true;
 

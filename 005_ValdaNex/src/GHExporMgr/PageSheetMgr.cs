@@ -94,6 +94,39 @@ namespace ValdaNex.GHExporMgr
         public string EndRow;
         public string EndCol;
         public List<PageListHeadColdef> ListColdef = new List<PageListHeadColdef>();
+
+        /// <summary>
+        /// 是否有导出该任务属性的列（去掉前后空格比较）
+        /// </summary>
+        public bool IsHasAttr(string taskAttr)
+        {
+            return GetColdef(taskAttr) != null;
+        }
+
+        /// <summary>
+        /// 导出该任务属性的第一列（去掉前后空格比较），没有则为null
+        /// </summary>
+        public PageListHeadColdef GetColdef(string taskAttr)
+        {
+            if (String.IsNullOrEmpty(taskAttr))
+            {
+                taskAttr = "";
+            }
+            taskAttr = taskAttr.Trim();
+            foreach (PageListHeadColdef coldef in ListColdef)
+            {
+                string s = coldef.TaskAttr;
+                if (String.IsNullOrEmpty(s))
+                {
+                    s = "";
+                }
+                if (s.Trim() == taskAttr)
+                {
+                    return coldef;
+                }
+            }
+            return null;
+        }
     }
 
     //Page/List/Head/ColDef

@@ -1,0 +1,265 @@
+// Stand-in for the product's closed back-end SOAP servers, which can't be had: OrgWebS (5010),
+// NetDiskWebS (5015), STKExtWebS (5020), WorkFlowWebS (5022), ZenvitiaWebS (5025), CalendarWebS
+// (5027), RemindWebS (5028), MoboxWebS (5030), BomWebS (5031), FilePackWebS (5032) and the file
+// server FileWebS (7003). One program listens on 127.0.0.1 on all those ports; the proxies reach it
+// through Web.config's appSettings "<Name>.Url" = http://127.0.0.1:<port>/<Name>.cgi.
+//
+// Every call is SOAP document/literal, wrapped: the request element <Op xmlns="urn:<Name>"> holds
+// one string (pszRequest); the reply element is the one the calling proxy declares (read at start
+// from the SoapDocumentMethodAttribute declarations under the source root given as argument):
+// a string ("pszResponse") holding <Response><ErrCode>0</ErrCode><ErrInfo/>...</Response>, or a
+// COIResponse ("pResponse": nErrCode 0, pszResult the same XML, or "" when the request asks for
+// <Json>1</Json>). Every operation answers success with an empty result, except:
+// - sign-in (OrgWebS UserVerifyPassword / UserVerifySession, NetDiskWebS SignIn): signed in as the
+//   login sent (name = login) with a fresh session id;
+// - OrgWebS FileSGetInfo / FileSGetList: the one file service there is, this program's FileWebS;
+// - FileWebS BeginUploadFile, UploadFileData, FinishUploadFile, FileGetInfo, FileCopy, FileDelete
+//   keep files in the folder given as argument, one sub-folder per file id; the file server's GET
+//   ?GetFile2= / ?GetFile3= / ?ViewFile2= (id, or base64 of "{id}&time&md5") serves them back;
+// - GET ?userphoto= answers an empty (1x1 transparent) image.
+// Usage: mono SoapServer.exe <source root> <files folder>
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Threading;
+using System.Xml.Linq;
+
+namespace SoapServer
+{
+    class Operation
+    {
+        public string Method;    // the proxy's method name: what the callers call
+        public string Response;  // response wrapper element
+        public string Return;    // return value element
+        public bool Coi;         // returns COIResponse { nErrCode, pszResult } rather than a string
+    }
+
+    static class Program
+    {
+        static readonly int[] Ports = { 5010, 5015, 5020, 5022, 5025, 5027, 5028, 5030, 5031, 5032, 7003 };
+        const string FileServer = "http://127.0.0.1:7003";
+        static readonly byte[] EmptyImage = Convert.FromBase64String("R0lGODlhAQABAIAAAAAAAP///yH5BAEAAAAALAAAAAABAAEAAAIBRAA7");
+        static readonly Dictionary<string, Operation> Operations = new Dictionary<string, Operation>();
+        static string files;
+
+        static void Main(string[] args)
+        {
+            ReadProxies(args[0]);
+            files = Directory.CreateDirectory(args[1]).FullName;
+            HttpListener listener = new HttpListener();
+            foreach (int port in Ports) listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
+            listener.Start();
+            Console.WriteLine("SoapServer: {0} operations, ports {1}", Operations.Count, string.Join(" ", Ports));
+            while (true)
+            {
+                HttpListenerContext ctx = listener.GetContext();
+                ThreadPool.QueueUserWorkItem(_ => Handle(ctx));
+            }
+        }
+
+        // Each operation that a proxy declares, by "<request namespace> <request element>".
+        static void ReadProxies(string root)
+        {
+            Regex method = new Regex(@"SoapDocumentMethodAttribute\(([^)]*)\)\]\s*(?:\[return:[^(]*\(""(\w+)""[^\]]*\]\s*)?public\s+([\w.:]+)\s+(\w+)\s*\(");
+            foreach (string file in Directory.EnumerateFiles(root, "*.cs", SearchOption.AllDirectories))
+            {
+                if (file.Contains("/bin/") || file.Contains("/obj/")) continue;
+                string text = File.ReadAllText(file);
+                if (!text.Contains("SoapDocumentMethodAttribute")) continue;
+                foreach (Match m in method.Matches(text))
+                {
+                    string attrs = m.Groups[1].Value, name = m.Groups[4].Value;
+                    Func<string, string, string> attr = (key, dflt) =>
+                    {
+                        Match a = Regex.Match(attrs, key + @"\s*=\s*""([^""]*)""");
+                        return a.Success ? a.Groups[1].Value : dflt;
+                    };
+                    Operations[attr("RequestNamespace", "") + " " + attr("RequestElementName", name)] = new Operation
+                    {
+                        Method = name,
+                        Response = attr("ResponseElementName", name + "Response"),
+                        Return = m.Groups[2].Success ? m.Groups[2].Value : name + "Result",
+                        Coi = m.Groups[3].Value.EndsWith("COIResponse")
+                    };
+                }
+            }
+        }
+
+        static void Handle(HttpListenerContext ctx)
+        {
+            try
+            {
+                if (ctx.Request.HttpMethod == "POST") Call(ctx);
+                else Get(ctx);
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex);
+                try { ctx.Response.StatusCode = 500; } catch { }
+            }
+            finally
+            {
+                ctx.Response.Close();
+            }
+        }
+
+        static void Call(HttpListenerContext ctx)
+        {
+            XElement envelope = XElement.Load(ctx.Request.InputStream);
+            XNamespace soap = envelope.Name.Namespace;
+            XElement call = envelope.Element(soap + "Body").Elements().First();
+            string urn = call.Name.NamespaceName, op = call.Name.LocalName;
+            Operation o;
+            if (!Operations.TryGetValue(urn + " " + op, out o))
+            {
+                Console.WriteLine("SoapServer: no proxy declares {0} {1}; answered as a string", urn, op);
+                o = new Operation { Method = op.Replace("-", ""), Response = op + "Response", Return = "pszResponse" };
+            }
+            string request = (string)call.Elements().FirstOrDefault() ?? "";
+            XElement req = null;
+            try { req = XElement.Parse(request); } catch { }
+            string service = urn.StartsWith("urn:") ? urn.Substring(4) : urn;
+            string reply = Answer(service + "." + o.Method, req).ToString(SaveOptions.DisableFormatting);
+            XElement result = o.Coi
+                ? new XElement(o.Return, new XElement("nErrCode", 0),
+                    new XElement("pszResult", req == null || (string)req.Descendants("Json").FirstOrDefault() == "1" ? "" : reply))
+                : new XElement(o.Return, reply);
+            XElement answer = new XElement(soap + "Envelope", new XAttribute(XNamespace.Xmlns + "soap", soap.NamespaceName),
+                new XElement(soap + "Body", new XElement(XName.Get(o.Response, urn), result)));
+            bool soap12 = (ctx.Request.ContentType ?? "").StartsWith("application/soap+xml");
+            Send(ctx, soap12 ? "application/soap+xml; charset=utf-8" : "text/xml; charset=utf-8",
+                Encoding.UTF8.GetBytes(answer.ToString(SaveOptions.DisableFormatting)));
+        }
+
+        // The reply XML that the callers read (XPath //ErrCode, //ErrInfo, //Body/..., //Result/...).
+        static XElement Answer(string call, XElement req)
+        {
+            switch (call)
+            {
+                case "OrgWebS.UserVerifyPassword":
+                case "OrgWebS.UserVerifySession":
+                    return SignIn(Text(req, "UserLogin"), "SessionID");
+                case "NetDiskWebS.SignIn":
+                    return SignIn((string)req?.Element("UserInfo")?.Attribute("Login") ?? Text(req, "UserLogin"), "UserSessionID");
+                case "OrgWebS.FileSGetInfo":
+                case "OrgWebS.FileSGetList":
+                    Uri uri = new Uri(FileServer);
+                    return Reply(new XElement("Result", new XElement("FileService",
+                        new XAttribute("Flag", Text(req, "FileSFlag")), new XAttribute("InterIP", uri.Host), new XAttribute("InterPort", uri.Port),
+                        new XAttribute("ExterIP", ""), new XAttribute("ExterPort", uri.Port),
+                        new XElement("Desc", "FileWebS"), new XElement("InterURL", FileServer), new XElement("ExterURL", ""))));
+                case "FileWebS.BeginUploadFile":
+                    string id = NewId(), name = Path.GetFileName(Text(req, "FileName"));
+                    File.WriteAllBytes(Path.Combine(Directory.CreateDirectory(Path.Combine(files, id)).FullName, name == "" ? "file" : name), new byte[0]);
+                    return Reply(new XElement("Result", new XElement("TransID", id)));
+                case "FileWebS.UploadFileData":
+                    string part = FindFile(Text(req, "TransID"));
+                    if (part == null) return Error("no such TransID");
+                    using (FileStream fs = new FileStream(part, FileMode.Append))
+                    {
+                        byte[] data = Convert.FromBase64String(Text(req, "Content"));
+                        fs.Write(data, 0, data.Length);
+                    }
+                    return Reply(new XElement("Result"));
+                case "FileWebS.FinishUploadFile":
+                    return FindFile(Text(req, "TransID")) == null ? Error("no such TransID")
+                        : Reply(new XElement("Result", new XElement("FileID", Text(req, "TransID"))));
+                case "FileWebS.FileGetInfo":
+                    string file = FindFile(Text(req, "FileID"));
+                    if (file == null) return Error("no such file");
+                    return Reply(new XElement("Result", new XElement("Body", new XElement("Name", Path.GetFileName(file)),
+                        new XElement("Size", new FileInfo(file).Length), new XElement("SavePath", file.Substring(files.Length + 1)))));
+                case "FileWebS.FileCopy":
+                    string source = FindFile(Text(req, "FileID")), copy = NewId();
+                    if (source == null) return Error("no such file");
+                    File.Copy(source, Path.Combine(Directory.CreateDirectory(Path.Combine(files, copy)).FullName, Path.GetFileName(source)));
+                    return Reply(new XElement("Result", new XElement("FileID", copy)));
+                case "FileWebS.FileDelete":
+                    string gone = FindFile(Text(req, "FileID"));
+                    if (gone == null) return Error("no such file");
+                    Directory.Delete(Path.GetDirectoryName(gone), true);
+                    return Reply(new XElement("Result"));
+                default:
+                    return Reply(new XElement("Body"));
+            }
+        }
+
+        static XElement SignIn(string login, string session)
+        {
+            if (string.IsNullOrEmpty(login)) return Error("no login");
+            return Reply(new XElement("Body", new XElement("UserLogin", login), new XElement("UserName", login), new XElement(session, NewId())));
+        }
+
+        static XElement Reply(XElement content)
+        {
+            return new XElement("Response", new XElement("ErrCode", 0), new XElement("ErrInfo", ""), content);
+        }
+
+        static XElement Error(string info)
+        {
+            return new XElement("Response", new XElement("ErrCode", 1), new XElement("ErrInfo", info));
+        }
+
+        static string Text(XElement req, string name)
+        {
+            return (string)req?.Descendants(name).FirstOrDefault() ?? "";
+        }
+
+        static string NewId()
+        {
+            return Guid.NewGuid().ToString().ToUpper();
+        }
+
+        // The file kept under an id ("{...}" or bare); null if there is none.
+        static string FindFile(string id)
+        {
+            id = id.Trim('{', '}', ' ');
+            if (!Regex.IsMatch(id, "^[0-9A-Za-z-]+$") || !Directory.Exists(Path.Combine(files, id))) return null;
+            return Directory.GetFiles(Path.Combine(files, id)).FirstOrDefault();
+        }
+
+        static void Get(HttpListenerContext ctx)
+        {
+            var query = ctx.Request.QueryString;
+            if (query["userphoto"] != null)
+            {
+                Send(ctx, "image/gif", EmptyImage);
+                return;
+            }
+            string key = new[] { "GetFile2", "GetFile3", "ViewFile2" }.FirstOrDefault(k => query[k] != null);
+            string file = key == null ? null : FindFile(FileId(query[key]));
+            if (file == null)
+            {
+                ctx.Response.StatusCode = 404;
+                return;
+            }
+            ctx.Response.AddHeader("Content-Disposition", "attachment; filename=\"" + Uri.EscapeDataString(Path.GetFileName(file)) + "\"");
+            Send(ctx, "application/octet-stream", File.ReadAllBytes(file));
+        }
+
+        // A file link names the id itself, or base64 of "{id}&yyMMddHHmm&md5" (".swf" after it for a view).
+        static string FileId(string value)
+        {
+            value = value.Replace(' ', '+');
+            if (value.EndsWith(".swf")) value = value.Substring(0, value.Length - 4);
+            try
+            {
+                string text = Encoding.UTF8.GetString(Convert.FromBase64String(value));
+                if (text.Contains("&")) return text.Split('&')[0];
+            }
+            catch (FormatException) { }
+            return value;
+        }
+
+        static void Send(HttpListenerContext ctx, string type, byte[] body)
+        {
+            ctx.Response.ContentType = type;
+            ctx.Response.ContentLength64 = body.Length;
+            ctx.Response.OutputStream.Write(body, 0, body.Length);
+        }
+    }
+}

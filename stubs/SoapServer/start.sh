@@ -1,0 +1,22 @@
+#!/bin/bash
+# Starts the stand-in for the back-end SOAP servers and the file server (Program.cs) on
+# 127.0.0.1:5010-5032 and 7003: builds it if needed, does nothing if it already answers, waits
+# until it answers. Files uploaded to it are kept in run/files; its log is run/SoapServer.log.
+set -e
+cd "$(dirname "$0")/../.."
+EXE=stubs/SoapServer/bin/SoapServer.exe
+answers() { curl -s -o /dev/null --max-time 2 "http://127.0.0.1:$1/?userphoto=" ; }
+if [ ! -f $EXE ] || [ -n "$(find stubs/SoapServer -name '*.cs' -newer $EXE)" ]; then
+  dotnet build stubs/SoapServer/SoapServer.csproj -v q -nologo -clp:NoSummary
+  [ -f run/SoapServer.pid ] && kill "$(cat run/SoapServer.pid)" 2>/dev/null && sleep 1 || true
+fi
+answers 5010 && answers 7003 && exit 0
+mkdir -p run
+nohup mono $EXE "$(pwd)" run/files > run/SoapServer.log 2>&1 &
+echo $! > run/SoapServer.pid
+for i in $(seq 1 60); do
+  answers 5010 && answers 7003 && exit 0
+  sleep 1
+done
+echo "SoapServer did not start; see run/SoapServer.log" >&2
+exit 1

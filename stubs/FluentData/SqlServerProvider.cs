@@ -19,13 +19,14 @@ namespace FluentData
             if (!builder.ContainsKey("GuidFormat") && !builder.ContainsKey("Guid Format"))
                 builder.GuidFormat = MySqlGuidFormat.None;
             builder.ConvertZeroDateTime = true;
+            builder.NoBackslashEscapes = true;
             if (!builder.ContainsKey("SslMode") && !builder.ContainsKey("Ssl Mode"))
                 builder.SslMode = MySqlSslMode.None;
             MySqlConnection connection = new MySqlConnection(builder.ConnectionString);
             connection.Open();
             using (MySqlCommand command = connection.CreateCommand())
             {
-                command.CommandText = "SET SESSION sql_mode='MSSQL'";
+                command.CommandText = "SET SESSION sql_mode='MSSQL,NO_BACKSLASH_ESCAPES'";
                 command.ExecuteNonQuery();
             }
             return connection;

@@ -11,6 +11,8 @@
 //   datediff(unit, a, b), dateadd(unit, n, x) -> timestampdiff / timestampadd with the unit's name
 //   convert(type, x [, style])             -> cast(x as type'), dates with a style -> date_format
 //   'text' + x, x + 'text'                 -> || (string concatenation in MSSQL mode)
+//   set col += x (also -=, *=, /=)         -> set col = col + x
+//   select a, b, * from                    -> select *, a, b from (MariaDB takes a bare * first only)
 //   delete TABLE where ...                 -> delete from TABLE where ...
 //   if [not] exists (q) statement          -> begin not atomic if [not] exists (q) then statement; end if; end
 //   OTHERDB.dbo.TABLE                      -> dbo.TABLE (every table lives in the database dbo)
@@ -42,6 +44,8 @@ namespace FluentData
             text = RewriteTop(text);
             text = Regex.Replace(text, "(N?" + Open + @"\d+" + Close + @")\s*\+", "$1 ||");
             text = Regex.Replace(text, @"\+(\s*N?" + Open + @"\d+" + Close + ")", "||$1");
+            text = Regex.Replace(text, @"(?<![\w\]])((?:\[\w+\]|\w+)(?:\.(?:\[\w+\]|\w+))?)\s*([+\-*/])=", "$1 = $1 $2 ");
+            text = Regex.Replace(text, @"\bselect(\s+distinct)?\s+((?:(?!\bfrom\b).)*?)\s*,\s*\*(\s+from\b)", "select$1 *, $2$3", RegexOptions.IgnoreCase | RegexOptions.Singleline);
             text = Regex.Replace(text, @"^(\s*)delete\s+(?!from\b)", "$1delete from ", RegexOptions.IgnoreCase);
             text = RewriteIfExists(text);
 

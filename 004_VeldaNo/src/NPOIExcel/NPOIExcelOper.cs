@@ -811,6 +811,10 @@ namespace VeldaNo.NPOIExcel
                 nLastCol = nFirstCol = GantStartColIndex;
 
                 int ndayMonth = minTime.Value.GetDayToMonth();
+                if (nStartMonth == nEndMonth)
+                { //在同一个月：只有一段，到maxTime.Day为止
+                    ndayMonth = maxTime.Value.Day;
+                }
                 // ndayMonth serves as the last day label of minTime's month, so the first segment
                 // runs from minTime.Day up to it. A minimum day of 28 with 31 gives columns first
                 // to first + 3, labelled 28 to 31.
@@ -828,6 +832,10 @@ namespace VeldaNo.NPOIExcel
                 // The label goes into the leftmost cell of the merge, the cell whose value Excel
                 // shows for the merged range.
                 curCell.SetCellValue(strMonth);
+                if (nStartMonth == nEndMonth)
+                {
+                    return true;
+                }
 
                 nFirstCol = nLastCol + 1;
 

@@ -1057,12 +1057,14 @@ namespace VeldaNo.NPOIExcel
                 // GetDayToMonth is used as the last day of minTime's month. Example: 03-29 in a
                 // 31-day March gives nLastCol = start + 31 - 29 = start + 2, so three columns
                 // showing 29, 30 and 31.
-                nLastCol = nFirstCol + minTime.Value.GetDayToMonth();
+                // In one month there is one segment, from minTime.Day to maxTime.Day.
+                int nEndDay = firstMonth == lastMonth ? maxTime.Value.Day : minTime.Value.GetDayToMonth();
+                nLastCol = nFirstCol + nEndDay;
                 nLastCol = nLastCol - minTime.Value.Day;
 
                 MergedRegion(nFirstRow, nLastRow, nFirstCol, nLastCol);
                 //设置头部时间值
-                CreateGridHeadOrderToDay(row1, nFirstCol, nLastCol, minTime.Value.GetDayToMonth());
+                CreateGridHeadOrderToDay(row1, nFirstCol, nLastCol, nEndDay);
 
                 ICell cell00 = row0.GetCell(nFirstCol);
                 if (cell00 == null)
@@ -1071,6 +1073,8 @@ namespace VeldaNo.NPOIExcel
                 }
                 sData = string.Format("{0}月份", firstMonth);
                 cell00.SetCellValue(sData);
+                if (firstMonth == lastMonth)
+                    return true;
                 //循环剩余的月份
                 nFirstCol = nLastCol + 1;                
                 // Only months strictly between the first and last are full here. In the 03-29 to

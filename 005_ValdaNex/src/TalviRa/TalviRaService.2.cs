@@ -574,7 +574,7 @@ namespace ValdaNex.TalviRa
 				PMTaskDelay cfgInfo = new PMTaskDelay();
 
 				// 冻结区域
-				XmlNode xnode = xmlCfg.SelectSingleNode("//body/frozenDef");
+				XmlNode xnode = xmlCfg.SelectSingleNode("//body/frozendef");
 				XmlElement element = xnode as XmlElement;
 				if(element != null)
 				{

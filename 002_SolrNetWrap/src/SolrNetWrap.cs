@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using SolrNet;
 using SolrNet.Commands.Parameters;
 using SolrNet.Attributes;

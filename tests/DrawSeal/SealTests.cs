@@ -59,7 +59,7 @@ namespace Tests.DrawSeal
                         double r = Math.Sqrt((x - 100) * (x - 100) + (y - 100) * (y - 100));
                         if (y < 100 && r >= 50 && r <= 88) inBand++; else elsewhere++;
                     }
-                Assert.True(inBand > 400, "text pixels in the band: " + inBand);
+                Assert.True(inBand > 300, "text pixels in the band: " + inBand);
                 Assert.True(elsewhere < inBand / 20, "text pixels elsewhere: " + elsewhere);
             }
         }

@@ -124,9 +124,9 @@ namespace taltevo.service.OrgWebS {
         }
 
         private void OnUserSetWeChatTimeOperationCompleted(object arg) {
-            if ((this.UserSetWeChatTimeCompleted != null)) {
+            if ((this.amk != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.UserSetWeChatTimeCompleted(this, new UserSetWeChatTimeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.amk(this, new UserSetWeChatTimeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -155,9 +155,9 @@ namespace taltevo.service.OrgWebS {
         }
 
         private void OnUserCheckContactInfoOperationCompleted(object arg) {
-            if ((this.UserCheckContactInfoCompleted != null)) {
+            if ((this.aml != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.UserCheckContactInfoCompleted(this, new UserCheckContactInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.aml(this, new UserCheckContactInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -192,9 +192,9 @@ namespace taltevo.service.OrgWebS {
         }
 
         private void OnUserSetPhotoOperationCompleted(object arg) {
-            if ((this.UserSetPhotoCompleted != null)) {
+            if ((this.amm != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.UserSetPhotoCompleted(this, new UserSetPhotoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.amm(this, new UserSetPhotoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -223,9 +223,9 @@ namespace taltevo.service.OrgWebS {
         }
 
         private void OnUserGetPhotoOperationCompleted(object arg) {
-            if ((this.UserGetPhotoCompleted != null)) {
+            if ((this.amn != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.UserGetPhotoCompleted(this, new UserGetPhotoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.amn(this, new UserGetPhotoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -254,9 +254,9 @@ namespace taltevo.service.OrgWebS {
         }
 
         private void OnUserGetVerifyExtTypeOperationCompleted(object arg) {
-            if ((this.UserGetVerifyExtTypeCompleted != null)) {
+            if ((this.amo != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.UserGetVerifyExtTypeCompleted(this, new UserGetVerifyExtTypeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.amo(this, new UserGetVerifyExtTypeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -289,9 +289,9 @@ namespace taltevo.service.OrgWebS {
         }
 
         private void OnUserVerifyPasswordOperationCompleted(object arg) {
-            if ((this.UserVerifyPasswordCompleted != null)) {
+            if ((this.amp != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.UserVerifyPasswordCompleted(this, new UserVerifyPasswordCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.amp(this, new UserVerifyPasswordCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -320,9 +320,9 @@ namespace taltevo.service.OrgWebS {
         }
 
         private void OnUserVerifyCAOperationCompleted(object arg) {
-            if ((this.UserVerifyCACompleted != null)) {
+            if ((this.amq != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.UserVerifyCACompleted(this, new UserVerifyCACompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.amq(this, new UserVerifyCACompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -351,9 +351,9 @@ namespace taltevo.service.OrgWebS {
         }
 
         private void OnUserVerifySessionOperationCompleted(object arg) {
-            if ((this.UserVerifySessionCompleted != null)) {
+            if ((this.amr != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.UserVerifySessionCompleted(this, new UserVerifySessionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.amr(this, new UserVerifySessionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -381,9 +381,9 @@ namespace taltevo.service.OrgWebS {
         }
 
         private void OnUserVerifyNameOperationCompleted(object arg) {
-            if ((this.UserVerifyNameCompleted != null)) {
+            if ((this.ams != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.UserVerifyNameCompleted(this, new UserVerifyNameCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ams(this, new UserVerifyNameCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -411,9 +411,9 @@ namespace taltevo.service.OrgWebS {
         }
 
         private void OnUserVerifyWeChatOperationCompleted(object arg) {
-            if ((this.UserVerifyWeChatCompleted != null)) {
+            if ((this.amt != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.UserVerifyWeChatCompleted(this, new UserVerifyWeChatCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.amt(this, new UserVerifyWeChatCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -442,9 +442,9 @@ namespace taltevo.service.OrgWebS {
         }
 
         private void OnUserAlterPasswordOperationCompleted(object arg) {
-            if ((this.UserAlterPasswordCompleted != null)) {
+            if ((this.amu != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.UserAlterPasswordCompleted(this, new UserAlterPasswordCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.amu(this, new UserAlterPasswordCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -473,9 +473,9 @@ namespace taltevo.service.OrgWebS {
         }
 
         private void OnUserInitPasswordOperationCompleted(object arg) {
-            if ((this.UserInitPasswordCompleted != null)) {
+            if ((this.amv != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.UserInitPasswordCompleted(this, new UserInitPasswordCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.amv(this, new UserInitPasswordCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -504,9 +504,9 @@ namespace taltevo.service.OrgWebS {
         }
 
         private void OnUserGetAccessibleOrgOperationCompleted(object arg) {
-            if ((this.UserGetAccessibleOrgCompleted != null)) {
+            if ((this.amw != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.UserGetAccessibleOrgCompleted(this, new UserGetAccessibleOrgCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.amw(this, new UserGetAccessibleOrgCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -535,9 +535,9 @@ namespace taltevo.service.OrgWebS {
         }
 
         private void OnUserGetWorkableAppOperationCompleted(object arg) {
-            if ((this.UserGetWorkableAppCompleted != null)) {
+            if ((this.amx != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.UserGetWorkableAppCompleted(this, new UserGetWorkableAppCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.amx(this, new UserGetWorkableAppCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -566,9 +566,9 @@ namespace taltevo.service.OrgWebS {
         }
 
         private void OnUserIsWorkableAppOperationCompleted(object arg) {
-            if ((this.UserIsWorkableAppCompleted != null)) {
+            if ((this.amy != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.UserIsWorkableAppCompleted(this, new UserIsWorkableAppCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.amy(this, new UserIsWorkableAppCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -601,9 +601,9 @@ namespace taltevo.service.OrgWebS {
         }
 
         private void OnUserSetAdminAccreditOperationCompleted(object arg) {
-            if ((this.UserSetAdminAccreditCompleted != null)) {
+            if ((this.amz != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.UserSetAdminAccreditCompleted(this, new UserSetAdminAccreditCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.amz(this, new UserSetAdminAccreditCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }

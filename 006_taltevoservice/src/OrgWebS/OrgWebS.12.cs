@@ -7,10 +7,6 @@ namespace taltevo.service.OrgWebS {
     using System.ComponentModel;
 
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.3752.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="OrgWebS", Namespace="http://127.0.0.1:5010/OrgWebS.wsdl")]
     public partial class OrgWebS : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("", RequestElementName="User-GetAdminAccredit", RequestNamespace="urn:OrgWebS", ResponseElementName="User-GetAdminAccreditResponse", ResponseNamespace="urn:OrgWebS", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
@@ -34,9 +30,9 @@ namespace taltevo.service.OrgWebS {
         }
         
         private void OnUserGetAdminAccreditOperationCompleted(object arg) {
-            if ((this.UserGetAdminAccreditCompleted != null)) {
+            if ((this.ana != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.UserGetAdminAccreditCompleted(this, new UserGetAdminAccreditCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ana(this, new UserGetAdminAccreditCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -61,9 +57,9 @@ namespace taltevo.service.OrgWebS {
         }
         
         private void OnUserQueryOperationCompleted(object arg) {
-            if ((this.UserQueryCompleted != null)) {
+            if ((this.anb != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.UserQueryCompleted(this, new UserQueryCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.anb(this, new UserQueryCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -88,9 +84,9 @@ namespace taltevo.service.OrgWebS {
         }
         
         private void OnUserQuery2OperationCompleted(object arg) {
-            if ((this.UserQuery2Completed != null)) {
+            if ((this.anc != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.UserQuery2Completed(this, new UserQuery2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.anc(this, new UserQuery2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -115,9 +111,9 @@ namespace taltevo.service.OrgWebS {
         }
         
         private void OnUserQueryGetAllUserOperationCompleted(object arg) {
-            if ((this.UserQueryGetAllUserCompleted != null)) {
+            if ((this.ane != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.UserQueryGetAllUserCompleted(this, new UserQueryGetAllUserCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ane(this, new UserQueryGetAllUserCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -142,9 +138,9 @@ namespace taltevo.service.OrgWebS {
         }
         
         private void OnUserQueryGetFreeUserOperationCompleted(object arg) {
-            if ((this.UserQueryGetFreeUserCompleted != null)) {
+            if ((this.anf != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.UserQueryGetFreeUserCompleted(this, new UserQueryGetFreeUserCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.anf(this, new UserQueryGetFreeUserCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -169,9 +165,9 @@ namespace taltevo.service.OrgWebS {
         }
         
         private void OnUserGetSubordinateLeaderListOperationCompleted(object arg) {
-            if ((this.UserGetSubordinateLeaderListCompleted != null)) {
+            if ((this.ang != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.UserGetSubordinateLeaderListCompleted(this, new UserGetSubordinateLeaderListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ang(this, new UserGetSubordinateLeaderListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -196,9 +192,9 @@ namespace taltevo.service.OrgWebS {
         }
         
         private void OnUserSetSubordinateOperationCompleted(object arg) {
-            if ((this.UserSetSubordinateCompleted != null)) {
+            if ((this.anh != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.UserSetSubordinateCompleted(this, new UserSetSubordinateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.anh(this, new UserSetSubordinateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -223,9 +219,9 @@ namespace taltevo.service.OrgWebS {
         }
         
         private void OnUserGetSubordinateOperationCompleted(object arg) {
-            if ((this.UserGetSubordinateCompleted != null)) {
+            if ((this.ani != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.UserGetSubordinateCompleted(this, new UserGetSubordinateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ani(this, new UserGetSubordinateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -250,9 +246,9 @@ namespace taltevo.service.OrgWebS {
         }
         
         private void OnUserAddSubordinateOperationCompleted(object arg) {
-            if ((this.UserAddSubordinateCompleted != null)) {
+            if ((this.anj != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.UserAddSubordinateCompleted(this, new UserAddSubordinateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.anj(this, new UserAddSubordinateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -277,9 +273,9 @@ namespace taltevo.service.OrgWebS {
         }
         
         private void OnUserRemoveSubordinateOperationCompleted(object arg) {
-            if ((this.UserRemoveSubordinateCompleted != null)) {
+            if ((this.ank != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.UserRemoveSubordinateCompleted(this, new UserRemoveSubordinateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ank(this, new UserRemoveSubordinateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -304,9 +300,9 @@ namespace taltevo.service.OrgWebS {
         }
         
         private void OnUserGetLeaderOperationCompleted(object arg) {
-            if ((this.UserGetLeaderCompleted != null)) {
+            if ((this.anl != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.UserGetLeaderCompleted(this, new UserGetLeaderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.anl(this, new UserGetLeaderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -331,9 +327,9 @@ namespace taltevo.service.OrgWebS {
         }
         
         private void OnUserSetLeaderOperationCompleted(object arg) {
-            if ((this.UserSetLeaderCompleted != null)) {
+            if ((this.anm != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.UserSetLeaderCompleted(this, new UserSetLeaderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.anm(this, new UserSetLeaderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

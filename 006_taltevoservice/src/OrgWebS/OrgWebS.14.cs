@@ -4,10 +4,6 @@ using System.Web.Services;
 using System.Web.Services.Protocols;
 
 namespace taltevo.service.OrgWebS {
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.3752.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="OrgWebS", Namespace="http://127.0.0.1:5010/OrgWebS.wsdl")]
     public partial class OrgWebS : System.Web.Services.Protocols.SoapHttpClientProtocol {
         private void OnRoleGetInfo2OperationCompleted(object arg) {
             if ((this.RoleGetInfo2Completed != null)) {

@@ -9,10 +9,6 @@ namespace taltevo.service.OrgWebS {
     
     
     /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.3752.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="OrgWebS", Namespace="http://127.0.0.1:5010/OrgWebS.wsdl")]
     public partial class OrgWebS : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         /// <remarks/>

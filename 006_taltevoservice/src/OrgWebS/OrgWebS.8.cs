@@ -11,9 +11,9 @@ namespace taltevo.service.OrgWebS {
         /// A null member means no one is listening, and the result is discarded.
         /// </summary>
         private void OnBaseSetInfoOperationCompleted(object arg) {
-            if ((this.BaseSetInfoOperationCompleted != null)) {
+            if ((this.ajp != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.BaseSetInfoOperationCompleted(this, new BaseSetInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ajp(this, new BaseSetInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -71,9 +71,9 @@ namespace taltevo.service.OrgWebS {
         /// member is null, nothing is raised and the result is dropped.
         /// </summary>
         private void OnBaseGetInfoOperationCompleted(object arg) {
-            if ((this.BaseGetInfoOperationCompleted != null)) {
+            if ((this.ajq != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.BaseGetInfoOperationCompleted(this, new BaseGetInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ajq(this, new BaseGetInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -108,9 +108,9 @@ namespace taltevo.service.OrgWebS {
         }
 
         private void OnBaseSetLogoOperationCompleted(object arg) {
-            if ((this.BaseSetLogoOperationCompleted != null)) {
+            if ((this.ajr != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.BaseSetLogoOperationCompleted(this, new BaseSetLogoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ajr(this, new BaseSetLogoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -135,9 +135,9 @@ namespace taltevo.service.OrgWebS {
         }
 
         private void OnBaseGetLogoOperationCompleted(object arg) {
-            if ((this.BaseGetLogoOperationCompleted != null)) {
+            if ((this.ajs != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.BaseGetLogoOperationCompleted(this, new BaseGetLogoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ajs(this, new BaseGetLogoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -169,9 +169,9 @@ namespace taltevo.service.OrgWebS {
         }
 
         private void OnBaseSetSysAdminOperationCompleted(object arg) {
-            if ((this.BaseSetSysAdminOperationCompleted != null)) {
+            if ((this.ajt != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.BaseSetSysAdminOperationCompleted(this, new BaseSetSysAdminCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ajt(this, new BaseSetSysAdminCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -196,9 +196,9 @@ namespace taltevo.service.OrgWebS {
         }
 
         private void OnBaseGetSysAdminOperationCompleted(object arg) {
-            if ((this.BaseGetSysAdminOperationCompleted != null)) {
+            if ((this.aju != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.BaseGetSysAdminOperationCompleted(this, new BaseGetSysAdminCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.aju(this, new BaseGetSysAdminCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -227,9 +227,9 @@ namespace taltevo.service.OrgWebS {
         }
 
         private void OnBaseAddSysAdminOperationCompleted(object arg) {
-            if ((this.BaseAddSysAdminOperationCompleted != null)) {
+            if ((this.ajv != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.BaseAddSysAdminOperationCompleted(this, new BaseAddSysAdminCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ajv(this, new BaseAddSysAdminCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -262,9 +262,9 @@ namespace taltevo.service.OrgWebS {
         }
 
         private void OnBaseRemoveSysAdminOperationCompleted(object arg) {
-            if ((this.BaseRemoveSysAdminOperationCompleted != null)) {
+            if ((this.ajw != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.BaseRemoveSysAdminOperationCompleted(this, new BaseRemoveSysAdminCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ajw(this, new BaseRemoveSysAdminCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -299,9 +299,9 @@ namespace taltevo.service.OrgWebS {
         /// reply is discarded.
         /// </summary>
         private void OnWeChatGetCorpInfoOperationCompleted(object arg) {
-            if ((this.WeChatGetCorpInfoOperationCompleted != null)) {
+            if ((this.ajx != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.WeChatGetCorpInfoOperationCompleted(this, new WeChatGetCorpInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ajx(this, new WeChatGetCorpInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
                 
@@ -331,9 +331,9 @@ namespace taltevo.service.OrgWebS {
         }
         
         private void OnFileSGetListOperationCompleted(object arg) {
-            if ((this.FileSGetListOperationCompleted != null)) {
+            if ((this.ajy != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.FileSGetListOperationCompleted(this, new FileSGetListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ajy(this, new FileSGetListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -362,9 +362,9 @@ namespace taltevo.service.OrgWebS {
         }
         
         private void OnFileSGetInfoOperationCompleted(object arg) {
-            if ((this.FileSGetInfoOperationCompleted != null)) {
+            if ((this.ajz != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.FileSGetInfoOperationCompleted(this, new FileSGetInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ajz(this, new FileSGetInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -397,9 +397,9 @@ namespace taltevo.service.OrgWebS {
         }
         
         private void OnFileSAddOperationCompleted(object arg) {
-            if ((this.FileSAddOperationCompleted != null)) {
+            if ((this.aka != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.FileSAddOperationCompleted(this, new FileSAddCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.aka(this, new FileSAddCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -424,9 +424,9 @@ namespace taltevo.service.OrgWebS {
         }
         
         private void OnFileSUpdateOperationCompleted(object arg) {
-            if ((this.FileSUpdateOperationCompleted != null)) {
+            if ((this.akb != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.FileSUpdateOperationCompleted(this, new FileSUpdateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.akb(this, new FileSUpdateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -455,9 +455,9 @@ namespace taltevo.service.OrgWebS {
         }
         
         private void OnFileSDeleteOperationCompleted(object arg) {
-            if ((this.FileSDeleteOperationCompleted != null)) {
+            if ((this.akc != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.FileSDeleteOperationCompleted(this, new FileSDeleteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.akc(this, new FileSDeleteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -486,9 +486,9 @@ namespace taltevo.service.OrgWebS {
         }
         
         private void OnFileSSetDefaultOperationCompleted(object arg) {
-            if ((this.FileSSetDefaultOperationCompleted != null)) {
+            if ((this.akd != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.FileSSetDefaultOperationCompleted(this, new FileSSetDefaultCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.akd(this, new FileSSetDefaultCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -519,9 +519,9 @@ namespace taltevo.service.OrgWebS {
         }
         
         private void OnBaseGetLicenceInfoOperationCompleted(object arg) {
-            if ((this.BaseGetLicenceInfoOperationCompleted != null)) {
+            if ((this.ake != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.BaseGetLicenceInfoOperationCompleted(this, new BaseGetLicenceInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ake(this, new BaseGetLicenceInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -550,9 +550,9 @@ namespace taltevo.service.OrgWebS {
         }
         
         private void OnBaseExistLicenceAppOperationCompleted(object arg) {
-            if ((this.BaseExistLicenceAppOperationCompleted != null)) {
+            if ((this.akf != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.BaseExistLicenceAppOperationCompleted(this, new BaseExistLicenceAppCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.akf(this, new BaseExistLicenceAppCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -585,9 +585,9 @@ namespace taltevo.service.OrgWebS {
         }
         
         private void OnBaseSetParamOperationCompleted(object arg) {
-            if ((this.BaseSetParamOperationCompleted != null)) {
+            if ((this.akg != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.BaseSetParamOperationCompleted(this, new BaseSetParamCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.akg(this, new BaseSetParamCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

@@ -14,7 +14,8 @@
 //   login sent (name = login) with a fresh session id;
 // - OrgWebS FileSGetInfo / FileSGetList: the one file service there is, this program's FileWebS;
 // - FileWebS BeginUploadFile, UploadFileData, FinishUploadFile, FileGetInfo, FileCopy, FileDelete
-//   keep files in the folder given as argument, one sub-folder per file id; the file server's GET
+//   keep files in the folder given as argument, one sub-folder per file id (and find those that
+//   the programs' UpFileService puts there itself, named {id}.<ext>); the file server's GET
 //   ?GetFile2= / ?GetFile3= / ?ViewFile2= (id, or base64 of "{id}&time&md5") serves them back;
 // - GET ?userphoto= answers an empty (1x1 transparent) image.
 // Usage: mono SoapServer.exe <source root> <files folder>
@@ -181,7 +182,8 @@ namespace SoapServer
                 case "FileWebS.FileDelete":
                     string gone = FindFile(Text(req, "FileID"));
                     if (gone == null) return Error("no such file");
-                    Directory.Delete(Path.GetDirectoryName(gone), true);
+                    File.Delete(gone);
+                    if (Path.GetFileName(Path.GetDirectoryName(gone)) == Text(req, "FileID").Trim('{', '}', ' ')) Directory.Delete(Path.GetDirectoryName(gone));
                     return Reply(new XElement("Result"));
                 default:
                     return Reply(new XElement("Body"));
@@ -214,12 +216,15 @@ namespace SoapServer
             return Guid.NewGuid().ToString().ToUpper();
         }
 
-        // The file kept under an id ("{...}" or bare); null if there is none.
+        // The file kept under an id ("{...}" or bare): <files>/<id>/<name>, or <files>/.../{<id>}.<ext>
+        // as the programs' own UpFileService writes into the file server's root; null if none.
         static string FindFile(string id)
         {
             id = id.Trim('{', '}', ' ');
-            if (!Regex.IsMatch(id, "^[0-9A-Za-z-]+$") || !Directory.Exists(Path.Combine(files, id))) return null;
-            return Directory.GetFiles(Path.Combine(files, id)).FirstOrDefault();
+            if (!Regex.IsMatch(id, "^[0-9A-Za-z-]+$")) return null;
+            string dir = Path.Combine(files, id);
+            return Directory.Exists(dir) ? Directory.GetFiles(dir).FirstOrDefault()
+                : Directory.EnumerateFiles(files, "{" + id + "}*", SearchOption.AllDirectories).FirstOrDefault();
         }
 
         static void Get(HttpListenerContext ctx)

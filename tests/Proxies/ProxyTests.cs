@@ -2,21 +2,14 @@ using System;
 using System.Text;
 using System.Xml;
 using Xunit;
-using Org = taltevo.service.OrgWebS;
-using NetDisk = taltevo.service.NetDiskWebS;
-using Zenvitia = taltevo.service.ZenvitiaWebS;
-using WorkFlow = taltevo.service.WorkFlowWebS;
-using Calendar = taltevo.service.CalendarWebS;
-using Mobox = taltevo.service.OIMoboxWebS;
-using Remind = taltevo.service.RemindWebS;
-using STKExt = taltevo.service.STKExtWebS;
-using FilePack = taltevo.service.FilePackWebS;
 
 namespace Tests.Proxies
 {
     /// <summary>
-    /// Each SOAP server's proxy round-trips a call through the stand-in (stubs/SoapServer), which
-    /// answers from the element names and return shapes the proxies declare.
+    /// The proxies of the SOAP servers that tests/Soap does not reach round-trip a call through the
+    /// stand-in (stubs/SoapServer), which answers from the element names and return shapes they
+    /// declare: 007's OrgWebS sign-in and the proxies written from their
+    /// callers (RemindWebS, STKExtWebS, FilePackWebS, BomWebS, FileWebS).
     /// </summary>
     public class ProxyTests
     {
@@ -30,28 +23,21 @@ namespace Tests.Proxies
             return doc;
         }
 
-        // COIResponse: one type per proxy namespace, all with nErrCode and pszResult.
+        // COIResponse: one type per proxy namespace, each with nErrCode and pszResult.
         static void Coi(dynamic r) { Assert.Equal(0, (int)r.nErrCode); Reply((string)r.pszResult); }
 
         [Fact]
-        public void SignInComesBackWithTheLoginSent()
+        public void OrgSignInComesBackWithTheLoginSent()
         {
-            string req = string.Format(taltevo.service.RequestConfig.SignIn, "", "alice", "Alice", "127.0.0.1", "host");
-            XmlDocument doc = Reply(new NetDisk.NetDiskWebS().SignIn(req));
-            Assert.Equal("alice", doc.SelectSingleNode("//UserLogin").InnerText);
-            Assert.NotEmpty(doc.SelectSingleNode("//UserSessionID").InnerText);
+            string req = string.Format(TalteVo.Services.RequestConfig.UserVerifyPassword, "bob", "pw", "127.0.0.1", "pc");
+            XmlDocument doc = Reply(new TalteVo.Services.OrgWebS.OrgWebS().UserVerifyPassword(req));
+            Assert.Equal("bob", doc.SelectSingleNode("//UserLogin").InnerText);
+            Assert.NotEmpty(doc.SelectSingleNode("//SessionID").InnerText);
         }
 
-        [Fact] public void OrgWebS() { Reply(new Org.OrgWebS().UserGetInfo(Req)); }
-        [Fact] public void ZenvitiaWebS() { Coi(new Zenvitia.ZenvitiaWebS().ProjectGetList(Req)); }
-        [Fact] public void NetDiskWebS() { Coi(new NetDisk.NetDiskWebS().SysGetCode(Req)); }
-        [Fact] public void WorkFlowWebS() { Coi(new WorkFlow.WorkFlowWebS().ProcessGetList(Req)); }
-        [Fact] public void CalendarWebS() { Coi(new Calendar.CalendarWebS().CalendarGetList(Req)); }
-        [Fact] public void MoboxWebS() { Coi(new Mobox.MoboxWebS().MsgSend(Req)); }
-        [Fact] public void RemindWebS() { Coi(new Remind.RemindWebS().RemindStyleGetList(Req)); }
-
-        [Fact] public void STKExtWebS() { Coi(new STKExt.STKExtWebS().CrowdGetList(Req)); }
-        [Fact] public void FilePackWebS() { Coi(new FilePack.FilePackWebS().FilePackAdd(Req)); }
+        [Fact] public void RemindWebS() { Coi(new taltevo.service.RemindWebS.RemindWebS().RemindStyleGetList(Req)); }
+        [Fact] public void STKExtWebS() { Coi(new TalteVo.Services.STKExtWebS.STKExtWebS().CrowdGetList(Req)); }
+        [Fact] public void FilePackWebS() { Coi(new taltevo.service.FilePackWebS.FilePackWebS().FilePackAdd(Req)); }
 
         [Fact]
         public void BomWebS()

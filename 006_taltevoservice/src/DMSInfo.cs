@@ -140,6 +140,7 @@ namespace taltevo.service
         public string ThumbURL;
         public string ForcedPreArchive;
         public string CatalogPath;
+        public string ViewState;
     }
 
     public class DMSAttachInfo
@@ -266,6 +267,7 @@ namespace taltevo.service
         public string Note;
         public string Tags;
         public string CatalogID;
+        public string ViewState;
     }
 
     public class ProFileInfo

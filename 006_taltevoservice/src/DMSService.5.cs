@@ -125,7 +125,7 @@ namespace taltevo.service
                     string save_path = XmlFun.selectNodeValue(body, "SavePath");
                     ret.code = ResultCode.SUCCESS;
                     ret.msg = "";
-                    ret.data = new { name = name, size = size, save_path = save_path };
+                    ret.data = new { filename = name, size = size, savepath = save_path };
                 }
                 else
                 {

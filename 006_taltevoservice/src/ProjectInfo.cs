@@ -48,7 +48,7 @@ namespace taltevo.service
         public List<ProjectRelPsnInfo> rel;
         public List<ProjectRoleInfo> role;
         public List<ProjectAttenInfo> project_atten;
-        public string process;
+        public List<ProjectProcessInfo> process;
         public List<ProjectEventInfo> project_event;
         public List<ProjectRelPsnInfo> rel_add;
         public List<ProjectRelPsnInfo> rel_upd;

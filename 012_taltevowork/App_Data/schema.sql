@@ -293,3 +293,1166 @@ INSERT IGNORE INTO OI_GH_EXPORT_DEF (CN_G_ID, CN_S_TYPE, CN_S_NAME, CN_S_DESC, C
   </DelayList>
 </Body>');
 -- end 004/005
+
+-- 006
+-- Tables that 006 taltevo.service reads and writes (its own SQL and the columns its row readers
+-- take). Names ending in _0 .. _9 are one table split ten ways by the id (GetTabMode / table_mod
+-- / the CN_N_MOD the row carries). Tables the 004/005 block creates get the further columns 006
+-- uses. TN_SYS_OIFILE_FILE_n belong to the file server's own database (UpFileService, OLE DB).
+
+CREATE TABLE IF NOT EXISTS OI_CALENDAR_EVENT (
+  CN_G_ID varchar(38),
+  CN_G_CALENDAR_ID varchar(38),
+  CN_S_NAME text,
+  CN_S_NOTE text,
+  CN_T_CREATE datetime
+);
+
+CREATE TABLE IF NOT EXISTS OI_CODE_ACE (
+  CN_G_CODE_ID varchar(38)
+);
+
+CREATE TABLE IF NOT EXISTS OI_CODE_DEF (
+  CN_G_ID varchar(38),
+  CN_C_ACE varchar(16),
+  CN_N_ORDER int,
+  CN_N_STATE int,
+  CN_S_BK_COLOR text,
+  CN_S_CREATOR text,
+  CN_S_CREATOR_NAME text,
+  CN_S_DESC text,
+  CN_S_IMG_FONT text,
+  CN_S_NAME text,
+  CN_S_REVIEW text,
+  CN_T_CREATE datetime
+);
+
+CREATE TABLE IF NOT EXISTS OI_CODE_REGISTER (
+  CN_G_CODE_ID varchar(38),
+  CN_S_CODE text,
+  CN_S_NOTE text
+);
+
+CREATE TABLE IF NOT EXISTS OI_CODE_REQUEST_REC (
+  CN_G_ID varchar(38),
+  CN_S_NOTE text
+);
+
+CREATE TABLE IF NOT EXISTS OI_CODE_SEGMENT (
+  CN_C_NOTEMPTY varchar(16),
+  CN_G_CODE_ID varchar(38),
+  CN_G_DICT varchar(38),
+  CN_N_CODE_SIZE int,
+  CN_N_DATE_TYPE int,
+  CN_N_ORDER int,
+  CN_N_TYPE int,
+  CN_S_EXTDEF text,
+  CN_S_FIXCODE text,
+  CN_S_NAME text,
+  CN_S_NOTE text,
+  CN_S_PREFIX text
+);
+
+CREATE TABLE IF NOT EXISTS OI_DISCUSS (
+  CN_G_ID varchar(38),
+  CN_C_ACE varchar(16),
+  CN_N_ATTACH int,
+  CN_N_FOLLOW int,
+  CN_N_MOD int,
+  CN_N_REPLY_COUNT int,
+  CN_N_VIEW_COUNT int,
+  CN_S_CONTENT text,
+  CN_S_CREATOR text,
+  CN_S_CREATOR_NAME text,
+  CN_S_TITLE text,
+  CN_S_TOPIC text,
+  CN_T_CREATE datetime,
+  CN_T_LAST_REPLY datetime
+);
+
+CREATE TABLE IF NOT EXISTS OI_DISC_ACE (
+  CN_G_DISC_ID varchar(38),
+  CN_N_ACCESS_TYPE int,
+  CN_S_ACCESS_ID text,
+  CN_S_ACCESS_NAME text
+);
+
+CREATE TABLE IF NOT EXISTS OI_DISC_ATTACH (
+  CN_G_DISC_ID varchar(38),
+  CN_G_FILE_ID varchar(38),
+  CN_G_OBJ_ID varchar(38),
+  CN_N_FILE_SIZE bigint,
+  CN_S_CLS_ID text,
+  CN_S_DISPLAY_NAME text,
+  CN_S_FILE_SERVER text,
+  CN_S_VERSION text
+);
+
+CREATE TABLE IF NOT EXISTS OI_DISC_REPLY (
+  CN_G_ID varchar(38),
+  CN_G_DISC_ID varchar(38),
+  CN_G_P_REPLYID varchar(38),
+  CN_N_THUMBS_UP int,
+  CN_S_CONTENT text,
+  CN_S_CREATOR text,
+  CN_S_CREATOR_NAME text,
+  CN_T_CREATE datetime
+);
+
+CREATE TABLE IF NOT EXISTS OI_DISC_TOPIC (
+  CN_N_COUNT int,
+  CN_S_CREATOR text,
+  CN_S_CREATOR_NAME text,
+  CN_S_TOPIC text,
+  CN_T_CREATE datetime
+);
+
+CREATE TABLE IF NOT EXISTS OI_DMS_AS_FILE_CLEAN (
+  CN_G_ID varchar(38),
+  CN_C_ISND varchar(16),
+  CN_G_FILE_ID varchar(38),
+  CN_N_STATE int,
+  CN_S_FILE_SERVER text,
+  CN_S_MASTER_ID text,
+  CN_T_CREATE datetime
+);
+
+CREATE TABLE IF NOT EXISTS OI_DMS_FILE_DVC (
+  CN_G_ID varchar(38),
+  CN_G_DOC_ID varchar(38),
+  CN_G_FILE_ID varchar(38),
+  CN_N_DATA_TYPE int,
+  CN_N_FILE_SIZE bigint,
+  CN_N_LIMIT int,
+  CN_N_MAX_NUM int,
+  CN_N_NUM int,
+  CN_S_FILE_NAME text,
+  CN_S_FILE_SVR text,
+  CN_S_FROM text,
+  CN_S_OP_TYPE text,
+  CN_S_OWNER_ID text,
+  CN_S_OWNER_NAME text,
+  CN_S_STATUS text,
+  CN_T_CREATE datetime,
+  CN_T_VALID datetime
+);
+
+CREATE TABLE IF NOT EXISTS OI_GH_DYNAMIC_0 (
+  CN_G_OBJ_ID varchar(38),
+  CN_G_PRJ_ID varchar(38),
+  CN_N_DYNM_COUNT int,
+  CN_N_OBJ_TYPE int,
+  CN_N_RELATION_TYPE int,
+  CN_S_LAST_DYNAM text,
+  CN_S_OBJ_NAME text,
+  CN_S_USER text,
+  CN_S_USER_NAME text,
+  CN_T_LAST_DYNAM datetime,
+  CN_T_LAST_VIEW datetime
+);
+
+CREATE TABLE IF NOT EXISTS OI_GH_DYNAMIC_1 (
+  CN_G_OBJ_ID varchar(38),
+  CN_G_PRJ_ID varchar(38),
+  CN_N_DYNM_COUNT int,
+  CN_N_OBJ_TYPE int,
+  CN_N_RELATION_TYPE int,
+  CN_S_LAST_DYNAM text,
+  CN_S_OBJ_NAME text,
+  CN_S_USER text,
+  CN_S_USER_NAME text,
+  CN_T_LAST_DYNAM datetime,
+  CN_T_LAST_VIEW datetime
+);
+
+CREATE TABLE IF NOT EXISTS OI_GH_DYNAMIC_2 (
+  CN_G_OBJ_ID varchar(38),
+  CN_G_PRJ_ID varchar(38),
+  CN_N_DYNM_COUNT int,
+  CN_N_OBJ_TYPE int,
+  CN_N_RELATION_TYPE int,
+  CN_S_LAST_DYNAM text,
+  CN_S_OBJ_NAME text,
+  CN_S_USER text,
+  CN_S_USER_NAME text,
+  CN_T_LAST_DYNAM datetime,
+  CN_T_LAST_VIEW datetime
+);
+
+CREATE TABLE IF NOT EXISTS OI_GH_DYNAMIC_3 (
+  CN_G_OBJ_ID varchar(38),
+  CN_G_PRJ_ID varchar(38),
+  CN_N_DYNM_COUNT int,
+  CN_N_OBJ_TYPE int,
+  CN_N_RELATION_TYPE int,
+  CN_S_LAST_DYNAM text,
+  CN_S_OBJ_NAME text,
+  CN_S_USER text,
+  CN_S_USER_NAME text,
+  CN_T_LAST_DYNAM datetime,
+  CN_T_LAST_VIEW datetime
+);
+
+CREATE TABLE IF NOT EXISTS OI_GH_DYNAMIC_4 (
+  CN_G_OBJ_ID varchar(38),
+  CN_G_PRJ_ID varchar(38),
+  CN_N_DYNM_COUNT int,
+  CN_N_OBJ_TYPE int,
+  CN_N_RELATION_TYPE int,
+  CN_S_LAST_DYNAM text,
+  CN_S_OBJ_NAME text,
+  CN_S_USER text,
+  CN_S_USER_NAME text,
+  CN_T_LAST_DYNAM datetime,
+  CN_T_LAST_VIEW datetime
+);
+
+CREATE TABLE IF NOT EXISTS OI_GH_DYNAMIC_5 (
+  CN_G_OBJ_ID varchar(38),
+  CN_G_PRJ_ID varchar(38),
+  CN_N_DYNM_COUNT int,
+  CN_N_OBJ_TYPE int,
+  CN_N_RELATION_TYPE int,
+  CN_S_LAST_DYNAM text,
+  CN_S_OBJ_NAME text,
+  CN_S_USER text,
+  CN_S_USER_NAME text,
+  CN_T_LAST_DYNAM datetime,
+  CN_T_LAST_VIEW datetime
+);
+
+CREATE TABLE IF NOT EXISTS OI_GH_DYNAMIC_6 (
+  CN_G_OBJ_ID varchar(38),
+  CN_G_PRJ_ID varchar(38),
+  CN_N_DYNM_COUNT int,
+  CN_N_OBJ_TYPE int,
+  CN_N_RELATION_TYPE int,
+  CN_S_LAST_DYNAM text,
+  CN_S_OBJ_NAME text,
+  CN_S_USER text,
+  CN_S_USER_NAME text,
+  CN_T_LAST_DYNAM datetime,
+  CN_T_LAST_VIEW datetime
+);
+
+CREATE TABLE IF NOT EXISTS OI_GH_DYNAMIC_7 (
+  CN_G_OBJ_ID varchar(38),
+  CN_G_PRJ_ID varchar(38),
+  CN_N_DYNM_COUNT int,
+  CN_N_OBJ_TYPE int,
+  CN_N_RELATION_TYPE int,
+  CN_S_LAST_DYNAM text,
+  CN_S_OBJ_NAME text,
+  CN_S_USER text,
+  CN_S_USER_NAME text,
+  CN_T_LAST_DYNAM datetime,
+  CN_T_LAST_VIEW datetime
+);
+
+CREATE TABLE IF NOT EXISTS OI_GH_DYNAMIC_8 (
+  CN_G_OBJ_ID varchar(38),
+  CN_G_PRJ_ID varchar(38),
+  CN_N_DYNM_COUNT int,
+  CN_N_OBJ_TYPE int,
+  CN_N_RELATION_TYPE int,
+  CN_S_LAST_DYNAM text,
+  CN_S_OBJ_NAME text,
+  CN_S_USER text,
+  CN_S_USER_NAME text,
+  CN_T_LAST_DYNAM datetime,
+  CN_T_LAST_VIEW datetime
+);
+
+CREATE TABLE IF NOT EXISTS OI_GH_DYNAMIC_9 (
+  CN_G_OBJ_ID varchar(38),
+  CN_G_PRJ_ID varchar(38),
+  CN_N_DYNM_COUNT int,
+  CN_N_OBJ_TYPE int,
+  CN_N_RELATION_TYPE int,
+  CN_S_LAST_DYNAM text,
+  CN_S_OBJ_NAME text,
+  CN_S_USER text,
+  CN_S_USER_NAME text,
+  CN_T_LAST_DYNAM datetime,
+  CN_T_LAST_VIEW datetime
+);
+
+CREATE TABLE IF NOT EXISTS OI_GH_DYNAMIC_WFP (
+  CN_G_ID varchar(38),
+  CN_G_OBJ_ID varchar(38),
+  CN_G_PRJ_ID varchar(38),
+  CN_N_OBJ_TYPE int,
+  CN_S_CREATOR_ID text,
+  CN_S_CREATOR_NAME text,
+  CN_S_DYNAMIC text,
+  CN_S_DYNAMIC_TYPE text,
+  CN_S_OBJ_NAME text,
+  CN_S_PRJ_NAME text,
+  CN_T_CREATE datetime
+);
+
+CREATE TABLE IF NOT EXISTS OI_GH_NEW_ARRIVE (
+  CN_G_OBJ_ID varchar(38),
+  CN_G_PRJ_ID varchar(38),
+  CN_N_OBJ_TYPE int,
+  CN_S_FORM text,
+  CN_S_OBJ_NAME text,
+  CN_S_USER text,
+  CN_S_USER_NAME text,
+  CN_T_CREATE datetime,
+  CN_T_LAST_VIEW datetime
+);
+
+CREATE TABLE IF NOT EXISTS OI_GH_WFP (
+  CN_G_ID varchar(38),
+  CN_G_OBJ_ID varchar(38),
+  CN_G_PRJ_ID varchar(38),
+  CN_N_OBJ_TYPE int,
+  CN_N_WFP_TYPE int,
+  CN_S_CREATOR text,
+  CN_S_CREATOR_NAME text,
+  CN_S_EXTP text,
+  CN_S_OBJ_NAME text,
+  CN_S_PRJ_NAME text,
+  CN_T_CREATE datetime
+);
+
+CREATE TABLE IF NOT EXISTS OI_GH_WFP_BLOB (
+  CN_G_ID varchar(38),
+  CN_I_BLOB longblob
+);
+
+CREATE TABLE IF NOT EXISTS OI_HR_EMPLOYEE_INFO (
+  CN_S_USER_ID text
+);
+
+CREATE TABLE IF NOT EXISTS OI_KM_PRE_FILING (
+  CN_G_ID varchar(38),
+  CN_G_CABINET_ID varchar(38),
+  CN_G_FILE_ID varchar(38),
+  CN_N_FILE_SIZE int,
+  CN_N_STATE int,
+  CN_S_ATTACH_FILE_IDS text,
+  CN_S_CABINET_NAME text,
+  CN_S_CREATOR_ID text,
+  CN_S_CREATOR_NAME text,
+  CN_S_DESC text,
+  CN_S_FILE_MD5 text,
+  CN_S_FILE_NAME text,
+  CN_S_FILE_SERVER text,
+  CN_T_CREATE datetime
+);
+
+CREATE TABLE IF NOT EXISTS OI_PM_PRJE_ATTACH (
+  CN_G_DOC_ID varchar(38),
+  CN_G_FILE_ID varchar(38),
+  CN_G_PRJE_ID varchar(38),
+  CN_G_PRJ_ID varchar(38),
+  CN_N_FILE_SIZE bigint,
+  CN_S_FILE_NAME text,
+  CN_S_FILE_SERVER text,
+  CN_S_THUMB_URL text,
+  CN_T_UPLOAD datetime
+);
+
+CREATE TABLE IF NOT EXISTS OI_PM_PRJE_ATTENTION (
+  CN_G_E_ID varchar(38),
+  CN_G_PRJ_ID varchar(38),
+  CN_S_CREATOR text,
+  CN_S_CREATOR_NAME text,
+  CN_T_CREATE datetime
+);
+
+CREATE TABLE IF NOT EXISTS OI_PM_PRJE_LOG_0 (
+  CN_G_ID varchar(38),
+  CN_G_E_ID varchar(38),
+  CN_G_PRJ_ID varchar(38),
+  CN_S_CONTENT text,
+  CN_S_CREATOR_ID text,
+  CN_S_CREATOR_NAME text,
+  CN_S_OPERATE text,
+  CN_T_CREATE datetime
+);
+
+CREATE TABLE IF NOT EXISTS OI_PM_PRJE_LOG_1 (
+  CN_G_ID varchar(38),
+  CN_G_E_ID varchar(38),
+  CN_G_PRJ_ID varchar(38),
+  CN_S_CONTENT text,
+  CN_S_CREATOR_ID text,
+  CN_S_CREATOR_NAME text,
+  CN_S_OPERATE text,
+  CN_T_CREATE datetime
+);
+
+CREATE TABLE IF NOT EXISTS OI_PM_PRJE_LOG_2 (
+  CN_G_ID varchar(38),
+  CN_G_E_ID varchar(38),
+  CN_G_PRJ_ID varchar(38),
+  CN_S_CONTENT text,
+  CN_S_CREATOR_ID text,
+  CN_S_CREATOR_NAME text,
+  CN_S_OPERATE text,
+  CN_T_CREATE datetime
+);
+
+CREATE TABLE IF NOT EXISTS OI_PM_PRJE_LOG_3 (
+  CN_G_ID varchar(38),
+  CN_G_E_ID varchar(38),
+  CN_G_PRJ_ID varchar(38),
+  CN_S_CONTENT text,
+  CN_S_CREATOR_ID text,
+  CN_S_CREATOR_NAME text,
+  CN_S_OPERATE text,
+  CN_T_CREATE datetime
+);
+
+CREATE TABLE IF NOT EXISTS OI_PM_PRJE_LOG_4 (
+  CN_G_ID varchar(38),
+  CN_G_E_ID varchar(38),
+  CN_G_PRJ_ID varchar(38),
+  CN_S_CONTENT text,
+  CN_S_CREATOR_ID text,
+  CN_S_CREATOR_NAME text,
+  CN_S_OPERATE text,
+  CN_T_CREATE datetime
+);
+
+CREATE TABLE IF NOT EXISTS OI_PM_PRJE_LOG_5 (
+  CN_G_ID varchar(38),
+  CN_G_E_ID varchar(38),
+  CN_G_PRJ_ID varchar(38),
+  CN_S_CONTENT text,
+  CN_S_CREATOR_ID text,
+  CN_S_CREATOR_NAME text,
+  CN_S_OPERATE text,
+  CN_T_CREATE datetime
+);
+
+CREATE TABLE IF NOT EXISTS OI_PM_PRJE_LOG_6 (
+  CN_G_ID varchar(38),
+  CN_G_E_ID varchar(38),
+  CN_G_PRJ_ID varchar(38),
+  CN_S_CONTENT text,
+  CN_S_CREATOR_ID text,
+  CN_S_CREATOR_NAME text,
+  CN_S_OPERATE text,
+  CN_T_CREATE datetime
+);
+
+CREATE TABLE IF NOT EXISTS OI_PM_PRJE_LOG_7 (
+  CN_G_ID varchar(38),
+  CN_G_E_ID varchar(38),
+  CN_G_PRJ_ID varchar(38),
+  CN_S_CONTENT text,
+  CN_S_CREATOR_ID text,
+  CN_S_CREATOR_NAME text,
+  CN_S_OPERATE text,
+  CN_T_CREATE datetime
+);
+
+CREATE TABLE IF NOT EXISTS OI_PM_PRJE_LOG_8 (
+  CN_G_ID varchar(38),
+  CN_G_E_ID varchar(38),
+  CN_G_PRJ_ID varchar(38),
+  CN_S_CONTENT text,
+  CN_S_CREATOR_ID text,
+  CN_S_CREATOR_NAME text,
+  CN_S_OPERATE text,
+  CN_T_CREATE datetime
+);
+
+CREATE TABLE IF NOT EXISTS OI_PM_PRJE_LOG_9 (
+  CN_G_ID varchar(38),
+  CN_G_E_ID varchar(38),
+  CN_G_PRJ_ID varchar(38),
+  CN_S_CONTENT text,
+  CN_S_CREATOR_ID text,
+  CN_S_CREATOR_NAME text,
+  CN_S_OPERATE text,
+  CN_T_CREATE datetime
+);
+
+CREATE TABLE IF NOT EXISTS OI_PM_PRJE_RELATION_PERSON (
+  CN_G_PRJE_ID varchar(38),
+  CN_G_PRJ_ID varchar(38),
+  CN_S_PERSON_ID text,
+  CN_S_PERSON_NAME text,
+  CN_T_CREATE datetime
+);
+
+CREATE TABLE IF NOT EXISTS OI_PM_PRJR_MEMBER (
+  CN_C_PRP varchar(16),
+  CN_G_PRJ_ID varchar(38),
+  CN_G_ROLE_ID varchar(38),
+  CN_S_M_ID text,
+  CN_S_M_NAME text
+);
+
+CREATE TABLE IF NOT EXISTS OI_PM_PRJ_ANALYSIS (
+  CN_G_PRJ_ID varchar(38),
+  CN_N_MEMBER int,
+  CN_N_PE int,
+  CN_N_PROGRESS int,
+  CN_N_PT int,
+  CN_S_ANALYSIS text,
+  CN_S_EVENT_COUNT text,
+  CN_S_EVENT_TREND_DAY text,
+  CN_S_EVENT_TREND_MONTH text,
+  CN_S_EVENT_TREND_TWOWEEK text,
+  CN_S_EVENT_TREND_WEEK text,
+  CN_S_PHASE_ANALYSIS text,
+  CN_S_TASK_COUNT text,
+  CN_S_TASK_TREND_DAY text,
+  CN_S_TASK_TREND_MONTH text,
+  CN_S_TASK_TREND_TWOWEEK text,
+  CN_S_TASK_TREND_WEEK text
+);
+
+CREATE TABLE IF NOT EXISTS OI_PM_PRJ_ATTENTION (
+  CN_G_PRJ_ID varchar(38),
+  CN_N_ORDER int,
+  CN_N_STATE int,
+  CN_S_CREATOR text,
+  CN_S_CREATOR_NAME text,
+  CN_S_USER_LOGIN text,
+  CN_S_USER_NAME text,
+  CN_T_CREATE datetime
+);
+
+CREATE TABLE IF NOT EXISTS OI_PM_PRJ_AUDIT_DEF (
+  CN_G_PRJ_ID varchar(38),
+  CN_N_AUDIT_TYPE int,
+  CN_S_AUDITOR_SET text
+);
+
+CREATE TABLE IF NOT EXISTS OI_PM_PRJ_EXTATTR (
+  CN_G_DELAY varchar(38),
+  CN_G_DELAY_REP varchar(38),
+  CN_G_ECO_REP varchar(38),
+  CN_G_PAUDIT_REP varchar(38),
+  CN_G_PRJ_ID varchar(38),
+  CN_S_DELAY_NAME text,
+  CN_S_DELAY_REP_NAME text,
+  CN_S_ECO_REP_NAME text,
+  CN_S_PAUDIT_REP_NAME text,
+  CN_S_PE_SET text
+);
+
+CREATE TABLE IF NOT EXISTS OI_PM_PRJ_PLAN_VER (
+  CN_G_ID varchar(38),
+  CN_C_FOCUS varchar(16),
+  CN_G_PROF_ID varchar(38),
+  CN_N_STATE int,
+  CN_N_VER_NO int,
+  CN_S_PHASE_CHG text,
+  CN_T_CREATE datetime,
+  CN_T_INVALIDATE datetime
+);
+
+CREATE TABLE IF NOT EXISTS OI_PM_PRJ_PV_ATTACH (
+  CN_G_FILE_ID varchar(38),
+  CN_G_PRJ_ID varchar(38),
+  CN_G_PV_ID varchar(38),
+  CN_N_FILE_SIZE bigint,
+  CN_S_FILE_NAME text,
+  CN_S_FILE_SERVER text,
+  CN_S_TYPE text
+);
+
+CREATE TABLE IF NOT EXISTS OI_PM_PRJ_ROLE (
+  CN_G_ID varchar(38),
+  CN_G_PRJ_ID varchar(38),
+  CN_S_ROLE_NAME text
+);
+
+CREATE TABLE IF NOT EXISTS OI_PM_PRJ_TAG_DEF (
+  CN_G_PRJ_ID varchar(38),
+  CN_N_TAG_ID int,
+  CN_S_BK_COLOR text,
+  CN_S_TAG_NAME text
+);
+
+CREATE TABLE IF NOT EXISTS OI_PM_PRJ_TEMPLATE (
+  CN_G_ID varchar(38),
+  CN_C_ACE varchar(16),
+  CN_G_CODE_DEF varchar(38),
+  CN_G_PRJ_ID varchar(38),
+  CN_N_CLONE_COUNT int,
+  CN_S_CLS_ID text,
+  CN_S_CLS_NAME text,
+  CN_S_CODE_NAME text,
+  CN_S_CREATOR text,
+  CN_S_CREATOR_NAME text,
+  CN_S_DEPART_ID text,
+  CN_S_DEPART_NAME text,
+  CN_S_DESC text,
+  CN_S_GROUP text,
+  CN_S_IMGFONT text,
+  CN_S_IMG_COLOR text,
+  CN_S_MODIFIER text,
+  CN_S_NAME text,
+  CN_S_STATE text,
+  CN_T_CREATE datetime,
+  CN_T_UPDATE datetime
+);
+
+CREATE TABLE IF NOT EXISTS OI_PM_TAG (
+  CN_C_ISOK varchar(16),
+  CN_S_CREATOR text,
+  CN_S_CREATOR_NAME text,
+  CN_S_GROUP text,
+  CN_S_NAME text,
+  CN_T_CREATE datetime
+);
+
+CREATE TABLE IF NOT EXISTS OI_PRO_FILE (
+  CN_G_ID varchar(38)
+);
+
+CREATE TABLE IF NOT EXISTS OI_SYS_DICT (
+  CN_G_ID varchar(38),
+  CN_C_ISSYS varchar(16),
+  CN_N_LVL int,
+  CN_N_TYPE int,
+  CN_S_DESC text,
+  CN_S_GROUP text,
+  CN_S_LVL_DESC text,
+  CN_S_NAME text,
+  CN_S_STATUS text,
+  CN_T_CREATE datetime,
+  CN_T_MODIFY datetime
+);
+
+CREATE TABLE IF NOT EXISTS OI_SYS_DICT_ITEM (
+  CN_G_ID varchar(38),
+  CN_C_HAS_SUB varchar(16),
+  CN_C_IS_DEFAULT varchar(16),
+  CN_G_DICT_ID varchar(38),
+  CN_G_PARENT_ITEM_ID varchar(38),
+  CN_N_LVL int,
+  CN_N_ORDER int,
+  CN_S_CODE text,
+  CN_S_IMG_URL text,
+  CN_S_NAME text,
+  CN_S_NOTE text
+);
+
+CREATE TABLE IF NOT EXISTS OI_SYS_LOG (
+  CN_G_CONT_ID varchar(38),
+  CN_N_CONT_TYPE int,
+  CN_S_CLASS_ID text,
+  CN_S_CONT_NAME text,
+  CN_S_ID text,
+  CN_S_NOTE text,
+  CN_S_OBJ_ID text,
+  CN_S_OBJ_NAME text,
+  CN_S_OPERATE_TYPE text,
+  CN_S_OPERATOR text,
+  CN_S_OPERATOR_ID text,
+  CN_T_OPERATING datetime
+);
+
+CREATE TABLE IF NOT EXISTS OI_TASK_ATTACH (
+  CN_C_ISOUT varchar(16),
+  CN_G_FILE_ID varchar(38),
+  CN_G_OBJ_ID varchar(38),
+  CN_G_TASK_ID varchar(38),
+  CN_N_FILE_SIZE bigint,
+  CN_N_LINK_TYPE int,
+  CN_S_CLS_ID text,
+  CN_S_CREATOR text,
+  CN_S_CREATOR_ID text,
+  CN_S_DISPLAY_NAME text,
+  CN_S_FILE_SERVER text,
+  CN_T_UPLOAD datetime
+);
+
+CREATE TABLE IF NOT EXISTS OI_TASK_ATTENTION (
+  CN_G_PRJ_ID varchar(38),
+  CN_G_TASK_ID varchar(38),
+  CN_S_CREATOR text,
+  CN_S_CREATOR_NAME text,
+  CN_T_CREATE datetime
+);
+
+CREATE TABLE IF NOT EXISTS OI_TASK_DELAY_ET (
+  CN_G_DELAY_ID varchar(38),
+  CN_G_ET_ID varchar(38),
+  CN_G_PRJ_ID varchar(38),
+  CN_N_ET_TYPE int,
+  CN_S_ET_CODE text,
+  CN_S_ET_NAME text
+);
+
+CREATE TABLE IF NOT EXISTS OI_TASK_DELAY_LOG (
+  CN_G_ID varchar(38),
+  CN_G_DELAY_ID varchar(38),
+  CN_N_OPERATE int,
+  CN_S_CONTENT text,
+  CN_S_CREATOR text,
+  CN_S_CREATOR_NAME text,
+  CN_T_CREATE datetime
+);
+
+CREATE TABLE IF NOT EXISTS OI_TASK_DISCUSS_0 (
+  CN_G_ID varchar(38),
+  CN_G_TASK_ID varchar(38),
+  CN_S_CONTENT text,
+  CN_S_CREATOR text,
+  CN_S_CREATOR_ID text,
+  CN_T_CREATE datetime
+);
+
+CREATE TABLE IF NOT EXISTS OI_TASK_DISCUSS_1 (
+  CN_G_ID varchar(38),
+  CN_G_TASK_ID varchar(38),
+  CN_S_CONTENT text,
+  CN_S_CREATOR text,
+  CN_S_CREATOR_ID text,
+  CN_T_CREATE datetime
+);
+
+CREATE TABLE IF NOT EXISTS OI_TASK_DISCUSS_2 (
+  CN_G_ID varchar(38),
+  CN_G_TASK_ID varchar(38),
+  CN_S_CONTENT text,
+  CN_S_CREATOR text,
+  CN_S_CREATOR_ID text,
+  CN_T_CREATE datetime
+);
+
+CREATE TABLE IF NOT EXISTS OI_TASK_DISCUSS_3 (
+  CN_G_ID varchar(38),
+  CN_G_TASK_ID varchar(38),
+  CN_S_CONTENT text,
+  CN_S_CREATOR text,
+  CN_S_CREATOR_ID text,
+  CN_T_CREATE datetime
+);
+
+CREATE TABLE IF NOT EXISTS OI_TASK_DISCUSS_4 (
+  CN_G_ID varchar(38),
+  CN_G_TASK_ID varchar(38),
+  CN_S_CONTENT text,
+  CN_S_CREATOR text,
+  CN_S_CREATOR_ID text,
+  CN_T_CREATE datetime
+);
+
+CREATE TABLE IF NOT EXISTS OI_TASK_DISCUSS_5 (
+  CN_G_ID varchar(38),
+  CN_G_TASK_ID varchar(38),
+  CN_S_CONTENT text,
+  CN_S_CREATOR text,
+  CN_S_CREATOR_ID text,
+  CN_T_CREATE datetime
+);
+
+CREATE TABLE IF NOT EXISTS OI_TASK_DISCUSS_6 (
+  CN_G_ID varchar(38),
+  CN_G_TASK_ID varchar(38),
+  CN_S_CONTENT text,
+  CN_S_CREATOR text,
+  CN_S_CREATOR_ID text,
+  CN_T_CREATE datetime
+);
+
+CREATE TABLE IF NOT EXISTS OI_TASK_DISCUSS_7 (
+  CN_G_ID varchar(38),
+  CN_G_TASK_ID varchar(38),
+  CN_S_CONTENT text,
+  CN_S_CREATOR text,
+  CN_S_CREATOR_ID text,
+  CN_T_CREATE datetime
+);
+
+CREATE TABLE IF NOT EXISTS OI_TASK_DISCUSS_8 (
+  CN_G_ID varchar(38),
+  CN_G_TASK_ID varchar(38),
+  CN_S_CONTENT text,
+  CN_S_CREATOR text,
+  CN_S_CREATOR_ID text,
+  CN_T_CREATE datetime
+);
+
+CREATE TABLE IF NOT EXISTS OI_TASK_DISCUSS_9 (
+  CN_G_ID varchar(38),
+  CN_G_TASK_ID varchar(38),
+  CN_S_CONTENT text,
+  CN_S_CREATOR text,
+  CN_S_CREATOR_ID text,
+  CN_T_CREATE datetime
+);
+
+CREATE TABLE IF NOT EXISTS OI_TASK_EXTATTR (
+  CN_G_TASK_ID varchar(38),
+  CN_S_LAST_DYNAMIC text,
+  CN_T_LAST_DYNAMIC datetime
+);
+
+CREATE TABLE IF NOT EXISTS OI_TASK_LOG_0 (
+  CN_G_ID varchar(38),
+  CN_G_TASK_ID varchar(38),
+  CN_S_CONTENT text,
+  CN_S_CREATOR_ID text,
+  CN_S_CREATOR_NAME text,
+  CN_S_OPERATE text,
+  CN_S_TASK_TITLE text,
+  CN_T_CREATE datetime
+);
+
+CREATE TABLE IF NOT EXISTS OI_TASK_LOG_1 (
+  CN_G_ID varchar(38),
+  CN_G_TASK_ID varchar(38),
+  CN_S_CONTENT text,
+  CN_S_CREATOR_ID text,
+  CN_S_CREATOR_NAME text,
+  CN_S_OPERATE text,
+  CN_S_TASK_TITLE text,
+  CN_T_CREATE datetime
+);
+
+CREATE TABLE IF NOT EXISTS OI_TASK_LOG_2 (
+  CN_G_ID varchar(38),
+  CN_G_TASK_ID varchar(38),
+  CN_S_CONTENT text,
+  CN_S_CREATOR_ID text,
+  CN_S_CREATOR_NAME text,
+  CN_S_OPERATE text,
+  CN_S_TASK_TITLE text,
+  CN_T_CREATE datetime
+);
+
+CREATE TABLE IF NOT EXISTS OI_TASK_LOG_3 (
+  CN_G_ID varchar(38),
+  CN_G_TASK_ID varchar(38),
+  CN_S_CONTENT text,
+  CN_S_CREATOR_ID text,
+  CN_S_CREATOR_NAME text,
+  CN_S_OPERATE text,
+  CN_S_TASK_TITLE text,
+  CN_T_CREATE datetime
+);
+
+CREATE TABLE IF NOT EXISTS OI_TASK_LOG_4 (
+  CN_G_ID varchar(38),
+  CN_G_TASK_ID varchar(38),
+  CN_S_CONTENT text,
+  CN_S_CREATOR_ID text,
+  CN_S_CREATOR_NAME text,
+  CN_S_OPERATE text,
+  CN_S_TASK_TITLE text,
+  CN_T_CREATE datetime
+);
+
+CREATE TABLE IF NOT EXISTS OI_TASK_LOG_5 (
+  CN_G_ID varchar(38),
+  CN_G_TASK_ID varchar(38),
+  CN_S_CONTENT text,
+  CN_S_CREATOR_ID text,
+  CN_S_CREATOR_NAME text,
+  CN_S_OPERATE text,
+  CN_S_TASK_TITLE text,
+  CN_T_CREATE datetime
+);
+
+CREATE TABLE IF NOT EXISTS OI_TASK_LOG_6 (
+  CN_G_ID varchar(38),
+  CN_G_TASK_ID varchar(38),
+  CN_S_CONTENT text,
+  CN_S_CREATOR_ID text,
+  CN_S_CREATOR_NAME text,
+  CN_S_OPERATE text,
+  CN_S_TASK_TITLE text,
+  CN_T_CREATE datetime
+);
+
+CREATE TABLE IF NOT EXISTS OI_TASK_LOG_7 (
+  CN_G_ID varchar(38),
+  CN_G_TASK_ID varchar(38),
+  CN_S_CONTENT text,
+  CN_S_CREATOR_ID text,
+  CN_S_CREATOR_NAME text,
+  CN_S_OPERATE text,
+  CN_S_TASK_TITLE text,
+  CN_T_CREATE datetime
+);
+
+CREATE TABLE IF NOT EXISTS OI_TASK_LOG_8 (
+  CN_G_ID varchar(38),
+  CN_G_TASK_ID varchar(38),
+  CN_S_CONTENT text,
+  CN_S_CREATOR_ID text,
+  CN_S_CREATOR_NAME text,
+  CN_S_OPERATE text,
+  CN_S_TASK_TITLE text,
+  CN_T_CREATE datetime
+);
+
+CREATE TABLE IF NOT EXISTS OI_TASK_LOG_9 (
+  CN_G_ID varchar(38),
+  CN_G_TASK_ID varchar(38),
+  CN_S_CONTENT text,
+  CN_S_CREATOR_ID text,
+  CN_S_CREATOR_NAME text,
+  CN_S_OPERATE text,
+  CN_S_TASK_TITLE text,
+  CN_T_CREATE datetime
+);
+
+CREATE TABLE IF NOT EXISTS OI_TASK_RELATION_PERSON (
+  CN_G_ID varchar(38),
+  CN_G_TASK_ID varchar(38),
+  CN_N_REL_TYPE int,
+  CN_S_CHECKER text,
+  CN_S_CREATOR_ID text,
+  CN_S_PERSON_ID text,
+  CN_S_PERSON_NAME text,
+  CN_S_STATE text,
+  CN_S_TAKEON_ID text,
+  CN_T_CREATE datetime
+);
+
+CREATE TABLE IF NOT EXISTS OI_TASK_SYS_LOG (
+  CN_G_ID varchar(38),
+  CN_G_TASK_ID varchar(38),
+  CN_S_CONTENT text,
+  CN_S_CREATOR_ID text,
+  CN_S_CREATOR_NAME text,
+  CN_S_OPERATE text,
+  CN_S_TASK_TITLE text,
+  CN_T_CREATE datetime
+);
+
+CREATE TABLE IF NOT EXISTS OI_TASK_TAG_DEF (
+  CN_N_TAG_ID int,
+  CN_S_BK_COLOR text,
+  CN_S_OWNER_ID text,
+  CN_S_TAG_NAME text
+);
+
+CREATE TABLE IF NOT EXISTS OI_WD_TASK (
+  CN_G_ID varchar(38),
+  CN_C_TASK_FINISH varchar(16),
+  CN_G_ITEM_ID varchar(38),
+  CN_G_PRJ_ID varchar(38),
+  CN_G_WD_ID varchar(38),
+  CN_N_ITEM_STATE int,
+  CN_N_ITEM_TYPE int,
+  CN_N_MAN_MINUTE int,
+  CN_S_ITEM_NAME text,
+  CN_S_NOTE text,
+  CN_S_PRJ_NAME text,
+  CN_S_PRJ_PHASE text,
+  CN_S_RELPERSON text,
+  CN_S_TAKEON_NAME text,
+  CN_T_PLAN_DUE datetime
+);
+
+CREATE TABLE IF NOT EXISTS OI_WORK_REPORT (
+  CN_G_ID varchar(38),
+  CN_N_FROM_TYPE int,
+  CN_N_MAN_MINUTE int,
+  CN_N_MOD int,
+  CN_N_STATE int,
+  CN_N_TYPE int,
+  CN_S_CREATOR text,
+  CN_S_CREATOR_NAME text,
+  CN_S_DAY text,
+  CN_S_DEPART_CODE text,
+  CN_S_DEPART_PATH text,
+  CN_S_DEPPATH_CODE text,
+  CN_S_FROM text,
+  CN_S_FROM_ID text,
+  CN_S_OTHER text,
+  CN_S_REQUEST text,
+  CN_S_SUGGEST text,
+  CN_T_CREATE datetime,
+  CN_T_SUBMIT datetime
+);
+
+CREATE TABLE IF NOT EXISTS TN_SYS_OIFILE_FILE_0 (
+  CN_GUID varchar(38),
+  CN_N_FILESIZE int,
+  CN_N_ROOT_ID int,
+  CN_S_APPTYPE text,
+  CN_S_CREATOR text,
+  CN_S_FILENAME text,
+  CN_S_FILE_SAVEPATH text,
+  CN_T_CREATE datetime
+);
+
+CREATE TABLE IF NOT EXISTS TN_SYS_OIFILE_FILE_1 (
+  CN_GUID varchar(38),
+  CN_N_FILESIZE int,
+  CN_N_ROOT_ID int,
+  CN_S_APPTYPE text,
+  CN_S_CREATOR text,
+  CN_S_FILENAME text,
+  CN_S_FILE_SAVEPATH text,
+  CN_T_CREATE datetime
+);
+
+CREATE TABLE IF NOT EXISTS TN_SYS_OIFILE_FILE_2 (
+  CN_GUID varchar(38),
+  CN_N_FILESIZE int,
+  CN_N_ROOT_ID int,
+  CN_S_APPTYPE text,
+  CN_S_CREATOR text,
+  CN_S_FILENAME text,
+  CN_S_FILE_SAVEPATH text,
+  CN_T_CREATE datetime
+);
+
+CREATE TABLE IF NOT EXISTS TN_SYS_OIFILE_FILE_3 (
+  CN_GUID varchar(38),
+  CN_N_FILESIZE int,
+  CN_N_ROOT_ID int,
+  CN_S_APPTYPE text,
+  CN_S_CREATOR text,
+  CN_S_FILENAME text,
+  CN_S_FILE_SAVEPATH text,
+  CN_T_CREATE datetime
+);
+
+CREATE TABLE IF NOT EXISTS TN_SYS_OIFILE_FILE_4 (
+  CN_GUID varchar(38),
+  CN_N_FILESIZE int,
+  CN_N_ROOT_ID int,
+  CN_S_APPTYPE text,
+  CN_S_CREATOR text,
+  CN_S_FILENAME text,
+  CN_S_FILE_SAVEPATH text,
+  CN_T_CREATE datetime
+);
+
+CREATE TABLE IF NOT EXISTS TN_SYS_OIFILE_FILE_5 (
+  CN_GUID varchar(38),
+  CN_N_FILESIZE int,
+  CN_N_ROOT_ID int,
+  CN_S_APPTYPE text,
+  CN_S_CREATOR text,
+  CN_S_FILENAME text,
+  CN_S_FILE_SAVEPATH text,
+  CN_T_CREATE datetime
+);
+
+CREATE TABLE IF NOT EXISTS TN_SYS_OIFILE_FILE_6 (
+  CN_GUID varchar(38),
+  CN_N_FILESIZE int,
+  CN_N_ROOT_ID int,
+  CN_S_APPTYPE text,
+  CN_S_CREATOR text,
+  CN_S_FILENAME text,
+  CN_S_FILE_SAVEPATH text,
+  CN_T_CREATE datetime
+);
+
+CREATE TABLE IF NOT EXISTS TN_SYS_OIFILE_FILE_7 (
+  CN_GUID varchar(38),
+  CN_N_FILESIZE int,
+  CN_N_ROOT_ID int,
+  CN_S_APPTYPE text,
+  CN_S_CREATOR text,
+  CN_S_FILENAME text,
+  CN_S_FILE_SAVEPATH text,
+  CN_T_CREATE datetime
+);
+
+CREATE TABLE IF NOT EXISTS TN_SYS_OIFILE_FILE_8 (
+  CN_GUID varchar(38),
+  CN_N_FILESIZE int,
+  CN_N_ROOT_ID int,
+  CN_S_APPTYPE text,
+  CN_S_CREATOR text,
+  CN_S_FILENAME text,
+  CN_S_FILE_SAVEPATH text,
+  CN_T_CREATE datetime
+);
+
+CREATE TABLE IF NOT EXISTS TN_SYS_OIFILE_FILE_9 (
+  CN_GUID varchar(38),
+  CN_N_FILESIZE int,
+  CN_N_ROOT_ID int,
+  CN_S_APPTYPE text,
+  CN_S_CREATOR text,
+  CN_S_FILENAME text,
+  CN_S_FILE_SAVEPATH text,
+  CN_T_CREATE datetime
+);
+
+ALTER TABLE OI_PM_PRJ
+  ADD COLUMN IF NOT EXISTS CN_C_EVENT_OP_ACE varchar(16),
+  ADD COLUMN IF NOT EXISTS CN_C_IS_LONG_TERM varchar(16),
+  ADD COLUMN IF NOT EXISTS CN_C_PHASE_ANALYSIS varchar(16),
+  ADD COLUMN IF NOT EXISTS CN_C_PUBLIC varchar(16),
+  ADD COLUMN IF NOT EXISTS CN_C_TEMPLATE varchar(16),
+  ADD COLUMN IF NOT EXISTS CN_D_START datetime,
+  ADD COLUMN IF NOT EXISTS CN_G_CABINET varchar(38),
+  ADD COLUMN IF NOT EXISTS CN_G_GROUP_ID varchar(38),
+  ADD COLUMN IF NOT EXISTS CN_G_PARENT_PRJ_ID varchar(38),
+  ADD COLUMN IF NOT EXISTS CN_N_MOD int,
+  ADD COLUMN IF NOT EXISTS CN_S_ANALYSIS text,
+  ADD COLUMN IF NOT EXISTS CN_S_CREATOR text,
+  ADD COLUMN IF NOT EXISTS CN_S_DEPART_ID text,
+  ADD COLUMN IF NOT EXISTS CN_S_IMGFONT text,
+  ADD COLUMN IF NOT EXISTS CN_S_IMG_COLOR text,
+  ADD COLUMN IF NOT EXISTS CN_S_LAST_ACTION text,
+  ADD COLUMN IF NOT EXISTS CN_S_NOTE text,
+  ADD COLUMN IF NOT EXISTS CN_S_PLAN_STATE text,
+  ADD COLUMN IF NOT EXISTS CN_S_PM_ID text,
+  ADD COLUMN IF NOT EXISTS CN_S_PRJ_PHASE text,
+  ADD COLUMN IF NOT EXISTS CN_S_SKETCH text,
+  ADD COLUMN IF NOT EXISTS CN_S_TAGS text,
+  ADD COLUMN IF NOT EXISTS CN_T_LAST_ACTION datetime;
+
+ALTER TABLE OI_PM_PRJ_EVENT
+  ADD COLUMN IF NOT EXISTS CN_G_TASK_ID varchar(38),
+  ADD COLUMN IF NOT EXISTS CN_G_VER_ID varchar(38),
+  ADD COLUMN IF NOT EXISTS CN_N_ATTACHFILE int,
+  ADD COLUMN IF NOT EXISTS CN_N_GAP_DAY int,
+  ADD COLUMN IF NOT EXISTS CN_N_MOD int,
+  ADD COLUMN IF NOT EXISTS CN_N_REMIND_TYPE int,
+  ADD COLUMN IF NOT EXISTS CN_S_CLASSIFY text,
+  ADD COLUMN IF NOT EXISTS CN_S_CREATOR_ID text,
+  ADD COLUMN IF NOT EXISTS CN_S_MODIFIER text,
+  ADD COLUMN IF NOT EXISTS CN_S_PRJ_NAME text,
+  ADD COLUMN IF NOT EXISTS CN_S_TAGS text,
+  ADD COLUMN IF NOT EXISTS CN_S_TAKEON_ID text,
+  ADD COLUMN IF NOT EXISTS CN_S_VERSION text,
+  ADD COLUMN IF NOT EXISTS CN_T_SCHG datetime;
+
+ALTER TABLE OI_TASK
+  ADD COLUMN IF NOT EXISTS CN_C_SHOW_PATH varchar(16),
+  ADD COLUMN IF NOT EXISTS CN_D_SET_TAKEON datetime,
+  ADD COLUMN IF NOT EXISTS CN_G_CLS_CATALOG_ID varchar(38),
+  ADD COLUMN IF NOT EXISTS CN_G_FROM_OBJID varchar(38),
+  ADD COLUMN IF NOT EXISTS CN_G_PROCESS_ID varchar(38),
+  ADD COLUMN IF NOT EXISTS CN_G_PRO_TASK_ID varchar(38),
+  ADD COLUMN IF NOT EXISTS CN_G_RM_STYLE varchar(38),
+  ADD COLUMN IF NOT EXISTS CN_N_ACT_TYPE int,
+  ADD COLUMN IF NOT EXISTS CN_N_MOD int,
+  ADD COLUMN IF NOT EXISTS CN_N_PTASK_TYPE int,
+  ADD COLUMN IF NOT EXISTS CN_S_CHECKER text,
+  ADD COLUMN IF NOT EXISTS CN_S_CHECK_ITEM text,
+  ADD COLUMN IF NOT EXISTS CN_S_CREATOR_ID text,
+  ADD COLUMN IF NOT EXISTS CN_S_EXTDATA text,
+  ADD COLUMN IF NOT EXISTS CN_S_FULL_CODE text,
+  ADD COLUMN IF NOT EXISTS CN_S_OUTPUT_FILE_DEF text,
+  ADD COLUMN IF NOT EXISTS CN_S_PIC text,
+  ADD COLUMN IF NOT EXISTS CN_S_PIC_ROLE text,
+  ADD COLUMN IF NOT EXISTS CN_S_PTASK_PATH text,
+  ADD COLUMN IF NOT EXISTS CN_S_RELEASE_NOTE text,
+  ADD COLUMN IF NOT EXISTS CN_S_RES_ID text,
+  ADD COLUMN IF NOT EXISTS CN_S_RM_STYLE_NAME text,
+  ADD COLUMN IF NOT EXISTS CN_S_TAGS text,
+  ADD COLUMN IF NOT EXISTS CN_S_TAKEON_ROLE text,
+  ADD COLUMN IF NOT EXISTS CN_S_TASK_SOURCE text,
+  ADD COLUMN IF NOT EXISTS CN_S_TASK_STATE text;
+
+ALTER TABLE OI_TASK_DELAY_APPLY
+  ADD COLUMN IF NOT EXISTS CN_G_ARBIT_ITEM varchar(38),
+  ADD COLUMN IF NOT EXISTS CN_N_DELAY_DAY int;
+
+-- end 006

@@ -1,0 +1,56 @@
+using System;
+using System.Collections.Generic;
+using taltevo.service;
+using Xunit;
+
+namespace Tests.TaltevoService
+{
+    /// <summary>
+    /// The system dictionaries (TalteVoService) on MariaDB: the rules their items rest on.
+    /// </summary>
+    public class DictionaryTests
+    {
+        static string NewDictionary(int type)
+        {
+            Ret r = new TalteVoService().CreateDictionary(new SysDictInfo { CN_S_NAME = "dict " + Guid.NewGuid(), CN_N_TYPE = type });
+            Assert.Equal(ResultCode.SUCCESS, r.code);
+            return r.data;
+        }
+
+        static Ret AddItem(string dict, string name, string isDefault = "N", string parent = null, string code = null)
+        {
+            return new TalteVoService().AddDictItem(new SysDictItemInfo
+            {
+                CN_G_DICT_ID = dict, CN_S_NAME = name + " " + Guid.NewGuid(), CN_C_IS_DEFAULT = isDefault,
+                CN_G_PARENT_ITEM_ID = parent, CN_S_CODE = code, CN_N_LVL = parent == null ? (int?)null : 2
+            });
+        }
+
+        [Fact]
+        public void ADictionaryKeepsOneDefaultItemTheNewestFirst()
+        {
+            string dict = NewDictionary(0);
+            Assert.Equal(ResultCode.SUCCESS, AddItem(dict, "a", "Y").code);
+            Assert.Equal(ResultCode.SUCCESS, AddItem(dict, "b", "Y").code);
+            Assert.Equal(ResultCode.SUCCESS, AddItem(dict, "c").code);
+
+            Ret r = new TalteVoService().GetDictItemList(dict);
+            Assert.Equal(ResultCode.SUCCESS, r.code);
+            List<SysDictItemInfo> items = r.data;
+            Assert.Equal(3, items.Count);
+            Assert.Equal(new[] { "Y", "N", "N" }, items.ConvertAll(i => i.CN_C_IS_DEFAULT));
+            Assert.StartsWith("b ", items[0].CN_S_NAME);
+        }
+
+        [Fact]
+        public void ATreeDictionaryCodeIsUniqueAmongOneParentsChildren()
+        {
+            string dict = NewDictionary(1);
+            string p = Guid.NewGuid().ToString(), q = Guid.NewGuid().ToString();
+            Assert.Equal(ResultCode.SUCCESS, AddItem(dict, "x", parent: p, code: "01").code);
+            Assert.Equal(ResultCode.DB_INSERT_ERROR, AddItem(dict, "y", parent: p, code: "01").code);
+            Assert.Equal(ResultCode.SUCCESS, AddItem(dict, "z", parent: q, code: "01").code);
+            Assert.Equal(ResultCode.PARAM_ERROR, AddItem(dict, "no parent", code: "02").code);
+        }
+    }
+}

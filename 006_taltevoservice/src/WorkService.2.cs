@@ -520,7 +520,7 @@ namespace taltevo.service
 
                 var list_data = db.Select<WorkInfo>("CN_G_PRJ_ID,CN_S_PRJ_NAME").From("OI_TASK  with ( nolock )")
                     .Where(sql)
-                    .QueryMany<WorkInfo>(Reader_Work);
+                    .QueryMany<WorkInfo>();
 
                 //组拼主体信息
                 ret.code = ResultCode.SUCCESS;

@@ -45,9 +45,18 @@ namespace FluentData
 
         public IDbCommand Parameter(string name, object value, DataTypes parameterType = DataTypes.Object, ParameterDirection direction = ParameterDirection.Input, int size = 0)
         {
+            // The value's own type decides how it is sent (MariaDB converts text to dates and
+            // numbers where a column asks for them). A value that wraps a plain one (a JSON value
+            // read through dynamic, say) is sent as the plain value.
+            if (value is IConvertible && !(value is string) && !value.GetType().IsPrimitive && !(value is DateTime) && !(value is decimal) && !(value is Enum) && !(value is DBNull))
+            {
+                TypeCode code = ((IConvertible)value).GetTypeCode();
+                if (code == TypeCode.Empty || code == TypeCode.DBNull)
+                    value = null;
+                else if (code != TypeCode.Object)
+                    value = Convert.ChangeType(value, code, System.Globalization.CultureInfo.InvariantCulture);
+            }
             MySqlParameter parameter = new MySqlParameter("@" + name.TrimStart('@'), value ?? DBNull.Value);
-            if (parameterType != DataTypes.Object)
-                parameter.DbType = (System.Data.DbType)(int)parameterType;
             _parameters.RemoveAll(p => string.Equals(p.ParameterName, parameter.ParameterName, StringComparison.OrdinalIgnoreCase));
             _parameters.Add(parameter);
             return this;

@@ -7,16 +7,16 @@ using System.Text;
 
 namespace FluentData
 {
-    /// <summary>The parts of a select as the builder holds them.</summary>
+    /// <summary>The parts of a select as the builder holds them (the services show Select, From and WhereSql in their error messages).</summary>
     public class BuilderData
     {
         public string Select { get; set; } = "";
         public string From { get; set; } = "";
         public string WhereSql { get; set; } = "";
-        public string GroupBy { get; set; } = "";
-        public string OrderBy { get; set; } = "";
-        public int PagingCurrentPage { get; set; } = 1;
-        public int PagingItemsPerPage { get; set; }
+        internal string GroupBy { get; set; } = "";
+        internal string OrderBy { get; set; } = "";
+        internal int PagingCurrentPage { get; set; } = 1;
+        internal int PagingItemsPerPage { get; set; }
     }
 
     public interface ISelectBuilder<TEntity>

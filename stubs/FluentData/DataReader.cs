@@ -23,9 +23,9 @@ namespace FluentData
             return _inner.Read();
         }
 
-        public int FieldCount { get { return _inner.FieldCount; } }
+        internal int FieldCount { get { return _inner.FieldCount; } }
 
-        public string GetName(int i)
+        internal string GetName(int i)
         {
             return _inner.GetName(i);
         }
@@ -40,12 +40,7 @@ namespace FluentData
 
         public object this[string name] { get { return _inner.GetValue(Ordinal(name)); } }
 
-        public object this[int i] { get { return _inner.GetValue(i); } }
-
-        public bool IsDBNull(string name)
-        {
-            return _inner.IsDBNull(Ordinal(name));
-        }
+        internal object this[int i] { get { return _inner.GetValue(i); } }
 
         public object GetValue(string name)
         {

@@ -26,10 +26,6 @@ namespace FluentData
     public interface IDataReader
     {
         object this[string name] { get; }
-        object this[int i] { get; }
-        int FieldCount { get; }
-        string GetName(int i);
-        bool IsDBNull(string name);
         object GetValue(string name);
         string GetString(string name);
         short GetInt16(string name);

@@ -43,7 +43,6 @@ namespace FluentData
         TEntity QuerySingle(Action<TEntity, global::IDataReader> customMapper = null);
         /// <summary>As QuerySingle, into another type than the builder's.</summary>
         TResult QuerySingle<TResult>(Action<TResult, global::IDataReader> customMapper = null);
-        void QueryComplexMany(IList<TEntity> list, Action<IList<TEntity>, global::IDataReader> customMapper);
     }
 
     public interface IInsertBuilder
@@ -125,7 +124,6 @@ namespace FluentData
         public List<TResult> QueryMany<TResult>(Action<TResult, global::IDataReader> customMapper = null) { return Command.QueryMany(customMapper); }
         public TEntity QuerySingle(Action<TEntity, global::IDataReader> customMapper = null) { return Command.QuerySingle(customMapper); }
         public TResult QuerySingle<TResult>(Action<TResult, global::IDataReader> customMapper = null) { return Command.QuerySingle(customMapper); }
-        public void QueryComplexMany(IList<TEntity> list, Action<IList<TEntity>, global::IDataReader> customMapper) { Command.QueryComplexMany(list, customMapper); }
 
         /// <summary>
         /// select S from F [where W] [group by G] [order by O], and for a page p of n rows

@@ -21,8 +21,6 @@ namespace FluentData
         List<TEntity> QueryMany<TEntity>(Action<TEntity, global::IDataReader> customMapper = null);
         /// <summary>The first row as QueryMany maps it, or default(TEntity) when there is none.</summary>
         TEntity QuerySingle<TEntity>(Action<TEntity, global::IDataReader> customMapper = null);
-        /// <summary>Hands each row to the mapper with the list to fill.</summary>
-        void QueryComplexMany<TEntity>(IList<TEntity> list, Action<IList<TEntity>, global::IDataReader> customMapper);
         /// <summary>Runs the statement; returns the count of rows it touched.</summary>
         int Execute();
         /// <summary>Runs an insert; returns the AUTO_INCREMENT id it made, or default(T) when it made none.</summary>
@@ -95,15 +93,6 @@ namespace FluentData
                     item = Mapper.Map(reader, customMapper);
             });
             return item;
-        }
-
-        public void QueryComplexMany<TEntity>(IList<TEntity> list, Action<IList<TEntity>, global::IDataReader> customMapper)
-        {
-            Query(reader =>
-            {
-                while (reader.Read())
-                    customMapper(list, reader);
-            });
         }
 
         public int Execute()

@@ -140,7 +140,8 @@ namespace FluentData
                 {
                     command.CommandText = text;
                     command.Transaction = ownConnection ? null : _transaction;
-                    command.Parameters.AddRange(parameters);
+                    foreach (MySqlParameter parameter in parameters)
+                        command.Parameters.Add(parameter.Clone());
                     try
                     {
                         return body(command);

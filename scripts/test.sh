@@ -7,10 +7,14 @@ dotnet build TalteVo.slnx -v q -nologo
 # the database (schemas of both programs) and the stand-ins that tests call
 bash scripts/db.sh $(ls 008_TalteVoWeb/App_Data/*.sql 012_taltevowork/App_Data/*.sql 2>/dev/null)
 for s in stubs/*/start.sh; do [ -f "$s" ] && bash "$s"; done
-RUNNER="$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')xunit.runner.console/2.9.3/tools/net472/xunit.console.exe"
-mkdir -p tests/results
+RUNNER="$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')xunit.runner.console/2.9.3/tools/net472"
+# The tests run in the runner's own AppDomain, with the tests' config as the runner's: in a
+# separate AppDomain, Mono's System.Web (which any SOAP proxy call loads) hides that config.
+mkdir -p run/xunit tests/results
+cp -r "$RUNNER"/. run/xunit/
+cp tests/bin/Tests.dll.config run/xunit/xunit.console.exe.config
 set +e
-mono "$RUNNER" tests/bin/Tests.dll -xml tests/results/results.xml "$@"
+mono run/xunit/xunit.console.exe tests/bin/Tests.dll -noappdomain -xml tests/results/results.xml "$@"
 rc=$?
 set -e
 python3 - <<'PY'

@@ -36,10 +36,6 @@ namespace FluentData
         public IDbContext ConnectionStringName(string connectionstringName, IDbProvider dbProvider)
         {
             ConnectionStringSettings settings = ConfigurationManager.ConnectionStrings[connectionstringName];
-            // Outside a web host, Mono's System.Web (a SOAP 1.2 proxy call is enough) swaps in its
-            // web configuration, which no longer sees the program's own .config file.
-            if (settings == null)
-                settings = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).ConnectionStrings.ConnectionStrings[connectionstringName];
             if (settings == null)
                 throw new FluentDataException("The connection string '" + connectionstringName + "' does not exist in the configuration.");
             _connectionString = settings.ConnectionString;

@@ -15,6 +15,8 @@ if [ ! -f $EXE ] || [ -n "$(find stubs/SoapServer -name '*.cs' -newer $EXE)" ]; 
 elif [ -f $PID ] && find 0* -name '*.cs' -newer $PID -exec grep -l SoapDocumentMethodAttribute {} + 2>/dev/null | grep -q .; then
   stop
 fi
+# the export templates that ship with taltevo.work, served by their file id
+mkdir -p run/files && cp -rn 012_taltevowork/App_Data/files/. run/files/
 answers 5010 && answers 7003 && exit 0
 mkdir -p run
 nohup mono $EXE "$(pwd)" run/files > run/SoapServer.log 2>&1 &

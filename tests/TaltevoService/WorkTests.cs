@@ -10,8 +10,11 @@ namespace Tests.TaltevoService
     /// Tasks (WorkService) on MariaDB: a task's discussion lives in the one of the ten
     /// OI_TASK_DISCUSS_n tables that the task's CN_N_MOD names.
     /// </summary>
-    public class WorkTests
+    public class WorkTests : IDisposable
     {
+        // The signed-in request is this test's alone.
+        public void Dispose() { System.Web.HttpContext.Current = null; }
+
         static IDbContext Db() { return new DbContext().ConnectionStringName("default", new SqlServerProvider()); }
 
         static string NewTask(int mod)

@@ -7,16 +7,16 @@ using System.Text;
 
 namespace FluentData
 {
-    /// <summary>The parts of a select as the builder holds them.</summary>
+    /// <summary>The parts of a select as the builder holds them (the services show Select, From and WhereSql in their error messages).</summary>
     public class BuilderData
     {
         public string Select { get; set; } = "";
         public string From { get; set; } = "";
         public string WhereSql { get; set; } = "";
-        public string GroupBy { get; set; } = "";
-        public string OrderBy { get; set; } = "";
-        public int PagingCurrentPage { get; set; } = 1;
-        public int PagingItemsPerPage { get; set; }
+        internal string GroupBy { get; set; } = "";
+        internal string OrderBy { get; set; } = "";
+        internal int PagingCurrentPage { get; set; } = 1;
+        internal int PagingItemsPerPage { get; set; }
     }
 
     public interface ISelectBuilder<TEntity>
@@ -43,7 +43,6 @@ namespace FluentData
         TEntity QuerySingle(Action<TEntity, global::IDataReader> customMapper = null);
         /// <summary>As QuerySingle, into another type than the builder's.</summary>
         TResult QuerySingle<TResult>(Action<TResult, global::IDataReader> customMapper = null);
-        void QueryComplexMany(IList<TEntity> list, Action<IList<TEntity>, global::IDataReader> customMapper);
     }
 
     public interface IInsertBuilder
@@ -125,7 +124,6 @@ namespace FluentData
         public List<TResult> QueryMany<TResult>(Action<TResult, global::IDataReader> customMapper = null) { return Command.QueryMany(customMapper); }
         public TEntity QuerySingle(Action<TEntity, global::IDataReader> customMapper = null) { return Command.QuerySingle(customMapper); }
         public TResult QuerySingle<TResult>(Action<TResult, global::IDataReader> customMapper = null) { return Command.QuerySingle(customMapper); }
-        public void QueryComplexMany(IList<TEntity> list, Action<IList<TEntity>, global::IDataReader> customMapper) { Command.QueryComplexMany(list, customMapper); }
 
         /// <summary>
         /// select S from F [where W] [group by G] [order by O], and for a page p of n rows

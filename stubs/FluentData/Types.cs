@@ -4,7 +4,7 @@ using System;
 
 namespace FluentData
 {
-    /// <summary>Type hint of a parameter or column value; numbered as System.Data.DbType.</summary>
+    /// <summary>Type hint of a parameter or column value; the value's own type decides how it is sent.</summary>
     public enum DataTypes
     {
         AnsiString = 0,

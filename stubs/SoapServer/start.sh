@@ -7,7 +7,7 @@ set -e
 cd "$(dirname "$0")/../.."
 EXE=stubs/SoapServer/bin/SoapServer.exe
 PID=run/SoapServer.pid
-answers() { curl -s -o /dev/null --max-time 2 "http://127.0.0.1:$1/?userphoto=" ; }
+answers() { (exec 3<>/dev/tcp/127.0.0.1/$1) 2>/dev/null; }
 stop() { [ -f $PID ] && kill "$(cat $PID)" 2>/dev/null && sleep 1; rm -f $PID; }
 if [ ! -f $EXE ] || [ -n "$(find stubs/SoapServer -name '*.cs' -newer $EXE)" ]; then
   dotnet build stubs/SoapServer/SoapServer.csproj -v q -nologo -clp:NoSummary

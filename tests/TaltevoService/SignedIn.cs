@@ -1,6 +1,6 @@
+using System;
 using System.Configuration;
 using System.IO;
-using System.Reflection;
 using System.Web;
 using System.Web.SessionState;
 using taltevo.service;
@@ -13,15 +13,22 @@ namespace Tests.TaltevoService
     /// </summary>
     static class SignedIn
     {
+        static SignedIn()
+        {
+            // The web server's part: an application root whose Web.config carries the tests'
+            // connection string, for configuration read while a request is current.
+            string root = Path.Combine(Path.GetTempPath(), "taltevo.service.tests");
+            Directory.CreateDirectory(root);
+            File.WriteAllText(Path.Combine(root, "Web.config"), "<?xml version=\"1.0\"?><configuration><connectionStrings>"
+                + "<add name=\"default\" connectionString=\"" + ConfigurationManager.ConnectionStrings["default"].ConnectionString + "\" />"
+                + "</connectionStrings></configuration>");
+            AppDomain.CurrentDomain.SetData(".appPath", root + Path.DirectorySeparatorChar);
+            AppDomain.CurrentDomain.SetData(".appVPath", "/");
+        }
+
         public static UserInfo As(string login, string name)
         {
-            // Outside a web server, Mono's System.Web takes over the configuration system when the
-            // first HttpContext is made (and then finds no web.config); the services' connection
-            // string stays where the test assembly's config has it.
-            FieldInfo field = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static);
-            object config = field.GetValue(null);
             HttpContext context = new HttpContext(new HttpRequest("", "http://localhost/", ""), new HttpResponse(new StringWriter()));
-            field.SetValue(null, config);
             SessionStateUtility.AddHttpSessionStateToContext(context, new HttpSessionStateContainer("test",
                 new SessionStateItemCollection(), new HttpStaticObjectsCollection(), 20, true,
                 HttpCookieMode.UseCookies, SessionStateMode.InProc, false));

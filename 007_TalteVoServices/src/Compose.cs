@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
 using TalteVo.Core;
-using Interop.ASENCRYPTLib;
 using TalteVo.Services.NetDiskWebS;
 using System.Xml.Serialization;
 using FluentData;
-using FluentData.SqlSyntax;
 using System.Linq.Expressions;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;

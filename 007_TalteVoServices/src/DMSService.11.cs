@@ -3,7 +3,6 @@ using System.Web;
 using System.Xml;
 using System.Security;
 using TalteVo.Core;
-using TalteVo.DB;
 using System.Linq.Expressions;
 using Newtonsoft.Json;
 using System.Drawing.Imaging;

@@ -6,7 +6,7 @@ using TalteVo.Core;
 
 namespace TalteVo.Services
 {
-	public class DMSService : DataService<CabinetInfo>
+	public partial class DMSService : DataService<CabinetInfo>
 	{		
 		/// <summary>
 		/// 设置目录管理员

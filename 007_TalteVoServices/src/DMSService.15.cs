@@ -9,7 +9,7 @@ namespace TalteVo.Services
     /// <summary>
     /// DMS 文件服务类
     /// </summary>
-    public class DMSService : DataService<CabinetInfo>
+    public partial class DMSService : DataService<CabinetInfo>
     {
         /// <summary>
         /// 获取目录授权列表 
@@ -277,15 +277,5 @@ namespace TalteVo.Services
             return ret;
         }
 
-        /// <summary>
-        /// Turns a value into text that is safe to place inside an XML request template.
-        /// SecurityElement.Escape replaces &lt;, &gt;, &amp;, " and ' with entities, so user names
-        /// or ids cannot break the request or inject extra elements. A null value stays null, and
-        /// string.Format then inserts an empty string in its place.
-        /// </summary>
-        private static string XmlText(object value)
-        {
-            return value == null ? null : SecurityElement.Escape(Convert.ToString(value));
-        }
     }
 }

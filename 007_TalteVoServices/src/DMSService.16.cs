@@ -6,7 +6,6 @@ using System.Xml;
 using Newtonsoft.Json;
 using FluentData;
 using TalteVo.Core;
-using TalteVo.Core.Strings;
 using System.IO.Compression;
 using TalteVo.Services.NetDiskWebS;
 

@@ -12,7 +12,7 @@ namespace TalteVo.Services
     /// Lists the documents under one cabinet folder by calling the external service and mapping its
     /// XML reply.
     /// </summary>
-    public class DMSService : DataService<CabinetInfo>
+    public partial class DMSService : DataService<CabinetInfo>
     {
         #region 查询档案柜目录下文档
 
@@ -154,12 +154,6 @@ namespace TalteVo.Services
             return (ret);
         }
 
-        private static string XmlText(object value)
-        {
-            // Escapes XML special characters so a query value cannot break or add elements in the
-            // request template; a null argument stays null, which string.Format renders as empty.
-            return value == null ? null : SecurityElement.Escape(value.ToString());
-        }
         #endregion
 
 

@@ -12,7 +12,7 @@ namespace TalteVo.Services
 	///<summary>
 	/// CabinetInfo 实体数据服务类
 	///</summary>
-	public class DMSService : DataService<CabinetInfo>
+	public partial class DMSService : DataService<CabinetInfo>
 	{
 		/// <summary>
 		///查询档案柜目录下文档，分页并按条件查询

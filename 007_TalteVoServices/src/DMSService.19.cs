@@ -8,7 +8,6 @@ using TalteVo.Core;
 using System.Collections.Generic;
 using Newtonsoft.Json;
 
-using SolrNet.Utils;
 
 namespace TalteVo.Services
 {

@@ -11,7 +11,7 @@ using System.Web;
 
 namespace TalteVo.Services
 {
-    public class DMSService : DataService<CabinetInfo>
+    public partial class DMSService : DataService<CabinetInfo>
     {
 		#region 档案柜，文档管理相关
 

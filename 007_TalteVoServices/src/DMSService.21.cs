@@ -13,7 +13,7 @@ using TalteVo.Services.NetDiskWebS;
 
 namespace TalteVo.Services
 {
-    public class DMSService : DataService<CabinetInfo>
+    public partial class DMSService : DataService<CabinetInfo>
     {
         
 
@@ -229,16 +229,6 @@ namespace TalteVo.Services
                 ret.data = null;
             }
             return ret;
-        }
-
-        /// <summary>
-        /// Returns null for a null value so optional fields such as catalog_id, order and where
-        /// stay empty in the template; anything else is turned into a string and has its XML
-        /// special characters escaped.
-        /// </summary>
-        private static string XmlText(object value)
-        {
-            return value == null ? null : SecurityElement.Escape(value.ToString());
         }
 
 

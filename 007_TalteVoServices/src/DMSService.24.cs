@@ -21,7 +21,7 @@ using System.Security.Cryptography.X509Certificates;
 
 namespace TalteVo.Services
 {
-    public class DMSService:DataService<CabinetInfo>
+    public partial class DMSService:DataService<CabinetInfo>
     {
         public Ret DMSQueryDoc_byquerystyle(dynamic query = null)
         {

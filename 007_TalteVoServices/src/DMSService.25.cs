@@ -13,7 +13,7 @@ namespace TalteVo.Services
     /// Document queries against the remote document store. Results come back as Ret objects rather
     /// than exceptions.
     /// </summary>
-    public class DMSService : DataService<CabinetInfo>
+    public partial class DMSService : DataService<CabinetInfo>
     {
         #region 关于档案文件操作的方法
         /// <summary>
@@ -265,17 +265,6 @@ namespace TalteVo.Services
             return ret;
         }
 
-        /// <summary>
-        /// Turns any query or user value into text that is safe to place inside an XML element.
-        /// </summary>
-        private static string XmlText(object value)
-        {
-            // Every value goes through XML escaping because it is spliced into the request XML
-            // template. An "&" or "<" in a keyword or user name would otherwise break the request
-            // or change its structure. Convert.ToString turns a null value into an empty string,
-            // so missing query members are sent as empty text.
-            return SecurityElement.Escape(Convert.ToString(value));
-        }
         #endregion
     }
 }

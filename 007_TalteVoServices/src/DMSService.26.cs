@@ -205,7 +205,7 @@ namespace TalteVo.Services
                     string SavePath = XmlFun.selectNodeValue(doc_node, "SavePath");
                     r.code = ResultCode.SUCCESS;
                     r.msg = "";
-                    r.data = new de<string, string, string>(Name, Size, SavePath);
+                    r.data = new { filename = Name, size = Size, savepath = SavePath };
                 }
                 else
                 {
@@ -355,9 +355,9 @@ namespace TalteVo.Services
 
                 // 文档
                 string str_doc = "";
-                foreach (DocInfo doc in doc_all)
+                foreach (DocInfo d in doc_all)
                 {
-                    str_doc += string.Format(RequestConfig.DMSDocBatchCreate_Doc, doc.ClassID, doc.FileServer, "{" + doc.FileID + "}", doc.FileSize, doc.FilePsw, doc.FileMD5, doc.FileTime, doc.Name, doc.FileName);
+                    str_doc += string.Format(RequestConfig.DMSDocBatchCreate_Doc, d.ClassID, d.FileServer, "{" + d.FileID + "}", d.FileSize, d.FilePsw, d.FileMD5, d.FileTime, d.Name, d.FileName);
                 }
 
 

@@ -162,13 +162,5 @@ namespace TalteVo.Services
            
         }
 
-        /// <summary>
-        /// Null passes through as null; other values are converted with ToString before escaping.
-        /// </summary>
-        private static string EscapeXmlValue(object value)
-        {
-            return value == null ? null : SecurityElement.Escape(value.ToString());
-        }
-
     }
 }

@@ -178,14 +178,6 @@ namespace TalteVo.Services
             return ret;
         }
 
-        private static string XmlText(object value)
-        {
-            // Escapes XML special characters so user-supplied values cannot break the request
-            // template; null passes through as null, which string.Format writes as an empty
-            // string.
-            return value == null ? null : SecurityElement.Escape(value.ToString());
-        }
-
 
     }
 }

@@ -11,7 +11,7 @@ namespace TalteVo.Services
     /// Serves document data class metadata by calling the remote NetDiskWebS service on behalf of
     /// the user in the current session.
     /// </summary>
-    public class DMSService : DataService<CabinetInfo>
+    public partial class DMSService : DataService<CabinetInfo>
     {
         /// <summary>
         /// 得到数据类的属性,新接口

@@ -22,12 +22,12 @@ namespace TalteVo.Services
             try
             {
                 //当前会话用户
-                var user = TalteVo.UserSession.CurrentInfo.User;
+                var user = UserSession.CurrentInfo.User;
                 //参数校验
                 {
                     if (query == null)
                     {
-                        ret.code = TalteVo.ResultCode.PARAM_ERROR;
+                        ret.code = ResultCode.PARAM_ERROR;
                         ret.msg = "得到数据类的属性失败，原因：参数错误：query空";
                         ret.data = null;
                         return ret;
@@ -37,7 +37,7 @@ namespace TalteVo.Services
                     // into an UNKNOWN result.
                     if (string.IsNullOrEmpty(query.class_id))
                     {
-                        ret.code = TalteVo.ResultCode.PARAM_ERROR;
+                        ret.code = ResultCode.PARAM_ERROR;
                         ret.msg = "得到数据类的属性失败，原因：参数错误：query.class_id空";
                         ret.data = null;
                         return ret;
@@ -115,7 +115,7 @@ namespace TalteVo.Services
                                 }
                             }
 
-                            ret.code = TalteVo.ResultCode.SUCCESS;
+                            ret.code = ResultCode.SUCCESS;
                             ret.msg = "";
                             ret.data = attrs;
                         }
@@ -123,7 +123,7 @@ namespace TalteVo.Services
                         {
                             // The raw reply is appended to the message so the unparsable text is
                             // visible to whoever reads the error.
-                            ret.code = TalteVo.ResultCode.XML_LOAD_ERROR;
+                            ret.code = ResultCode.XML_LOAD_ERROR;
                             ret.msg = "得到数据类的属性失败，原因：装载xml失败，" + res.pszResult;
                             ret.data = null;	
                         }
@@ -133,21 +133,21 @@ namespace TalteVo.Services
                         // A zero error code with an empty result is treated as success with an
                         // empty dictionary, so callers get a non-null map whenever code is
                         // SUCCESS.
-                        ret.code = TalteVo.ResultCode.SUCCESS;
+                        ret.code = ResultCode.SUCCESS;
                         ret.msg = "";
                         ret.data = new Dictionary<string, List<AttrInfo>>();
                     }
                 }
                 else
                 {
-                    ret.code = TalteVo.ResultCode.WEBSERVICE_UNKNOWN_ERROR;
+                    ret.code = ResultCode.WEBSERVICE_UNKNOWN_ERROR;
                     ret.msg = "得到数据类的属性失败，原因：" + res.pszResult + "，错误码：" + res.nErrCode;
                     ret.data = null;
                 }
             }
             catch(Exception ex)
             {
-                ret.code = TalteVo.ResultCode.UNKNOWN;
+                ret.code = ResultCode.UNKNOWN;
                 ret.msg = "得到数据类的属性失败，原因：DMSService.GetClassAttrs()异常，" + ex.Message;
                 ret.data = null;
             }
@@ -165,14 +165,14 @@ namespace TalteVo.Services
                 {
                     if (query == null)
                     {
-                        ret.code = TalteVo.ResultCode.PARAM_ERROR;
+                        ret.code = ResultCode.PARAM_ERROR;
                         ret.msg = "得到标签列表失败，原因：参数错误：query空";
                         ret.data = null;
                         return ret;
                     }
                     if (string.IsNullOrEmpty(query.cabinet_id))
                     {
-                        ret.code = TalteVo.ResultCode.PARAM_ERROR;
+                        ret.code = ResultCode.PARAM_ERROR;
                         ret.msg = "得到标签列表失败，原因：参数错误：query.cabinet_id空";
                         ret.data = null;
                         return ret;
@@ -192,7 +192,7 @@ namespace TalteVo.Services
                 var doc = TalteVo.Core.XmlFun.newDoc(res);
                 if (doc == null)
                 {
-                    ret.code = TalteVo.ResultCode.XML_LOAD_ERROR;
+                    ret.code = ResultCode.XML_LOAD_ERROR;
                     ret.msg = "得到标签列表失败，原因：装载xml失败，" + res;
                     ret.data = null;
                     return ret;
@@ -218,20 +218,20 @@ namespace TalteVo.Services
                             tags.Add(tag);
                         }
                     }
-                    ret.code = TalteVo.ResultCode.SUCCESS;
+                    ret.code = ResultCode.SUCCESS;
                     ret.msg = "";
                     ret.data = tags;
                 }
                 else
                 {
-                    ret.code = TalteVo.ResultCode.WEBSERVICE_UNKNOWN_ERROR;
+                    ret.code = ResultCode.WEBSERVICE_UNKNOWN_ERROR;
                     ret.msg = "得到标签列表失败，原因：" + TalteVo.Core.XmlFun.selectNodeValue(doc, "//ErrInfo") + "，错误码：" + err;
                     ret.data = null;
                 }
             }
             catch(Exception ex)
             {
-                ret.code = TalteVo.ResultCode.UNKNOWN;
+                ret.code = ResultCode.UNKNOWN;
                 ret.msg = "得到标签列表失败，原因：DMSService.GetTagList()异常，" + ex.Message;
                 ret.data = null;
             }
@@ -243,18 +243,18 @@ namespace TalteVo.Services
             Ret ret = new Ret();
             try
             {
-                var user = TalteVo.UserSession.CurrentInfo.User;
+                var user = UserSession.CurrentInfo.User;
                 {
                     if (string.IsNullOrEmpty(cab_id))
                     {
-                        ret.code = TalteVo.ResultCode.PARAM_ERROR;
+                        ret.code = ResultCode.PARAM_ERROR;
                         ret.msg = "添加标签失败，原因：文档柜ID为空";
                         ret.data = null;
                         return ret;
                     }
                     if (string.IsNullOrEmpty(tag))
                     {
-                        ret.code = TalteVo.ResultCode.PARAM_ERROR;
+                        ret.code = ResultCode.PARAM_ERROR;
                         ret.msg = "添加标签失败，原因：标签名称为空";
                         ret.data = null;
                         return ret;
@@ -277,7 +277,7 @@ namespace TalteVo.Services
                 var doc = TalteVo.Core.XmlFun.newDoc(res);
                 if (doc == null)
                 {
-                    ret.code = TalteVo.ResultCode.XML_LOAD_ERROR;
+                    ret.code = ResultCode.XML_LOAD_ERROR;
                     ret.msg = "添加标签失败，原因：装载xml失败，" + res;
                     ret.data = null;
                     return ret;
@@ -287,13 +287,13 @@ namespace TalteVo.Services
                 // throws and the catch reports WEBSERVICE_UNKNOWN_ERROR.
                 if (err.Equals("0"))
                 {
-                    ret.code = TalteVo.ResultCode.SUCCESS;
+                    ret.code = ResultCode.SUCCESS;
                     ret.msg = "";
                     ret.data = null;
                 }
                 else
                 {
-                    ret.code = TalteVo.ResultCode.WEBSERVICE_UNKNOWN_ERROR;
+                    ret.code = ResultCode.WEBSERVICE_UNKNOWN_ERROR;
                     ret.msg = "添加标签失败，原因：" + TalteVo.Core.XmlFun.selectNodeValue(doc, "//ErrInfo") + "，错误码：" + err;
                     ret.data = null;
                 }

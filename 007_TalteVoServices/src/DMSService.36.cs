@@ -4,7 +4,6 @@ using System.Security;
 using System.Xml;
 using TalteVo.Core;
 using TalteVo.Services.NetDiskWebS;
-using TalteVo.Services.ASEncrypt;
 
 namespace TalteVo.Services
 {

@@ -13,17 +13,6 @@ namespace TalteVo.Services
         #region 数据对象操作
 
         /// <summary>
-        /// 转义写入xml请求的值
-        /// </summary>
-        private static string EscapeXmlValue(object value)
-        {
-            // SecurityElement.Escape replaces <, >, &, " and ' with XML entities, so a value
-            // cannot change the structure of the request XML. Null stays null, and string.Format
-            // then writes it as an empty string.
-            return value == null ? null : SecurityElement.Escape(value.ToString());
-        }
-
-        /// <summary>
         /// 得到数据对象属性
         /// </summary>
         /// <param name="class_id">类ID</param>

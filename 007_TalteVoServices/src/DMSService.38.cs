@@ -5,7 +5,7 @@ using Newtonsoft.Json;
 
 namespace TalteVo.Services
 {
-    public class DMSService : DataService<CabinetInfo>
+    public partial class DMSService : DataService<CabinetInfo>
     {
         public Ret DataObjQuery(dynamic query = null)
         {

@@ -12,7 +12,7 @@ namespace TalteVo.Services
     /// <summary>
     /// 电子文档服务
     /// </summary>
-    public class DMSService : TalteVo.Core.DataService<CabinetInfo>
+    public partial class DMSService : TalteVo.Core.DataService<CabinetInfo>
     {
         /// <summary>
         /// 数据对象查询

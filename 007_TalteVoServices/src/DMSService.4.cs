@@ -4,7 +4,6 @@ using System.Web;
 using System.Text.RegularExpressions;
 using System.Xml;
 using TalteVo.Core;
-using TalteVo.Utils;
 using NPOI.SS.UserModel;
 using NPOI.HSSF.UserModel;
 using TalteVo.Services.NetDiskWebS;
@@ -12,7 +11,7 @@ using TalteVo.Services.NetDiskWebS;
 namespace TalteVo.Services
 {
     //DMS档案库服务
-    public class DMSService : TalteVo.Core.DataService<CabinetInfo>
+    public partial class DMSService : TalteVo.Core.DataService<CabinetInfo>
     {
         /// <summary>
         /// 得到档案库列表

@@ -7,7 +7,6 @@ using SolrNet;
 using System.Web;
 using TalteVo.Services.NetDiskWebS;
 using System.Drawing.Imaging;
-using TalteVo.Services.Solr;
 
 namespace TalteVo.Services
 {

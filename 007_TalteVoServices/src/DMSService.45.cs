@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Security;
 using System.Xml;
 using TalteVo.Core;
-using TalteVo.Entity;
 using TalteVo.Services.NetDiskWebS;
 
 namespace TalteVo.Services
@@ -11,7 +10,7 @@ namespace TalteVo.Services
     /// <summary>
     /// 档案柜数据服务类 DMSService
     /// </summary>
-    public class DMSService : TalteVo.Core.DataService<CabinetInfo>
+    public partial class DMSService : TalteVo.Core.DataService<CabinetInfo>
     {
        
 
@@ -150,18 +149,6 @@ namespace TalteVo.Services
             return ret;
         }
 
-        /// <summary>
-        /// Null becomes an empty string, so optional query fields such as uid or startdt may be
-        /// absent without failing the format call.
-        /// </summary>
-        private static string EscapeXml(object value)
-        {
-            if (value == null)
-            {
-                return "";
-            }
-            return SecurityElement.Escape(value.ToString());
-        }
     }
     
 }

@@ -10,7 +10,7 @@ namespace TalteVo.Services
     /// then calls the storage web service. It always returns a Ret and never throws, except
     /// Admin_Cabinet, which reads the session outside its try.
     /// </summary>
-    public class DMSService : TalteVo.Core.DataService<CabinetInfo>
+    public partial class DMSService : TalteVo.Core.DataService<CabinetInfo>
     {
         /// <summary>
         /// 文档添加标签[外围接口api]
@@ -190,7 +190,7 @@ namespace TalteVo.Services
                         ret.code = ResultCode.SUCCESS;
                         ret.msg = "";
                         // On success, data is a dy pair of the two strings taken from the reply.
-                        ret.data = new dy<string, string>(strApplyId, strFileId);
+                        ret.data = new { strApplyId, strFileId };
                     }
                     else
                     {

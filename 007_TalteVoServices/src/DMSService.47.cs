@@ -1,4 +1,3 @@
-using TalteVo.Services.BackService;
 using System;
 using System.Collections.Generic;
 using TalteVo.Core;
@@ -9,7 +8,7 @@ using FluentData;
 
 namespace TalteVo.Services
 {
-    public class DMSService : DataService<CabinetInfo>
+    public partial class DMSService : DataService<CabinetInfo>
     {
         public Ret Invalid_Doc(dynamic query = null, string where = "")
         {
@@ -98,9 +97,5 @@ namespace TalteVo.Services
             return rlt;
         }
 
-        private static string XmlText(object value)
-        {
-            return SecurityElement.Escape(Convert.ToString(value));
-        }
     }
 }

@@ -89,7 +89,7 @@ namespace TalteVo.Services
                     {
                         ret.code = ResultCode.SUCCESS;
                         ret.msg = "";
-                        ret.data = new ea<int>(0);
+                        ret.data = new { count = 0 };
                         return ret;
                     }
                     XmlDocument doc = XmlFun.newDoc(res.pszResult);
@@ -97,7 +97,7 @@ namespace TalteVo.Services
                     {
                         ret.code = ResultCode.SUCCESS;
                         ret.msg = "";
-                        ret.data = new ea<int>(0);
+                        ret.data = new { count = 0 };
                         return ret;
                     }
 
@@ -105,7 +105,7 @@ namespace TalteVo.Services
 
                     ret.code = ResultCode.SUCCESS;
                     ret.msg = "";
-                    ret.data = new ea<string>(counts);
+                    ret.data = new { count = counts };
                 }
                 else
                 {
@@ -207,7 +207,7 @@ namespace TalteVo.Services
 
                     ret.code = ResultCode.SUCCESS;
                     ret.msg = "";
-                    ret.data = new eb<string, string, string, string, string, List<RBDocInfo>>(sessionID, totalPages, curPage, records, pageSize, docList.Count > 0 ? docList : null);
+                    ret.data = new { SessionID = sessionID, TotalPage = totalPages, CurPage = curPage, Records = records, PageSize = pageSize, docarrys = docList.Count > 0 ? docList : null };
                 }
                 else
                 {
@@ -420,7 +420,7 @@ namespace TalteVo.Services
 
 
                 string order = sindex + " " + desc;
-                var query = db.Select<Sys_Log>("*").From("OI_SYS_LOG").Where(sqlwhere).Parameter("cabinet_id", cabinet_id);
+                var query = db.Select<SysLogInfo>("*").From("OI_SYS_LOG").Where(sqlwhere).Parameter("cabinet_id", cabinet_id);
 
                 if (!String.IsNullOrEmpty(type_val))
                 {
@@ -463,7 +463,7 @@ namespace TalteVo.Services
 
                 query = query.Paging(page, size).OrderBy(order);
 
-                var list = query.QueryMany<Sys_Log>((o, d) => Sys_Log.frif(o, d));
+                var list = query.QueryMany<SysLogInfo>((o, d) => SysLogInfo.frif(o, d));
 
                 var countQuery = db.Sql("select count(*) from dbo.OI_SYS_LOG  where " + sqlwhere +
                                       (String.IsNullOrEmpty(type_val)
@@ -498,7 +498,7 @@ namespace TalteVo.Services
                 int pageCount = (int)Math.Ceiling((double)(count / size));
 
                 ret.code = ResultCode.SUCCESS;
-                ret.data = new m<string, string, string, List<Sys_Log>>(pageCount.ToString(), count.ToString(), page.ToString(), list);
+                ret.data = new { TotalPages = pageCount.ToString(), Records = count.ToString(), CurPage = page.ToString(), Body = list };
                 ret.msg = "";
 
             }
@@ -527,7 +527,7 @@ namespace TalteVo.Services
 
 
                 string order = sindex + " " + desc;
-                var query = db.Select<Sys_Log>("*").From("OI_SYS_LOG").Where(sqlwhere).Parameter("cabinet_id", cabinet_id);
+                var query = db.Select<SysLogInfo>("*").From("OI_SYS_LOG").Where(sqlwhere).Parameter("cabinet_id", cabinet_id);
 
                 if (!String.IsNullOrEmpty(type_val))
                 {
@@ -570,7 +570,7 @@ namespace TalteVo.Services
 
                 query = query.OrderBy(order);
 
-                var list = query.QueryMany<Sys_Log>((o, d) => Sys_Log.frif(o, d));
+                var list = query.QueryMany<SysLogInfo>((o, d) => SysLogInfo.frif(o, d));
 
                 ret.code = ResultCode.SUCCESS;
                 ret.data = list;
@@ -689,7 +689,7 @@ namespace TalteVo.Services
                 int pageCount = (int)Math.Ceiling((double)(count / size));
 
                 ret.code = ResultCode.SUCCESS;
-                ret.data = new m<string, string, string, List<FileDVInfo>>(pageCount.ToString(), count.ToString(), page.ToString(), list);
+                ret.data = new { TotalPages = pageCount.ToString(), Records = count.ToString(), CurPage = page.ToString(), Body = list };
                 ret.msg = "";
 
             }

@@ -1,7 +1,6 @@
 using FluentData;
 using Newtonsoft.Json;
 using TalteVo.Core;
-using TalteVo.DMS;
 using System;
 using System.Collections.Generic;
 using System.Data;

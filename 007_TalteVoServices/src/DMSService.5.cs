@@ -8,25 +8,12 @@ using FluentData;
 using System.Security;
 using System.Security.Cryptography;
 using System.Xml.Serialization;
-using Interop.ASENCRYPTLib;
 using TalteVo.Services.NetDiskWebS;
 
 namespace TalteVo.Services
 {
     public partial class DMSService:TalteVo.Core.DataService<CabinetInfo>
     {
-         /// <summary>
-         /// Escapes XML special characters so caller text cannot break the request markup. Null
-         /// stays null, so string.Format inserts an empty string for it.
-         /// </summary>
-         private static string XmlEscape(object value)
-         {
-             if (value == null)
-             {
-                 return null;
-             }
-             return SecurityElement.Escape(value.ToString());
-         }
          /// <summary>
          /// Reads the access entries of a cabinet for the current user. On success, data holds a
          /// List of AceInfo.

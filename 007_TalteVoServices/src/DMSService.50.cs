@@ -1,7 +1,6 @@
 using System;
 using FluentData;
 using System.Security.Cryptography;
-using ASEncrypt;
 using TalteVo.Core;
 using System.Web;
 using System.Web.Services.Protocols;
@@ -11,7 +10,6 @@ using System.Web.Caching;
 using System.Drawing.Imaging;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using TalteVo.WebService;
 using System.Data.SqlClient;
 using System.Data.OleDb;
 using NPOI.HSSF.UserModel;
@@ -20,12 +18,10 @@ using SolrNet;
 using NPOI.XSSF.UserModel;
 using NPOI.SS.Util;
 using NPOI.HSSF.Util;
-using DrawStampDllTest.ezOfficeService;
-using DrawStampDllTest;
 
 namespace TalteVo.Services
 {
-    public class DMSService : DataService<CabinetInfo>
+    public partial class DMSService : DataService<CabinetInfo>
     {
         #region 查询文件下载数量
         /// <summary>

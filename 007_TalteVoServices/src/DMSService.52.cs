@@ -3,13 +3,9 @@ using System.Collections.Generic;
 
 using FluentData;
 using TalteVo.Core;
-using TalteVo.Services.Service;
 using Newtonsoft.Json;
-using TalteVo.Services.WebS.SendMsg;
 using System.Collections.Concurrent;
 using TalteVo.Services.NetDiskWebS;
-using TalteVo.Services.WebS;
-using TalteVo.Services.ASMacWebS;
 namespace TalteVo.Services
 {
     /// <summary>

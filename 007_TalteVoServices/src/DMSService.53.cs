@@ -8,7 +8,7 @@ namespace TalteVo.Services
     /// <summary>
     /// 柜
     /// </summary>
-    public class DMSService : DataService<CabinetInfo>
+    public partial class DMSService : DataService<CabinetInfo>
     {
         #region|修改订阅用户状态|
         /// <summary>

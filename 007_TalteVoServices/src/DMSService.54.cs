@@ -5,7 +5,7 @@ using TalteVo.Services.NetDiskWebS;
 
 namespace TalteVo.Services
 {
-    public class DMSService : DataService<CabinetInfo>
+    public partial class DMSService : DataService<CabinetInfo>
     {
         //新增订阅
         public Ret AddSubscribe(dynamic query = null)

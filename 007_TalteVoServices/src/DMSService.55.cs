@@ -383,13 +383,5 @@ namespace TalteVo.Services
         }
         #endregion
 
-        /// <summary>
-        /// null stays null, and any other value is converted with ToString before escaping. Numbers
-        /// and other non-string members of the dynamic query can therefore be passed directly.
-        /// </summary>
-        private static string EscapeXmlValue(object value)
-        {
-            return value == null ? null : System.Security.SecurityElement.Escape(value.ToString());
-        }
     }
 }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Web;
 using System.Web.Services;
 using TalteVo.Core;
-using TalteVo.Data;
 using FluentData;
 using System.Drawing.Imaging;
 using Newtonsoft.Json;

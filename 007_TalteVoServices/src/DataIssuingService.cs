@@ -7,7 +7,6 @@ using FluentData;
 using TalteVo.Core;
 using System.Xml;
 using Newtonsoft.Json;
-using TalteVo.Services.WorkFlowEngineWebS;
 using TalteVo.Services.OIMoboxWebS;
 
 using TalteVo.Services.NetDiskWebS;
@@ -904,7 +903,7 @@ namespace TalteVo.Services
                     }
                     ret.code = ResultCode.SUCCESS;
                     ret.msg = "";
-                    ret.data = new bo<List<IssuingSigninPaperInfo>, List<IssuingSigninPaperInfo>>(issuingEDoc, issuingPaper);
+                    ret.data = new { issuingEDoc, issuingPaper };
                 }
                 else
                 {
@@ -977,13 +976,13 @@ namespace TalteVo.Services
                 double totalrecords = db.Sql("select count(*) from dbo.OI_ISSUING where " + where+( !string.IsNullOrEmpty(notice_name)? " and CN_S_TITLE_NAME like @notice_name":"" ) + (!string.IsNullOrEmpty(class_info) ? " and "+class_info : "") + (!string.IsNullOrEmpty(andwhe) ? " and "+andwhe : "")).Parameter("notice_name", "%" + notice_name + "%").QuerySingle<double>();
                 int totalpages = (int)Math.Ceiling(totalrecords / size);
                 ret.code = ResultCode.SUCCESS;
-                ret.data = new m<string, string, string, List<DataIssuingInfo>>(
-                    totalpages.ToString(),
-                    totalrecords.ToString(),
-                    page.ToString(),
+                ret.data = new {
+                    TotalPages = totalpages.ToString(),
+                    Records = totalrecords.ToString(),
+                    CurPage = page.ToString(),
                    
-                        issuing
-                   );
+                        Body = issuing
+                   };
                 ret.msg = "";
             }
             catch (Exception ex)
@@ -1659,13 +1658,13 @@ namespace TalteVo.Services
                 double totalrecords = db.Sql("select count(*) from dbo.OI_ISSUING_RECEIVER where " + where + (!string.IsNullOrEmpty(summary_name) ? " and CN_S_DISPLAY_NAME like @summary_name" : "") + (!string.IsNullOrEmpty(class_info)? " and "+class_info:"")).Parameter("summary_name", "%" + summary_name + "%").QuerySingle<double>();
                 int totalpages = (int)Math.Ceiling(totalrecords/  size);
                 ret.code = ResultCode.SUCCESS;
-                ret.data = new m<string, string, string, List<IssuingReceiveInfo>>(
-                    totalpages.ToString(),
-                    totalrecords.ToString(),
-                    page.ToString(),
+                ret.data = new {
+                    TotalPages = totalpages.ToString(),
+                    Records = totalrecords.ToString(),
+                    CurPage = page.ToString(),
                    
-                        issuing_receiver
-                   );
+                        Body = issuing_receiver
+                   };
                 ret.msg = "";
             }
             catch (Exception ex)
@@ -1810,13 +1809,13 @@ namespace TalteVo.Services
                     .QuerySingle<double>();
                 int totalpages = (int)Math.Ceiling(totalrecords / size);
                 ret.code = ResultCode.SUCCESS;
-                ret.data = new m<string, string, string, List<IssuingReceiveInfo>>(
-                    totalpages.ToString(),
-                    totalrecords.ToString(),
-                    page.ToString(),
+                ret.data = new {
+                    TotalPages = totalpages.ToString(),
+                    Records = totalrecords.ToString(),
+                    CurPage = page.ToString(),
 
-                        issuing_receiver
-                   );
+                        Body = issuing_receiver
+                   };
                 ret.msg = "";
             }
             catch(Exception ex)
@@ -1934,12 +1933,12 @@ namespace TalteVo.Services
                     .QuerySingle<double>();
                 int totalpages = (int)Math.Ceiling(totalrecords / size);
                 ret.code = ResultCode.SUCCESS;
-                ret.data = new m<string, string, string, List<IssuingReceiveSetInfo>>(
-                    totalpages.ToString(),
-                    totalrecords.ToString(),
-                    page.ToString(),
-                    member_receive
-                   );
+                ret.data = new {
+                    TotalPages = totalpages.ToString(),
+                    Records = totalrecords.ToString(),
+                    CurPage = page.ToString(),
+                    Body = member_receive
+                   };
                 ret.msg = "";
             }
             catch (Exception ex)
@@ -2175,13 +2174,13 @@ namespace TalteVo.Services
                 double totalrecords = db.Sql("select count(*) from dbo.OI_ISSUING_SIGN where " + where + (!string.IsNullOrEmpty(condition) ? " and " + condition : "")).Parameter("userid", user.ID).QuerySingle<double>();
                 int totalpages = (int)Math.Ceiling(totalrecords / PageSize);
                 ret.code = ResultCode.SUCCESS;
-                ret.data = new m<string, string, string, List<IssuingAppReceiveInfo>>(
-                    totalpages.ToString(),
-                    totalrecords.ToString(),
-                    PageIndex.ToString(),
+                ret.data = new {
+                    TotalPages = totalpages.ToString(),
+                    Records = totalrecords.ToString(),
+                    CurPage = PageIndex.ToString(),
 
-                        receives
-                   );
+                        Body = receives
+                   };
                 ret.msg = "";
             }
             catch (Exception ex)
@@ -2264,7 +2263,7 @@ namespace TalteVo.Services
 
                 ret.code = ResultCode.SUCCESS;
                 ret.msg = "";
-                ret.data = new bq<string,string,string,DateTime>(contstr,receive_id,user.Name, DateTime.Now);
+                ret.data = new { contstr,receive_id,user.Name, DateTime.Now };
             }
             catch (Exception ex)
             {
@@ -2348,7 +2347,7 @@ namespace TalteVo.Services
                 {
                     ret.code = ResultCode.SUCCESS; ;
                     ret.msg = "";
-                    ret.data = new br<string,string, DateTime>(receive_id, user.Name, DateTime.Now);
+                    ret.data = new { receive_id, user.Name, DateTime.Now };
                 }
                 else
                 {

@@ -274,7 +274,7 @@ namespace TalteVo.Services
                     ret.msg = "";
                     // The order here is records, current page, total pages. ApplyList builds its
                     // tuple in a different order.
-                    ret.data = new ac<string, string, string, List<ND>>(records, curpage, totalpage, ndl);
+                    ret.data = new { R = records, C = curpage, T = totalpage, list = ndl };
                 }
                 else
                 {
@@ -616,7 +616,7 @@ namespace TalteVo.Services
                     }
                     ret.code = ResultCode.SUCCESS;
                     ret.msg = "";
-                    ret.data = new ae<string, string, string, List<Apply>>(totalpage, curpage, records, ala);
+                    ret.data = new { T = totalpage, C = curpage, R = records, applylist = ala };
                 }
                 else
                 {
@@ -977,7 +977,7 @@ namespace TalteVo.Services
                     ret.msg = "";
                     // Returns ag<records, curpage, totalpage, sessionID, List<Cabinet>>, in that
                     // order.
-                    ret.data = new ag<string, string, string, string, List<Cabinet>>(records, curpage, totalpage, sessionID, cabinetl);
+                    ret.data = new { R = records, C = curpage, T = totalpage, S = sessionID, list = cabinetl };
                 }
 
                 else

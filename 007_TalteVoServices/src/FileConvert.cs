@@ -9,10 +9,8 @@ using System.Web;
 using TalteVo.Services;
 using TalteVo.Services.NetDiskWebS;
 using System.Data.SqlClient;
-using Interop.ASENCRYPTLib;
 using System.Xml.Serialization;
 using System.Text.RegularExpressions;
-using TalteVo.Services.UtilService;
 
 
 namespace TalteVo.Services
@@ -107,7 +105,7 @@ namespace TalteVo.Services
 
                 r.code = ResultCode.SUCCESS;
                 // The order is total rows, page count, then the page of rows.
-                r.data = new aj<string, string, List<FileConvert>>(Count.ToString(), page.ToString(), l);
+                r.data = new { R = Count.ToString(), T = page.ToString(), list = l };
                 r.msg = "";
             }
             catch (Exception ex)
@@ -161,7 +159,7 @@ namespace TalteVo.Services
                 int page = (int)Math.Ceiling(Count / s);
 
                 r.code = ResultCode.SUCCESS;
-                r.data = new aj<string, string, List<FileConvert>>(Count.ToString(), page.ToString(), l);
+                r.data = new { R = Count.ToString(), T = page.ToString(), list = l };
                 r.msg = "";
             }
             catch (Exception ex)

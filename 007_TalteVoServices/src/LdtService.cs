@@ -154,7 +154,7 @@ namespace TalteVo.Services
                 ret.code = ResultCode.SUCCESS;
                 // The result is packed as max page, total, current page, then the list, all but
                 // the list as strings.
-                ret.data = new m<string, string, string, List<LdtInfo>>(maxpage.ToString(), total.ToString(), page.ToString(), list);
+                ret.data = new { TotalPages = maxpage.ToString(), Records = total.ToString(), CurPage = page.ToString(), Body = list };
                 ret.msg = "";
 
             }

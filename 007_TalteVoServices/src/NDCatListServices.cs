@@ -257,7 +257,7 @@ namespace TalteVo.Services
                 XmlDocument docdoc = XmlFun.newDoc(docquerystr);
                 if (docdoc == null)
                 {
-                    ret.code = TalteVo.Core.ResultCode.XML_LOAD_ERROR;
+                    ret.code = ResultCode.XML_LOAD_ERROR;
                     ret.msg = "获取查询的文档失败，原因：装载xml失败，" + docquerystr;
                     ret.data = null;
                     return ret;
@@ -329,7 +329,7 @@ namespace TalteVo.Services
                             docarrys.Add(item);
                         }
                     }
-                    ret.code = TalteVo.Core.ResultCode.SUCCESS;
+                    ret.code = ResultCode.SUCCESS;
                     ret.msg = "";
                     ret.data = new
                     {
@@ -345,14 +345,14 @@ namespace TalteVo.Services
                 }
                 else
                 {
-                    ret.code = TalteVo.Core.ResultCode.WEBSERVICE_UNKNOWN_ERROR;
+                    ret.code = ResultCode.WEBSERVICE_UNKNOWN_ERROR;
                     ret.msg = "获取查询的文档失败，原因：" + XmlFun.selectNodeValue(docdoc, "//ErrInfo") + "，错误码：" + sErrCode;
                     ret.data = null;
                 }
             }
             catch (Exception e)
             {
-                ret.code = TalteVo.Core.ResultCode.UNKNOWN;
+                ret.code = ResultCode.UNKNOWN;
                 ret.msg = "获取查询的文档失败，原因：NetDisk.QueryCatDoc()异常，" + e.ToString();
                 ret.data = null;
             }
@@ -374,7 +374,7 @@ namespace TalteVo.Services
                 XmlDocument docdoc = XmlFun.newDoc(docquerystr);
                 if (docdoc == null)
                 {
-                    ret.code = TalteVo.Core.ResultCode.XML_LOAD_ERROR;
+                    ret.code = ResultCode.XML_LOAD_ERROR;
                     ret.msg = "获取标签查询的文档失败，原因：装载xml失败，" + docquerystr;
                     ret.data = null;
                     return ret;
@@ -441,7 +441,7 @@ namespace TalteVo.Services
                             docarrys.Add(item);
                         }
                     }
-                    ret.code = TalteVo.Core.ResultCode.SUCCESS;
+                    ret.code = ResultCode.SUCCESS;
                     ret.msg = "";
                     ret.data = new
                     {
@@ -457,14 +457,14 @@ namespace TalteVo.Services
                 }
                 else
                 {
-                    ret.code = TalteVo.Core.ResultCode.WEBSERVICE_UNKNOWN_ERROR;
+                    ret.code = ResultCode.WEBSERVICE_UNKNOWN_ERROR;
                     ret.msg = "获取标签查询的文档失败，原因：" + XmlFun.selectNodeValue(docdoc, "//ErrInfo") + "，错误码：" + sErrCode;
                     ret.data = null;
                 }
             }
             catch (Exception e)
             {
-                ret.code = TalteVo.Core.ResultCode.UNKNOWN;
+                ret.code = ResultCode.UNKNOWN;
                 ret.msg = "获取标签查询的文档失败，原因：NetDisk.QueryTagdoc()异常，" + e.ToString();
                 ret.data = null;
             }

@@ -31,7 +31,7 @@ namespace TalteVo.Services
             try
             {
                 NDoperation ndop = new NDoperation();
-                Ret r = ndop.GetDocInfo(new ff<String, String>(this.ID, ""));
+                Ret r = ndop.GetDocInfo(new { doc_id = this.ID, shareid = "" });
                 if (r.code == ResultCode.SUCCESS)
                 {
                     return r.data.Url;

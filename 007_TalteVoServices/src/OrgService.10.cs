@@ -11,7 +11,7 @@ namespace TalteVo.Services
 	/// <summary> 
 	/// 子公司业务类
 	/// </summary>
-	public class OrgService : DataService<OrgInfo>
+	public partial class OrgService : DataService<OrgInfo>
 	{
 		/// <summary>
 		/// 子公司删除

@@ -10,7 +10,7 @@ namespace TalteVo.Services
     /// <summary>
     /// 组织树服务类
     /// </summary>
-    public class OrgService : DataService<OrgInfo>
+    public partial class OrgService : DataService<OrgInfo>
     {
 
         /// <summary>
@@ -142,16 +142,6 @@ namespace TalteVo.Services
             }
 
             return r;
-        }
-
-        /// <summary>
-        /// Only strings are XML-escaped because they are spliced into an XML request. Other values,
-        /// including null, pass through unchanged so Format renders them as before.
-        /// </summary>
-        private static object XmlText(object value)
-        {
-            string s = value as string;
-            return s != null ? SecurityElement.Escape(s) : value;
         }
 
     }

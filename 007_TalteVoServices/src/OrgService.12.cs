@@ -199,16 +199,5 @@ namespace TalteVo.Services
         }
         #endregion
 
-        /// <summary>
-        /// Every caller-supplied value passes through here before it is spliced into an XML
-        /// template, so characters such as &lt;, &amp;, and quotes in a login cannot change the
-        /// structure of the request. Convert.ToString lets non-string values, such as a boolean
-        /// Disable, be escaped too. A null value stays null, and string.Format renders it as empty
-        /// text.
-        /// </summary>
-        private static string EscapeXmlValue(object value)
-        {
-            return value == null ? null : SecurityElement.Escape(Convert.ToString(value));
-        }
     }
 }

@@ -14,7 +14,7 @@ namespace TalteVo.Services
     /// RequestConfig template, sends it, and turns the XML reply into a Ret holding a code, a
     /// message and data.
     /// </summary>
-    public class OrgService : DataService<OrgInfo>
+    public partial class OrgService : DataService<OrgInfo>
     {
         /// <summary>
         /// Escapes &amp;, &lt;, &gt;, " and ' so that caller-supplied values cannot change the

@@ -133,12 +133,5 @@ namespace TalteVo.Services
             return ret;
         }
 
-        private static string XmlValue(object value)
-        {
-            // Escapes the XML special characters so that caller text cannot break the request
-            // document. A null value stays null, and string.Format then writes it as an empty
-            // string.
-            return value == null ? null : SecurityElement.Escape(Convert.ToString(value));
-        }
     }
 }

@@ -278,14 +278,5 @@ namespace TalteVo.Services
             return ret;
         }
 
-        /// <summary>
-        /// Convert.ToString turns a null into an empty string, so a missing dynamic member becomes
-        /// empty text in the request rather than throwing here. SecurityElement.Escape replaces
-        /// &lt;, &gt;, &amp;, " and ' with entities.
-        /// </summary>
-        private static string EscapeXmlValue(object value)
-        {
-            return SecurityElement.Escape(Convert.ToString(value));
-        }
     }
 }

@@ -10,15 +10,6 @@ namespace TalteVo.Services
     public partial class OrgService : DataService<OrgInfo>
     {
         /// <summary>
-        /// Turns any query value into text that cannot break the request XML. Null becomes an empty
-        /// string. SecurityElement.Escape replaces &lt;, &gt;, &amp;, " and ' with entities, so
-        /// "A&amp;B" is sent as "A&amp;amp;B".
-        /// </summary>
-        private static string EscapeXmlValue(object value)
-        {
-            return SecurityElement.Escape(Convert.ToString(value));
-        }
-        /// <summary>
         /// 得到组织信息
         /// </summary>
         /// <returns>{"code","msg"="","data"[OrgGetInfo]}</returns>

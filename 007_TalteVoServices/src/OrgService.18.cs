@@ -276,15 +276,5 @@ namespace TalteVo.Services
             return ret;
         }
 
-        /// <summary>
-        /// Turns any query member into text safe to place inside the XML request. The dynamic
-        /// argument is converted with Convert.ToString before escaping.
-        /// </summary>
-        private static string EscapeXmlValue(object value)
-        {
-            // Replaces &, <, >, " and ' with XML entities so a caller's value cannot close or
-            // inject elements in the request template; for example "a<b" becomes "a&lt;b".
-            return SecurityElement.Escape(Convert.ToString(value));
-        }
     }
 }

@@ -15,17 +15,8 @@ namespace TalteVo.Services
     /// Wraps the remote organisation web service. Every public method returns a Ret with code, msg
     /// and data and reports failures through it instead of throwing.
     /// </summary>
-    public class OrgService : DataService<OrgInfo>
+    public partial class OrgService : DataService<OrgInfo>
     {
-        /// <summary>
-        /// Escapes &amp;, &lt;, &gt;, quotes and apostrophes so a caller's value cannot change the
-        /// structure of the request XML. A null value becomes an empty string through
-        /// Convert.ToString.
-        /// </summary>
-        private static string XmlText(object value)
-        {
-            return SecurityElement.Escape(Convert.ToString(value));
-        }
         ///<summary>
         /// 得到用户的所有领导列表
         ///</summary>

@@ -10,7 +10,7 @@ namespace TalteVo.Services
     /// <summary>
     /// OrgService:组织接口服务
     /// </summary>
-    public class OrgService : DataService<OrgInfo>
+    public partial class OrgService : DataService<OrgInfo>
     {
         /// <summary>
         /// 查询单位或部门成员列表

@@ -124,13 +124,6 @@ namespace TalteVo.Services {
             return ret;
         }
 
-        /// <summary>
-        /// Escapes &amp;, &lt;, &gt;, " and ' so caller values cannot break or add elements in the
-        /// XML command; null stays null and string.Format renders it as empty.
-        /// </summary>
-        private static string EscapeXmlValue(object value) {
-            return value == null ? null : SecurityElement.Escape(Convert.ToString(value));
-        }
         #endregion
     }
 }

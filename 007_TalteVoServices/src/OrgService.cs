@@ -8,17 +8,6 @@ namespace TalteVo.Services
     public partial class OrgService : DataService<OrgInfo>
     {
         /// <summary>
-        /// Every value placed into a request template goes through here, so text such as "&lt;",
-        /// "&amp;" or a quote in an ID or name cannot end the element or attribute early or add new
-        /// nodes to the request XML.
-        /// </summary>
-        private static string EscapeXmlValue(object value)
-        {
-            // SecurityElement.Escape replaces &, <, >, " and ' with entities; null stays null, and
-            // string.Format then inserts it as empty text.
-            return value == null ? null : SecurityElement.Escape(value.ToString());
-        }
-        /// <summary>
         /// Looks up the members of a role in the given department for the current session user.
         /// Both IDs must be non-empty, otherwise PARAM_ERROR is returned before any remote call is
         /// made.

@@ -202,7 +202,7 @@ namespace TalteVo.Services
                 int count = (int)Math.Ceiling(cout / size);
 
                 ret.code = ResultCode.SUCCESS;
-                ret.data = new m<string, string, string, List<PaperInfo>>(count.ToString(), cout.ToString(), page.ToString(), list);
+                ret.data = new { TotalPages = count.ToString(), Records = cout.ToString(), CurPage = page.ToString(), Body = list };
                 ret.msg = "";
             }
             catch (Exception ex)

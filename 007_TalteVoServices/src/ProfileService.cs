@@ -4,8 +4,6 @@ using System.Text;
 using TalteVo.Core;
 using FluentData;
 using TalteVo.Services.OrgWebS;
-using TalteVo.Services.WorkWebS;
-using TalteVo.Util;
 using System.Xml;
 using System.Security;
 using ASENCRYPTLib;

@@ -30,6 +30,6 @@ namespace TalteVo.Services
         /// <summary>
         /// 任意类型数据
         /// </summary>
-        public object Body; 
+        public dynamic Body; 
     }
 }

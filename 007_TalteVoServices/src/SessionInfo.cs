@@ -31,9 +31,23 @@ namespace TalteVo.Services
     [Serializable]
     public class SessionInfo
     {
-        public DMSSession DMS;
+        public DMSSession DMS = new DMSSession();
         public UserInfo User;
         public WXInfo WX;
+    }
+
+    /// <summary>
+    /// 网盘会话信息: 申请状态、容量(G)、已用(G), and the default styles read at sign-in.
+    /// </summary>
+    [Serializable]
+    public class DMSSession
+    {
+        public string ApplyState;
+        public double Capacity;
+        public double Storage;
+        public string CanClean;
+        public string DefHLinkStyle;
+        public string DefQyeryStyle;
     }
 
 

@@ -37,7 +37,7 @@ namespace TalteVo.Services
             {
                 // Every failure, query errors included, collapses into this one code with the
                 // exception message added to the text.
-                ret.code = TalteVo.Core.ResultCode.WEBSERVICE_UNKNOWN_ERROR;
+                ret.code = ResultCode.WEBSERVICE_UNKNOWN_ERROR;
                 ret.data = null;
                 ret.msg = "服务端位置错误" + e.Message;
             }
@@ -69,7 +69,7 @@ namespace TalteVo.Services
             }
             catch (Exception e)
             {
-                ret.code = TalteVo.Core.ResultCode.WEBSERVICE_UNKNOWN_ERROR;
+                ret.code = ResultCode.WEBSERVICE_UNKNOWN_ERROR;
                 ret.data = null;
                 ret.msg = "服务端位置错误" + e.Message;
             }
@@ -134,7 +134,7 @@ namespace TalteVo.Services
             }
             catch (Exception e)
             {
-                ret.code = TalteVo.Core.ResultCode.WEBSERVICE_UNKNOWN_ERROR;
+                ret.code = ResultCode.WEBSERVICE_UNKNOWN_ERROR;
                 ret.data = null;
                 ret.msg = "服务端位置错误" + e.Message;
             }
@@ -156,7 +156,7 @@ namespace TalteVo.Services
             }
             catch (Exception e)
             {
-                ret.code = TalteVo.Core.ResultCode.WEBSERVICE_UNKNOWN_ERROR;
+                ret.code = ResultCode.WEBSERVICE_UNKNOWN_ERROR;
                 ret.data = null;
                 ret.msg = "服务端位置错误" + e.Message;
             }

@@ -1,4 +1,5 @@
 using System;
+using FluentData;
 using TalteVo.Services.OrgWebS;
 using System.Security.Policy;
 
@@ -38,6 +39,40 @@ namespace TalteVo.Services
                 }
                 return _url;
             }
+        }
+
+        /// <summary>
+        /// Copies one row of OI_SYS_LOG into the record.
+        /// </summary>
+        public static void frif(SysLogInfo log, IDataReader row)
+        {
+            log.CN_S_ID = row.GetString("CN_S_ID");
+            log.CN_S_OBJ_ID = row.GetString("CN_S_OBJ_ID");
+            log.CN_S_OBJ_NAME = row.GetString("CN_S_OBJ_NAME");
+            log.CN_T_OPERATING = row.GetDateTime("CN_T_OPERATING");
+            log.CN_S_OPERATOR = row.GetString("CN_S_OPERATOR");
+            log.CN_S_OPERATOR_ID = row.GetString("CN_S_OPERATOR_ID");
+            log.CN_S_OPERATE_TYPE = row.GetString("CN_S_OPERATE_TYPE");
+            log.CN_S_NOTE = row.GetString("CN_S_NOTE");
+            log.CN_S_CLASS_ID = row.GetString("CN_S_CLASS_ID");
+            log.CN_N_CONT_TYPE = row.GetInt32("CN_N_CONT_TYPE");
+            log.CN_G_CONT_ID = row.GetString("CN_G_CONT_ID");
+            log.CN_S_CONT_NAME = row.GetString("CN_S_CONT_NAME");
+        }
+    }
+
+    /// <summary>
+    /// 日志操作人 (OI_SYS_LOG grouped by operator)
+    /// </summary>
+    public class Sys_Log_Operaror
+    {
+        public string CN_S_OPERATOR;
+        public string CN_S_OPERATOR_ID;
+
+        public static void frif(Sys_Log_Operaror op, IDataReader row)
+        {
+            op.CN_S_OPERATOR = row.GetString("CN_S_OPERATOR");
+            op.CN_S_OPERATOR_ID = row.GetString("CN_S_OPERATOR_ID");
         }
     }
 }

@@ -7,6 +7,7 @@ using TalteVo.Core;
 using TalteVo.Services.NetDiskWebS;
 using TalteVo.Services.OIMoboxWebS;
 using TalteVo.Services.OrgWebS;
+using COIResponse = TalteVo.Services.NetDiskWebS.COIResponse;
 using Newtonsoft.Json;
 using Microsoft.CSharp;
 using System.Xml.Serialization;
@@ -2044,11 +2045,11 @@ namespace TalteVo.Services
                                     {
                                         foreach (XmlNode user in ldll)
                                         {
-                                            Depart ul = new Depart();
+                                            Depart dl = new Depart();
                                             XmlElement uarr = user as XmlElement;
-                                            ul.departID = XmlFun.selectAttributValue(uarr, "ID");
-                                            ul.departName = XmlFun.selectAttributValue(uarr, "Name");
-                                            ldl.Add(ul);
+                                            dl.departID = XmlFun.selectAttributValue(uarr, "ID");
+                                            dl.departName = XmlFun.selectAttributValue(uarr, "Name");
+                                            ldl.Add(dl);
                                         }
                                     }
                                     Stepinfolists.depart = ldl;//单位
@@ -2091,11 +2092,11 @@ namespace TalteVo.Services
                                     {
                                         foreach (XmlNode user in ldlls)
                                         {
-                                            Depart ul = new Depart();
+                                            Depart dl = new Depart();
                                             XmlElement uarr = user as XmlElement;
-                                            ul.departID = XmlFun.selectAttributValue(uarr, "ID");
-                                            ul.departName = XmlFun.selectAttributValue(uarr, "Name");
-                                            ldls.Add(ul);
+                                            dl.departID = XmlFun.selectAttributValue(uarr, "ID");
+                                            dl.departName = XmlFun.selectAttributValue(uarr, "Name");
+                                            ldls.Add(dl);
                                         }
                                     }
                                     Stepinfolists.depart = ldls;//单位

@@ -130,13 +130,5 @@ namespace TalteVo.Services
             }
         }
 
-        private static string EscapeXmlValue(object value)
-        {
-            // Null stays null rather than becoming an empty string, so string.Format renders a
-            // missing catalog_id or note as empty text. Anything else is converted with ToString
-            // and has its XML special characters escaped before being placed in the request
-            // template.
-            return value == null ? null : SecurityElement.Escape(value.ToString());
-        }
     }
 }

@@ -6,7 +6,6 @@ using System.IO;
 using System.Xml;
 using System.Data.OleDb;
 using System.Drawing;
-using taltevo.service.file;
 
 namespace TalteVo.Services
 {

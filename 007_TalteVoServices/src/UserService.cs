@@ -5,8 +5,6 @@ using TalteVo.Core;
 using TalteVo.Services;
 using TalteVo.Services.NetDiskWebS;
 using TalteVo.Services.OrgWebS;
-using TalteVo.Services.PhotoService;
-using TalteVo.Services.UploadWebS;
 using System;
 using System.Collections.Generic;
 using System.Security;

@@ -2,12 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using TalteVo.Core;
-using Interop.ASENCRYPTLib;
 using System.Xml.Serialization;
-using TalteVo.Core.Interface;
 using FluentData;
 using System.Data;
-using FluentData.SqlSyntax;
 using System.Linq.Expressions;
 using System.Text.RegularExpressions;
 using Newtonsoft.Json;
@@ -177,7 +174,7 @@ namespace TalteVo.Services
                     int page1 = (int)Math.Ceiling(Count / size);
                     r.code = ResultCode.SUCCESS;
                     // The order is page count, total items, current page, then the rows.
-                    r.data = new m<string, string, string, List<OI_FEEDBACK>>(page1.ToString(), Count.ToString(), page.ToString(), l);
+                    r.data = new { TotalPages = page1.ToString(), Records = Count.ToString(), CurPage = page.ToString(), Body = l };
                     r.msg = "";
                }
                catch (Exception ex)

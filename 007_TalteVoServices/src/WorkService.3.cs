@@ -1,5 +1,4 @@
 using FluentData;
-using Interop.ASENCRYPTLib;
 using Newtonsoft.Json;
 using TalteVo.Core;
 using TalteVo.Services.WorkFlowWebS;

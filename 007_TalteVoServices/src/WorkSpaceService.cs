@@ -9,7 +9,6 @@ using FluentData;
 using TalteVo.Core;
 using System.Configuration;
 using TalteVo.Services.NetDiskWebS;
-using TalteVo.Core.Cache;
 
 namespace TalteVo.Services
 {

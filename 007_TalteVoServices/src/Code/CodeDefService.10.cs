@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using FluentData;
 using TalteVo.Core;
-using TalteVo.Common;
 using Newtonsoft.Json;
 
 namespace TalteVo.Services.Code

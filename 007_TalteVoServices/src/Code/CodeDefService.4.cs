@@ -4,7 +4,6 @@ using System.Linq;
 using FluentData;
 using Newtonsoft.Json;
 
-using net.taltevo;
 using TalteVo.Core;
 using System.Web;
 
@@ -13,7 +12,7 @@ using System.Web;
  */
 namespace TalteVo.Services.Code
 {
-    public class CodeDefService : DataService<CodeDefInfo>
+    public partial class CodeDefService : DataService<CodeDefInfo>
     {
         /**
 * 增加（条目保存）【库表名：OI_CODE_SEGMENT】

@@ -7,7 +7,7 @@ using FluentData;
 
 namespace TalteVo.Services.Code
 {
-    public class CodeDefService : DataService<CodeDefInfo>
+    public partial class CodeDefService : DataService<CodeDefInfo>
     {
         /// <summary>
         /// 列表查询方法

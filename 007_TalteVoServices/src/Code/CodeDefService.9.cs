@@ -38,7 +38,7 @@ namespace TalteVo.Services.Code
             Ret ret = new Ret();
             try
             {
-                User user = UserSession.CurrentInfo.User;
+                UserInfo user = UserSession.CurrentInfo.User;
                 ISelectBuilder<CodeRegisterInfo> sql = db.Select<CodeRegisterInfo>("*").From("OI_CODE_REGISTER");
 
                 if (!string.IsNullOrEmpty(codeid))

@@ -2,9 +2,6 @@ using FluentData;
 using Microsoft.CSharp.RuntimeBinder;
 using Newtonsoft.Json.Linq;
 using TalteVo.Core;
-using TalteVo.Core.Encrypt;
-using TalteVo.DBAccess.Security.Models;
-using TalteVo.Services.Encrypt;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System;
@@ -15,7 +12,7 @@ namespace TalteVo.Services.Code
     /// Queries and inserts numbering-scheme definitions. Every public method reports its outcome in
     /// a Ret instead of throwing.
     /// </summary>
-    public class CodeDefService : DataService<CodeDefInfo>
+    public partial class CodeDefService : DataService<CodeDefInfo>
     {
         #region
         /// <summary>

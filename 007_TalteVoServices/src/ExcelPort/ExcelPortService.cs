@@ -87,7 +87,7 @@ namespace TalteVo.Services.ExcelPort
                 int totalpage = (int)Math.Ceiling(total / psize);
 
                 r.code = ResultCode.SUCCESS;
-                r.data = new m<string, string, string, List<ExcelPortInfo>>(totalpage.ToString(), total.ToString(), page.ToString(), q);
+                r.data = new { TotalPages = totalpage.ToString(), Records = total.ToString(), CurPage = page.ToString(), Body = q };
                 r.msg = "";
             }
             catch (Exception ex)

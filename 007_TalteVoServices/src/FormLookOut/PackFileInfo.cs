@@ -1,6 +1,6 @@
 using System.Web;
 
-namespace TalteVo.Services.FormLookOut
+namespace TalteVo.Services
 {
     /// <summary>
     /// Pairs the case-sensitive server-side file name with the original name so a packed download

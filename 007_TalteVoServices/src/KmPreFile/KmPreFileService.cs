@@ -8,9 +8,7 @@ using TalteVo.Core;
 using FluentData;
 using Newtonsoft.Json.Linq;
 using System.Xml;
-using DrawStampDll;
 using System.Drawing.Imaging;
-using TalteVo.Services.IO;
 namespace TalteVo.Services.KmPreFile
 {
     /// <summary>

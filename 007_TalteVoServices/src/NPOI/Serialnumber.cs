@@ -1,7 +1,6 @@
 using NPOI.OpenXmlFormats.Dml.WordProcessing;
 using NPOI.OpenXmlFormats.Dml;
 using NPOI.XWPF.UserModel;
-using NPOI.OpenXmlFormats.Dml.Table;
 
 namespace TalteVo.Services.NPOI
 {

@@ -85,7 +85,7 @@ namespace TalteVo.Services.PrjBackstage
                 int count = (int)Math.Ceiling(cout / psize);
 
                 ret.code = ResultCode.SUCCESS;
-                ret.data = new m<string, string, string, List<PrjBackstageInfo>>(count.ToString(), cout.ToString(), page.ToString(), list);
+                ret.data = new { TotalPages = count.ToString(), Records = cout.ToString(), CurPage = page.ToString(), Body = list };
                 ret.msg = "";
             }
             catch (Exception ex)

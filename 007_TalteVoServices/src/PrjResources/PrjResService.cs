@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using TalteVo.Core;
 using FluentData;
-using TalteVo.Util;
 using NPOI.HSSF.UserModel;
 using TalteVo.Services.ZenvitiaWebS;
 

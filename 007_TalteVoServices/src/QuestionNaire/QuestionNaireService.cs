@@ -3,7 +3,6 @@ namespace TalteVo.Services.QuestionNaire
     using FluentData;
     using Microsoft.CSharp;
     using TalteVo.Core;
-    using TalteVo.Core.WebS;
     using TalteVo.Services.OIMoboxWebS;
     using System;
     using System.Text;

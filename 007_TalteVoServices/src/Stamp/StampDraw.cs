@@ -28,8 +28,7 @@ namespace TalteVo.Services.Stamp
 
         public string MakeQrCode(int nSize, string strText)
         {
-            DrawSeal.QrCode draw = new DrawSeal.QrCode();
-            return draw.EncodeToBase64(nSize, strText);
+            return DrawSeal.QrCode.EncodeToBase64(nSize, strText);
         }
     }
 }

@@ -1,11 +1,8 @@
 using System;
 using System.Collections.Generic;
-using Com.Seeyon.Services;
 using FluentData;
 using TalteVo.Services.FileWebS;
 using TalteVo.Services.OrgWebS;
-using TalteVo.Services.TaskServiceS;
-using TalteVo.Services.Auth;
 
 namespace TalteVo.Services.TaskTemplate
 {

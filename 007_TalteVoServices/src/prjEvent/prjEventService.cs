@@ -51,7 +51,7 @@ namespace TalteVo.Services.prjEvent
                         objresult.CurPage = XmlFun.selectNodeValue(objXmlDocument, "//CurPage");
                         objresult.PageSize = XmlFun.selectNodeValue(objXmlDocument, "//PageSize");
                         objresult.SessionID = XmlFun.selectNodeValue(objXmlDocument, "//SessionID");
-                        objresult.Body = new List<Info.PrjEventTypeInfo>();
+                        objresult.Body = new List<PrjEventTypeInfo>();
                         // Each Type element maps to one item. ID, Order, Img and ImgColor are read
                         // from attributes, while Name, Desc and DefStatus are read from child
                         // elements; swapping the two helpers would silently read the wrong place.
@@ -61,7 +61,7 @@ namespace TalteVo.Services.prjEvent
                             foreach (XmlNode xn in nodesByInfo)
                             {
                                 XmlElement element = xn as XmlElement;
-                                Info.PrjEventTypeInfo prjEventTypeInfo = new Info.PrjEventTypeInfo();
+                                PrjEventTypeInfo prjEventTypeInfo = new PrjEventTypeInfo();
                                 prjEventTypeInfo.ID = XmlFun.selectAttributValue(element, "ID");
                                 prjEventTypeInfo.Order = XmlFun.selectAttributValue(element, "Order");
                                 prjEventTypeInfo.Img = XmlFun.selectAttributValue(element, "Img");
@@ -176,7 +176,7 @@ namespace TalteVo.Services.prjEvent
         }
 
 
-        public Ret DelPrjEventType(List<Info.PrjEventTypeInfo> event_id)
+        public Ret DelPrjEventType(List<PrjEventTypeInfo> event_id)
         {
             Ret r = new Ret();
             try
@@ -187,7 +187,7 @@ namespace TalteVo.Services.prjEvent
                 // so the returned Ret reflects only the last item, and the loop goes on after a
                 // failed delete. An empty list makes no calls and returns r with none of its
                 // fields set. A null list throws, which the catch turns into ResultCode.UNKNOWN.
-                foreach(Info.PrjEventTypeInfo prjGet in event_id)
+                foreach(PrjEventTypeInfo prjGet in event_id)
                 {
                     // Only the ID of each item is sent; its other fields are ignored.
                     string pszParam = string.Format(RequestConfig.PrjEventTypeDelete, XmlText(prjGet.ID) , currentUser.ID, currentUser.Name, currentUser.SessionID);
@@ -235,14 +235,14 @@ namespace TalteVo.Services.prjEvent
                     if (!string.IsNullOrEmpty(res.pszResult))
                     {
                         XmlDocument objXmlDocument = XmlFun.newDoc(res.pszResult);
-                        List<Info.PrjEventAttrInfo> result = new List<Info.PrjEventAttrInfo>();
+                        List<PrjEventAttrInfo> result = new List<PrjEventAttrInfo>();
                         XmlNodeList nodesByInfo = objXmlDocument.SelectNodes("//Body/Attr");
                         if (nodesByInfo != null)
                         {
                             foreach (XmlNode xn in nodesByInfo)
                             {
                                 XmlElement element = xn as XmlElement;
-                                Info.PrjEventAttrInfo EventAttrInfo = new Info.PrjEventAttrInfo();
+                                PrjEventAttrInfo EventAttrInfo = new PrjEventAttrInfo();
                                 // Field and IsExt come from attributes, while Name comes from a
                                 // child element.
                                 EventAttrInfo.Field = XmlFun.selectAttributValue(element, "Field");
@@ -283,7 +283,7 @@ namespace TalteVo.Services.prjEvent
         /// <summary>
         /// 设置事件类型关联属性数据
         /// </summary>
-        public Ret PrjEventTypeSetAtt(string event_id, List<Info.PrjEventAttrInfo> prjEventAttr)
+        public Ret PrjEventTypeSetAtt(string event_id, List<PrjEventAttrInfo> prjEventAttr)
         {
             Ret r = new Ret();
             try
@@ -295,7 +295,7 @@ namespace TalteVo.Services.prjEvent
                 // is passed to the outer template without XmlText, because escaping it again would
                 // escape the fragment's own markup. An empty list yields an empty fragment, and
                 // that is still sent. A null list throws before any call is made.
-                foreach (Info.PrjEventAttrInfo prjAttr in prjEventAttr)
+                foreach (PrjEventAttrInfo prjAttr in prjEventAttr)
                 {
                     pszParamAttr += string.Format(RequestConfig.PrjEventTypeAttr, XmlText(prjAttr.Field), XmlText(prjAttr.IsExt), XmlText(prjAttr.Name));
                 }
@@ -430,14 +430,14 @@ namespace TalteVo.Services.prjEvent
                     if (!string.IsNullOrEmpty(res.pszResult))
                     {
                         XmlDocument objXmlDocument = XmlFun.newDoc(res.pszResult);
-                        List<Info.PrjEventStatusInfo> result = new List<Info.PrjEventStatusInfo>();
+                        List<PrjEventStatusInfo> result = new List<PrjEventStatusInfo>();
                         XmlNodeList nodesByInfo = objXmlDocument.SelectNodes("//Body/Status");
                         if (nodesByInfo != null)
                         {
                             foreach (XmlNode xn in nodesByInfo)
                             {
                                 XmlElement element = xn as XmlElement;
-                                Info.PrjEventStatusInfo prjEventStatusInfo = new Info.PrjEventStatusInfo();
+                                PrjEventStatusInfo prjEventStatusInfo = new PrjEventStatusInfo();
                                 // Status items carry Type in place of an ID; Type, Order, Img and
                                 // ImgColor are attributes, while Name and Desc are child elements.
                                 prjEventStatusInfo.Type = XmlFun.selectAttributValue(element, "Type");
@@ -501,14 +501,14 @@ namespace TalteVo.Services.prjEvent
                         objresult.CurPage = XmlFun.selectNodeValue(objXmlDocument, "//CurPage");
                         objresult.PageSize = XmlFun.selectNodeValue(objXmlDocument, "//PageSize");
                         objresult.SessionID = XmlFun.selectNodeValue(objXmlDocument, "//SessionID");
-                        objresult.Body = new List<Info.PrjEventStatusInfo>();
+                        objresult.Body = new List<PrjEventStatusInfo>();
                         XmlNodeList nodesByInfo = objXmlDocument.SelectNodes("//Body/Status");
                         if (nodesByInfo != null)
                         {
                             foreach (XmlNode xn in nodesByInfo)
                             {
                                 XmlElement element = xn as XmlElement;
-                                Info.PrjEventStatusInfo prjEventStatusInfo = new Info.PrjEventStatusInfo();
+                                PrjEventStatusInfo prjEventStatusInfo = new PrjEventStatusInfo();
                                 prjEventStatusInfo.Type = XmlFun.selectAttributValue(element, "Type");
                                 prjEventStatusInfo.Order = XmlFun.selectAttributValue(element, "Order");
                                 prjEventStatusInfo.Img = XmlFun.selectAttributValue(element, "Img");
@@ -545,7 +545,7 @@ namespace TalteVo.Services.prjEvent
             return r;
         }
 
-        public Ret AddPrjEventStatus(Info.PrjEventStatusInfo prjEventStatus)
+        public Ret AddPrjEventStatus(PrjEventStatusInfo prjEventStatus)
         {
             Ret r = new Ret();
             try
@@ -582,7 +582,7 @@ namespace TalteVo.Services.prjEvent
         /// statusName selects which status to change, and the remaining fields carry its new
         /// values. This allows Name to differ from statusName, which renames the status.
         /// </summary>
-        public Ret UpdPrjEventStatus(string statusName, Info.PrjEventStatusInfo prjEventStatus)
+        public Ret UpdPrjEventStatus(string statusName, PrjEventStatusInfo prjEventStatus)
         {
             Ret r = new Ret();
             try
@@ -615,7 +615,7 @@ namespace TalteVo.Services.prjEvent
             return r;
         }
 
-        public Ret DelPrjEventStatus(List<Info.PrjEventStatusInfo> event_name)
+        public Ret DelPrjEventStatus(List<PrjEventStatusInfo> event_name)
         {
             Ret r = new Ret();
             try
@@ -625,7 +625,7 @@ namespace TalteVo.Services.prjEvent
                 // Same per-item pattern as DelPrjEventType: only the last call's outcome survives
                 // in r, and an empty list leaves r unset. Statuses are identified by Name here,
                 // not by an ID.
-                foreach (Info.PrjEventStatusInfo prjGet in event_name)
+                foreach (PrjEventStatusInfo prjGet in event_name)
                 {
                     
                     // Only Name is sent, so it must match the stored status name exactly.

@@ -9,7 +9,7 @@ using TalteVo;
 namespace TalteVo.Services
 {
 
-	class PaperService : TalteVo.Core.DataService<PaperInfo>
+	public class PaperService : TalteVo.Core.DataService<PaperInfo>
 	{
         public Ret GetIssuingList(string state,string receivetype)
         {

@@ -3,7 +3,7 @@ namespace TalteVo.Services.Stamp
     /// <summary>
     /// 绘制印章
     /// </summary>
-    class StampDraw
+    public class StampDraw
     {
         public string MakeCircle(int nSize, string strText, string strSubText, string strSubText1, string strColor)
         {

@@ -8,7 +8,6 @@ using TalteVo.Services;
 
 using SolrNet.Commands.Parameters;
 using SolrNet.DSL;
-using TalteVo.Core.Utility;
 
 
 namespace TalteVo.Web.Controllers

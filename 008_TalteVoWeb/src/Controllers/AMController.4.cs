@@ -5,7 +5,6 @@ using System.Web.Configuration;
 using TalteVo.Services;
 using NPOI.HSSF.UserModel;
 using NPOI.XSSF.UserModel;
-using GrapeCity.Web.SpreadSheet.Data;
 using Newtonsoft.Json;
 
 namespace TalteVo.Web.Controllers
@@ -13,7 +12,7 @@ namespace TalteVo.Web.Controllers
     /// <summary>
     /// 资产管理控制器
     /// </summary>
-    public class AMController : Controller
+    public partial class AMController : Controller
     {
         public ActionResult dwgdrw()
         {

@@ -8,7 +8,7 @@ using System.Web.Configuration;
 
 namespace TalteVo.Web.Controllers
 {
-    public class AMController : Controller
+    public partial class AMController : Controller
     {
         public ActionResult DataObjView()
         {
@@ -314,18 +314,6 @@ namespace TalteVo.Web.Controllers
                 ViewData["draw_dview"] = "draw_dview";
 
                 return View();           
-        }
-
-        private static bool IsAttrName(string name)
-        {
-            foreach (char c in name)
-            {
-                if (!char.IsLetterOrDigit(c) && c != '_')
-                {
-                    return false;
-                }
-            }
-            return true;
         }
     }
 }

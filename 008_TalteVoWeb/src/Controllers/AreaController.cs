@@ -26,7 +26,7 @@ namespace TalteVo.Web.Controllers
                 ViewData["ret_appicon"] = app_item.ImgFontStyle;
                 ViewData["ret_appname"] = app_item.Name;
             }
-            ds<string, string, string> p02 = new ds<string, string, string>("-1", "1", "常规");
+            var p02 = new { class_type = "-1", class_need_ace = "1", class_style = "常规" };
 
             DMSService dmsService = new DMSService();
             ret = dmsService.GetClassList(p02);
@@ -83,7 +83,7 @@ namespace TalteVo.Web.Controllers
             Ret ret = new Ret();
             SystemUserInfo user = UserSession.CurrentInfo.User;
             AreaService areaService = new AreaService();
-            ret = areaService.GetAreaList(new ms<string>("0"));
+            ret = areaService.GetAreaList(new { need_ace = "0" });
             return Json(ret);
         }
 
@@ -103,21 +103,21 @@ namespace TalteVo.Web.Controllers
 
             if (ntype == "root")
             {
-                ret = areaService.GetAreaList(new ms<string>(pid));
+                ret = areaService.GetAreaList(new { need_ace = pid });
                 if (ret.code == ResultCode.SUCCESS)
                 {
                     foreach (var item in ret.data)
                     {
                         AreaInfo area_item = item;
                         string icon = Url.Content("~/themes/default/images/box_dark_16x16.png");
-                        items.Add(new sp<string, string, string, string, bool, string>(area_item.ID, id, area_item.Name, "area", true, icon));
+                        items.Add(new { id = area_item.ID, pId = id, name = area_item.Name, ntype = "area", isParent = true, icon = icon });
                     }
                 }
             }
 
             if (ntype == "area")
             {
-                ret = areaService.GetAreaFuncTree(new mu<string, string>(name, pid));
+                ret = areaService.GetAreaFuncTree(new { area_name = name, need_ace = pid });
                 if (ret.code == ResultCode.SUCCESS)
                 {
                     foreach (var item in ret.data)
@@ -126,7 +126,7 @@ namespace TalteVo.Web.Controllers
                         string icon = Url.Content("~/themes/default/images/floder_close_16.png");
                         if (app_item.Folder == "1")
                         {
-                            items.Add(new sp<string, string, string, string, bool, string>(app_item.ID, id, app_item.Name, "folder", false, icon));
+                            items.Add(new { id = app_item.ID, pId = id, name = app_item.Name, ntype = "folder", isParent = false, icon = icon });
                         }
                     }
                 }
@@ -189,7 +189,7 @@ namespace TalteVo.Web.Controllers
             }
             else
             {
-                ret = areaService.GetDefineList(new sr<string>(name));
+                ret = areaService.GetDefineList(new { group_name = name });
             }
 
             List<object> items = new List<object>();
@@ -205,7 +205,7 @@ namespace TalteVo.Web.Controllers
                         string pid = "0";
                         string icon = Url.Content("~/themes/default/images/floder_open_16.png");
                         string nicon = Url.Content("~/themes/default/images/floder_close_16.png");
-                        items.Add(new ss<string, string, string, string, bool, string, string>(id, pid, group_item.Name, "", true, icon, nicon));
+                        items.Add(new { id = id, pId = pid, name = group_item.Name, code = "", isParent = true, iconOpen = icon, iconClose = nicon });
                     }
                 }
                 else
@@ -215,7 +215,7 @@ namespace TalteVo.Web.Controllers
                         DefineInfo attr_def_item = item;
                         string id2 = id + "_" + attr_def_item.Code;
                         string icon = Url.Content("~/themes/default/images/gear_dark_16x16.png");
-                        items.Add(new st<string, string, string, string, string, string, bool, string>(id, id2, attr_def_item.Code + " " + attr_def_item.Name, attr_def_item.Code, attr_def_item.Name, attr_def_item.HasParam, false, icon));
+                        items.Add(new { pId = id, id = id2, name = attr_def_item.Code + " " + attr_def_item.Name, code = attr_def_item.Code, title = attr_def_item.Name, hasparam = attr_def_item.HasParam, isParent = false, icon = icon });
                     }
                 }
             }
@@ -243,7 +243,7 @@ namespace TalteVo.Web.Controllers
             if (need_ace == "") need_ace = "1";
             SystemUserInfo user = UserSession.CurrentInfo.User;
             AreaService areaService = new AreaService();
-            ret = areaService.GetAreaFuncTree(new mu<string, string>(area_name, need_ace));
+            ret = areaService.GetAreaFuncTree(new { area_name = area_name, need_ace = need_ace });
             return Json(ret);
         }
 
@@ -329,7 +329,7 @@ namespace TalteVo.Web.Controllers
                 foreach (var item in ret.data)
                 {
                     newSysClass sys_item = item;
-                    items.Add(new sv<string, string, string, newSysClass, bool>(sys_item.ID, sys_item.Name, sys_item.Type, sys_item, false));
+                    items.Add(new { id = sys_item.ID, name = sys_item.Name, type = sys_item.Type, info = sys_item, isParent = false });
                 }
             }
             return Json(items);
@@ -352,7 +352,7 @@ namespace TalteVo.Web.Controllers
             List<object> items = new List<object>();
             SystemUserInfo user = UserSession.CurrentInfo.User;
             AreaService areaService = new AreaService();
-            ret = areaService.AppGetAppList(new sx<string, string>("1", "100"));
+            ret = areaService.AppGetAppList(new { page = "1", num = "100" });
             if (ret.code == ResultCode.SUCCESS)
             {
                 foreach (var item in ret.data)
@@ -360,7 +360,7 @@ namespace TalteVo.Web.Controllers
                     AppList app_item = item;
                     if (app_item.DefCode != "")
                     {
-                        items.Add(new sy<string, string, string, AppList, bool>(app_item.ID, app_item.Name, app_item.DefCode, app_item, false));
+                        items.Add(new { id = app_item.ID, name = app_item.Name, code = app_item.DefCode, info = app_item, isParent = false });
                     }                    
                 }
             }

@@ -1,8 +1,6 @@
 using Newtonsoft.Json;
-using TalteVo.Core.Helper;
 using TalteVo.Services;
 using TalteVo.Web.Framework;
-using TalteVo.Web.Util;
 using System;
 using System.Configuration;
 using System.IO;

@@ -14,7 +14,7 @@ namespace TalteVo.Web.Controllers
     /// Answers document view and download requests with JSON: an address, a missing-permission
     /// error, or notice that a request is pending.
     /// </summary>
-    public class DMSController : Controller
+    public partial class DMSController : Controller
     {
 
         [ValidateInput(false)]
@@ -49,7 +49,7 @@ namespace TalteVo.Web.Controllers
          
 
             DMSService ds = new DMSService();
-            ret = ds.GetDocInfo(new d<string>(id), "");
+            ret = ds.GetDocInfo(new { doc_id = id }, "");
 
             if ( ret.code != ResultCode.SUCCESS)
                 return new JsonResult()

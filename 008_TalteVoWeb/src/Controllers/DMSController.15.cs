@@ -15,7 +15,7 @@ using TalteVo.Web.Framework;
 using TalteVo.Web.Models;
 namespace TalteVo.Web.Controllers
 {
-    public class DMSController : Controller
+    public partial class DMSController : Controller
     {
         public ActionResult AttchDUrll(string fileserver, string fileid, ref Ret _refret, string forwhat="")
         {

@@ -6,9 +6,7 @@ using NPOI.SS.Formula.Functions;
 using NPOI.SS.Formula.PTG;
 using NPOI.SS.UserModel;
 using NPOI.XSSF.UserModel;
-using TalteVo.Core.Caching;
 using TalteVo.Services;
-using TalteVo.Services.COM;
 using TalteVo.Services.NetDiskWebS;
 using TalteVo.Web.Framework;
 using TalteVo.Web.Models;
@@ -23,7 +21,7 @@ using Path = System.IO.Path;
 
 namespace TalteVo.Web.Controllers
 {
-    public class DMSController : Controller
+    public partial class DMSController : Controller
     {
         /// <summary>
         /// 最近使用的

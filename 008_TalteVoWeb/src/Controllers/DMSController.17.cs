@@ -6,11 +6,10 @@ using System;
 using System.Collections.Generic;
 using System.Web;
 using System.Web.Mvc;
-using TalteVo.Core.Framework;
 
 namespace TalteVo.Web.Controllers
 {
-    public class DMSController : Controller
+    public partial class DMSController : Controller
     {
         [LoginNeed]
         public ActionResult OperateReport()

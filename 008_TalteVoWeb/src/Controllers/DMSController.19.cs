@@ -1,15 +1,12 @@
 using TalteVo.Services;
-using TalteVo.Web.Framework.Auth;
 using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization.Json;
 using System.Web;
 using System.Web.Mvc;
-using TalteVo.Web.Framework.Extension;
 using Newtonsoft.Json;
 using TalteVo.Web.Models;
 using System.Web.UI;
-using TalteVo.Web.Framework.Common;
 using TalteVo.Core;
 using NPOI;
 using NPOI.HPSF;

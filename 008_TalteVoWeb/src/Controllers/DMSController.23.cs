@@ -1,4 +1,3 @@
-using GrapeCity.Web.SpreadSheet.Data;
 using Newtonsoft.Json;
 using NPOI.HSSF.UserModel;
 using NPOI.HSSF.Util;

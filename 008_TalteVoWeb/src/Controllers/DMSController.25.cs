@@ -3,8 +3,6 @@ using System.Text;
 using System.Web;
 using System.Web.Mvc;
 
-using TalteVo.Core.Web.Mvc;
-using TalteVo.Core.Web.GridSupport;
 using TalteVo.Web.Framework;
 
 using TalteVo.Core;
@@ -12,7 +10,6 @@ using System.Web.UI;
 using System.Web.Security;
 using TalteVo.Services;
 using System.Data.SqlTypes;
-using GrapeCity.Web.SpreadSheet.Data;
 using GrapeCity.Spread.Sheets.ExcelIO;
 
 namespace TalteVo.Web.Controllers
@@ -94,15 +91,15 @@ namespace TalteVo.Web.Controllers
                         Serialnumber.serial_number++;
                         // Same query but with the child folder's ID in second position and an
                         // empty last field.
-                        object in_query = new ei<dynamic, string, dynamic, dynamic, dynamic, dynamic, dynamic, string>(
-                                query.cabinet_id,
-                                c.ID,
-                               query.include_catalog,
-                               query.pindex,
-                                query.psize,
-                                query.downaudio,
-                                query.order,
-                                "");
+                        object in_query = new {
+                                cabinet_id = query.cabinet_id,
+                                catalog_id = c.ID,
+                               include_catalog = query.include_catalog,
+                               pindex = query.pindex,
+                                psize = query.psize,
+                                downaudio = query.downaudio,
+                                order = query.order,
+                                where = ""};
                         d = dmsservice.GetCatDocList(query);
                         get_file_lists(in_query, catDocList, path, sb,info);
                     }

@@ -57,7 +57,7 @@ namespace TalteVo.Web.Controllers
 
             // page "1" and records "1" are passed to every listing call, including the recursive
             // ones for subfolders.
-            get_para g_lvi = new get_para(cabinet_ID, CatalogID, page, records, total, downaudio, ordertype, "");
+            var g_lvi = new { cabinet_id = cabinet_ID, catalog_id = CatalogID, pindex = page, psize = records, include_catalog = total, downaudio = downaudio, order = ordertype, where = "" };
             // The mode depends on exact string matches. Files-only and folders-only need
             // "true"/"false" in exactly that pairing. Any other combination, including missing
             // parameters or both "true", falls through to the combined export in the final else.
@@ -91,7 +91,7 @@ namespace TalteVo.Web.Controllers
                             cat1.FolderPath = "\\";
                             Serialnumber.item_name = cat1.Name;
                             ldb.CatalogInfo.Add(cat1);
-                            get_para g_lvi1 = new get_para(cabinet_ID, cat1.ID, page, records, total, downaudio, ordertype, "");
+                            var g_lvi1 = new { cabinet_id = cabinet_ID, catalog_id = cat1.ID, pindex = page, psize = records, include_catalog = total, downaudio = downaudio, order = ordertype, where = "" };
                             // folder_path is always "\\" at this level, so subfolder paths are
                             // built by the helper from the root.
                             get_file_listexcel(g_lvi1, ldb, folder_path);
@@ -224,7 +224,7 @@ namespace TalteVo.Web.Controllers
                             cat1.FolderPath = "\\";
                             ldb.CatalogInfo.Add(cat1);
                             Serialnumber.item_name = cat1.Name;
-                            get_para g_lvi1 = new get_para(cabinet_ID, cat1.ID, page, records, total, downaudio, ordertype, "");
+                            var g_lvi1 = new { cabinet_id = cabinet_ID, catalog_id = cat1.ID, pindex = page, psize = records, include_catalog = total, downaudio = downaudio, order = ordertype, where = "" };
                             get_file_listexcel(g_lvi1, ldb, folder_path);
                         }
                     }
@@ -376,7 +376,7 @@ namespace TalteVo.Web.Controllers
                             row1111.CreateCell(3).SetCellValue(folder_path);
                             Serialnumber.serial_number = Serialnumber.serial_number + 1;
                             Serialnumber.sncount = Serialnumber.sncount + 1;
-                            get_para g_lvi1 = new get_para(cabinet_ID, cat1.ID, page, records, total, downaudio, ordertype, "");
+                            var g_lvi1 = new { cabinet_id = cabinet_ID, catalog_id = cat1.ID, pindex = page, psize = records, include_catalog = total, downaudio = downaudio, order = ordertype, where = "" };
                             // row1111 and sheet are passed so the helper appends to the same sheet
                             // using the shared Serialnumber counters. The helper is handed
                             // defStyleInfo, and because ColList was cleared earlier it receives

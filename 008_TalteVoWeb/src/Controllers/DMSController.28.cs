@@ -7,7 +7,6 @@ using TalteVo.Web.Framework;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using NPOI.SS.Util;
-using GrapeCity.Web.SpreadSheet.Data;
 
 namespace TalteVo.Web.Controllers
 {

@@ -7,8 +7,6 @@ using System.Runtime.Serialization.Json;
 using Newtonsoft.Json;
 using TalteVo.Services;
 using TalteVo.Web.Framework;
-using TalteVo.Core.Utils;
-using TalteVo.Services.DMS;
 using TalteVo.Web.Models;
 namespace TalteVo.Web.Controllers
 {

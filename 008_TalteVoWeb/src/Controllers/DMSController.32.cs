@@ -18,7 +18,7 @@ using System.Text.RegularExpressions;
 
 namespace TalteVo.Web.Controllers
 {
-    public class DMSController : Controller
+    public partial class DMSController : Controller
     {
         /// <summary>
         /// 获取应用信息

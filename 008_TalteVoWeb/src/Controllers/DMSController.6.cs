@@ -6,17 +6,13 @@ using TalteVo.Web.Framework;
 using System.Web.Security;
 using TalteVo.Services;
 using TalteVo.Web.Models;
-using TalteVo.Web.ViewModel;
 using System.Configuration;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using NPOI.POIFS.FileSystem;
-using GrapeCity.Web;
 using TalteVo.Web;
-using GrapeCity.Web.SpreadSheet;
-using GrapeCity.Web.SpreadSheet.Data;
 
 namespace TalteVo.Web.Controllers
 {

@@ -21,12 +21,11 @@ using Newtonsoft.Json;
 using TalteVo.Services;
 using TalteVo.Web.Framework;
 using TalteVo.Web.Models;
-using TalteVo.Web.UIModels;
 
 
 namespace TalteVo.Web.Controllers
 {
-    public class DMSController : Controller
+    public partial class DMSController : Controller
     {
         /// <summary>
         /// 查询文件列表

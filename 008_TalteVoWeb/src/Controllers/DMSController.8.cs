@@ -9,7 +9,6 @@ using System.Web.Mvc;
 using Newtonsoft.Json.Linq;
 using TalteVo.Web.Framework;
 using Newtonsoft.Json.Serialization;
-using GrapeCity.Web.SpreadSheet.Data;
 
 namespace TalteVo.Web.Controllers
 {

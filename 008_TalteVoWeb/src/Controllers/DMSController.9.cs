@@ -9,7 +9,7 @@ using System.Web.Mvc;
 
 namespace TalteVo.Web.Controllers
 {
-    public class DMSController : Controller
+    public partial class DMSController : Controller
     {
         [TalteVo.Web.Framework.LoginNeedAttribute]
         public ActionResult DView(string cabinet_id, string catalog_id, string id, string type, string iscanedit)

@@ -16,7 +16,7 @@ using System.Data;
 
 namespace TalteVo.Web.Controllers
 {
-    public class DataController : Controller
+    public partial class DataController : Controller
     {
         /// <summary>
         /// 文件导出前检测

@@ -14,7 +14,7 @@ namespace TalteVo.Web.Controllers
     /// Endpoints behind the login check that read request parameters and forward them to
     /// DMSService, shaping the results for the grid, viewer, diagram and print pages.
     /// </summary>
-    public class DataController : Controller
+    public partial class DataController : Controller
     {
         /// <summary>
         /// 数据对象成份表取得

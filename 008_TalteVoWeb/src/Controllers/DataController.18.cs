@@ -5,7 +5,6 @@ using System.Web.Http;
 using System.Web.Mvc;
 
 using Newtonsoft.Json;
-using GrapeCity.Web.SpreadSheet.Data;
 using System.Net.Http.Formatting;
 using System.Net.Http;
 using GrapeCity.Spread.Sheets.ExcelIO;
@@ -14,13 +13,10 @@ using NPOI.SS.Formula.Functions;
 using NPOI.HSSF.UserModel;
 using TalteVo.Web.Framework;
 using System.Dynamic;
-using Spread.Sheets.ExcelIO;
-using GrapeCity.Spread.Sheets;
-using TalteVo.Services.Model;
 
 namespace TalteVo.Web.Controllers
 {
-    public class DataController : Controller
+    public partial class DataController : Controller
     {
         [LoginNeed]
         public ActionResult datadisplayeditpage()

@@ -9,14 +9,13 @@ using TalteVo.Web.Framework;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Web.Security;
 using TalteVo.Web.Models;
-using TalteVo.Web.Code.Commons;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using SolrNet;
 
 namespace TalteVo.Web.Controllers
 {
-    public class DataController : Controller
+    public partial class DataController : Controller
     {
         
         /// <summary>

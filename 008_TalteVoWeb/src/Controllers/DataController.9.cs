@@ -12,7 +12,7 @@ using TalteVo.Web.Models;
 
 namespace TalteVo.Web.Controllers
 {
-    public class DataController : Controller
+    public partial class DataController : Controller
     {
         /// <summary>
         /// 数据收发步骤一：发放
@@ -254,7 +254,7 @@ namespace TalteVo.Web.Controllers
             Ret ret = new Ret();
             string docid = Request["docid"];
             DMSService dmsService = new DMSService();
-            Ret retDocInfo = dmsService.GetDocInfo(new IdParam<string>(docid), "");
+            Ret retDocInfo = dmsService.GetDocInfo(new { doc_id = docid }, "");
             //得到文件服务器标识
             FileService fileService = new FileService();
             ret = fileService.GetFileServerFlag("");

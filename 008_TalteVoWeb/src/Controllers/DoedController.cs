@@ -1,5 +1,4 @@
 using TalteVo.Services;
-using TalteVo.Services.panel;
 using TalteVo.Web.Models;
 using System;
 using System.Collections.Generic;

@@ -5,7 +5,7 @@ using TalteVo.Services;
 
 namespace TalteVo.Web.Controllers
 {
-    public class KnowledgeController : Controller
+    public partial class KnowledgeController : Controller
     {
         // GET: /Knowledge/
 

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Web;
 using System.Web.Mvc;
 using TalteVo.Services;
-using TalteVo.Web.Framework.Controllers;
 using System.IO;
 using System.Text;
 

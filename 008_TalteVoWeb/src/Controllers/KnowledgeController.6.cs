@@ -3,8 +3,6 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using NPOI.XSSF.UserModel;
 using TalteVo.Services;
-using TalteVo.Web.Framework.Common;
-using TalteVo.Web.framework.controller;
 using TalteVo.Web.Models;
 using System.Collections.Generic;
 using System.Web;

@@ -6,10 +6,9 @@ using System.Web.Mvc;
 using TalteVo.Web.Framework;
 using System.Drawing;
 using System;
-using TalteVo.Web.Framework.Html;
 namespace TalteVo.Web.Controllers
 {
-    public class KnowledgeController : Controller
+    public partial class KnowledgeController : Controller
     {
         public ActionResult Index()
         {

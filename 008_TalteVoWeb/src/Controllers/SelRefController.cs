@@ -2,7 +2,6 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using TalteVo.Services;
 using TalteVo.Web.Framework;
-using TalteVo.Web.Framework.Excel;
 using TalteVo.Web.Models;
 using System;
 using System.Collections.Generic;

@@ -71,7 +71,7 @@ namespace TalteVo.Web.Controllers
                 }
             }
 
-            ds<string, string, string> param = new ds<string, string, string>("-1", "1", "常规");
+            var param = new { class_type = "-1", class_need_ace = "1", class_style = "常规" };
             DMSService dms = new DMSService();
             ret = dms.GetClassList(param);
             if (ret.code != ResultCode.SUCCESS)
@@ -197,7 +197,7 @@ namespace TalteVo.Web.Controllers
         {
             Ret ret = new Ret();
             DMSService dms = new DMSService();
-            wi<string> param = new wi<string>(type);
+            var param = new { ntype = type };
             ret = dms.GetDMSList(param);
 
             if (ret.code == ResultCode.SUCCESS)
@@ -216,7 +216,7 @@ namespace TalteVo.Web.Controllers
             string class_id = Request["class_id"];
 
             DMSService dms = new DMSService();
-            bg<string, string> param = new bg<string, string>(class_id, "");
+            var param = new { class_id = class_id, group_name = "" };
             ret = dms.GetClassAttrAll(param);
 
             if (ret.code != ResultCode.SUCCESS)
@@ -246,7 +246,7 @@ namespace TalteVo.Web.Controllers
             string class_id = Request["class_id"];
 
             DMSService dms = new DMSService();
-            bg<string, string> param = new bg<string, string>(class_id, "");
+            var param = new { class_id = class_id, group_name = "" };
             ret = dms.GetClassAttrAll(param);
 
             if (ret.code != ResultCode.SUCCESS)
@@ -302,8 +302,7 @@ namespace TalteVo.Web.Controllers
             string queryfiled = Request["queryfiled"];
 
             string sessionid = string.IsNullOrEmpty(page) || page == "1" ? "" : Request["sessionid"];
-            ww<string, string, string, string, string, string, string, string, string, string, string, string> param
-                = new ww<string, string, string, string, string, string, string, string, string, string, string, string>(cabinet_id, kw, querymode, in_cat, sessionid, page, rows, sidx, sord, queryfiled, " CN_C_ACTIVE_VER = 'Y'", "发布");
+            var param = new { cabinet_id = cabinet_id, kw = kw, type = querymode, in_cat = in_cat, sessionid = sessionid, pindex = page, psize = rows, sindex = sidx, sord = sord, fileds = queryfiled, where = " CN_C_ACTIVE_VER = 'Y'", status = "发布" };
             DMSService dms = new DMSService();
             if (string.IsNullOrEmpty(queryfiled))
             {
@@ -321,7 +320,7 @@ namespace TalteVo.Web.Controllers
                 foreach (DocInfo oriDoc in ret.data.Body as List<DocInfo>)
                 {
                     doc = new DocInfo();
-                    Ret r = dms.GetDocInfo(new d<string>(oriDoc.ID), "");
+                    Ret r = dms.GetDocInfo(new { doc_id = oriDoc.ID }, "");
                     doc = oriDoc;
                     if (r.code == ResultCode.SUCCESS)
                     {
@@ -354,7 +353,7 @@ namespace TalteVo.Web.Controllers
 
 
             WorkSpaceService gl = new WorkSpaceService();
-            wy<string, string, string, string, string> param = new wy<string, string, string, string, string>(page, rows, group_type, group_key, workspace_name);
+            var param = new { pindex = page, psize = rows, group_type = group_type, group_key = group_key, workspace_name = workspace_name };
             ret = gl.GetWorkSpaceList(param);
 
             DMSService dms = new DMSService();
@@ -699,11 +698,11 @@ namespace TalteVo.Web.Controllers
                 }
                 if (type == "5")
                 {
-                    ret = role.GetRoleMember(new qx<string, string>(id, ""));
+                    ret = role.GetRoleMember(new { RoleID = id, MemVer = "" });
                 }
                 if (type == "6")
                 {
-                    ret = org.GetOrgMember(new nl<string, string>(id, ""));
+                    ret = org.GetOrgMember(new { id = id, ver = "" });
                 }
                 if (type == "9")
                 {
@@ -1037,8 +1036,7 @@ namespace TalteVo.Web.Controllers
 
             string class_id = Request["class_id"];
 
-            l<string, string, string, string, string, string, string, string> param = new l<string, string, string, string, string, string, string, string>(
-                "", class_id, "", "", "", "1", "100", "");
+            var param = new { session_id = "", class_id = class_id, attr = "", where = "", order = "", pindex = "1", psize = "100", prjreltype = "" };
 
             DMSService dms = new DMSService();
 
@@ -1142,7 +1140,7 @@ namespace TalteVo.Web.Controllers
             List<AttrObjAttrInfo> objs = ret.data.ObjAttr;
 
 
-            bg<string, string> param = new bg<string, string>(class_id, "");
+            var param = new { class_id = class_id, group_name = "" };
             ret = dms.GetClassAttrAll(param);
 
             List<AttrGroup> attrgroup_list = ret.data as List<AttrGroup>;
@@ -1269,7 +1267,7 @@ namespace TalteVo.Web.Controllers
             }
             List<AttrObjAttrInfo> objs = ret.data.ObjAttr;
 
-            ret = dms.GetClassAttrAll(new bg<string, string>(class_id, ""));
+            ret = dms.GetClassAttrAll(new { class_id = class_id, group_name = "" });
             List<AttrGroup> attrgroup_list = ret.data as List<AttrGroup>;
             List<AttrInfo> attr_list;
             foreach (AttrGroup attrgroup in attrgroup_list)

@@ -50,7 +50,7 @@ namespace TalteVo.Web.controllers
                 sord = "asc";
             }
 
-            wq<string, string, string, string, string, string, string, string> wd = new wq<string, string, string, string, string, string, string, string>(sessionid, page, rows, name, type, where, sidx, sord);
+            var wd = new { sessionid = sessionid, page = page, rows = rows, name = name, type = type, where = where, sidx = sidx, sord = sord };
             worksdService worksdService = new worksdService();
             rt = worksdService.WorkReportList(wd);
             //返回json数据

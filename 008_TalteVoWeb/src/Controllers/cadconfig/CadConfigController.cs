@@ -5,7 +5,6 @@ using System.Web.Mvc;
 using TalteVo.Services;
 using TalteVo.Services.CadConfig;
 using Newtonsoft.Json;
-using log4net;
 using TalteVo.Web.Framework;
 using System.Xml.Serialization;
 using TalteVo.Web.Models;

@@ -8,23 +8,15 @@ using TalteVo.Web.Models;
 using Newtonsoft.Json.Linq;
 using TalteVo.Core;
 using SolrNet.Commands.Parameters;
-using TalteVo.Services.Common;
-using TalteVo.Services.CloudStore;
 using Newtonsoft.Json.Converters;
-using TalteVo.Services.FTPService;
 using System.Security.Cryptography;
 using SolrNet.Exceptions;
-using FastReport;
 using System.Web.UI;
 using System.Web.UI.WebControls;
-using TalteVo.Services.SystemManager;
 using System.Web.Security;
 using System.Security.Policy;
-using TalteVo.Services.DataMining;
 using TalteVo.Services.FormLookOut;
-using TalteVo.Web.Common;
 using System.Data.SqlClient;
-using Webdiyer.WebControls.Mvc;
 using System.DirectoryServices;
 using System.Runtime.ConstrainedExecution;
 using SolrNet.Impl;
@@ -92,8 +84,7 @@ namespace TalteVo.Web.controllers.formlookout
             {
                 InPage = "1";
             }
-            jm<string, string, string, string, string, string, string, string> jm =
-                new jm<string, string, string, string, string, string, string, string>(InPageRows, InPage, strWhere, state, group, name, releaseid, (sidx + " " + sord));
+            var jm = new { rows = InPageRows, page = InPage, where = strWhere, state = state, group = group, name = name, releaseid = releaseid, order = (sidx + " " + sord) };
             ret = service.FormAnswerQuery(jm);
             jqjson.total = ret.data.TotalPages;
             jqjson.records = ret.data.Records;
@@ -113,7 +104,7 @@ namespace TalteVo.Web.controllers.formlookout
             string post_id = Request["post_id"];
             string post_releaseid = Request["post_releaseid"];
 
-            jn<string, string, string> jn = new jn<string, string, string>(post_note,post_id,post_releaseid);
+            var jn = new { post_note = post_note, post_id = post_id, post_releaseid = post_releaseid };
             ret = service.SetNote(jn);
 
 
@@ -147,7 +138,7 @@ namespace TalteVo.Web.controllers.formlookout
             string post_releaseid = Request["post_releaseid"];
            
 
-            jo<string> jo = new jo<string>( post_releaseid);
+            var jo = new { post_releaseid = post_releaseid };
             ret = service.GetAnswerLog(jo);
 
 
@@ -183,7 +174,7 @@ namespace TalteVo.Web.controllers.formlookout
             string post_mod = Request["post_mod"];
             string post_order = Request["post_order"];
             
-            jq<string, string,  string> jq = new jq<string, string,  string>(post_releaseid, post_mod, post_order);
+            var jq = new { post_releaseid = post_releaseid, post_mod = post_mod, post_order = post_order };
             ret = service.GetNumberStatis(jq);
 
 
@@ -219,7 +210,7 @@ namespace TalteVo.Web.controllers.formlookout
             string post_mod = Request["post_mod"];
             string post_order = Request["post_order"];
 
-            jq<string, string, string> jq = new jq<string, string, string>(post_releaseid, post_mod, post_order);
+            var jq = new { post_releaseid = post_releaseid, post_mod = post_mod, post_order = post_order };
             ret = service.GetStarStatis(jq);
 
 
@@ -264,8 +255,7 @@ namespace TalteVo.Web.controllers.formlookout
                 list_vals.Add(item_val);
             }
 
-            jr<string, string, string, List<String>> jr =
-                new jr<string, string, string, List<string>>(post_releaseid,  post_mod,  post_order, list_vals);
+            var jr = new { post_releaseid = post_releaseid, post_mod = post_mod, post_order = post_order, list_vals = list_vals };
             ret = service.GetSingleStatis(jr);
 
 
@@ -310,8 +300,7 @@ namespace TalteVo.Web.controllers.formlookout
                 list_vals.Add(item_val);
             }
 
-            jr<string, string, string, List<String>> jr =
-                new jr<string, string, string, List<string>>(post_releaseid, post_mod, post_order, list_vals);
+            var jr = new { post_releaseid = post_releaseid, post_mod = post_mod, post_order = post_order, list_vals = list_vals };
             ret = service.GetSingleStatis(jr);
 
 

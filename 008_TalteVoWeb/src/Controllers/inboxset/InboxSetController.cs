@@ -163,7 +163,7 @@ namespace TalteVo.Web.controllers.inboxset
             string strSysParamId = Request["sysparamid"];
             string strSysParamName = Request["sysparamname"];
 
-            Valid<string> valSysParamId = new Valid<string>(strSysParamId);
+            var valSysParamId = new { value = strSysParamId };
 
             SysTemAce _ServiceObj = new SysTemAce();
             InboxSet _ServiceObj2 = new InboxSet();
@@ -214,7 +214,7 @@ namespace TalteVo.Web.controllers.inboxset
             string strSysParamId = Request["sysparamid"];
             string strSysParamName = Request["sysparamname"];
 
-            Valid<string> valSysParamId = new Valid<string>(strSysParamId);
+            var valSysParamId = new { value = strSysParamId };
 
             SysTemAce _ServiceObj = new SysTemAce();
             InboxSet _ServiceObj2 = new InboxSet();
@@ -266,7 +266,7 @@ namespace TalteVo.Web.controllers.inboxset
             string strSysParamName = Request["sysparamname"];
             string strName = Request["name"];
 
-            Valid<string> valSysParamId = new Valid<string>(strSysParamId);
+            var valSysParamId = new { value = strSysParamId };
 
             SysTemAce _ServiceObj = new SysTemAce();
             InboxSet _ServiceObj2 = new InboxSet();

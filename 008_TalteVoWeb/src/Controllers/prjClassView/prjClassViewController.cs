@@ -1,6 +1,5 @@
 using TalteVo.Services;
 using TalteVo.Services.PrjClassView;
-using TalteVo.Services.PrjKanban;
 using TalteVo.Web.Framework;
 using TalteVo.Web.Models;
 using Microsoft.CSharp.RuntimeBinder;

@@ -152,7 +152,7 @@ namespace TalteVo.Web.controllers.sysadmin
                     foreach (GridStyle gst in data)
                     {
                         var imgss = this.Url.Content("~/themes/default/images/spreadjs_table.png");
-                        ds.Add(new vo<string, string, string, string, bool, string>("-5_" + gst.Name, id, classid, gst.Name, false, imgss));
+                        ds.Add(new { id = "-5_" + gst.Name, pId = id, classid = classid, name = gst.Name, isParent = false, icon = imgss });
                     }
                 }
              }

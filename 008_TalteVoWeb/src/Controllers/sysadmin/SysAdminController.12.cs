@@ -4,9 +4,6 @@ using System.Web.Mvc;
 using TalteVo.Services;
 using TalteVo.Web.Framework;
 using Newtonsoft.Json;
-using TalteVo.Web.Framework.Attributes;
-using TalteVo.Web.Framework.Binders;
-using TalteVo.Web.Framework.Providers;
 using TalteVo.Web.Models;
 
 namespace TalteVo.Web.controllers.sysadmin

@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using TalteVo.Core.Configuration;
 using TalteVo.Services;
 using TalteVo.Web.Framework;
 using TalteVo.Web.Models;

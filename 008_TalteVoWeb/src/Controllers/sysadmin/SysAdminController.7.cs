@@ -6,11 +6,10 @@ using System.Web.Mvc;
 using TalteVo.Services;
 using System.Text;
 using Newtonsoft.Json;
-using TalteVo.Web.Framework.Extensions;
 
 namespace TalteVo.Web.controllers.sysadmin
 {
-    public class SysAdminController : Controller
+    public partial class SysAdminController : Controller
     {
 
         public ActionResult FileConvertErrDel()

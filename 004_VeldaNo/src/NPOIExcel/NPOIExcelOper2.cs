@@ -1057,12 +1057,14 @@ namespace VeldaNo.NPOIExcel
                 // GetDayToMonth is used as the last day of minTime's month. Example: 03-29 in a
                 // 31-day March gives nLastCol = start + 31 - 29 = start + 2, so three columns
                 // showing 29, 30 and 31.
-                nLastCol = nFirstCol + minTime.Value.GetDayToMonth();
+                // In one month there is one segment, from minTime.Day to maxTime.Day.
+                int nEndDay = firstMonth == lastMonth ? maxTime.Value.Day : minTime.Value.GetDayToMonth();
+                nLastCol = nFirstCol + nEndDay;
                 nLastCol = nLastCol - minTime.Value.Day;
 
                 MergedRegion(nFirstRow, nLastRow, nFirstCol, nLastCol);
                 //设置头部时间值
-                CreateGridHeadOrderToDay(row1, nFirstCol, nLastCol, minTime.Value.GetDayToMonth());
+                CreateGridHeadOrderToDay(row1, nFirstCol, nLastCol, nEndDay);
 
                 ICell cell00 = row0.GetCell(nFirstCol);
                 if (cell00 == null)
@@ -1071,6 +1073,8 @@ namespace VeldaNo.NPOIExcel
                 }
                 sData = string.Format("{0}月份", firstMonth);
                 cell00.SetCellValue(sData);
+                if (firstMonth == lastMonth)
+                    return true;
                 //循环剩余的月份
                 nFirstCol = nLastCol + 1;                
                 // Only months strictly between the first and last are full here. In the 03-29 to
@@ -1473,7 +1477,7 @@ namespace VeldaNo.NPOIExcel
                     DateTime finalTimeMonday = default(DateTime);
                     // GetWeek fills beginTimeMonday for the given year and week. The label is its
                     // month and day, for example "3-4".
-                    LanreVikPMUtils.Time.DateTimeExtend.GetWeek(minTime.Value.Year, nMinStartWeek + i, ref beginTimeMonday, ref finalTimeMonday);
+                    LanreVikPMUtils.Time.DateTimeExtend.GetWeek(minTime.Value.Year, nMinStartWeek + i, out beginTimeMonday, out finalTimeMonday);
                     string val = string.Format("{0}-{1}", beginTimeMonday.Month, beginTimeMonday.Day);
                     cell00.SetCellValue(val);
                 }
@@ -1500,7 +1504,7 @@ namespace VeldaNo.NPOIExcel
                     {
                         cell00 = row0.CreateCell(i + nStartCol);
                     }
-                    LanreVikPMUtils.Time.DateTimeExtend.GetWeek(minTime.Value.Year, nMinStartWeek + i, ref beginTimeMonday, ref finalTimeMonday);
+                    LanreVikPMUtils.Time.DateTimeExtend.GetWeek(minTime.Value.Year, nMinStartWeek + i, out beginTimeMonday, out finalTimeMonday);
                     string val = string.Format("{0}-{1}", beginTimeMonday.Month, beginTimeMonday.Day);
                     cell00.SetCellValue(val);
                 }
@@ -1515,7 +1519,7 @@ namespace VeldaNo.NPOIExcel
                     {
                         cell00 = row0.CreateCell(nCount + i);
                     }
-                    LanreVikPMUtils.Time.DateTimeExtend.GetWeek(maxTime.Value.Year, i, ref beginTimeMonday, ref finalTimeMonday);
+                    LanreVikPMUtils.Time.DateTimeExtend.GetWeek(maxTime.Value.Year, i, out beginTimeMonday, out finalTimeMonday);
                     string val = string.Format("{0}-{1}", beginTimeMonday.Month, beginTimeMonday.Day);
                     cell00.SetCellValue(val);
                 }
@@ -1552,7 +1556,7 @@ namespace VeldaNo.NPOIExcel
                     {
                         cell00 = row0.CreateCell(i + nStartCol);
                     }
-                    LanreVikPMUtils.Time.DateTimeExtend.GetWeek(minTime.Value.Year, nMinStartWeek + i, ref beginTimeMonday, ref finalTimeMonday);
+                    LanreVikPMUtils.Time.DateTimeExtend.GetWeek(minTime.Value.Year, nMinStartWeek + i, out beginTimeMonday, out finalTimeMonday);
                     string val = string.Format("{0}-{1}", beginTimeMonday.Month, beginTimeMonday.Day);
                     cell00.SetCellValue(val);
                 }
@@ -1569,7 +1573,7 @@ namespace VeldaNo.NPOIExcel
                         {
                             cell00 = row0.CreateCell(nCount + j);
                         }
-                        LanreVikPMUtils.Time.DateTimeExtend.GetWeek(minTime.Value.Year + i, j, ref beginTimeMonday, ref finalTimeMonday);
+                        LanreVikPMUtils.Time.DateTimeExtend.GetWeek(minTime.Value.Year + i, j, out beginTimeMonday, out finalTimeMonday);
                         string val = string.Format("{0}-{1}", beginTimeMonday.Month, beginTimeMonday.Day);
                         cell00.SetCellValue(val);
                     }
@@ -1582,7 +1586,7 @@ namespace VeldaNo.NPOIExcel
                     {
                         cell00 = row0.CreateCell(nCount + j);
                     }
-                    LanreVikPMUtils.Time.DateTimeExtend.GetWeek(maxTime.Value.Year, j, ref beginTimeMonday, ref finalTimeMonday);
+                    LanreVikPMUtils.Time.DateTimeExtend.GetWeek(maxTime.Value.Year, j, out beginTimeMonday, out finalTimeMonday);
                     string val = string.Format("{0}-{1}", beginTimeMonday.Month, beginTimeMonday.Day);
                     cell00.SetCellValue(val);
                 }
@@ -1604,7 +1608,7 @@ namespace VeldaNo.NPOIExcel
                     {
                         DateTime beginTimeMonday2 = default(DateTime);
                         DateTime finalTimeMonday2 = default(DateTime);
-                        LanreVikPMUtils.Time.DateTimeExtend.GetWeek(minTime.Value.Year + i, j, ref beginTimeMonday2, ref finalTimeMonday2);
+                        LanreVikPMUtils.Time.DateTimeExtend.GetWeek(minTime.Value.Year + i, j, out beginTimeMonday2, out finalTimeMonday2);
                         ICell row11 = row1.GetCell(nCount + j);
                         if (row11 == null)
                         {
@@ -2849,7 +2853,7 @@ namespace VeldaNo.NPOIExcel
                     DateTime? minTimeByDay = null, maxTimeByDay = null;
                     // GetMinMaxTime sets the date range the chart covers. With no dates at all, no
                     // chart is drawn and this still counts as success.
-                    taskInfoOperating.GetMinMaxTime(ref minTimeByDay, ref maxTimeByDay);
+                    taskInfoOperating.GetMinMaxTime(out minTimeByDay, out maxTimeByDay);
                     if (!minTimeByDay.HasValue || !maxTimeByDay.HasValue)
                         return true;
 
@@ -2866,7 +2870,7 @@ namespace VeldaNo.NPOIExcel
                     break;
                 case 2:
                     DateTime? minTimeByWeek = null, maxTimeByWeek = null;
-                    taskInfoOperating.GetMinMaxTime(ref minTimeByWeek, ref maxTimeByWeek);
+                    taskInfoOperating.GetMinMaxTime(out minTimeByWeek, out maxTimeByWeek);
                     if (!minTimeByWeek.HasValue || !maxTimeByWeek.HasValue)
                         return true;
 
@@ -2878,7 +2882,7 @@ namespace VeldaNo.NPOIExcel
                     break;
                 case 3:
                     DateTime? minTimeByMonth = null, maxTimeByMonth = null;
-                    taskInfoOperating.GetMinMaxTime(ref minTimeByMonth, ref maxTimeByMonth);
+                    taskInfoOperating.GetMinMaxTime(out minTimeByMonth, out maxTimeByMonth);
                     if (!minTimeByMonth.HasValue || !maxTimeByMonth.HasValue)
                         return true;
 

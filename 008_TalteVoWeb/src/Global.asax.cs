@@ -12,8 +12,6 @@ using TalteVo.Web.Framework;
 using System.Threading.Tasks;
 using SolrNet;
 using SolrNet.Commands.Parameters;
-using SolrNet.Utils;
-using SolrNet.Impl.FacetQuerySerializers;
 
 namespace TalteVo.Web
 {

@@ -52,7 +52,8 @@ namespace TalteVo.Web.Framework
 
             foreach (var location in viewLocations)
             {
-                var viewPath = string.Format(location, viewName, controller, Theme);
+                // The views are stored in lower case: a look-up takes no case from the URL (as on Windows).
+                var viewPath = string.Format(location, viewName, controller, Theme).ToLowerInvariant();
                 searchLocation.Add(viewPath);
                 if (FileExists(controllerContext, viewPath))
                 {

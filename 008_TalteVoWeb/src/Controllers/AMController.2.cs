@@ -7,7 +7,6 @@ using System.Web.Configuration;
 using TalteVo.Services;
 
 using SolrNet.Commands.Parameters;
-using SolrNet.DSL;
 
 
 namespace TalteVo.Web.Controllers

@@ -15,7 +15,6 @@ using NPOI.Util;
 using NPOI.SS;
 using NPOI.SS.UserModel;
 using NPOI.HSSF.UserModel;
-using Microsoft.Practices.ServiceLocation;
 
 namespace TalteVo.Web.Controllers
 {

@@ -22,7 +22,6 @@ using NPOI.SS.UserModel;
 using GrapeCity.Spread.Sheets.ExcelIO;
 using System.Collections.Concurrent;
 using System.Collections;
-using Microsoft.Practices.ServiceLocation;
 
 namespace TalteVo.Web.Controllers
 {

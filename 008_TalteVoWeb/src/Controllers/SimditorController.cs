@@ -5,7 +5,6 @@ using System.Web.Mvc;
 using System.IO;
 using System.Drawing.Imaging;
 using SolrNet;
-using Microsoft.Practices.ServiceLocation;
 using TalteVo.Services;
 using GrapeCity.Windows.SpreadSheet.Data;
 using TalteVo.Web.Models;

@@ -18,7 +18,7 @@ namespace TalteVo.Web.controllers.solr
         {
             //查询solr
             string q = Request["q"];
-            solr = Microsoft.Practices.ServiceLocation.ServiceLocator.Current.GetInstance<ISolrOperations<SolrAllInfo>>();
+            solr = CommonServiceLocator.ServiceLocator.Current.GetInstance<ISolrOperations<SolrAllInfo>>();
             SolrQueryResults<SolrAllInfo> results = new SolrQueryResults<SolrAllInfo>();
             try
             {

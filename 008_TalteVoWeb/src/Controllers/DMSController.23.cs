@@ -5,6 +5,7 @@ using NPOI.SS.UserModel;
 using NPOI.SS.Util;
 using NPOI.XSSF.UserModel;
 using TalteVo.Services;
+using TalteVo.Web.Models;
 using TalteVo.Web.Framework;
 using System;
 using System.IO;

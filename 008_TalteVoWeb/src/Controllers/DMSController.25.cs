@@ -9,6 +9,7 @@ using TalteVo.Core;
 using System.Web.UI;
 using System.Web.Security;
 using TalteVo.Services;
+using TalteVo.Web.Models;
 using System.Data.SqlTypes;
 using GrapeCity.Spread.Sheets.ExcelIO;
 

@@ -1,4 +1,5 @@
 using TalteVo.Services;
+using TalteVo.Web.Models;
 using TalteVo.Web.Framework;
 using System.Web;
 using System.Web.Mvc;

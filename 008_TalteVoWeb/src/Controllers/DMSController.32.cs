@@ -82,7 +82,7 @@ namespace TalteVo.Web.Controllers
 
             DMSService dSrv = new DMSService();
 
-            ret = dSrv.QueryCatDocList_where("", "", doc_name, session_id, page, rows, where, choice_order, "");
+            ret = dSrv.QueryCatDocList_where(new { cabinet_id = "", catalog_id = "", doc_name = doc_name, session_id = session_id, pindex = page, psize = rows, where = where, order = choice_order, downaudio = "" });
 
             if (ret.code != ResultCode.SUCCESS)
             {

@@ -158,7 +158,7 @@ namespace TalteVo.Web.Controllers
                     catch (Exception)
                     {
 
-                        _doc.Hlinkexattr = "";
+                        _doc.Hlinkexattr = new List<dynamic>();
                     }
 
                     try

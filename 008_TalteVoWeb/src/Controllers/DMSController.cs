@@ -16,7 +16,7 @@ namespace TalteVo.Web.Controllers
     {
         public ActionResult downloadfile()
         {
-            var path = Request.HttpContext.Request.RawUrl;
+            var path = Request.RequestContext.HttpContext.Request.RawUrl;
             string fileName = "GPU运算.pdf";
             string filepath = Server.MapPath("~/PDFviewer/GPU运算.pdf");
             FileStream fs = new FileStream(filepath, FileMode.Open);

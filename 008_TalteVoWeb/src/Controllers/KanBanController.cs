@@ -20,7 +20,7 @@ namespace TalteVo.Web.Controllers
         public ActionResult Url()
         {
             var url = Request["url"];
-            var str = HttpRequest.SendGetRequest(url, new NameValueCollection());
+            var str = TalteVo.Core.HttpRequest.SendGetRequest(url, new NameValueCollection());
             return Content(str);
         }
     }

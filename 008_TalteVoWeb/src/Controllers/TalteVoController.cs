@@ -307,7 +307,7 @@ namespace TalteVo.Web.Controllers
                 Response.Cookies.Get("locale").Value = language;
             }
 
-            ret.code = TalteVo.Services.ResultCode.SUCCESS;
+            ret.code = global::TalteVo.Services.ResultCode.SUCCESS;
             ret.msg = null;
             ret.data = null;
             

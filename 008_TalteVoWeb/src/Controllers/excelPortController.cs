@@ -33,7 +33,7 @@ namespace TalteVo.Web.controllers
         public ActionResult ExcelPortList()
         {
             Ret ret = new Ret();
-            User loginuse = UserSession.CurrentInfo.User;
+            UserInfo loginuse = UserSession.CurrentInfo.User;
             int intpage = Convert.ToInt32(Request["page"]);
             int introws = Convert.ToInt32(Request["rows"]);
             string excel_Name = Request["excel_name"];
@@ -73,7 +73,7 @@ namespace TalteVo.Web.controllers
         {
             string excelFileId = Request["excelFileId"];
             Ret ret = new Ret();
-            User loginuse = UserSession.CurrentInfo.User;
+            UserInfo loginuse = UserSession.CurrentInfo.User;
             ExcelPortService service = new ExcelPortService();
             ExcelPortInfo excel_port = Newtonsoft.Json.JsonConvert.DeserializeObject<ExcelPortInfo>(req);
             if (string.IsNullOrEmpty(excel_port.CN_G_ID))
@@ -104,7 +104,7 @@ namespace TalteVo.Web.controllers
         {
             string excelport_id = Request["excelport_id"];
             Ret ret = new Ret();
-            User loginuse = UserSession.CurrentInfo.User;
+            UserInfo loginuse = UserSession.CurrentInfo.User;
             ExcelPortService service = new ExcelPortService();
             ret = service.GetExcelPortById(excelport_id);
             return Json(ret);

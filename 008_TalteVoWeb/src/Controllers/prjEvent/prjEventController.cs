@@ -171,7 +171,7 @@ namespace TalteVo.Web.controllers.prjEvent
             string class_style = Request["classStyle"] ?? "项目事件";
             string needAce = Request["needAce"] ?? "";
             //获取缓存中的域信息
-            User userinfo = UserSession.CurrentInfo.User;
+            UserInfo userinfo = UserSession.CurrentInfo.User;
             //调用service层服务
             AreaService serv = new AreaService();
             ret = serv.ClassGetList(class_type, class_style, needAce);
@@ -191,7 +191,7 @@ namespace TalteVo.Web.controllers.prjEvent
             string id = Request["id"];
             string classid = Request["classid"];
             //获取缓存中的域信息
-            User userinfo = UserSession.CurrentInfo.User;
+            UserInfo userinfo = UserSession.CurrentInfo.User;
             //调用service层服务
             DMSService setServ = new DMSService();
             var class_attr = new { classid = classid, areaid = "" };

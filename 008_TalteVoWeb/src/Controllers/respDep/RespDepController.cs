@@ -57,7 +57,7 @@ namespace TalteVo.Web.controllers.respDep
                 dep.Add(new JProperty("DepName", respDepartmentInfo.DepName));
                 dep.Add(new JProperty("IsDefault", respDepartmentInfo.IsDefault));
                 List<object> responsibility = new List<object>();
-                foreach (WorkInfo workInfo in respDepartmentInfo.Work)
+                foreach (TalteVo.Services.RespDep.WorkInfo workInfo in respDepartmentInfo.Work)
                 {
                     dep.Add(new JProperty(workInfo.Code, JsonConvert.SerializeObject(workInfo)));
                 }

@@ -281,7 +281,8 @@ namespace TalteVo.Web.controllers.sysadmin
         {
             string id = Request["id"];
             SysTemAce stm = new SysTemAce();
-            Ret result = stm.ClassInfo(id,out List<GroupList> grouplist);
+            List<GroupList> grouplist = null;
+            Ret result = stm.ClassInfo(id, ref grouplist);
             return Json(result);
         }
         //获得权限组
@@ -289,7 +290,8 @@ namespace TalteVo.Web.controllers.sysadmin
         {
             string id = Request["id"];
             SysTemAce process = new SysTemAce();
-            Ret result = process.ClassInfo(id,out List<GroupList> grouplist);
+            List<GroupList> grouplist = null;
+            Ret result = process.ClassInfo(id, ref grouplist);
             return new JsonResult { Data = grouplist,JsonRequestBehavior = JsonRequestBehavior.AllowGet };
         }
 

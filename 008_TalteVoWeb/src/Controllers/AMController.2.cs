@@ -7,8 +7,6 @@ using System.Web.Configuration;
 using TalteVo.Services;
 
 using SolrNet.Commands.Parameters;
-using SolrNet.DSL;
-using TalteVo.Core.Utility;
 
 
 namespace TalteVo.Web.Controllers

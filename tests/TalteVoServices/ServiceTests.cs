@@ -1,0 +1,53 @@
+using System;
+using System.Linq;
+using FluentData;
+using Newtonsoft.Json.Linq;
+using TalteVo.Services;
+using Xunit;
+
+namespace Tests.TalteVoServices
+{
+    // 007 TalteVo.Services as TalteVo.Web calls it, against MariaDB (scripts/db.sh, 008's schema,
+    // started by scripts/test.sh).
+    public class ServiceTests
+    {
+        static IDbContext Db()
+        {
+            return new DbContext().ConnectionStringName("default", new SqlServerProvider());
+        }
+
+        [Fact]
+        public void CabinetLogListIsPagedAndKeepsToItsCabinet()
+        {
+            string cabinet = Guid.NewGuid().ToString();
+            using (IDbContext db = Db())
+            {
+                for (int i = 1; i <= 3; i++)
+                {
+                    db.Insert("OI_SYS_LOG").Column("CN_S_ID", cabinet + i).Column("CN_S_OBJ_NAME", "doc" + i)
+                        .Column("CN_T_OPERATING", new DateTime(2024, 3, i)).Column("CN_S_OPERATOR", "Alice").Column("CN_S_OPERATOR_ID", "alice")
+                        .Column("CN_S_OPERATE_TYPE", "view").Column("CN_N_CONT_TYPE", 2).Column("CN_G_CONT_ID", cabinet).Execute();
+                }
+                db.Insert("OI_SYS_LOG").Column("CN_S_ID", cabinet + "x").Column("CN_S_OBJ_NAME", "other")
+                    .Column("CN_T_OPERATING", new DateTime(2024, 3, 9)).Column("CN_N_CONT_TYPE", 2).Column("CN_G_CONT_ID", Guid.NewGuid().ToString()).Execute();
+            }
+
+            Ret ret = new DMSService().GetLogList(cabinet, "", "", "", "", 1, 2, "CN_T_OPERATING", "desc");
+            Assert.Equal(ResultCode.SUCCESS, ret.code);
+            JObject data = JObject.FromObject(ret.data);
+            Assert.Equal("2", (string)data["TotalPages"]);
+            Assert.Equal("3", (string)data["Records"]);
+            Assert.Equal("1", (string)data["CurPage"]);
+            Assert.Equal(new[] { "doc3", "doc2" }, data["Body"].Select(l => (string)l["CN_S_OBJ_NAME"]));
+        }
+
+        [Fact]
+        public void FileSizeShowsInKbAndMb()
+        {
+            Assert.Equal("1500", new DocInfo { FileSize = "1500" }.FileSizeStrrr());
+            Assert.Equal("3 KB", new DocInfo { FileSize = "3072" }.FileSizeStrrr());
+            // big files: sizes past 2^31/100 bytes must not overflow
+            Assert.Equal("300 MB", new DocInfo { FileSize = (300L * 1024 * 1024).ToString() }.FileSizeStrrr());
+        }
+    }
+}

@@ -29,15 +29,19 @@ namespace TalteVo.Services
     public static class WXApiUrl
     {
         /// <summary>
+        /// WeChat's API: the WXApi.Url setting, else https://api.weixin.qq.com.
+        /// </summary>
+        private static readonly string Host = System.Configuration.ConfigurationManager.AppSettings["WXApi.Url"] ?? "https://api.weixin.qq.com";
+        /// <summary>
         /// The token endpoint takes no placeholder, so its query arguments must be added by the
         /// caller.
         /// </summary>
-        public static string ACCESS_TOKEN = "https://api.weixin.qq.com/cgi-bin/token";
+        public static string ACCESS_TOKEN = Host + "/cgi-bin/token";
         /// <summary>
         /// {0} is filled with the access token via string.Format before the request.
         /// </summary>
-        public static string MENU_GET = "https://api.weixin.qq.com/cgi-bin/menu/get?access_token={0}";
-        public static string MENU_CREATE = "https://api.weixin.qq.com/cgi-bin/menu/create?access_token={0}";
+        public static string MENU_GET = Host + "/cgi-bin/menu/get?access_token={0}";
+        public static string MENU_CREATE = Host + "/cgi-bin/menu/create?access_token={0}";
     }
 
 

@@ -913,6 +913,22 @@ CREATE TABLE IF NOT EXISTS OI_SYS_DICT (
   CN_T_MODIFY datetime
 );
 
+CREATE TABLE IF NOT EXISTS OI_SYS_DICT_ITEM (
+  CN_G_ID varchar(38),
+  CN_C_HAS_SUB varchar(255),
+  CN_C_IS_DEFAULT varchar(255),
+  CN_G_DICT_ID varchar(38),
+  CN_G_PARENT_ITEM_ID varchar(38),
+  CN_G_PARENT_ITEM_NAME varchar(255),
+  CN_N_LVL bigint,
+  CN_N_ORDER bigint,
+  CN_S_CODE varchar(255),
+  CN_S_IMG_URL text,
+  CN_S_NAME varchar(255),
+  CN_S_NOTE text,
+  CN_S_VALUE text
+);
+
 CREATE TABLE IF NOT EXISTS OI_SYS_DOC_CONTROL_DEF (
   CN_N_CONTROL_TYPE bigint,
   CN_N_DOWNLOAD_NUM bigint,
@@ -1328,6 +1344,17 @@ CREATE TABLE IF NOT EXISTS OI_WORKFLOW_ACE (
   CN_N_PERMISSION bigint,
   CN_S_ACCESSOR_ID varchar(255),
   CN_S_ACCESSOR_NAME varchar(255)
+);
+
+CREATE TABLE IF NOT EXISTS OI_WX_MENU (
+  CN_G_ID varchar(38),
+  CN_G_PARENT_MENUID varchar(38),
+  CN_G_WXPN_ID varchar(38),
+  CN_N_MENU_LVL bigint,
+  CN_N_MSG_TYPE bigint,
+  CN_N_ORDER bigint,
+  CN_S_CONTENT text,
+  CN_S_MENU_NAME varchar(255)
 );
 
 CREATE TABLE IF NOT EXISTS OI_WX_PN_SET (

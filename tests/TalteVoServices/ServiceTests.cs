@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using FluentData;
 using Newtonsoft.Json.Linq;
@@ -48,6 +49,27 @@ namespace Tests.TalteVoServices
             Assert.Equal("3 KB", new DocInfo { FileSize = "3072" }.FileSizeStrrr());
             // big files: sizes past 2^31/100 bytes must not overflow
             Assert.Equal("300 MB", new DocInfo { FileSize = (300L * 1024 * 1024).ToString() }.FileSizeStrrr());
+        }
+    
+
+        [Fact]
+        public void DictionaryKeepsNamesUniqueAndOneDefaultItem()
+        {
+            SysAdminService svc = new SysAdminService();
+            string name = "dict-" + Guid.NewGuid();
+            Ret created = svc.CreateDictionary(new SysDictInfo { CN_S_NAME = name, CN_N_TYPE = 0 }, "");
+            Assert.Equal(ResultCode.SUCCESS, created.code);
+            Assert.Equal(ResultCode.DB_INSERT_ERROR, svc.CreateDictionary(new SysDictInfo { CN_S_NAME = name, CN_N_TYPE = 0 }, "").code);
+
+            string dict = created.data;
+            Assert.Equal(ResultCode.SUCCESS, svc.AddDictItem(new SysDictItemInfo { CN_G_DICT_ID = dict, CN_S_NAME = "a", CN_C_IS_DEFAULT = "Y", CN_N_ORDER = 2 }, "").code);
+            Assert.Equal(ResultCode.SUCCESS, svc.AddDictItem(new SysDictItemInfo { CN_G_DICT_ID = dict, CN_S_NAME = "b", CN_C_IS_DEFAULT = "Y", CN_N_ORDER = 1 }, "").code);
+            Assert.Equal(ResultCode.DB_INSERT_ERROR, svc.AddDictItem(new SysDictItemInfo { CN_G_DICT_ID = dict, CN_S_NAME = "a" }, "").code);
+
+            // the default item comes first, then by order
+            List<SysDictItemInfo> items = svc.GetDictItemList(dict).data;
+            Assert.Equal(new[] { "b", "a" }, items.Select(i => i.CN_S_NAME));
+            Assert.Equal(new[] { "Y", "N" }, items.Select(i => i.CN_C_IS_DEFAULT));
         }
     }
 }

@@ -3,7 +3,7 @@ namespace TalteVo.Services.Stamp
     /// <summary>
     /// 绘制印章
     /// </summary>
-    class StampDraw
+    public class StampDraw
     {
         public string MakeCircle(int nSize, string strText, string strSubText, string strSubText1, string strColor)
         {
@@ -28,8 +28,7 @@ namespace TalteVo.Services.Stamp
 
         public string MakeQrCode(int nSize, string strText)
         {
-            DrawSeal.QrCode draw = new DrawSeal.QrCode();
-            return draw.EncodeToBase64(nSize, strText);
+            return DrawSeal.QrCode.EncodeToBase64(nSize, strText);
         }
     }
 }

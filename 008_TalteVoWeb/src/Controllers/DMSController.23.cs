@@ -1,4 +1,3 @@
-using GrapeCity.Web.SpreadSheet.Data;
 using Newtonsoft.Json;
 using NPOI.HSSF.UserModel;
 using NPOI.HSSF.Util;
@@ -6,6 +5,7 @@ using NPOI.SS.UserModel;
 using NPOI.SS.Util;
 using NPOI.XSSF.UserModel;
 using TalteVo.Services;
+using TalteVo.Web.Models;
 using TalteVo.Web.Framework;
 using System;
 using System.IO;

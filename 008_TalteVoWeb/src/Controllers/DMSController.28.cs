@@ -1,4 +1,5 @@
 using TalteVo.Services;
+using TalteVo.Web.Models;
 using System;
 using System.Web;
 using System.Web.Http;
@@ -7,7 +8,6 @@ using TalteVo.Web.Framework;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using NPOI.SS.Util;
-using GrapeCity.Web.SpreadSheet.Data;
 
 namespace TalteVo.Web.Controllers
 {

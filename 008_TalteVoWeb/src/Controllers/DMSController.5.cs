@@ -9,7 +9,6 @@ using System.Web.Configuration;
 using TalteVo.Web.Framework;
 using TalteVo.Core;
 using System.Transactions;
-using Solr;
 using SolrNet;
 using System.Drawing.Drawing2D;
 using System.Runtime;
@@ -20,11 +19,9 @@ using NPOI.HSSF.UserModel;
 using NPOI.HPSF;
 using NPOI.HSSF.Util;
 using NPOI.SS.UserModel;
-using GrapeCity.Web.SpreadSheet.Data;
 using GrapeCity.Spread.Sheets.ExcelIO;
 using System.Collections.Concurrent;
 using System.Collections;
-using Microsoft.Practices.ServiceLocation;
 
 namespace TalteVo.Web.Controllers
 {

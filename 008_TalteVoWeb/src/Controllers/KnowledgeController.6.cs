@@ -1,10 +1,7 @@
-using Microsoft.Practices.ServiceLocation;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using NPOI.XSSF.UserModel;
 using TalteVo.Services;
-using TalteVo.Web.Framework.Common;
-using TalteVo.Web.framework.controller;
 using TalteVo.Web.Models;
 using System.Collections.Generic;
 using System.Web;

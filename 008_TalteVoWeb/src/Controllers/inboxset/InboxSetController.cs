@@ -1,4 +1,3 @@
-using Microsoft.Practices.ServiceLocation;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using TalteVo.Services;
@@ -163,7 +162,7 @@ namespace TalteVo.Web.controllers.inboxset
             string strSysParamId = Request["sysparamid"];
             string strSysParamName = Request["sysparamname"];
 
-            Valid<string> valSysParamId = new Valid<string>(strSysParamId);
+            var valSysParamId = new { value = strSysParamId };
 
             SysTemAce _ServiceObj = new SysTemAce();
             InboxSet _ServiceObj2 = new InboxSet();
@@ -214,7 +213,7 @@ namespace TalteVo.Web.controllers.inboxset
             string strSysParamId = Request["sysparamid"];
             string strSysParamName = Request["sysparamname"];
 
-            Valid<string> valSysParamId = new Valid<string>(strSysParamId);
+            var valSysParamId = new { value = strSysParamId };
 
             SysTemAce _ServiceObj = new SysTemAce();
             InboxSet _ServiceObj2 = new InboxSet();
@@ -266,7 +265,7 @@ namespace TalteVo.Web.controllers.inboxset
             string strSysParamName = Request["sysparamname"];
             string strName = Request["name"];
 
-            Valid<string> valSysParamId = new Valid<string>(strSysParamId);
+            var valSysParamId = new { value = strSysParamId };
 
             SysTemAce _ServiceObj = new SysTemAce();
             InboxSet _ServiceObj2 = new InboxSet();

@@ -157,7 +157,7 @@ namespace TalteVo.Web.Controllers
                 {
                     //2.如果是查询文档
                     //①查询Doc，获得文档服务器参数
-                    var param = new { DocID = ObjID.Replace("{", "").Replace("}", "") };
+                    var param = new { doc_id = ObjID.Replace("{", "").Replace("}", "") };
 
                     Ret ret_doc = _dmsService.GetDocInfo(param, "");
 

@@ -40,7 +40,7 @@ namespace TalteVo.Web.Controllers
             string c_org_id = Request["id"];
 
             OrgService orgService = new OrgService();
-            var oQuery = new { ub_id = c_org_id, org_name = "" };
+            var oQuery = new { id = c_org_id, ver = "" };
             var items = new List<object>();
 
             ret = orgService.GetOrgList(oQuery);
@@ -83,7 +83,7 @@ namespace TalteVo.Web.Controllers
             string c_org_id = Request["id"];
 
             OrgService orgService = new OrgService();
-            var oQuery = new { ub_id = c_org_id, org_name = "" };
+            var oQuery = new { id = c_org_id, ver = "" };
 
             Ret ret01 = orgService.GetOrgList(oQuery);
 

@@ -87,7 +87,7 @@ namespace TalteVo.Web.Controllers
             else
             {
                 NDoperation MyNDService = new NDoperation();
-                ret = MyNDService.GetDocInfo(new { DocID = id, FileID = "" });
+                ret = MyNDService.GetDocInfo(new { doc_id = id, FileID = "" });
                 if (ret.code != ResultCode.SUCCESS)
                 {
                     ref_ret_ = ret;

@@ -133,7 +133,7 @@ namespace TalteVo.Web.Controllers
                 {
                     var en = new
                     {
-                        DocId = id.Split('|')[0],
+                        doc_id = id.Split('|')[0],
                     };
                     Result = _ser.DeleteDoc(en);
                 }
@@ -208,8 +208,8 @@ namespace TalteVo.Web.Controllers
                     {
                         var get_cataobj = new
                         {
-                            cabinetid = cabinet_id,
-                            parentid = tmpframscid
+                            cabinet_id = cabinet_id,
+                            pid = tmpframscid
                         };
                         Ret ret = _ser.GetCatalogList(get_cataobj);
                         if (ret.code == ResultCode.SUCCESS)
@@ -235,9 +235,9 @@ namespace TalteVo.Web.Controllers
                                 //进行创建
                                 var adc = new
                                 {
-                                    cabinetid = cabinet_id,
-                                    parentid = tmpframscid,
-                                    catalogname = slsp[i].Trim()
+                                    cabinet_id = cabinet_id,
+                                    catalog_id = tmpframscid,
+                                    catalog_name = slsp[i].Trim()
                                 };
                                 Ret rrr = _ser.AddCatalog(adc);
                                 if (rrr.code != ResultCode.SUCCESS)

@@ -66,7 +66,7 @@ namespace TalteVo.Web.Controllers
                 sessionid = "";
             }
 
-            var obj = new { cabinet_id = cabinet_id, doc_name = doc_name, page = page, rows = rows, order = order, sessionid = sessionid };
+            var obj = new { cabinet_id = cabinet_id, doc_name = doc_name, pindex = page, psize = rows, order = order, sessionid = sessionid };
             ret = aService.GetPreArchiveList(obj);
 
             jqgrid_json result = new jqgrid_json();

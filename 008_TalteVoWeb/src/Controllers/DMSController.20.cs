@@ -28,7 +28,7 @@ namespace TalteVo.Web.Controllers
                         Ret retClass = new Ret();
                         retClass = bllc.GetDocInfo(new
                         {
-                            Doc_Id = fi.ObjID
+                            doc_id = fi.ObjID
                         }, "");
                         if (retClass.code == ResultCode.SUCCESS)
                         {

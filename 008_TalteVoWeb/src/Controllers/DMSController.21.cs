@@ -75,7 +75,7 @@ namespace TalteVo.Web.Controllers
             }
             Ret ret = new Ret();
             //取文件信息
-            ret = ds.GetDocInfo(new { docId = retd.ObjID }, "");
+            ret = ds.GetDocInfo(new { doc_id = retd.ObjID }, "");
             if (ret.code != ResultCode.SUCCESS)
             {
                 return new JsonResult()
@@ -186,7 +186,7 @@ namespace TalteVo.Web.Controllers
             DMSService dms = new DMSService();
             foreach (var item in jsonObj)
             {
-                var ddd = new { docId = item.id.ToString() };
+                var ddd = new { doc_id = item.id.ToString() };
                 Ret returt = dms.DeleteDoc(ddd);
                 if (returt.code != ResultCode.SUCCESS)
                 {

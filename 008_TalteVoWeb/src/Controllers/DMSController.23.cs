@@ -51,12 +51,12 @@ namespace TalteVo.Web.Controllers
             {
                 cabinet_id = cabinet_id,
                 catalog_id = catalog_id,
-                is_pageIndex = is_pageIndex,
-                is_pageSize = is_pageSize,
-                is_pagesize1 = is_pagesize1,
+                pindex = is_pageIndex,
+                psize = is_pageSize,
+                include_catalog = is_pagesize1,
                 downaudio = downaudio,
                 order = order,
-                condition = ""
+                where = ""
             };
             // Only the exact strings "true"/"false" select the files-only or folders-only listing.
             // Any other combination, including missing parameters, falls through to the combined

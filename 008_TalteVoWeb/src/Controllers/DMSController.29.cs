@@ -209,7 +209,7 @@ namespace TalteVo.Web.Controllers
 
             List<UserLog> UserInfoList = JsonConvert.DeserializeObject<List<UserLog>>(strUserlog);
             if(strObjType == "0000"){
-                var getDocInfoparam = new { DocId = strObjID };
+                var getDocInfoparam = new { doc_id = strObjID };
                 Ret DocInfoRet = dmsSvc.GetDocInfo(getDocInfoparam,"");
                 if(DocInfoRet.code!=ResultCode.SUCCESS)
                 {
@@ -297,7 +297,7 @@ namespace TalteVo.Web.Controllers
             string strObjVersion = "";
             if (strObjType == "0000")
             {
-                var getDocInfoparam = new { DocId = strObjID };
+                var getDocInfoparam = new { doc_id = strObjID };
                 Ret DocInfoRet = dmsSvc.GetDocInfo(getDocInfoparam, "");
                 if (DocInfoRet.code != ResultCode.SUCCESS)
                 {

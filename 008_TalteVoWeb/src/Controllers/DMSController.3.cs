@@ -86,7 +86,7 @@ namespace TalteVo.Web.Controllers
             string cabinet_id = Request["cabinet_id"];
             string login_permit = Request["login_permit"] ?? "0";
             DMSService dmsservice = new DMSService();
-            var p = new { id = cabinet_id };
+            var p = new { cabinet_id = cabinet_id };
             ret = dmsservice.GetCabinetAce(p);
             if (login_permit == "1")
             {
@@ -103,7 +103,7 @@ namespace TalteVo.Web.Controllers
             string cabinet_id = Request["cabinet_id"];
             string login_permit = Request["login_permit"] ?? "0";
             DMSService dmsservice = new DMSService();
-            var p = new { id = cabinet_id };
+            var p = new { cabinet_id = cabinet_id };
             ret = dmsservice.GetCabinetAce(p);
             if (login_permit == "1")
             {
@@ -134,7 +134,7 @@ namespace TalteVo.Web.Controllers
             string cabinet_id = Request["cabinet_id"] ?? Request["catalog_cabinet_id"];
             string isadmin = Request["isadmin"] ?? "";
             DMSService dmsservice = new DMSService();
-            var p = new { cabinet_id = cabinet_id, id = id };
+            var p = new { cabinet_id = cabinet_id, pid = id };
             List<object> list = new List<object>();
             ret = dmsservice.GetCatalogList(p);
             if (ret.code == ResultCode.SUCCESS)
@@ -264,13 +264,13 @@ namespace TalteVo.Web.Controllers
             DMSService dmsservice = new DMSService();
             if (load_catdoc_type == "default")
             {
-                var p = new { cabinet_id = cabinet_id, catalog_id = catalog_id, include_catalog = include_catalog, pindex = pindex, psize = psize, downaudio = downaudio, order = order, keyword = "" };
+                var p = new { cabinet_id = cabinet_id, catalog_id = catalog_id, include_catalog = include_catalog, pindex = pindex, psize = psize, downaudio = downaudio, order = order, where = "" };
                 ret = dmsservice.GetCatDocList(p);
             }
             if (load_catdoc_type == "label")
             {
                 var labels = string.Join(";", JsonConvert.DeserializeObject<List<string>>(label_name));
-                var p = new { cabinet_id = cabinet_id, labels = labels, pindex = pindex, psize = psize, downaudio = downaudio };
+                var p = new { cabinet_id = cabinet_id, taglist = labels, pindex = pindex, psize = psize, downaudio = downaudio };
                 ret = dmsservice.GetTagDocList(p);
             }
             if (ret.code == ResultCode.SUCCESS)

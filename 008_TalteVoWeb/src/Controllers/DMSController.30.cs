@@ -169,8 +169,8 @@ namespace TalteVo.Web.Controllers
             //获取当前文档库目录
             var argc = new
             {
-                cabinetid = cabinetid,
-                parentid = id
+                cabinet_id = cabinetid,
+                catalog_id = id
             };
             ret_obj = dmssrv.GetCatalogAce(argc);
             if (ret_obj.code == ResultCode.SUCCESS)

@@ -46,7 +46,7 @@ namespace TalteVo.Web.Controllers
                 psize = "30";
             }
             DMSService service = new DMSService();
-            var query = new { Cabinet_ID = cabinet_id, Catalog_ID = catalog_id, FileType = "1", pindex = pindex, psize = psize, downaudio = downAudio, order = order, where = where };
+            var query = new { cabinet_id = cabinet_id, catalog_id = catalog_id, include_catalog = "1", pindex = pindex, psize = psize, downaudio = downAudio, order = order, where = where };
             ret = service.GetCatDocList(query);
 
             if (ret.code == ResultCode.SUCCESS)
@@ -157,7 +157,7 @@ namespace TalteVo.Web.Controllers
         {
             Ret ret = new Ret();
             DMSService service = new DMSService();
-            var query = new { page = "1", rows = "-1", sessionid = "", name = "" };
+            var query = new { pindex = "1", psize = "-1", sessionid = "", name = "" };
             ret = service.CabinetQueryProject(query);
             //无数据时返回空列表
             if (ret.data == null)
@@ -184,7 +184,7 @@ namespace TalteVo.Web.Controllers
                 sessionid = string.Empty;
             }
 
-            var query = new { page = page, rows = rows, sessionid = sessionid, name = name };
+            var query = new { pindex = page, psize = rows, sessionid = sessionid, name = name };
 
             ret = service.CabinetQueryProject(query);
             if (ret.code != ResultCode.SUCCESS)

@@ -65,12 +65,12 @@ namespace TalteVo.Web.Controllers
                 {
                     cabinet_id = cabinet_id,
                     catalog_id = catalog_id,
-                    incatlog = incatlog,
+                    include_catalog = incatlog,
                     pindex = pindex,
                     psize = psize,
                     downaudio = downaudio,
                     order = order,
-                    querykey = ""
+                    where = ""
                 });
             }
 
@@ -84,7 +84,7 @@ namespace TalteVo.Web.Controllers
                 ret = service.GetTagDocList(new
                 {
                     cabinet_id = cabinet_id,
-                    label_name = labelnamesall,
+                    taglist = labelnamesall,
                     pindex = pindex,
                     psize = psize,
                     downaudio = downaudio

@@ -68,7 +68,7 @@ namespace TalteVo.Web.Controllers
                     include_catalog = include_catalog,
                     pindex = pindex,
                     psize = psize,
-                    fields = "",
+                    downaudio = "",
                     order = order,
                     where = ""
                 };
@@ -84,10 +84,10 @@ namespace TalteVo.Web.Controllers
                 var para = new
                 {
                     cabinet_id = cabinet_id,
-                    tag_name = labels,
+                    taglist = labels,
                     pindex = pindex,
                     psize = psize,
-                    where = ""
+                    downaudio = ""
                 };
                 ret = dmsService.GetTagDocList(para);
             }

@@ -27,7 +27,7 @@ namespace TalteVo.Web.Controllers
             string catalogId = Request["catalog_id"];
 
             DMSService ds = new DMSService();
-            r = ds.GetCatalogAdmin(new { cabinetId, catalogId });
+            r = ds.GetCatalogAdmin(new { cabinet_id = cabinetId, catalog_id = catalogId });
             if (r.code == ResultCode.SUCCESS)
             {
                 var data = new { admins = r.data[0], permit = r.data[1] };
@@ -67,7 +67,7 @@ namespace TalteVo.Web.Controllers
             string loginPermit = Request["login_permit"] ?? "0";
 
             DMSService ds = new DMSService();
-            r = ds.GetCatalogAce(new { cabinetId, catalogId });
+            r = ds.GetCatalogAce(new { cabinet_id = cabinetId, catalog_id = catalogId });
             if (loginPermit == "1")
             {
                 UserInfo loginUser = UserSession.CurrentInfo.User;
@@ -107,7 +107,7 @@ namespace TalteVo.Web.Controllers
             string catalogId = Request["catalog_id"];
 
             DMSService ds = new DMSService();
-            r = ds.GetCatSubCount(new { cabinetId, catalogId });
+            r = ds.GetCatSubCount(new { cabinet_id = cabinetId, catalog_id = catalogId });
             if (r.code == ResultCode.SUCCESS)
             {
                 var rdata = r.data;
@@ -132,7 +132,7 @@ namespace TalteVo.Web.Controllers
             ViewData["FileServer"] = ConfigurationManager.AppSettings["FILE_SERVER"];
 
             DMSService ds = new DMSService();
-            Ret r= ds.GetCabinetInfo(new { cabinetId = cabinet_id });
+            Ret r= ds.GetCabinetInfo(new { cabinet_id = cabinet_id });
             if (r.code == ResultCode.SUCCESS)
             {
                 ViewData["CabinetName"] = r.data.Name;
@@ -164,7 +164,7 @@ namespace TalteVo.Web.Controllers
             string cabinetId = Request["cabinet_id"];
 
             DMSService ds = new DMSService();
-            r = ds.GetTagList(new { cabinetId });
+            r = ds.GetTagList(new { cabinet_id = cabinetId });
             return new JsonResult() { Data = JsonConvert.SerializeObject(r) };
         }
 
@@ -236,7 +236,7 @@ namespace TalteVo.Web.Controllers
             string cabinetId = Request["cabinet_id"];
 
             DMSService ds = new DMSService();
-            r = ds.GetTagList(new { cabinetId });
+            r = ds.GetTagList(new { cabinet_id = cabinetId });
             if (r.code != ResultCode.SUCCESS)
             {
                 return Json(r);
@@ -404,7 +404,7 @@ namespace TalteVo.Web.Controllers
             string catalogId = Request["catalog_id"];
             string catalogName = Request["catalog_name"];
 
-            var r1 = new { CabinetId = cabinetId, CatID = catalogId, CatName = catalogName };
+            var r1 = new { cabinet_id = cabinetId, catalog_id = catalogId, catalog_name = catalogName };
             DMSService ds = new DMSService();
             r = ds.AddCatalog(r1);
             return new JsonResult() { Data = JsonConvert.SerializeObject(r) };
@@ -422,7 +422,7 @@ namespace TalteVo.Web.Controllers
             string catalogId = Request["catalog_id"];
             string catalogName = Request["catalog_name"];
 
-            var r1 = new { CabinetId = cabinetId, CatID = catalogId, CatName = catalogName };
+            var r1 = new { cabinet_id = cabinetId, catalog_id = catalogId, catalog_name = catalogName };
             DMSService ds = new DMSService();
             r = ds.RenameCatalog(r1);
             return new JsonResult() { Data = JsonConvert.SerializeObject(r) };
@@ -446,7 +446,7 @@ namespace TalteVo.Web.Controllers
             {
                 foreach (string CatId in lstCatId)
                 {
-                    var r = new { cabinetId = cabinetId, catalogId = CatId };
+                    var r = new { cabinet_id = cabinetId, catalog_id = CatId };
                     ds.DeleteCatalog(r);
                 }
             }
@@ -454,7 +454,7 @@ namespace TalteVo.Web.Controllers
             {
                 foreach (string DocId in lstDocId)
                 {
-                    var r = new { docId = DocId };
+                    var r = new { doc_id = DocId };
                     Ret ret1 = ds.DeleteDoc(r);
                     if (ret1.code != ResultCode.SUCCESS)
                     {
@@ -487,7 +487,7 @@ namespace TalteVo.Web.Controllers
             {
                 foreach (string CatId in lstCatId)
                 {
-                    var r = new { cabinetId = cabinetId, catalogId = CatId, toCatalogId = toCatalog };
+                    var r = new { cabinet_id = cabinetId, catalog_id = CatId, to_catalog_id = toCatalog };
 
                     Ret r1 = ds.RemoveCatalog(r);
                     if (r1.code != ResultCode.SUCCESS)
@@ -500,7 +500,7 @@ namespace TalteVo.Web.Controllers
             {
                 foreach (string DocId in lstDocId)
                 {
-                    var r = new { docId = DocId, toCatalogId = toCatalog, toCabinetId = toCabinet };
+                    var r = new { doc_id = DocId, to_catalog_id = toCatalog, to_cabinet_id = toCabinet };
                     Ret r1 = ds.RemoveDoc(r);
                     if (r1.code != ResultCode.SUCCESS)
                     {
@@ -538,7 +538,7 @@ namespace TalteVo.Web.Controllers
             string docId = Request["id"];
 
             DMSService ds = new DMSService();
-            Ret ret = ds.GetDocInfo(new { docId = docId }, "");
+            Ret ret = ds.GetDocInfo(new { doc_id = docId }, "");
             return new JsonResult() { Data = JsonConvert.SerializeObject(ret) };
         }
     }

@@ -48,7 +48,7 @@ namespace TalteVo.Web.Controllers
             Ret cabinfo = new Ret();
             if (type == "dms")
             {
-                docinfo = dserv.GetDocInfo(new { DocID = id }, "");
+                docinfo = dserv.GetDocInfo(new { doc_id = id }, "");
                 if (docinfo.code != ResultCode.SUCCESS)
                 {
                     return new JsonResult()

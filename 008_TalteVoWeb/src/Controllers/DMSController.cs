@@ -211,7 +211,7 @@ namespace TalteVo.Web.Controllers
                 ViewData["jumpname"] = strName;
 
 
-                var define = new { FType = "0", FType1 = "1", className = "常规" };
+                var define = new { class_type = "0", class_need_ace = "1", class_style = "常规" };
                 ret = service.GetClassList(define);
                 if (ret.code == ResultCode.SUCCESS)
                 {
@@ -408,7 +408,7 @@ namespace TalteVo.Web.Controllers
             }
 
             var service = new DMSService();
-            var req = new { type = cabinetType, id = unitId, t = "1" };
+            var req = new { ntype = cabinetType, id = unitId, t = "1" };
             ret = service.GetDMSCabinetGetLists(req);
 
             return new JsonResult { Data = JsonConvert.SerializeObject(ret) };

@@ -48,9 +48,9 @@ namespace TalteVo.Web.Controllers
             //参数
             var para = new
             {
-                sessionid = sessionid,
-                page = page,
-                pagesize = pagesize,
+                SessionID = sessionid,
+                Page = page,
+                psize = pagesize,
                 ItemCode = ItemCode,
                 BomType = BomType,
                 Status = Status,
@@ -165,9 +165,9 @@ namespace TalteVo.Web.Controllers
             //参数
             var para = new
             {
-                sessionid = sessionid,
-                page = page,
-                pagesize = pagesize,
+                SessionID = sessionid,
+                Page = page,
+                psize = pagesize,
                 ItemCode = ItemCode,
                 BomType = BomType,
                 Status = Status,

@@ -86,13 +86,13 @@ namespace TalteVo.Web.Controllers
                 DMSService service = new DMSService();
                 ret = service.DataObjQuery(new
                 {
-                    sessionid = sessionid,
+                    session_id = sessionid,
                     class_id = class_ID,
                     attr = strAttr,
                     where = strsql,
-                    sort = sort,
-                    page = page,
-                    rows = rows,
+                    order = sort,
+                    pindex = page,
+                    psize = rows,
                     prjreltype = prjreltype
                 });
 

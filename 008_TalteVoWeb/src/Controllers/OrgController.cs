@@ -60,7 +60,7 @@ namespace TalteVo.Web.Controllers
             if (type == "公司") { id = null; }
 
             OrgService srv=new OrgService();
-            var base_info = new { id = id, name = "" };
+            var base_info = new { id = id, ver = "" };
 
             List<object> retlist = new List<object>();
             if (type == null)//初始化加载公司
@@ -217,7 +217,7 @@ namespace TalteVo.Web.Controllers
             string id = Request["id"];
 
             OrgService orgService = new OrgService();//用于与service层通讯
-            var base_info = new { id = id, name = "" };//参数：组织ID
+            var base_info = new { id = id, ver = "" };//参数：组织ID
             List<object> retlist = new List<object>();
             ret = orgService.GetOrgMember(base_info);//调用接口
             if (ret.code == ResultCode.SUCCESS)
@@ -277,7 +277,7 @@ namespace TalteVo.Web.Controllers
             string org_type = Request["orgtype"];
 
             OrgService orgService = new OrgService();//用于与service层通讯
-            var base_info = new { id = org_id, name = "" };
+            var base_info = new { id = org_id, ver = "" };
 
             ret = orgService.BaseGetLogo();//获得公司logo
             string sLogo = (string)ret.data;
@@ -386,17 +386,17 @@ namespace TalteVo.Web.Controllers
 
             var param3 = new
             {
-                initpswtype = "0",
-                post = myCode,
-                tel = myPhone,
-                fax = myFax,
-                filesflag = "",
-                limitvisible = myLimitVisible,
-                name = myName,
-                shortname = mySName,
-                web = myWebSite,
-                addr = myAddr,
-                initpsw = myInitPwd
+                InitPswType = "0",
+                Post = myCode,
+                Tel = myPhone,
+                Fax = myFax,
+                FileSFlag = "",
+                LimitVisible = myLimitVisible,
+                Name = myName,
+                ShortName = mySName,
+                Web = myWebSite,
+                Addr = myAddr,
+                InitPsw = myInitPwd
             };
             if (org_type == "公司")
             {
@@ -439,7 +439,7 @@ namespace TalteVo.Web.Controllers
             string org_type = Request["orgtype"];
 
             OrgService orgService = new OrgService();//用于与service层通讯
-            var base_info = new { orgid = org_id, name = "" };
+            var base_info = new { OrgID = org_id, ver = "" };
 
 
             ret = orgService.OrgGetAdmin(base_info);//获得单位管理员
@@ -581,7 +581,7 @@ namespace TalteVo.Web.Controllers
             string org_type = Request["orgtype"];
 
             OrgService orgService = new OrgService();//用于与service层通讯
-            var base_info = new { orgid = org_id, name = "" };
+            var base_info = new { OrgID = org_id, ver = "" };
 
             List<object> retlist = new List<object>();
             if (org_type == "部门")
@@ -700,7 +700,7 @@ namespace TalteVo.Web.Controllers
 
             string sImg = "";
 
-            var reqparm = new { login = user_login, type = "0" };//先获取用户头像
+            var reqparm = new { login = user_login, ver = "0" };//先获取用户头像
             OrgService orgService = new OrgService();//用于与service层通讯
             ret = orgService.UserGetPhoto(reqparm);//调用接口
             if (ret.code == ResultCode.SUCCESS)
@@ -1087,7 +1087,7 @@ namespace TalteVo.Web.Controllers
             string OrgId = Request["post_tree_id"];
             Ret ret = new Ret();
 
-            var reqBase_Param = new { id = OrgId };
+            var reqBase_Param = new { orgid = OrgId };
             OrgService orgService = new OrgService();//用于与service层通讯
             ret = orgService.OrgDelete(reqBase_Param);
             List<object> retmsg = new List<object>();
@@ -1322,26 +1322,26 @@ namespace TalteVo.Web.Controllers
             }
             var userAdd = new
             {
-                orgid = orgId,
+                OrgID = orgId,
                 departid = "",
-                login = login,
-                name = sName,
-                sex = sSex,
-                psw = userPwd,
-                alias = sAlias,
-                pyname = sPyName,
-                wechat = sWeChat,
-                mobile = sMobile,
+                Login = login,
+                Name = sName,
+                Sex = sSex,
+                Psw = userPwd,
+                Alias = sAlias,
+                PYName = sPyName,
+                WeChat = sWeChat,
+                Mobile = sMobile,
                 tel = "",
-                level = sLevel,
-                title = stitle,
-                profqualify = sProfQualify,
-                secret = sSecret,
-                dtborn = sDTBorn,
-                dtjoin = sDTJoin,
-                idcard = sCard,
-                email = sEmail,
-                sign = sSign
+                Level = sLevel,
+                Title = stitle,
+                ProfQualify = sProfQualify,
+                Secret = sSecret,
+                DTBorn = sDTBorn,
+                DTJoin = sDTJoin,
+                IDCard = sCard,
+                Email = sEmail,
+                Sign = sSign
             };
             ret = ordService.UserCreate(userAdd);
             if (ret.code == ResultCode.SUCCESS)
@@ -1526,7 +1526,7 @@ namespace TalteVo.Web.Controllers
             for (int i = 0; i < jsonArray.Count; i++)
             {
                 string sLogin = jsonArray[i]["login"].ToString();
-                var param = new { login = sLogin, disable = disable };
+                var param = new { UserLogin = sLogin, Disable = disable };
                 ret = ordService.UserEnable(param);
                 if (ret.code != ResultCode.SUCCESS)
                 {
@@ -1583,7 +1583,7 @@ namespace TalteVo.Web.Controllers
             List<object> retmsg = new List<object>();
             List<object> retRoles = new List<object>();
 
-            var param_info = new { login = login, type = "0" };
+            var param_info = new { login = login, ver = "0" };
             //获取角色
             OrgService ordService = new OrgService();//用于与service层通讯
             ret = ordService.GetUserRole(param_info);//得到用户拥有的角色
@@ -1794,7 +1794,7 @@ namespace TalteVo.Web.Controllers
                 string login = jsonArray[i]["id"].ToString();
                 string name = jsonArray[i]["name"].ToString();
                 string type = jsonArray[i]["type"].ToString();
-                var param = new { orgid = sOldOrgId, login = login, neworgid = sNewOrgId };//传一个组织Id、人员账号、人员归属的组织Id
+                var param = new { OrgID = sOldOrgId, UserLogin = login, NewOrgID = sNewOrgId };//传一个组织Id、人员账号、人员归属的组织Id
                 ret=ordService.OrgMoveMember(param);//调用接口
                 if (ret.code != ResultCode.SUCCESS)
                 {
@@ -1838,7 +1838,7 @@ namespace TalteVo.Web.Controllers
             Ret ret = new Ret();
             OrgService orgService = new OrgService();
             string sFlag = Request["filesflag"];
-            var param = new { flag = sFlag };
+            var param = new { FileSFlag = sFlag };
             List<object> retlist = new List<object>();
             ret = orgService.FileSGetInfo(param);//获取服务器列表
             if (ret.code == ResultCode.SUCCESS)
@@ -1877,14 +1877,14 @@ namespace TalteVo.Web.Controllers
             //获取参数
             var param = new
             {
-                flag = Request["post_fsflag"],
-                interip = Request["post_sinterip"],
-                interport = Request["post_interport"],
-                exterip = Request["post_exterip"],
-                exterport = Request["post_exterport"],
-                desc = Request["post_desc"],
-                interurl = Request["post_interurl"],
-                exterurl = Request["post_sexterurl"]
+                FileSFlag = Request["post_fsflag"],
+                InterIP = Request["post_sinterip"],
+                InterPort = Request["post_interport"],
+                ExterIP = Request["post_exterip"],
+                ExterPort = Request["post_exterport"],
+                Desc = Request["post_desc"],
+                InterURL = Request["post_interurl"],
+                ExterURL = Request["post_sexterurl"]
             };
             OrgService orgService = new OrgService();
             ret = orgService.FileSAdd(param);
@@ -1922,14 +1922,14 @@ namespace TalteVo.Web.Controllers
             List<object> retmsg = new List<object>();
             var param = new
             {
-                flag = Request["post_fsflag"],
-                interip = Request["post_sinterip"],
-                interport = Request["post_interport"],
-                exterip = Request["post_exterip"],
-                exterport = Request["post_exterport"],
-                desc = Request["post_desc"],
-                interurl = Request["post_interurl"],
-                exterurl = Request["post_sexterurl"]
+                FileSFlag = Request["post_fsflag"],
+                InterIP = Request["post_sinterip"],
+                InterPort = Request["post_interport"],
+                ExterIP = Request["post_exterip"],
+                ExterPort = Request["post_exterport"],
+                Desc = Request["post_desc"],
+                InterURL = Request["post_interurl"],
+                ExterURL = Request["post_sexterurl"]
             };
             OrgService orgService = new OrgService();
             ret = orgService.FileSUpdate(param);
@@ -1967,7 +1967,7 @@ namespace TalteVo.Web.Controllers
             List<object> retmsg = new List<object>();
 
             string sFlag = Request["post_sflag"];
-            var param = new { flag = sFlag };
+            var param = new { FileSFlag = sFlag };
             OrgService orgService = new OrgService();
             ret = orgService.FileSDelete(param);
             if (ret.code == ResultCode.SUCCESS)
@@ -2004,7 +2004,7 @@ namespace TalteVo.Web.Controllers
             List<object> retmsg = new List<object>();
             string sFlag = Request["post_filesflag"];
 
-            var param = new { flag = sFlag };
+            var param = new { FileSFlag = sFlag };
             OrgService orgService = new OrgService();
             ret = orgService.FileSSetDefault(param);
             if (ret.code == ResultCode.SUCCESS)
@@ -2102,7 +2102,7 @@ namespace TalteVo.Web.Controllers
                 string login = jsonArray[i]["login"].ToString();
                 string name = jsonArray[i]["name"].ToString();
                 string type = jsonArray[i]["type"].ToString();
-                var param = new { login = login, name = name, type = type, orgid = orgid };
+                var param = new { login = login, name = name, type = type, OrgID = orgid };
                 ret = orgService.OrgAddMember(param);
                 if (ret.code != ResultCode.SUCCESS)
                 {
@@ -2150,7 +2150,7 @@ namespace TalteVo.Web.Controllers
                 string login = jsonArray[i]["login"].ToString();
                 string name = jsonArray[i]["name"].ToString();
                 string type = jsonArray[i]["type"].ToString();
-                var param = new { login = login, name = name, type = type, orgid = orgid };
+                var param = new { login = login, name = name, type = type, OrgID = orgid };
                 ret = orgService.UserSetOrg(param);
                 if (ret.code != ResultCode.SUCCESS)
                 {

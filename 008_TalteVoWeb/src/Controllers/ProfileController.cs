@@ -14,7 +14,7 @@ namespace TalteVo.Web.Controllers
             Ret ret = new Ret();
             UserInfo userInfo = UserSession.CurrentInfo.User;
 
-            var getUserRole = new { login = userInfo.ID, type = "0" };
+            var getUserRole = new { login = userInfo.ID, ver = "0" };
 
             string profile = null;
             ProfileService profileService = new ProfileService();
@@ -316,7 +316,7 @@ namespace TalteVo.Web.Controllers
             UserInfo userInfo = UserSession.CurrentInfo.User;
             List<dynamic> DataList = new List<dynamic>();
             List<dynamic> RoleData = new List<dynamic>();
-            var getUserRole = new { login = userInfo.ID, type = "0" };
+            var getUserRole = new { login = userInfo.ID, ver = "0" };
 
             OrgService org = new OrgService();
 

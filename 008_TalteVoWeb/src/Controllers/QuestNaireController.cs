@@ -60,13 +60,13 @@ namespace TalteVo.Web.Controllers
             }
             var qt = new
             {
-                pageSize = pageSize,
-                pageLength = pageLength,
+                PageSize = pageSize,
+                Page = pageLength,
                 where = temwhere,
                 state = state,
                 group = group,
                 title = title,
-                orderBy = fieldSort + " " + order
+                Order = fieldSort + " " + order
             };
             QuestionNaireService qsvc = new QuestionNaireService();
             ret_formDef = qsvc.FromDefQuery(qt);

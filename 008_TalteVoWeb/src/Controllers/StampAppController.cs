@@ -55,7 +55,7 @@ namespace TalteVo.Web.Controllers
             string appname = Request["post_name"];
             StampAppService stampSer = new StampAppService();
             string appId = stampSer.GetGuid();
-            var p = new { appname = appname, appid = appId };
+            var p = new { name = appname, id = appId };
             ret = stampSer.AddStampApp(p);
             if (ret.code == ResultCode.SUCCESS)
                 data.Add(new
@@ -81,7 +81,7 @@ namespace TalteVo.Web.Controllers
             string appname = Request["post_name"];
             string appId = Request["post_id"];
             StampAppService stampSer = new StampAppService();
-            var p = new { appname = appname, appid = appId };
+            var p = new { name = appname, id = appId };
             ret = stampSer.ModifyStampApp(p);
             if (ret.code == ResultCode.SUCCESS)
                 data.Add(new
@@ -103,7 +103,7 @@ namespace TalteVo.Web.Controllers
             var data = new List<object>();
             string appId = Request["post_id"];
             StampAppService stampSer = new StampAppService();
-            var p = new { appid = appId };
+            var p = new { id = appId };
             ret = stampSer.DelStampApp(p);
             if (ret.code == ResultCode.SUCCESS)
                 data.Add(new
@@ -135,7 +135,7 @@ namespace TalteVo.Web.Controllers
             string isdpt = Request["post_isdpt"];
             string istm = Request["post_istm"];
             string fts = Request["post_fts"];
-            var p = new { appid, stampid, stampname, pos, offx, offy, ispsn, isdpt, istm, fts };
+            var p = new { addid = appid, stampid, stampname, pos, offx, offy, ispsn, isdpt, istm, fts };
             ret = ser.StampAppAddStamp(p);
             if (ret.code == ResultCode.SUCCESS)
                 data.Add(new
@@ -168,7 +168,7 @@ namespace TalteVo.Web.Controllers
             string isdpt = Request["post_isdpt"];
             string istm = Request["post_istm"];
             string fts = Request["post_fts"];
-            var p = new { appid, stampid, oldstampid, stampname, pos, offx, offy, ispsn, isdpt, istm, fts };
+            var p = new { addid = appid, stampid, oldstampid, stampname, pos, offx, offy, ispsn, isdpt, istm, fts };
             ret = ser.StampAppMdfStamp(p);
             if (ret.code == ResultCode.SUCCESS)
                 data.Add(new

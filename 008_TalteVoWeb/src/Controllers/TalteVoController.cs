@@ -27,7 +27,7 @@ namespace TalteVo.Web.Controllers
         public ActionResult Ajax(string area)
         {
             var serv = new Services.AreaService();
-            var ret = serv.GetAreaList(new { isinmobile = "1" });
+            var ret = serv.GetAreaList(new { need_ace = "1" });
             if (ret.code != Services.ResultCode.SUCCESS)
             {
                 ViewData["ret"] = ret;
@@ -52,7 +52,7 @@ namespace TalteVo.Web.Controllers
                 return View("_tip");
             }
             var serv = new Services.AreaService();
-            ret = serv.GetAreaList(new { isinmobile = "1" });
+            ret = serv.GetAreaList(new { need_ace = "1" });
             if (ret.code != Services.ResultCode.SUCCESS)
             {
                 ViewData["ret"] = ret;
@@ -61,7 +61,7 @@ namespace TalteVo.Web.Controllers
             var Area_all = ret.data as List<Services.AreaInfo>;
             foreach (var _area in Area_all)
             {
-                ret = serv.GetAreaFuncTree(new { areaname = _area.Name, isinmobile = "1" });
+                ret = serv.GetAreaFuncTree(new { area_name = _area.Name, need_ace = "1" });
                 if (ret.code == Services.ResultCode.SUCCESS)
                 {
                     _area.App = ret.data as List<Services.AppInfo>;
@@ -228,7 +228,7 @@ namespace TalteVo.Web.Controllers
         {
             //获取第一个模块的第一个功能菜单功能
             var serv = new Services.AreaService();
-            var ret = serv.GetAreaList(new { isinmobile = "1" });
+            var ret = serv.GetAreaList(new { need_ace = "1" });
             if (ret.code != Services.ResultCode.SUCCESS)
             {
                 ViewData["ret"] = ret;
@@ -238,7 +238,7 @@ namespace TalteVo.Web.Controllers
             
             if(Area_all.Count > 0)
             {
-                ret = serv.GetAreaFuncTree(new { areaname = Area_all[0].Name , isinmobile = "1" });
+                ret = serv.GetAreaFuncTree(new { area_name = Area_all[0].Name , need_ace = "1" });
                 if (ret.code == Services.ResultCode.SUCCESS)
                 {
                     Area_all[0].App = ret.data as List<Services.AppInfo>;

@@ -720,13 +720,13 @@ namespace TalteVo.Web.Controllers
             WorkService _work = new WorkService();
             var param = new
             {
-                page = page,
-                rows = rows,
-                sessionid = sessionid,
+                pindex = page,
+                psize = rows,
+                session_id = sessionid,
                 status = status,
                 type = type,
                 action_type = action_type,
-                orderby = sortby
+                order = sortby
             };
             ret = _work.GetWorkProcess(param);
 

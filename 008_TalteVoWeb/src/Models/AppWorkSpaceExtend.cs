@@ -82,7 +82,7 @@ namespace TalteVo.Web.Models
                     Ret rt = new Ret();
                     DMSService Svc = new DMSService();
                     string t = this.Type == "单位" ? "2" : this.Type == "部门" ? "1" : "";
-                    rt = Svc.GetDMSList(new { type = t });
+                    rt = Svc.GetDMSList(new { ntype = t });
                     if (rt.code == ResultCode.SUCCESS)
                     {
                         _cabinetList = rt.data as List<CabinetInfo>;

@@ -45,7 +45,7 @@ namespace TalteVo.Web.controllers.codereview
             }
 
 
-            var p = new { sessionid = _sessionid, row = _rows, page = _page, codeid = _codeid, codename = _codename, note = _note, order = _sidx + " " + _sord };
+            var p = new { SessionID = _sessionid, PageSize = _rows, Page = _page, codeid = _codeid, codename = _codename, note = _note, Order = _sidx + " " + _sord };
             CodeDefService _s_area = new CodeDefService();
             entity = _s_area.CodeReviewRequestQuery(p);
 

@@ -295,7 +295,7 @@ namespace TalteVo.Web.controllers.org
             List<Object> objList = new List<Object>();
             OrgService svr_org = new OrgService();
             string strLogin = Request["pst_login"];
-            var ReqData = new { Login = strLogin };
+            var ReqData = new { login = strLogin };
             cOrgRet = svr_org.UserGetSubordinate(ReqData);
             if (cOrgRet.code == ResultCode.SUCCESS)
             {
@@ -515,7 +515,7 @@ namespace TalteVo.Web.controllers.org
             Ret cOrgRet = new Ret();
             List<Object> objList = new List<Object>();
             OrgService svr_org = new OrgService();
-            var acData = new { Login = strLogin, Flag = "0" };
+            var acData = new { login = strLogin, Flag = "0" };
             cOrgRet = svr_org.UserGetLeader(acData);
             if (cOrgRet.code == ResultCode.SUCCESS)
             {
@@ -547,7 +547,7 @@ namespace TalteVo.Web.controllers.org
             Ret cOrgRet = new Ret();
             List<Object> objList = new List<Object>();
             OrgService svr_org = new OrgService();
-            var acData = new { Login = strLogin, Leaders = ArLeaders };
+            var acData = new { login = strLogin, leaders = ArLeaders };
             cOrgRet = svr_org.UserAddLeader(acData);
             if (cOrgRet.code == ResultCode.SUCCESS)
             {
@@ -581,7 +581,7 @@ namespace TalteVo.Web.controllers.org
             Ret cOrgRet = new Ret();
             List<Object> objList = new List<Object>();
             OrgService svr_org = new OrgService();
-            var acData = new { Login = strLogin, Leaders = ArLeaders };
+            var acData = new { login = strLogin, leaders = ArLeaders };
             cOrgRet = svr_org.UserSetLeader(acData);
             if (cOrgRet.code == ResultCode.SUCCESS)
             {
@@ -674,7 +674,7 @@ namespace TalteVo.Web.controllers.org
                     strOrgPath += ";";
             }
 
-            var acData = new { Login = strLogin, Leaders = strOrgPath };
+            var acData = new { login = strLogin, leaders = strOrgPath };
             cOrgRet = svr_org.UserRemoveLeader(acData);
             if (cOrgRet.code == ResultCode.SUCCESS)
             {
@@ -800,7 +800,7 @@ namespace TalteVo.Web.controllers.org
                     strOrgPath += ";";
             }
 
-            var acLeaderData = new { Login = strLogin, Leaders = strOrgPath };
+            var acLeaderData = new { login = strLogin, leaders = strOrgPath };
             if (jsary.Count > 0)
             {
                 cOrgRet = svr_org.UserRemoveLeader(acLeaderData);
@@ -848,7 +848,7 @@ namespace TalteVo.Web.controllers.org
 
             string strAvatar = GetAvatar(strLogin, strSex);
 
-            var acData = new { Login = strLogin, Flag = "0" };
+            var acData = new { login = strLogin, Flag = "0" };
             cOrgRet = svr_org.UserGetSubordinate(acData);
             Object subordinate;
             Object leader;
@@ -936,7 +936,7 @@ namespace TalteVo.Web.controllers.org
             Ret cOrgRet = new Ret();
             OrgService svr_org = new OrgService();
 
-            var acData = new { Login = strLogin, Flag = "0" };
+            var acData = new { login = strLogin, Flag = "0" };
             cOrgRet = svr_org.UserGetSubordinate(acData);
             jqgrid_json jq = new jqgrid_json();
             jq.rows = cOrgRet.data.OrgUserGetInfoList;

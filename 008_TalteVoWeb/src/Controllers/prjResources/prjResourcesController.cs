@@ -126,7 +126,7 @@ namespace TalteVo.Web.controllers.prjResources
             var serv = new Services.PrjResources.PrjResService();
             var result = serv.ProjectResRenameGroup(new
             {
-                groupName = groupName,
+                GroupName = groupName,
                 newName = newName
             });
             return Json(result);

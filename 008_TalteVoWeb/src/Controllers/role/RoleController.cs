@@ -55,7 +55,7 @@ namespace TalteVo.Web.controllers.role
             Ret ret = new Ret();
             List<object> lstRetData = new List<object>();
             string roleId = Request["post_id"];
-            object req = new { roleid = roleId, keyword = "" };
+            object req = new { RoleID = roleId, MemVer = "" };
             RoleService roleSer = new RoleService();
             ret = roleSer.GetRoleMember(req);
             string strState = "";
@@ -116,7 +116,7 @@ namespace TalteVo.Web.controllers.role
                 string strName = jaPerlogins[i]["name"].ToString();
                 string strType = jaPerlogins[i]["type"].ToString();
 
-                object req = new { roleid = strRoleId, login = strLogin, type = strType };
+                object req = new { RoleID = strRoleId, UserLogin = strLogin, LeadType = strType };
                 ret = roleSer.AddRoleMember(req);
                 if (ret.code != ResultCode.SUCCESS)
                 {
@@ -125,7 +125,7 @@ namespace TalteVo.Web.controllers.role
                 }
             }
 
-            object memberReq = new { roleid = strRoleId, keyword = "" };
+            object memberReq = new { RoleID = strRoleId, MemVer = "" };
             ret = roleSer.GetRoleMember(memberReq);
             string strState = "";
             if (ret.code == ResultCode.SUCCESS)
@@ -180,7 +180,7 @@ namespace TalteVo.Web.controllers.role
             string strRoleId = Request["post_roleid"];
             string strLogin = Request["post_login"];
 
-            object req = new { roleid = strRoleId, login = strLogin };
+            object req = new { RoleID = strRoleId, UserLogin = strLogin };
             ret = roleSer.RemoveRoleMember(req);
             if (ret.code == ResultCode.SUCCESS)
             {
@@ -209,7 +209,7 @@ namespace TalteVo.Web.controllers.role
                 string strName = jaPerlogins[i]["name"].ToString();
                 string strType = jaPerlogins[i]["type"].ToString();
 
-                object req = new { roleid = strRoleId, login = strLogin };
+                object req = new { RoleID = strRoleId, UserLogin = strLogin };
                 ret = roleSer.RemoveRoleMember(req);
                 if (ret.code == ResultCode.SUCCESS)
                 {
@@ -232,7 +232,7 @@ namespace TalteVo.Web.controllers.role
             RoleService roleSer = new RoleService();
 
             string strRoleId = Request["post_roleid"];
-            object req = new { roleid = strRoleId };
+            object req = new { RoleID = strRoleId };
             ret = roleSer.DeleteRole(req);
             if (ret.code == ResultCode.SUCCESS)
             {
@@ -275,7 +275,7 @@ namespace TalteVo.Web.controllers.role
 
             string strRoleId = Request["post_roleid"];
             string strRoleName = Request["post_rolename"];
-            object req = new { roleid = strRoleId, rolename = strRoleName, remark = "" };
+            object req = new { id = strRoleId, name = strRoleName, secret = "" };
             ret = roleSer.RoleUpdate(req);
             if (ret.code == ResultCode.SUCCESS)
             {

@@ -19,7 +19,7 @@ namespace TalteVo.Web.controllers.sysadmin
             string id = Request["id"];
 
             OrgService org = new OrgService();
-            var _info = new { oid = id, n = "" };
+            var _info = new { id = id, ver = "" };
             Ret ret = org.GetOrgList(_info);
             if (ret.code != ResultCode.SUCCESS)
             {

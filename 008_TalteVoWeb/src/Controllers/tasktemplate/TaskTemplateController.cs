@@ -250,7 +250,7 @@ namespace TalteVo.Web.controllers.tasktemplate
 
             var param = new
             {
-                type = type_par
+                ntype = type_par
             };
 
 

@@ -211,7 +211,7 @@ namespace TalteVo.Web.Controllers
             TalteVo.Services.Ret ret = new TalteVo.Services.Ret();
             string dataid = Request["dataId"];
             dataid = dataid.Replace("{", "").Replace("}", "");
-            var req = new { DataID = dataid };
+            var req = new { doc_id = dataid };
             TalteVo.Services.DMSService ds = new TalteVo.Services.DMSService();
             TalteVo.Services.Ret retdoc = ds.GetDocInfo(req, "");
             if (retdoc.code == TalteVo.Services.ResultCode.SUCCESS)

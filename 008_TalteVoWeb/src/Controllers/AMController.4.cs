@@ -30,7 +30,7 @@ namespace TalteVo.Web.Controllers
             // viewer branch.
             if(isoos=="true"){
                 // Curly braces are stripped, so "{abc}" and "abc" look up the same record.
-                var RecordIDss = new { id = RecordIDs.Replace("{", "").Replace("}", "") };
+                var RecordIDss = new { doc_id = RecordIDs.Replace("{", "").Replace("}", "") };
 
                 var doss = new DMSService();
 

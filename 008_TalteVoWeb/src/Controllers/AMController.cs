@@ -126,7 +126,7 @@ namespace TalteVo.Web.Controllers
                 }
                 else  //直接查看
                 {
-                    var guid = new { guid = objectid.Replace("{", "").Replace("}", "") };
+                    var guid = new { doc_id = objectid.Replace("{", "").Replace("}", "") };
                     Ret ret = ds.GetDocInfo(guid, "");
                     if (ret.code == ResultCode.SUCCESS)
                     {

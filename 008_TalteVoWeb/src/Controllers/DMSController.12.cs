@@ -73,7 +73,7 @@ namespace TalteVo.Web.Controllers
             Ret ret = new Ret();
             if (type == "dms")
             {
-                ret = MyDMSService.GetDocInfo(new { FileID = id }, processid);
+                ret = MyDMSService.GetDocInfo(new { doc_id = id }, processid);
                 if (ret.code != ResultCode.SUCCESS)
                 {
                     ref_ret_ = ret;

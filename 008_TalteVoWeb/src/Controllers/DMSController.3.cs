@@ -21,7 +21,7 @@ namespace TalteVo.Web.Controllers
         {
             Ret ret = new Ret();
             DMSService dmsservice = new DMSService();
-            var p = new { id = id };
+            var p = new { cabinet_id = id };
             ret = dmsservice.GetCabinetInfo(p);
             if (ret.code != ResultCode.SUCCESS)
             {

@@ -103,7 +103,7 @@ namespace TalteVo.Web.Controllers
             foreach (PackFileInfo obj in packFile)
             {
                 //按照id查询档案信息
-                var query = new { FileID = obj.ID };
+                var query = new { doc_id = obj.ID };
                 ret = service.GetDocInfo(query, "");
                 if (ret.code == ResultCode.SUCCESS)
                 {

@@ -127,7 +127,7 @@ namespace TalteVo.Web.Controllers
                     {
                         var para = new
                         {
-                            br_id = docInfo.ID.Replace("{", "").Replace("}", "")
+                            doc_id = docInfo.ID.Replace("{", "").Replace("}", "")
                         };
 
                         Ret retmaster = dmsService.GetDocInfo(para, "");
@@ -161,7 +161,7 @@ namespace TalteVo.Web.Controllers
                         DocInfo docInfo = (DocInfo)dyobj;
                         var para = new
                         {
-                            br_id = docInfo.ID.Replace("{", "").Replace("}", "")
+                            doc_id = docInfo.ID.Replace("{", "").Replace("}", "")
                         };
                         Ret retmaster = dmsService.GetDocInfo(para, "");
 
@@ -186,7 +186,7 @@ namespace TalteVo.Web.Controllers
                         DocInfo docInfo = (DocInfo)dyobj;
                         var para = new
                         {
-                            br_id = docInfo.ID.Replace("{", "").Replace("}", "")
+                            doc_id = docInfo.ID.Replace("{", "").Replace("}", "")
                         };
                         Ret retmaster = dmsService.GetDocInfo(para, "");
 

@@ -61,7 +61,7 @@ namespace TalteVo.Web.Controllers
                 {
                     cabinet_id = docinfo.data.CabinetID;
                 }
-                cabinfo = dserv.GetCabinetInfo(new { ID = cabinet_id });
+                cabinfo = dserv.GetCabinetInfo(new { cabinet_id = cabinet_id });
                 if (cabinfo.code != ResultCode.SUCCESS)
                 {
                     return new JsonResult()

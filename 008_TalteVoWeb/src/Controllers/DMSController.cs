@@ -158,7 +158,7 @@ namespace TalteVo.Web.Controllers
 
             DMSService service = new DMSService();
 
-            var req = new { ID = id };
+            var req = new { cabinet_id = id };
             Ret _ret = new DMSService().DefHLinkStyleInfo();
             if (_ret.code == ResultCode.SUCCESS)
                 UserSession.CurrentInfo.DMS.DefHLinkStyle = _ret.data;
@@ -243,7 +243,7 @@ namespace TalteVo.Web.Controllers
 
             DMSService service = new DMSService();
 
-            var req = new { ID = id };
+            var req = new { cabinet_id = id };
 
 
 
@@ -266,7 +266,7 @@ namespace TalteVo.Web.Controllers
             if (type != "nd")
             {
                 DMSService service = new DMSService();
-                var req = new { ID = id };
+                var req = new { cabinet_id = id };
                 ret = service.GetCabinetInfo(req);
 
             }
@@ -343,7 +343,7 @@ namespace TalteVo.Web.Controllers
             var cabinetID = Request["cabinet_id"];
 
             var service = new DMSService();
-            var req = new { ID = cabinetID };
+            var req = new { cabinet_id = cabinetID };
             ret = service.GetCabinetInfo(req);
 
 

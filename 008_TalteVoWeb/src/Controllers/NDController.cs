@@ -456,7 +456,7 @@ namespace TalteVo.Web.Controllers
             string id = Request["id"];
             string shareid = Request["shareid"];
             NDoperation ndo = new NDoperation();
-            Ret ret = ndo.GetDocInfo(new { id = id, shareid = shareid });
+            Ret ret = ndo.GetDocInfo(new { doc_id = id, shareid = shareid });
 
             return new JsonResult() { Data = Newtonsoft.Json.JsonConvert.SerializeObject(ret) };
         }

@@ -334,7 +334,7 @@ namespace TalteVo.Web.Controllers
             string id = Request["id"].Replace("{", "").Replace("}", "");
 
             DMSService _DMS = new DMSService();
-            ret = _DMS.GetDocInfo(new { id = id }, "");
+            ret = _DMS.GetDocInfo(new { doc_id = id }, "");
 
             return Json(ret);
         }

@@ -84,7 +84,7 @@ namespace TalteVo.Web.App.Controllers
                 WorkReplyService service = new WorkReplyService();
                 var param = new
                 {
-                    id = id
+                    wid = id
                 };
                 Ret ret = service.GetWorkReplyList(param);
                 if (ret.code == ResultCode.SUCCESS)
@@ -114,7 +114,7 @@ namespace TalteVo.Web.App.Controllers
                 WorkRecordService service = new WorkRecordService();
                 var param = new
                 {
-                    id = id
+                    wid = id
                 };
                 Ret ret = service.GetWorkRecordList(param);
                 if (ret.code == ResultCode.SUCCESS)

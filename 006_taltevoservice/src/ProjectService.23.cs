@@ -15,7 +15,7 @@ namespace taltevo.service
     /// public method reports its outcome through a Ret instead of throwing, and any exception ends
     /// up as a code and message in that Ret.
     /// </summary>
-    public class ProjectService : DataService
+    public partial class ProjectService : DataService
     {
         /// <summary>
         /// 项目任务各状态数量统计
@@ -279,7 +279,7 @@ namespace taltevo.service
                 ret.msg = "";
                 // Item one holds the paged open tasks and item two the finished tasks; callers
                 // rely on that order.
-                ret.data = new ex<List<WorkInfo>, List<WorkInfo>>(listdb, monthdb);
+                ret.data = new { listdb, monthdb };
             }
             catch (Exception err)
             {
@@ -336,7 +336,7 @@ namespace taltevo.service
                 }
                 ret.code = ResultCode.SUCCESS;
                 ret.msg = "";
-                ret.data = new ex<List<WorkInfo>, List<WorkInfo>>(listdb, monthdb);
+                ret.data = new { listdb, monthdb };
             }
             catch (Exception err)
             {

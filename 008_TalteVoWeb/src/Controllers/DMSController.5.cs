@@ -68,7 +68,7 @@ namespace TalteVo.Web.Controllers
                     include_catalog = include_catalog,
                     pindex = pindex,
                     psize = psize,
-                    fields = "",
+                    downaudio = "",
                     order = order,
                     where = ""
                 };
@@ -84,10 +84,10 @@ namespace TalteVo.Web.Controllers
                 var para = new
                 {
                     cabinet_id = cabinet_id,
-                    tag_name = labels,
+                    taglist = labels,
                     pindex = pindex,
                     psize = psize,
-                    where = ""
+                    downaudio = ""
                 };
                 ret = dmsService.GetTagDocList(para);
             }
@@ -127,7 +127,7 @@ namespace TalteVo.Web.Controllers
                     {
                         var para = new
                         {
-                            br_id = docInfo.ID.Replace("{", "").Replace("}", "")
+                            doc_id = docInfo.ID.Replace("{", "").Replace("}", "")
                         };
 
                         Ret retmaster = dmsService.GetDocInfo(para, "");
@@ -161,7 +161,7 @@ namespace TalteVo.Web.Controllers
                         DocInfo docInfo = (DocInfo)dyobj;
                         var para = new
                         {
-                            br_id = docInfo.ID.Replace("{", "").Replace("}", "")
+                            doc_id = docInfo.ID.Replace("{", "").Replace("}", "")
                         };
                         Ret retmaster = dmsService.GetDocInfo(para, "");
 
@@ -186,7 +186,7 @@ namespace TalteVo.Web.Controllers
                         DocInfo docInfo = (DocInfo)dyobj;
                         var para = new
                         {
-                            br_id = docInfo.ID.Replace("{", "").Replace("}", "")
+                            doc_id = docInfo.ID.Replace("{", "").Replace("}", "")
                         };
                         Ret retmaster = dmsService.GetDocInfo(para, "");
 

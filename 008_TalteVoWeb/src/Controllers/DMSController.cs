@@ -158,7 +158,7 @@ namespace TalteVo.Web.Controllers
 
             DMSService service = new DMSService();
 
-            var req = new { ID = id };
+            var req = new { cabinet_id = id };
             Ret _ret = new DMSService().DefHLinkStyleInfo();
             if (_ret.code == ResultCode.SUCCESS)
                 UserSession.CurrentInfo.DMS.DefHLinkStyle = _ret.data;
@@ -211,7 +211,7 @@ namespace TalteVo.Web.Controllers
                 ViewData["jumpname"] = strName;
 
 
-                var define = new { FType = "0", FType1 = "1", className = "常规" };
+                var define = new { class_type = "0", class_need_ace = "1", class_style = "常规" };
                 ret = service.GetClassList(define);
                 if (ret.code == ResultCode.SUCCESS)
                 {
@@ -243,7 +243,7 @@ namespace TalteVo.Web.Controllers
 
             DMSService service = new DMSService();
 
-            var req = new { ID = id };
+            var req = new { cabinet_id = id };
 
 
 
@@ -266,7 +266,7 @@ namespace TalteVo.Web.Controllers
             if (type != "nd")
             {
                 DMSService service = new DMSService();
-                var req = new { ID = id };
+                var req = new { cabinet_id = id };
                 ret = service.GetCabinetInfo(req);
 
             }
@@ -343,7 +343,7 @@ namespace TalteVo.Web.Controllers
             var cabinetID = Request["cabinet_id"];
 
             var service = new DMSService();
-            var req = new { ID = cabinetID };
+            var req = new { cabinet_id = cabinetID };
             ret = service.GetCabinetInfo(req);
 
 
@@ -408,7 +408,7 @@ namespace TalteVo.Web.Controllers
             }
 
             var service = new DMSService();
-            var req = new { type = cabinetType, id = unitId, t = "1" };
+            var req = new { ntype = cabinetType, id = unitId, t = "1" };
             ret = service.GetDMSCabinetGetLists(req);
 
             return new JsonResult { Data = JsonConvert.SerializeObject(ret) };

@@ -36,11 +36,11 @@ namespace TalteVo.Web.Controllers
                 DMSService dms = new DMSService();
                 List<string> items = JsonConvert.DeserializeObject<List<string>>(dataobj);
 
-                List<FileList> FileListArray = new List<FileList>();
-                FileList FileItem;
+                List<PackFileInfo> FileListArray = new List<PackFileInfo>();
+                PackFileInfo FileItem;
                 foreach (string item in items)
                 {
-                    FileItem = new FileList();
+                    FileItem = new PackFileInfo();
                     ret = dms.GetClassAttr(classId, item);
                     foreach (dynamic attrItem in ret.data.ObjAttr)
                     {
@@ -67,7 +67,7 @@ namespace TalteVo.Web.Controllers
                 FileService fc = new FileService();
                 List<PackFileInfo> packFileArr = new List<PackFileInfo>();
                 PackFileInfo packFileObj;
-                foreach (FileList item in FileListArray)
+                foreach (PackFileInfo item in FileListArray)
                 {
                     packFileObj = new PackFileInfo();
                     packFileObj.ID = "{" + item.ID + "}";

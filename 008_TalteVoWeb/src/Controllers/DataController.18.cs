@@ -1,4 +1,5 @@
 using TalteVo.Services;
+using TalteVo.Web.Models;
 using System;
 using System.Web;
 using System.Web.Http;

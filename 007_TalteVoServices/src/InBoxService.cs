@@ -209,7 +209,7 @@ namespace TalteVo.Services
                 int countp = (int)Math.Ceiling(countpage / size);
 
                 ret.code = ResultCode.SUCCESS;
-                ret.data = new { pageCount = countp.ToString(), count = countpage.ToString(), nowPage = page.ToString(), pageList = list };
+                ret.data = new { TotalPages = countp.ToString(), Records = countpage.ToString(), CurPage = page.ToString(), Body = list };
                 ret.msg = "";
             }
             catch (Exception err)

@@ -144,7 +144,7 @@ namespace TalteVo.Services
                 double rowCount = countCmd.QuerySingle<double>();
                 int pageCount = (int)Math.Ceiling(rowCount / size);
                 r.code = ResultCode.SUCCESS;
-                r.data = new { pageCount = pageCount.ToString(), rowCount = rowCount.ToString(), pageIndex = page.ToString(), list = list };
+                r.data = new { TotalPages = pageCount.ToString(), Records = rowCount.ToString(), CurPage = page.ToString(), Body = list };
                 r.msg = "";
             }
             catch (Exception exp)

@@ -215,11 +215,11 @@ namespace TalteVo.Services
                     ret.data = new
                     {
                         //当前目录中文档总页数
-                        totalPages = totalPages,
+                        TotalPage = totalPages,
                         //当前页码
-                        curPage = curPage,
+                        CurPage = curPage,
 
-                        docs = docarrys.Count > 0 ? docarrys : null
+                        docarrys = docarrys.Count > 0 ? docarrys : null
                     };
                 }
                 else
@@ -334,13 +334,13 @@ namespace TalteVo.Services
                     ret.data = new
                     {
                         //会话 ID
-                        sessionID = docsessionID,
+                        SessioniD = docsessionID,
                         //文档总页数
-                        totalPages = doctotalPages,
+                        TotalPage = doctotalPages,
                         //当前文档页码
-                        curPage = doccurPage,
+                        CurPage = doccurPage,
                         //文档列表
-                        docs = docarrys.Count > 0 ? docarrys : null
+                        docarrys = docarrys.Count > 0 ? docarrys : null
                     };
                 }
                 else
@@ -446,13 +446,13 @@ namespace TalteVo.Services
                     ret.data = new
                     {
                         //会话 ID
-                        sessionID = docsessionID,
+                        SessioniD = docsessionID,
                         //文档总页数
-                        totalPages = doctotalPages,
+                        TotalPage = doctotalPages,
                         //当前文档页码
-                        curPage = doccurPage,
+                        CurPage = doccurPage,
                         //文档列表
-                        docs = docarrys.Count > 0 ? docarrys : null
+                        docarrys = docarrys.Count > 0 ? docarrys : null
                     };
                 }
                 else
@@ -637,10 +637,10 @@ namespace TalteVo.Services
                     ret.data = new
                     {
                         //当前目录中文档总页数
-                        totalPages = totalPages,
+                        TotalPage = totalPages,
                         //当前页码
-                        curPage = curPage,
-                        docs = docarrys.Count > 0 ? docarrys : null
+                        CurPage = curPage,
+                        docarrys = docarrys.Count > 0 ? docarrys : null
                     };
                 }
                 else

@@ -534,7 +534,7 @@ namespace TalteVo.Services
                     string viewUrl = connectWith + "?GetFile2=" + doc.FileID + "&" + DateTime.Now.ToString("yyMMddHHmm") + "&" + tokenViewUrl;
                     result.code = ResultCode.SUCCESS;
                     result.msg = "";
-                    result.data = new { doc, list_attachlist, viewUrl };
+                    result.data = new { docview = doc, attachview = list_attachlist, downloadurl = viewUrl };
                     
                 }
                 else
@@ -1195,7 +1195,7 @@ namespace TalteVo.Services
                     }
                     result.code = ResultCode.SUCCESS;
                     result.msg = "";
-                    result.data = new { Records, TotalPages, CurPage, List_ShareOut };
+                    result.data = new { R = Records, T = TotalPages, C = CurPage, doclist = List_ShareOut };
                 }
                 else
                 {
@@ -1285,7 +1285,7 @@ namespace TalteVo.Services
                     }
                     result.code = ResultCode.SUCCESS;
                     result.msg = "";
-                    result.data = new { Records, TotalPages, CurPage, List_ShareIn };
+                    result.data = new { R = Records, T = TotalPages, C = CurPage, doclist = List_ShareIn };
                 }
                 else
                 {
@@ -1472,7 +1472,7 @@ namespace TalteVo.Services
 
                     result.code = ResultCode.SUCCESS;
                     result.msg = "";
-                    result.data = new { Records, TotalPages, CurPage, list_Attention };
+                    result.data = new { R = Records, T = TotalPages, C = CurPage, Atten = list_Attention };
                 }
                 else
                 {
@@ -1607,7 +1607,7 @@ namespace TalteVo.Services
                     }
                     result.code = ResultCode.SUCCESS;
                     result.msg = "";
-                    result.data = new { TotalPages, CurPage, list_CatDoc };
+                    result.data = new { TotalPage = TotalPages, CurPage, catdoc = list_CatDoc };
                 }
                 else
                 {

@@ -734,7 +734,7 @@ namespace TalteVo.Services
                 int zpage = (int)(Math.Ceiling(n / size));
 
                 ret.code = ResultCode.SUCCESS;
-                ret.data = new {allPage= zpage.ToString() , allRow= n.ToString(), nowPage =page.ToString() , data= form };
+                ret.data = new {TotalPages= zpage.ToString() , Records= n.ToString(), CurPage =page.ToString() , Body= form };
                 ret.msg = "";
             }
             catch (Exception ex)
@@ -1523,7 +1523,7 @@ namespace TalteVo.Services
 
 
                 ret.code = ResultCode.SUCCESS;
-                ret.data =new {allPage= zpage.ToString() , allRow= n.ToString(), nowPage =page.ToString() , data= taskList };
+                ret.data =new {TotalPages= zpage.ToString() , Records= n.ToString(), CurPage =page.ToString() , Body= taskList };
                 ret.msg = "";
             }
             catch (Exception ex)
@@ -1625,7 +1625,7 @@ namespace TalteVo.Services
                 int zpage = (int)(Math.Ceiling(n / size));
 
                 ret.code = ResultCode.SUCCESS;
-                ret.data = new { allPage = zpage.ToString(), allRow = n.ToString(), nowPage = page.ToString(), data = form };
+                ret.data = new { TotalPages = zpage.ToString(), Records = n.ToString(), CurPage = page.ToString(), Body = form };
                 ret.msg = "";
             }
             catch (Exception ex)

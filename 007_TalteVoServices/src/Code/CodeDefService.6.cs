@@ -102,10 +102,10 @@ namespace TalteVo.Services.Code
                 ret.code = ResultCode.SUCCESS;
                 ret.data = new
                 {
-                    maxPageSize = pagecount.ToString(), //最大页数
-                    totalcount = totalcount.ToString(),//总记录数
-                    curPage = page,//当前页
-                    data = urs,//数据
+                    TotalPages = pagecount.ToString(), //最大页数
+                    Records = totalcount.ToString(),//总记录数
+                    CurPage = page,//当前页
+                    Body = urs,//数据
                 };
                 ret.msg = "";
             }

@@ -89,7 +89,7 @@ namespace TalteVo.Services.Code
                     Pagecount = Convert.ToInt32(Math.Ceiling(count / Convert.ToInt32(pageSize)));
                 }
                 ret.code = ResultCode.SUCCESS;
-                ret.data = new { PageCount = Pagecount.ToString(), Count = count.ToString(), Page = Page, Rows = list };
+                ret.data = new { TotalPages = Pagecount.ToString(), Records = count.ToString(), CurPage = Page, Body = list };
                 ret.msg = "";
             }
             catch (Exception e)
@@ -157,7 +157,7 @@ namespace TalteVo.Services.Code
                     Pagecount = Convert.ToInt32(Math.Ceiling(count / Convert.ToInt32(pageSize)));
                 }
                 ret.code = ResultCode.SUCCESS;
-                ret.data = new { PageCount = Pagecount.ToString(), Count = count.ToString(), Page = Page, Rows = list };
+                ret.data = new { TotalPages = Pagecount.ToString(), Records = count.ToString(), CurPage = Page, Body = list };
                 ret.msg = "";
             }
             catch (Exception e)

@@ -90,10 +90,10 @@ namespace TalteVo.Services.Code
                 ret.code = ResultCode.SUCCESS;
                 ret.data = new
                 {
-                    pages = count.ToString(),
-                    rows = rowscount.ToString(),
-                    page = page,
-                    results
+                    TotalPages = count.ToString(),
+                    Records = rowscount.ToString(),
+                    CurPage = page,
+                    Body = results
                 };
                 ret.msg = "";
             }

@@ -159,10 +159,10 @@ namespace TalteVo.Services.FormLookOut
                 ret.code = ResultCode.SUCCESS;
                 ret.data = new
                 {
-                    TotalPage = totalPage.ToString(),
-                    TotalCount = total.ToString(),
-                    CurrentID = page,
-                    Data = dataRet
+                    TotalPages = totalPage.ToString(),
+                    Records = total.ToString(),
+                    CurPage = page,
+                    Body = dataRet
                 };
                 ret.msg = "";
             }

@@ -98,10 +98,10 @@ namespace TalteVo.Services.KmPreFile
                 ret.code = ResultCode.SUCCESS;
                 ret.data = new
                 {
-                    pagecount = pageCount.ToString(),
-                    total = count.ToString(),
-                    pageNumber = page.ToString(),
-                    rows = rtsList,
+                    TotalPages = pageCount.ToString(),
+                    Records = count.ToString(),
+                    CurPage = page.ToString(),
+                    Body = rtsList,
                 };
                 ret.msg = "";
             }

@@ -163,7 +163,7 @@ namespace TalteVo.Services.QuestionNaire
                 }
 
                 result.code = ResultCode.SUCCESS;
-                result.data = new { pageCount = Pagecount.ToString(), total = total.ToString(), page = pageNumber, list = listSet };
+                result.data = new { TotalPages = Pagecount.ToString(), Records = total.ToString(), CurPage = pageNumber, Body = listSet };
                 result.msg = "";
             }
             catch (Exception ex)
@@ -261,7 +261,7 @@ namespace TalteVo.Services.QuestionNaire
                 }
 
                 result.code = ResultCode.SUCCESS;
-                result.data = new { pageCount = Pagecount.ToString(), total = total.ToString(), page = pageNumber, list = listSet };
+                result.data = new { TotalPages = Pagecount.ToString(), Records = total.ToString(), CurPage = pageNumber, Body = listSet };
                 result.msg = "";
             }
             catch (Exception ex)
@@ -346,7 +346,7 @@ namespace TalteVo.Services.QuestionNaire
                 }
 
                 result.code = ResultCode.SUCCESS;
-                result.data = new { pageCount = Pagecount.ToString(), total = total.ToString(), page = pageNumber, list = listSet };
+                result.data = new { TotalPages = Pagecount.ToString(), Records = total.ToString(), CurPage = pageNumber, Body = listSet };
                 result.msg = "";
             }
             catch (Exception ex)
@@ -431,7 +431,7 @@ namespace TalteVo.Services.QuestionNaire
                 }
 
                 result.code = ResultCode.SUCCESS;
-                result.data = new { pageCount = Pagecount.ToString(), total = total.ToString(), page = pageNumber, list = listSet };
+                result.data = new { TotalPages = Pagecount.ToString(), Records = total.ToString(), CurPage = pageNumber, Body = listSet };
                 result.msg = "";
             }
             catch (Exception ex)
@@ -490,7 +490,7 @@ namespace TalteVo.Services.QuestionNaire
                 var listSet = list.QueryMany(Reader_FormDefInfo);
 
                 result.code = ResultCode.SUCCESS;
-                result.data = new { pageCount = "", total = "", page = "", list = listSet };
+                result.data = new { TotalPages = "", Records = "", CurPage = "", Body = listSet };
                 result.msg = "";
             }
             catch (Exception ex)

@@ -123,10 +123,10 @@ namespace TalteVo.Services.TaskTemplate
                 ret.code = ResultCode.SUCCESS;
                 ret.data = new
                 {
-                    total = total.ToString(),
-                    records = records.ToString(),
-                    page = page.ToString(),
-                    result = list
+                    TotalPages = total.ToString(),
+                    Records = records.ToString(),
+                    CurPage = page.ToString(),
+                    Body = list
                 };
                 ret.msg = "";
 
@@ -1450,10 +1450,10 @@ namespace TalteVo.Services.TaskTemplate
                 ret.code = ResultCode.SUCCESS;
                 ret.data = new
                 {
-                    total = total.ToString(),
-                    records = records.ToString(),
-                    page = page.ToString(),
-                    result = list
+                    TotalPages = total.ToString(),
+                    Records = records.ToString(),
+                    CurPage = page.ToString(),
+                    Body = list
                 };
                 ret.msg = "";
 

@@ -337,7 +337,7 @@ namespace TalteVo.Web.Controllers
                     Ret ret_query = new Ret();
                     // PageSize 65535 asks for all matches in one page so that a non-unique
                     // condition can be detected.
-                    var queryObj = new { KeyWord = "", ClsID = ret_class.data.ID, Attrs = "", Condition = condition, OrderBy = "", PageIndex = "1", PageSize = "65535", Sort = "" };
+                    var queryObj = new { session_id = "", class_id = ret_class.data.ID, attr = "", where = condition, order = "", pindex = "1", psize = "65535", prjreltype = "" };
                     ret_query = _dmsService.DataObjQuery(queryObj);
 
                     //2.5.1是否查询成功

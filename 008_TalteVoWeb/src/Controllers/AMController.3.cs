@@ -112,14 +112,14 @@ namespace TalteVo.Web.Controllers
                 ////查询
                 var Request1 = new
                 {
-                    ObjID = "",
-                    ClsID = ClassInfo1.data.ID,
-                    ClsName = "",
-                    Condition = strCondition1,
-                    Orderby = "",
-                    Index = "1",
-                    Size = "65535",
-                    Fields = ""
+                    session_id = "",
+                    class_id = ClassInfo1.data.ID,
+                    attr = "",
+                    where = strCondition1,
+                    order = "",
+                    pindex = "1",
+                    psize = "65535",
+                    prjreltype = ""
                 };
 
                 Result1 = dMSService.DataObjQuery(Request1);

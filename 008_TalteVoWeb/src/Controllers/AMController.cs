@@ -257,7 +257,7 @@ namespace TalteVo.Web.Controllers
                     {
                         class_id = classname_ret.data.ID;                 //类不为空时查询数据对象
                         Ret obj_ret = new Ret();
-                        var query = new { AutoCLSID = "", ClsID = classname_ret.data.ID, sortField = "", ObjSQL = obj_attr, valRelation = "", Page = "1", nPagesize = "65535" };
+                        var query = new { session_id = "", class_id = classname_ret.data.ID, attr = "", where = obj_attr, order = "", pindex = "1", psize = "65535" };
                         obj_ret = ds.DataObjQuery(query, userid, session);
 
                         if (obj_ret.data == null)  //查询错误

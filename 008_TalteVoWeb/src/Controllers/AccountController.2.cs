@@ -147,7 +147,7 @@ namespace TalteVo.Web.Controllers
             Ret ret = new Ret();
 
             RoleService roleSer = new RoleService();
-            var oQuery = new { nodeValue = "" };
+            var oQuery = new { ver = "" };
             ret = roleSer.GetRoleList(oQuery);
 
             return new JsonResult { Data = JsonConvert.SerializeObject(ret) };

@@ -111,7 +111,7 @@ namespace TalteVo.Web.Controllers
             string sessionid = page == 1 ? "" : Request["sessionid"];
 
             var invalid = new DMSService();
-            var obj = new { sessionid = sessionid, currPage = page, pageSize = rows, docType = type, docName = name, docBh = "", docState = status, cabinetId = cabid, sortName = string.IsNullOrEmpty(sidx) ? "CN_T_CREATE" : sidx, sortOrder = sord };
+            var obj = new { sid = sessionid, page = page, psize = rows, type = type, name = name, modal = "", status = status, cab_id = cabid, sindex = string.IsNullOrEmpty(sidx) ? "CN_T_CREATE" : sidx, desc = sord };
             Ret invalid3 = invalid.Invalid_Doc(obj, "");
 
             jqgrid_json json = new jqgrid_json();

@@ -31,13 +31,13 @@ namespace TalteVo.Web.Controllers
             var dyobj = new
             {
                 sessionid = sessionid,
-                pageno = pageNumber,
-                pagesize = pageSize,
+                pindex = pageNumber,
+                psize = pageSize,
                 uid = uid,
-                beginDate = startdt,
-                endDate = enddt,
-                orderby = orderby,
-                order = sord,
+                startdt = startdt,
+                enddt = enddt,
+                sindex = orderby,
+                desc = sord,
                 exceed = exceed
             };
             DMSService ds = new DMSService();
@@ -84,13 +84,13 @@ namespace TalteVo.Web.Controllers
             var dyobj = new
             {
                 sessionid = sessionid,
-                pageno = pageNumber,
-                pagesize = pageSize,
+                pindex = pageNumber,
+                psize = pageSize,
                 uid = uid,
-                beginDate = startdt,
-                endDate = enddt,
-                orderby = orderby,
-                order = sord,
+                startdt = startdt,
+                enddt = enddt,
+                sindex = orderby,
+                desc = sord,
                 type = type,
                 name = name
             };

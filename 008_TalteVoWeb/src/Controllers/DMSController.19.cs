@@ -80,7 +80,7 @@ namespace TalteVo.Web.Controllers
         {
             Ret fh = new Ret();
             string username = Request["login"];
-            var pp = new { login = username, islock = "0" };
+            var pp = new { login = username, ver = "0" };
             OrgService orgs = new OrgService();
             fh = orgs.UserGetInfo(pp);
             return Json(fh);

@@ -29,7 +29,7 @@ namespace TalteVo.Web.Controllers
             string sessionid = pageIndex == 1 ? "" : Request["sessionid"];
             string where = Request["where"];
             var dms = new DMSService();
-            var filter = new { sessionid = sessionid, pageIndex = pageIndex, pageSize = pageSize, doc_type = type, title = "", keywords = "", doc_status = status, cab_id = cab_id, sortname = (string.IsNullOrEmpty(sortname) ? "CN_T_CREATE" : sortname), sortorder = sortorder };
+            var filter = new { sid = sessionid, page = pageIndex, psize = pageSize, type = type, name = "", modal = "", status = status, cab_id = cab_id, sindex = (string.IsNullOrEmpty(sortname) ? "CN_T_CREATE" : sortname), desc = sortorder };
             var ret = dms.Invalid_Doc(filter, where);
 
             var data = new jqgrid_json()

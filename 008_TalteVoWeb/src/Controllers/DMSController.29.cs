@@ -124,14 +124,14 @@ namespace TalteVo.Web.Controllers
             string catid = Request["id"];
             var datas = new
             {
-                ward = catid,
-                doName = "",
-                personName = "",
-                curPage = "1",
-                pageSize = "1000",
-                comID = "0",
-                begin = "",
-                end = ""
+                cabinet_id = catid,
+                catalog_id = "",
+                include_catalog = "",
+                pindex = "1",
+                psize = "1000",
+                downaudio = "0",
+                order = "",
+                where = ""
             };
             DMSService dmsSvc = new DMSService();
             Ret ret = dmsSvc.GetCatDocList(datas);
@@ -166,13 +166,13 @@ namespace TalteVo.Web.Controllers
 
             var subscribeUserGetParam = new
             {
-                ObjID = strObjID,
-                CurPage = page == "1" ? "1" : page,
-                State = strState,
-                ObjType = strObjType,
-                OrderBy = strOrderBy,
-                PageSize = rows,
-                Keyword = ""
+                objID = strObjID,
+                pindex = page == "1" ? "1" : page,
+                state = strState,
+                objType = strObjType,
+                orderBy = strOrderBy,
+                psizx = rows,
+                sessionid = ""
             };
             ret = dmsSvc.SubscribeUserGetList(subscribeUserGetParam);
             if (ret.data == null)
@@ -219,12 +219,12 @@ namespace TalteVo.Web.Controllers
             }
             var SubscribeInfoparam = new
             {
-                ObjID = strObjID,
-                ObjType = strObjType,
-                ObjName = strObjName,
-                CabinetId= strCabinetID,
-                CabinetName = strCabinetName,
-                ObjVersion = strObjVersion
+                objID = strObjID,
+                objType = strObjType,
+                objName = strObjName,
+                cabinet_id= strCabinetID,
+                cabinet_name = strCabinetName,
+                ver = strObjVersion
             };
             ret = dmsSvc.AddSubscribeUser(UserInfoList, SubscribeInfoparam);
             return Json(ret);
@@ -247,8 +247,8 @@ namespace TalteVo.Web.Controllers
             List<UserLog> UserInfoList = JsonConvert.DeserializeObject<List<UserLog>>(strUserlog);
             var DelSubscribeparam = new
             {
-                ObjID = strObjID,
-                ObjType = strObjType
+                objID = strObjID,
+                objType = strObjType
             };
             ret = dmsSvc.DelSubscribeUser(UserInfoList, DelSubscribeparam);
             return Json(ret);
@@ -273,9 +273,9 @@ namespace TalteVo.Web.Controllers
             List<UserLog> UserInfoList = JsonConvert.DeserializeObject<List<UserLog>>(strUserlog);
             var UpdSubscribeparam = new
             {
-                ObjID = strObjID,
-                ObjType = strObjType,
-                State = strState
+                objID = strObjID,
+                objType = strObjType,
+                state = strState
             };
             
             ret = dmsSvc.UpdSubscribeUserState(UserInfoList, UpdSubscribeparam);
@@ -308,12 +308,12 @@ namespace TalteVo.Web.Controllers
 
             var SubscribeInfoparam = new
             {
-                ObjID = strObjID,
-                ObjType = strObjType,
-                ObjName = strObjName,
-                CabinetId = strCabinetID,
-                CabinetName = strCabinetName,
-                ObjVersion = strObjVersion
+                objID = strObjID,
+                objType = strObjType,
+                objName = strObjName,
+                cabinet_id = strCabinetID,
+                cabinet_name = strCabinetName,
+                ver = strObjVersion
             };
             ret = dmsSvc.AddSubscribe(SubscribeInfoparam);
             return Json(ret);

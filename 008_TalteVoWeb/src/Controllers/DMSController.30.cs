@@ -63,12 +63,12 @@ namespace TalteVo.Web.Controllers
             }
             var arg = new
             {
-                objname = objname,
+                name = objname,
                 pindex = pindex,
                 subtype = subtype,
                 objtype = objtype,
-                sortname = sortname,
-                psize = psize,
+                orderBy = sortname,
+                psizx = psize,
                 sessionid = sessionid,
                 where = where
             };
@@ -114,12 +114,12 @@ namespace TalteVo.Web.Controllers
                 sessionid = "";
             var arg = new
             {
-                objname = objname,
+                name = objname,
                 pindex = pindex,
                 subtype = "",
                 objtype = objtype,
-                sortname = "",
-                psize = psize,
+                orderBy = "",
+                psizx = psize,
                 sessionid = sessionid,
                 where = ""
             };

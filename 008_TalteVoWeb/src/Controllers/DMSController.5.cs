@@ -100,10 +100,10 @@ namespace TalteVo.Web.Controllers
                     cabinet_id = cabinet_id,
                     catalog_id = catalog_id,
                     doc_name = doc_name,
-                    include_catalog = "",
+                    session_id = "",
                     pindex = pindex,
                     psize = psize,
-                    where = "",
+                    downaudio = "",
                 };
                 ret = dmsService.QueryCatDocList(para);
             }

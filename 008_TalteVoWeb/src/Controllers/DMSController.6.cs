@@ -68,14 +68,14 @@ namespace TalteVo.Web.Controllers
                 {
                     //需求调整20201106，查询目录文档时，只获取该目录下的文档，不再递归显示文档
                     //查询目录 doc_name:文档名称
-                    var sr = new { fuzzy_precise = cabinet_id, catalog_id = catalog_id, doc_name = doc_name, cur_path = "", pindex = page, psize = rows, order = "" };
+                    var sr = new { cabinet_id = cabinet_id, catalog_id = catalog_id, doc_name = doc_name, session_id = "", pindex = page, psize = rows, downaudio = "" };
                     Ret list_ret = c.QueryCatDocList(sr);
                     foreach (DocInfo n in list_ret.data.Body)
                     {
                         where = "[CN_S_ID]='" + n.ID + "' AND CN_S_CABINET_ID='" + safe_cabinet_id + "'";
 
                         //doc_type，值为系统配置的档案文档类型，这里传空
-                        var b = new { query_word = "", doc_type = "", session_id = sessionid, pindex = page, psize = rows, sord = sidx, order = sord, query_field = query_word, filter = where, key_field = "", pcount = 0 };
+                        var b = new { kw = "", type = "", sessionid = sessionid, pindex = page, psize = rows, sindex = sidx, sord = sord, fileds = query_word, where = where, status = "", in_cat = 0 };
                         ret = c.DMSQueryDoc3(b);
 
                         foreach (DocQueryInfo o in ret.data.Body)
@@ -93,7 +93,7 @@ namespace TalteVo.Web.Controllers
                 {
                     where = where + " AND CN_S_CABINET_ID='" + safe_cabinet_id + "'";
                     //查询全部
-                    var f = new { query_word = "", doc_type = "", session_id = sessionid, pindex = page, psize = rows, sord = sidx, order = sord, query_field = query_word, filter = where, key_field = "", pcount = 0 };
+                    var f = new { kw = "", type = "", sessionid = sessionid, pindex = page, psize = rows, sindex = sidx, sord = sord, fileds = query_word, where = where, status = "", in_cat = 0 };
                     ret = c.DMSQueryDoc3(f);
                     foreach (DocQueryInfo o in ret.data.Body)
                     {
@@ -110,7 +110,7 @@ namespace TalteVo.Web.Controllers
             else
             {
                 //doc_name，文档名称查询封装
-                var g = new { fuzzy_precise = cabinet_id, catalog_id = catalog_id, doc_name = doc_name, user_session_id = session_id, pindex = pageIndex, psize = pageSize, filter = where, order = sort, operator_id = downAudio };
+                var g = new { cabinet_id = cabinet_id, catalog_id = catalog_id, doc_name = doc_name, session_id = session_id, pindex = pageIndex, psize = pageSize, where = where, order = sort, downaudio = downAudio };
                 ret = c.QueryCatDocList_where(g);
 
                 if (ret.code == ResultCode.SUCCESS)

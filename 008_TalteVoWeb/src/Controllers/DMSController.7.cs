@@ -88,12 +88,12 @@ namespace TalteVo.Web.Controllers
             DMSService svr = new DMSService();
             object para = new
             {
-                catalog_id = cabinet_id,
+                cabinet_id = cabinet_id,
                 pindex = pindex,
                 psize = psize,
-                order = sidx,
+                sindex = sidx,
                 sord = sord,
-                queryfiled = queryfiled,
+                fileds = queryfiled,
                 where = where
             };
             ret = svr.Querygridstyle_CatDocList_wheres(para);

@@ -50,7 +50,7 @@ namespace TalteVo.Web.Controllers
             string adminName = Request["admin_name"];
 
             DMSService ds = new DMSService();
-            r = ds.SetCatalogAdmin(new { CabinetId = cabinetId, CatID = catalogId, AdminID = adminId, AdminName = adminName });
+            r = ds.SetCatalogAdmin(new { cabinet_id = cabinetId, catalog_id = catalogId, admin_id = adminId, admin_name = adminName });
             return new JsonResult() { Data = JsonConvert.SerializeObject(r) };
         }
 
@@ -283,7 +283,7 @@ namespace TalteVo.Web.Controllers
             string col_class = Request["col_class"] ?? "";
 
             DMSService ds = new DMSService();
-            r = ds.GetClassAttrs(new { ClassID = classId, ClassVer = "" });
+            r = ds.GetClassAttrs(new { class_id = classId, group_name = "" });
             if (r.code == ResultCode.SUCCESS)
             {
                 ViewData["Attr"] = r.data;

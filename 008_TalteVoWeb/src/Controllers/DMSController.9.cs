@@ -74,7 +74,7 @@ namespace TalteVo.Web.Controllers
             else
             {
                 NDoperation ndservice = new NDoperation();
-                docinfo = ndservice.GetDocInfo(new { ndid = id, nddocid = shareid });
+                docinfo = ndservice.GetDocInfo(new { doc_id = id, shareid = shareid });
                 if (docinfo.code != ResultCode.SUCCESS)
                 {
                     return new JsonResult()

@@ -62,14 +62,14 @@ namespace TalteVo.Web.Controllers
 
             var query = new
             {
-                req_id = "",
-                req_base_class = class_id,
-                req_sub_class = "",
-                req_where = w,
-                req_tag = "",
-                page = "1",
-                rows = "65535",
-                sort = ""
+                session_id = "",
+                class_id = class_id,
+                attr = "",
+                where = w,
+                order = "",
+                pindex = "1",
+                psize = "65535",
+                prjreltype = ""
             };
 
             // 调用方法

@@ -47,15 +47,15 @@ namespace TalteVo.Web.Controllers
 
             object result = new
             {
-                Token = "",
-                ClassID = class_id,
-                ClassPath = "",
-                Maintain = maintainType,
-                ObjID = maintainObj,
-                WhereStr = strWhere,
-                Order = "",
-                PageIndex = "1",
-                PageSize = "65535"
+                session_id = "",
+                class_id = class_id,
+                attr = "",
+                mt_type = maintainType,
+                mt_id = maintainObj,
+                where = strWhere,
+                order = "",
+                pindex = "1",
+                psize = "65535"
             };
 
             DMSService ds = new DMSService();

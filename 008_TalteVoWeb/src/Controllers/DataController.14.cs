@@ -209,7 +209,7 @@ namespace TalteVo.Web.Controllers
             string sessionid = Request["sessionid"] ?? "";
             string iteamCode = Request["itemcode"];
             string where = "S_Item_Code='" + (iteamCode ?? "").Replace("'", "''") + "'";
-            var v = new { sessionid = sessionid, class_id = class_id, fields = "", where = where, order = "", page = "1", rows = "1000", ext = "" };
+            var v = new { session_id = sessionid, class_id = class_id, attr = "", where = where, order = "", pindex = "1", psize = "1000", prjreltype = "" };
             DMSService dms = new DMSService();
             ret = dms.DataObjQuery(v);
             return Json(ret);

@@ -158,15 +158,15 @@ namespace TalteVo.Web.Controllers
             DMSService DMSSrv = new DMSService();
             ret = DMSSrv.DataObjQueryMaintain(new
             {
-                sessionid = sessionid,
+                session_id = sessionid,
                 class_id = class_id,
-                keyword = "",
-                group_type = group_type,
-                group_key = group_key,
-                search = search,
-                datamt_flag = "",
-                page = page,
-                rows = rows,
+                attr = "",
+                mt_type = group_type,
+                mt_id = group_key,
+                where = search,
+                order = "",
+                pindex = page,
+                psize = rows,
             });
 
             List<JObject> lstData = new List<JObject>

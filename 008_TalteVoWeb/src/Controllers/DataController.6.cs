@@ -283,12 +283,12 @@ namespace TalteVo.Web.Controllers
             {
                 session_id = "",
                 class_id = class_id,
-                search_name = "",
-                condition = where,
-                or_condition = "",
-                page_index = page_index,
-                rows = rows,
-                sort = ""
+                attr = "",
+                where = where,
+                order = "",
+                pindex = page_index,
+                psize = rows,
+                prjreltype = ""
             };
             DMSService dms_svc = new DMSService();
             ret = dms_svc.DataObjQuery(data);

@@ -169,14 +169,14 @@ namespace TalteVo.Web.Controllers
             DMSService dmsService = new DMSService();
             ret = dmsService.DataObjQuery(new
             {
-                sessionid= sessionid,
-                obj_type = data_class_id,
-                obj_id = "",
-                filter = searchFilter,
-                mumber_type = "", //成员过滤方式：0-不过滤；1-直接成员；2-成员关系范围内的对象，默认为0
-                page = sPage,  //当前页码 传记录数時实现分页
-                rows = sRows,   //每页记录数
-                select = "", //选择项
+                session_id= sessionid,
+                class_id = data_class_id,
+                attr = "",
+                where = searchFilter,
+                prjreltype = "", //成员过滤方式：0-不过滤；1-直接成员；2-成员关系范围内的对象，默认为0
+                pindex = sPage,  //当前页码 传记录数時实现分页
+                psize = sRows,   //每页记录数
+                order = "", //选择项
             });
 
             if (ret.code != ResultCode.SUCCESS) { 

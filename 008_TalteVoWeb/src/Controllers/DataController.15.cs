@@ -256,7 +256,7 @@ namespace TalteVo.Web.Controllers
                 ret = dmsService.queryFileDvc(new
                 {
                     //类ID
-                    classId = classId,
+                    class_id = classId,
                     //数据ID
                     dataId = parentObjId,
                     //服务器优先 还是 本地优先

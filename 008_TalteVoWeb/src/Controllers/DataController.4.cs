@@ -387,7 +387,7 @@ namespace TalteVo.Web.Controllers
                 ret = DMSSrv.GetClassAttrAll(new
                 {
                     class_id = classid,
-                    image = ""
+                    group_name = ""
                 });
                 if (ret.code != ResultCode.SUCCESS)
                 {

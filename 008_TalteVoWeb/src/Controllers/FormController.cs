@@ -107,7 +107,7 @@ namespace TalteVo.Web.Controllers
             Ret ret = new Ret();
             DMSService dmsService = new DMSService();
             // Classes are always read from the fixed root "-1" with type "1" and name "常规".
-            ret = dmsService.GetClassList(new { ID = "-1", TYPE = "1", NAME = "常规" });
+            ret = dmsService.GetClassList(new { class_type = "-1", class_need_ace = "1", class_style = "常规" });
             if (ret.code == ResultCode.SUCCESS)
             {
                 List<ClassInfo> classlist = ret.data as List<ClassInfo>;
@@ -139,7 +139,7 @@ namespace TalteVo.Web.Controllers
             Ret ret = new Ret();
             string classId = Request["class_id"];
             DMSService dmsService = new DMSService();
-            ret = dmsService.GetClassAttrs(new { CLASSID = classId, LANGUAGE = "" });
+            ret = dmsService.GetClassAttrs(new { class_id = classId, group_name = "" });
 
             List<AttrInfo> attrs = new List<AttrInfo>();
             if (ret.code == ResultCode.SUCCESS)

@@ -75,9 +75,9 @@ namespace TalteVo.Web.Controllers
             DMSService dmsService = new DMSService();
             var prm = new
             {
-                CN_N_P_TYPE = "1",
-                CN_N_ISTREE = "0",
-                CN_T_NAME = ""
+                class_type = "1",
+                class_need_ace = "0",
+                class_style = ""
             };
             ret = dmsService.GetClassList(prm);
             if (ret.code == ResultCode.SUCCESS)
@@ -118,14 +118,14 @@ namespace TalteVo.Web.Controllers
             string newid = issuingService.GetGuid();
             var prm = new
             {
-                CN_S_ID = newid,
-                CN_S_NAME = post_name,
-                CN_T_DOC_NO_DEF_SCOPE = post_scope,
-                CN_S_CLS_ID = post_clsid,
-                CN_S_CLS_NAME = post_clsname,
-                CN_I_IS_PREVIEW = post_ispreview,
-                CN_S_DESC = post_desc,
-                CN_S_TYPE_ID = post_type
+                id = newid,
+                name = post_name,
+                scope = post_scope,
+                clsid = post_clsid,
+                clsname = post_clsname,
+                ispreview = post_ispreview,
+                desc = post_desc,
+                type = post_type
             };
             ret = issuingService.AddIssuingAttr(prm);
             if (ret.code == ResultCode.SUCCESS)
@@ -174,14 +174,14 @@ namespace TalteVo.Web.Controllers
    
             var prm = new
             {
-                CN_S_ID = post_id,
-                CN_S_NAME = post_name,
-                CN_T_DOC_NO_DEF_SCOPE = post_scope,
-                CN_S_CLS_ID = post_clsid,
-                CN_S_CLS_NAME = post_clsname,
-                CN_I_IS_PREVIEW = post_ispreview,
-                CN_S_DESC = post_desc,
-                CN_S_TYPE_ID = post_type
+                id = post_id,
+                name = post_name,
+                scope = post_scope,
+                clsid = post_clsid,
+                clsname = post_clsname,
+                ispreview = post_ispreview,
+                desc = post_desc,
+                type = post_type
             };
             ret = issuingService.ModifyIssuingAttr(prm);
             if (ret.code == ResultCode.SUCCESS)
@@ -226,7 +226,7 @@ namespace TalteVo.Web.Controllers
          
             var prm = new
             {
-                CN_S_ID = post_id
+                id = post_id
             };
             ret = issuingService.DelIssuingAttr(prm);
             if (ret.code == ResultCode.SUCCESS)
@@ -265,7 +265,7 @@ namespace TalteVo.Web.Controllers
 
             var prm = new
             {
-                CN_S_ID = post_id
+                id = post_id
             };
             ret = issuingService.GetIssuingAttr(prm);
             if (ret.code == ResultCode.SUCCESS)

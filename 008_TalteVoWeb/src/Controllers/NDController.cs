@@ -151,7 +151,7 @@ namespace TalteVo.Web.Controllers
             object pam = new
             {
                 parentid = parentid,
-                shareid = shareid
+                shareownid = shareid
             };
             NDCatListServices ml = new NDCatListServices();
             Ret ret = ml.NDCatList(pam);
@@ -564,7 +564,7 @@ namespace TalteVo.Web.Controllers
                         object pam = new
                            {
                                parentid = id,
-                               shareid = ""
+                               shareownid = ""
                            };
 
                         Ret ret1 = ndc.NDCatList(pam);

@@ -353,7 +353,7 @@ namespace TalteVo.Web.Controllers
             string myLogo = Request["post_logo"];
 
             OrgService ordService = new OrgService();//用于与service层通讯
-            var param = new { type = "png", logo = myLogo };
+            var param = new { FileType = "png", Logo = myLogo };
             ret = ordService.BaseSetLogo(param);//设置公司logo
             //如果保存信息失败
             if (ret.code != ResultCode.SUCCESS)
@@ -368,7 +368,7 @@ namespace TalteVo.Web.Controllers
                     Data = JsonConvert.SerializeObject(retmsg)//返回保存属性的错误信息
                 };
             }
-            var param2 = new { logins = sSysAdmins };
+            var param2 = new { Admin = sSysAdmins };
             ret = ordService.BaseSetSysAdmin(param2);//设置公司系统管理员
             //如果保存信息失败
             if (ret.code != ResultCode.SUCCESS)
@@ -504,7 +504,7 @@ namespace TalteVo.Web.Controllers
             string sAdmins = Request["post_admin"];
 
             OrgService ordService = new OrgService();//用于与service层通讯
-            var param_edit = new { orgid = Request["post_orgid"], logins = sAdmins };//单位管理员
+            var param_edit = new { OrgID = Request["post_orgid"], Admin = sAdmins };//单位管理员
             ret = ordService.OrgSetAdmin(param_edit);//修改单位管理员属性
             if(ret.code == ResultCode.SUCCESS)
             {
@@ -525,24 +525,24 @@ namespace TalteVo.Web.Controllers
             
             var param = new
             {
-                id = Request["post_orgid"],
-                code = Request["post_code"],
-                name = Request["post_name"],
-                sname = Request["post_shortname"],
-                parentid = "",
-                isunit = "1",
-                tel = Request["post_tel"],
-                fax = Request["post_fax"],
-                filesflag = Request["post_fsflag"],
-                desc = Request["post_desc"],
-                addr = Request["post_addr"],
-                unittype = Request["post_type"],
-                userlimit = Request["post_limit"],
-                isconfirm = Request["post_approval"],
-                limitvisible = Request["post_visable"],
-                post = Request["post_postcode"],
-                principal = Request["post_principal"],
-                web = Request["post_web"]
+                OrgID = Request["post_orgid"],
+                Code = Request["post_code"],
+                Name = Request["post_name"],
+                SName = Request["post_shortname"],
+                Type = "",
+                IsUnit = "1",
+                Tel = Request["post_tel"],
+                Fax = Request["post_fax"],
+                FileSFlag = Request["post_fsflag"],
+                Desc = Request["post_desc"],
+                Addr = Request["post_addr"],
+                UnitType = Request["post_type"],
+                UserLimit = Request["post_limit"],
+                IsConfirm = Request["post_approval"],
+                LimitVisible = Request["post_visable"],
+                Post = Request["post_postcode"],
+                Principal = Request["post_principal"],
+                Web = Request["post_web"]
             };
             ret = ordService.OrgUpdate(param);//修改单位部门属性
             if (ret.code == ResultCode.SUCCESS)
@@ -640,24 +640,24 @@ namespace TalteVo.Web.Controllers
 
             var param = new
             {
-                id = orgid,
-                code = Request["post_code"],
-                name = Request["post_name"],
-                sname = "",
-                parentid = "",
-                isunit = "0",
-                tel = Request["post_tel"],
-                fax = Request["post_fax"],
-                filesflag = Request["post_fsflag"],
-                desc = Request["post_desc"],
-                addr = Request["post_addr"],
-                unittype = "",
-                userlimit = "",
-                isconfirm = "",
-                limitvisible = "",
-                post = "",
-                principal = "",
-                web = ""
+                OrgID = orgid,
+                Code = Request["post_code"],
+                Name = Request["post_name"],
+                SName = "",
+                Type = "",
+                IsUnit = "0",
+                Tel = Request["post_tel"],
+                Fax = Request["post_fax"],
+                FileSFlag = Request["post_fsflag"],
+                Desc = Request["post_desc"],
+                Addr = Request["post_addr"],
+                UnitType = "",
+                UserLimit = "",
+                IsConfirm = "",
+                LimitVisible = "",
+                Post = "",
+                Principal = "",
+                Web = ""
             };
             ret = ordService.OrgUpdate(param);//修改组织(部门)属性
             if (ret.code == ResultCode.SUCCESS)
@@ -883,11 +883,11 @@ namespace TalteVo.Web.Controllers
                 addr = Request["post_addr"],
                 tel = Request["post_tel"],
                 fax = Request["post_fax"],
-                filesflag = Request["post_fsflag"],
-                desc = Request["post_briefintro"],
+                fsflag = Request["post_fsflag"],
+                briefintro = Request["post_briefintro"],
                 type = Request["post_type"],
                 isunit = Request["post_isuint"],
-                id = id
+                guid = id
             };
             ret = ordService.OrgCreate(param);//创建单位部门
 
@@ -981,22 +981,22 @@ namespace TalteVo.Web.Controllers
             {
                 parentid = parentid,
                 name = Request["post_name"],
-                sname = Request["post_simpname"],
+                simpname = Request["post_simpname"],
                 code = Request["post_code"],
                 addr = Request["post_addr"],
-                post = Request["post_postcode"],
+                postcode = Request["post_postcode"],
                 web = Request["post_web"],
                 tel = Request["post_tel"],
                 fax = Request["post_fax"],
-                unittype = Request["post_type"],
+                type = Request["post_type"],
                 principal = Request["post_principa"],
-                userlimit = Request["post_limit"],
-                isconfirm = Request["post_approval"],
-                limitvisible = Request["post_visable"],
-                filesflag = Request["post_fsflag"],
-                desc = Request["post_briefintro"],
+                limit = Request["post_limit"],
+                approval = Request["post_approval"],
+                visable = Request["post_visable"],
+                fsflag = Request["post_fsflag"],
+                briefintro = Request["post_briefintro"],
                 isunit = Request["post_isunit"],
-                id = id
+                guid = id
             };
             ret = ordService.OrgCreate(param);
             List<object> retmsg = new List<object>();
@@ -1055,7 +1055,7 @@ namespace TalteVo.Web.Controllers
 
 
             //设置单位管理参数
-            var param2 = new { orgid = id, logins = sAdmin };
+            var param2 = new { OrgID = id, Admin = sAdmin };
             ret = ordService.OrgSetAdmin(param2);//设置单位管理员
             if(ret.code != ResultCode.SUCCESS)
             {
@@ -1221,7 +1221,7 @@ namespace TalteVo.Web.Controllers
                 orgids += login;
                 orgids += "|";
             }
-            var param = new { logins = orgids, orgid = sOrgId };
+            var param = new { login = orgids, orgid = sOrgId };
             OrgService ordService = new OrgService();//用于与service层通讯
             ret = ordService.OrgRemoveMember(param);
 
@@ -1272,7 +1272,7 @@ namespace TalteVo.Web.Controllers
             Ret ret = new Ret();
 
             RoleService roleService=new RoleService();
-            ret = roleService.GetRoleList(new { name = "" });
+            ret = roleService.GetRoleList(new { ver = "" });
             return new JsonResult()
             {
                 Data = JsonConvert.SerializeObject(ret)
@@ -1371,7 +1371,7 @@ namespace TalteVo.Web.Controllers
             }
             if (strRoles != null)
             {
-                var param = new { roles = strRoles, login = login };
+                var param = new { id = strRoles, UserLogin = login };
                 ret = ordService.SetUserRole(param);//调用接口
                 if (ret.code != ResultCode.SUCCESS)
                 {
@@ -1383,7 +1383,7 @@ namespace TalteVo.Web.Controllers
                 }
             }
             //头像设置
-            var userPhotoSet = new { photo = avatar, type = "png", login = login };
+            var userPhotoSet = new { Photo = avatar, imgType = "png", ID = login };
             ProfileService pro = new ProfileService();
             pro.UserSetPhoto(userPhotoSet);
             return new JsonResult
@@ -1453,16 +1453,16 @@ namespace TalteVo.Web.Controllers
 
             var req = new
             {
-                sessionid = sSessionID,
-                keyword = sQueryWord,
-                pagesize = sRows,
-                state = "1",
-                mask = "0x01",
-                orgid = "",
-                curpage = sPage,
+                SessionID = sSessionID,
+                QueryStr = sQueryWord,
+                PageSize = sRows,
+                Mode = "1",
+                QueryRange = "0x01",
+                OrgID = "",
+                Page = sPage,
                 fields = "",
-                where = sWhereconditions,
-                order = sSortField
+                Filter = sWhereconditions,
+                Order = sSortField
             };
             OrgService ordService = new OrgService();//用于与service层通讯
             ret = ordService.UserQuery2(req);
@@ -1718,25 +1718,25 @@ namespace TalteVo.Web.Controllers
             OrgService ordService = new OrgService();//用于与service层通讯
             var userUpdate = new
             {
-                orgid = "",
-                login = sLogin,
-                name = sName,
-                sex = sSex,
+                Ver = "",
+                Login = sLogin,
+                Name = sName,
+                Sex = sSex,
                 psw = "",
-                alias = sAlias,
-                pyname = sPyName,
-                wechat = sWeChat,
-                mobile = sMobile,
-                tel = "",
-                level = sLevel,
-                title = sTitle,
-                profqualify = sProfQualify,
-                secret = sSecret,
-                dtborn = sDTBorn,
-                dtjoin = sDTJoin,
-                idcard = sIDCard,
-                email = sEmail,
-                sign = sSign
+                Alias = sAlias,
+                PYName = sPyName,
+                WeChat = sWeChat,
+                Mobile = sMobile,
+                Tel = "",
+                Level = sLevel,
+                Title = sTitle,
+                ProfQualify = sProfQualify,
+                Secret = sSecret,
+                DTBorn = sDTBorn,
+                DTJoin = sDTJoin,
+                IDCard = sIDCard,
+                Email = sEmail,
+                Sign = sSign
             };
             ret = userService.UserUpdate(userUpdate);//修改用户基本信息
             retmsg.Add(new
@@ -1753,7 +1753,7 @@ namespace TalteVo.Web.Controllers
                 string fType = jsonArray[i]["type"].ToString();
                 strRoles+=string.Format("<Role ID='{0}'/>",id);
             }
-            var param = new { login = sLogin, roles = strRoles };
+            var param = new { UserLogin = sLogin, id = strRoles };
             ret = ordService.SetUserRole(param);//修改用户角色
             if (ret.code != "00000")
             {
@@ -1764,7 +1764,7 @@ namespace TalteVo.Web.Controllers
                 });
             }
             //修改用户头像
-            var photoParams = new { photo = sAvatar, type = "png", login = sLogin };
+            var photoParams = new { Photo = sAvatar, imgType = "png", ID = sLogin };
             userService.UserSetPhoto(photoParams);
 
             return new JsonResult

@@ -236,7 +236,7 @@ namespace TalteVo.Web.Controllers
 
             // The extension is always "png", whatever image the client posted. The post_img text
             // is passed through unchanged.
-            var setFileinfo = new { photo = post_img, ext = "png", login = userInfo.ID };
+            var setFileinfo = new { Photo = post_img, imgType = "png", ID = userInfo.ID };
             ProfileService profile = new ProfileService();
             {
 
@@ -289,7 +289,7 @@ namespace TalteVo.Web.Controllers
                 {
                     var login = userInfo.ID;
 
-                    var alterPassword = new { login = "", oldPassword = OldPassWord, newPassword = NewPassWord };
+                    var alterPassword = new { Login = "", OldPsw = OldPassWord, NewPsw = NewPassWord };
                     {
                         ret = profileService.UserAlterPassword(alterPassword);
                     }
@@ -507,7 +507,7 @@ namespace TalteVo.Web.Controllers
             // session so a post cannot change whose record is updated.
             var updateInfo = new
             {
-                ID = "",
+                Ver = "",
                 Login = user.ID,
                 Name = user.Name,
                 Sex = Sex,
@@ -521,7 +521,7 @@ namespace TalteVo.Web.Controllers
                 Title = "",
                 ProfQualify = "",
                 Secret = "",
-                State = "",
+                psw = "",
                 DTBorn = "",
                 DTJoin = "",
                 Email = email,

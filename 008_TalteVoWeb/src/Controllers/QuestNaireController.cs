@@ -120,7 +120,7 @@ namespace TalteVo.Web.Controllers
             var post_content = Request["post_content"];
             var post_scheme = Request["post_scheme"];
 
-            var actenity = new { post_id, post_title, post_type, post_template, post_state, post_top, post_group, post_desc, post_content, post_scheme };
+            var actenity = new { id = post_id, title = post_title, type = post_type, template = post_template, state = post_state, top = post_top, group = post_group, desc = post_desc, content = post_content, scheme = post_scheme };
             ret = qsvc.AddQiFormDef(actenity);
 
             if (ret.code == ResultCode.SUCCESS)
@@ -156,7 +156,7 @@ namespace TalteVo.Web.Controllers
             var post_desc = Request["post_desc"];
             var post_state = Request["post_state"];
             var post_weblink= Request["post_weblink"];
-            var actenity = new { post_id, post_content, post_scheme, post_title, post_desc, post_state };
+            var actenity = new { id = post_id, content = post_content, scheme = post_scheme, title = post_title, desc = post_desc, state = post_state };
             ret = qsvc.UpdateQiFormDef(actenity);
 
             if (ret.code == ResultCode.SUCCESS)
@@ -198,7 +198,7 @@ namespace TalteVo.Web.Controllers
             var post_id = Request["post_id"];
             var post_state = Request["post_state"];
 
-            var actenity = new { post_id, post_state };
+            var actenity = new { id = post_id, state = post_state };
             ret = qsvc.SetDefFormState(actenity);
 
             if (ret.code == ResultCode.SUCCESS)
@@ -255,7 +255,7 @@ namespace TalteVo.Web.Controllers
 
             QuestionNaireService qsvc = new QuestionNaireService();
             var post_id = Request["post_id"];
-            var actenity = new { post_id };
+            var actenity = new { id = post_id };
             ret = qsvc.GetQiFormDef(actenity);
 
             if (ret.code == ResultCode.SUCCESS)

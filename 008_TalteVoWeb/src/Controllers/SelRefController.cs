@@ -86,7 +86,7 @@ namespace TalteVo.Web.Controllers
             ret = dmsService.GetClassAttrAll(new
             {
                 class_id = sClassID,
-                biz_id="",
+                group_name="",
 
             });
 

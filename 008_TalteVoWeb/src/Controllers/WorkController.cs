@@ -45,11 +45,11 @@ namespace TalteVo.Web.Controllers
             WorkService _Work = new WorkService();
             var param = new
             {
-                page = page,
-                rows = rows,
+                pindex = page,
+                psize = rows,
                 type = type,
-                userid = id,
-                orderby = sortby
+                id = id,
+                sort = sortby
             };
             ret = _Work.GetWorkPreviewAll(param);
             jqgrid_json json = new jqgrid_json();

@@ -51,7 +51,7 @@ namespace TalteVo.Web.App.Controllers
                 WorkService service = new WorkService();
                 var param = new
                 {
-                    id = id,
+                    query_type = id,
                     pindex = pindex,
                     psize = psize
                 };

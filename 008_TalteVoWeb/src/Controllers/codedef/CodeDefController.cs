@@ -40,7 +40,7 @@ namespace TalteVo.Web.controllers.codedef
             string val_prieviewjson = Request["val_prieviewjson"];
 
             string post_id = stSer.NewGuid();
-            var pack = new { id = post_id, name = post_name, order = post_order, desc = post_desc, fontimage = post_fontimage, bkcolor = post_bkcolor, previewjson = val_prieviewjson };
+            var pack = new { id = post_id, name = post_name, order = post_order, desc = post_desc, fontimage = post_fontimage, bkcolor = post_bkcolor, prieviews = val_prieviewjson };
             List<object> entities = new List<object>();
             stret = stSer.AddCodeDef(pack);
             if (stret.code == ResultCode.SUCCESS)
@@ -149,7 +149,7 @@ namespace TalteVo.Web.controllers.codedef
             string post_fontimage = Request["post_fontimage"];
             string post_bkcolor = Request["post_bkcolor"];
             string val_prieviewjson = Request["val_prieviewjson"];
-            var post = new { id = post_id, name = post_name, order = post_order, desc = post_desc, fontimage = post_fontimage, bkcolor = post_bkcolor, previewjson = val_prieviewjson };
+            var post = new { id = post_id, name = post_name, order = post_order, desc = post_desc, fontimage = post_fontimage, bkcolor = post_bkcolor, prieviews = val_prieviewjson };
             stret = stSer.ModiyCodeDefAttr(post);
             if (stret.code == ResultCode.SUCCESS)
             {
@@ -170,7 +170,7 @@ namespace TalteVo.Web.controllers.codedef
 
             string post_id = Request["post_id"];
             string post_state = Request["post_state"];
-            var post = new { id = post_id, val = post_state };
+            var post = new { id = post_id, state = post_state };
             stret = stSer.SetCodeDefState(post);
             if (stret.code == ResultCode.SUCCESS)
             {
@@ -228,7 +228,7 @@ namespace TalteVo.Web.controllers.codedef
             string post_segdatetype = Request["post_datetype"];
             string post_segcontrledseg = Request["post_contrledcodeseg"];
             string post_notempty = Request["post_notempty"];
-            var post = new { codedefid = post_codedefid, codesegsize = post_segsize, codesegtype = post_segtype, codesegname = post_segname, dataselid = post_seldictid, codesegprefix = post_segprefix, codesegval = post_segval, codesegvaltext = post_seldictname, codedate = post_segdatetype, codecontrol = post_segcontrledseg, codenotempty = post_notempty };
+            var post = new { id = post_codedefid, size = post_segsize, type = post_segtype, name = post_segname, dict = post_seldictid, prefix = post_segprefix, fixcode = post_segval, note = post_seldictname, datetype = post_segdatetype, contrledcodeseg = post_segcontrledseg, notempty = post_notempty };
             stret = stSer.AddCodeSegmentAttr(post);
             if (stret.code == ResultCode.SUCCESS)
             {
@@ -304,7 +304,7 @@ namespace TalteVo.Web.controllers.codedef
             string post_codedefid = Request["post_id"];
             string post_segname = Request["post_name"];
 
-            var post = new { codedefid = post_codedefid, codesegname = post_segname };
+            var post = new { id = post_codedefid, name = post_segname };
             stret = stSer.DeleteCodeSegmentAttr(post);
             if (stret.code == ResultCode.SUCCESS)
             {
@@ -326,7 +326,7 @@ namespace TalteVo.Web.controllers.codedef
             string post_codedefid = Request["post_id"];
             string post_segmentitems = Request["post_segmentitems"];
 
-            var post = new { codedefid = post_codedefid, segmenitems=post_segmentitems };
+            var post = new { id = post_codedefid, segmentitems=post_segmentitems };
             stret = stSer.SortSegmentItems(post);
             if (stret.code == ResultCode.SUCCESS)
             {

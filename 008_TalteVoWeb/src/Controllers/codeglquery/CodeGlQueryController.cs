@@ -57,14 +57,14 @@ namespace TalteVo.Web.controllers.codeglquery
             //封装向后台传递的参数以备查询
             object arg = new
             {
-                strsessionid = SessionID,
-                pagesize=rows,
-                currentpage = page,
-                strciidfield= codeid,
-                strcinameField=codename,
-                strcistatefield=codestate,
-                strciremarkfield=note,
-                strorderfield=sidx+" "+sord
+                SessionID = SessionID,
+                PageSize=rows,
+                Page = page,
+                codeid= codeid,
+                codename=codename,
+                codestate=codestate,
+                note=note,
+                Order=sidx+" "+sord
             };
             CodeDefService codequeryservice = new CodeDefService();
 
@@ -124,12 +124,12 @@ namespace TalteVo.Web.controllers.codeglquery
             object arg = new
             {
                 PageSize = rows,
-                CurrentPage =page,
-                StrCIIDField = codeid,
-                StrCINameField = codename,
-                StrCIRemarkField = note,
-                StrWhereField = WHERE,
-                StrOrderField = sidx + " " + sord
+                Page =page,
+                codeid = codeid,
+                codename = codename,
+                note = note,
+                where = WHERE,
+                Order = sidx + " " + sord
             };
 
             CodeDefService codequeryservice = new CodeDefService();

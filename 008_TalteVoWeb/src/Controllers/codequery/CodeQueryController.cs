@@ -246,7 +246,7 @@ namespace TalteVo.Web.controllers.codequery
             {
                 defid = post_defid,
                 defname = post_defname,
-                segvalue = post_xmlsegvalue,
+                segvaluexml = post_xmlsegvalue,
                 appnum = post_appnum,
                 note = post_note,
                 viewname = post_viewname,

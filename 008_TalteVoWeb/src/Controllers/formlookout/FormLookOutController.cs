@@ -58,7 +58,7 @@ namespace TalteVo.Web.controllers.formlookout
             {
                 pnt_cutdate = "1900/1/1 0:00";
             }
-            var obj = new { my_id = id, my_questid = pnt_questid, my_name = pnt_name, my_fbcount = pnt_fbcount, my_cutdate = pnt_cutdate, my_desc = pnt_desc, my_state = state, my_type = pnt_type, my_groupname = pnt_groupname, my_scheme=pnt_scheme, my_content = pnt_content };
+            var obj = new { id = id, questid = pnt_questid, name = pnt_name, fbcount = pnt_fbcount, cutdate = pnt_cutdate, desc = pnt_desc, state = state, type = pnt_type, groupname = pnt_groupname, scheme=pnt_scheme, content = pnt_content };
             ret = serviceObj.AddQiRelease(obj);
             if (ret.code == ResultCode.SUCCESS)
             {
@@ -68,7 +68,7 @@ namespace TalteVo.Web.controllers.formlookout
                     string my_src_id = psnrole[i]["id"].ToString();
                     string my_src_name = psnrole[i]["name"].ToString();
                     string my_src_type = psnrole[i]["type"].ToString();
-                    var obj2 = new { my_src_id = my_src_id, my_src_name = my_src_name, my_src_type = my_src_type, my_PeNT_Id = id };
+                    var obj2 = new { id = my_src_id, name = my_src_name, type = my_src_type, releaseid = id };
                     ret = serviceObj.AddQiReleaseRange(obj2);
                     if (ret.code != ResultCode.SUCCESS)
                     {
@@ -134,7 +134,7 @@ namespace TalteVo.Web.controllers.formlookout
             {
                 my_page = "1";
             }
-            var strjson = new { my_rows = my_rows, my_page = my_page, my_where = sqlwhere, my_state = state, my_group = group, my_name = name, my_pidx = my_sidx + " " + my_sord };
+            var strjson = new { PageSize = my_rows, Page = my_page, where = sqlwhere, state = state, group = group, name = name, Order = my_sidx + " " + my_sord };
             FormLookOutService serviceObj = new FormLookOutService();
             ret = serviceObj.FormReleaseQuery(strjson);
             jqgrid_json data = new jqgrid_json
@@ -173,7 +173,7 @@ namespace TalteVo.Web.controllers.formlookout
             FormLookOutService serviceObj = new FormLookOutService();
             string post_id = Request["post_id"];
             string post_state = Request["post_state"];
-            var obj2 = new { my_id = post_id, my_state = post_state };
+            var obj2 = new { id = post_id, state = post_state };
             ret = serviceObj.SetFormRelaseState(obj2);
             if (ret.code == ResultCode.SUCCESS)
             {
@@ -192,7 +192,7 @@ namespace TalteVo.Web.controllers.formlookout
             List<object> _rtn = new List<object>();
             FormLookOutService serviceObj = new FormLookOutService();
             string post_id = Request["post_id"];
-            var obj = new { my_id = post_id };
+            var obj = new { id = post_id };
             ret = serviceObj.GetReleaseInfo(obj);
             if (ret.code == ResultCode.SUCCESS)
             {
@@ -241,7 +241,7 @@ namespace TalteVo.Web.controllers.formlookout
                 my_user_userid = "";
                 my_user_username = "";
             }
-            var asobj = new { my_id = processid, my_releaseid = post_releaseid, my_user_person = answers.person, my_user_company = answers.company, my_user_job = answers.job, my_user_address = answers.address, my_user_mobile = answers.mobile, my_user_email = answers.email, my_user_qq = answers.qq, my_user_weixin = answers.weixin, my_user_sex = answers.sex, my_user_city = answers.city, my_user_phone = answers.phone, my_user_fax = answers.fax, my_user_website = answers.website, my_user_birthday = answers.birthday, my_user_note = answers.note, my_user_userid = my_user_userid, my_user_username = my_user_username, my_user_ip = post_ip, my_user_type = post_fbtype, my_user_depart = answers.depart, my_post = post_content, my_title = post_title, my_group = post_group, my_state = post_state, my_scheme= post_scheme};
+            var asobj = new { id = processid, releaseid = post_releaseid, person = answers.person, company = answers.company, job = answers.job, address = answers.address, mobile = answers.mobile, email = answers.email, qq = answers.qq, weixin = answers.weixin, sex = answers.sex, city = answers.city, phone = answers.phone, fax = answers.fax, website = answers.website, birthday = answers.birthday, note = answers.note, login = my_user_userid, name = my_user_username, ip = post_ip, fbtype = post_fbtype, depart = answers.depart, content = post_content, title = post_title, group = post_group, state = post_state, scheme= post_scheme};
             ret = serviceObj.RecordAnswers(asobj);
             if (ret.code == ResultCode.SUCCESS)
             {
@@ -388,7 +388,7 @@ namespace TalteVo.Web.controllers.formlookout
             List<object> _rtn = new List<object>();
             string post_uname = Request["uname"];
             string post_id = Request["post_id"];
-            var obj = new { my_id = post_id, my_name = post_uname };
+            var obj = new { releaseid = post_id, login = post_uname };
             ret = serviceObj.LookOutUser(obj);
             if (ret.code == ResultCode.SUCCESS)
             {
@@ -412,7 +412,7 @@ namespace TalteVo.Web.controllers.formlookout
                 post_ip = "1";
             }
             FormLookOutService serviceObj = new FormLookOutService();
-            var obj = new { my_id = post_id, my_ip = post_ip };
+            var obj = new { releaseid = post_id, ip = post_ip };
             ret = serviceObj.LookOutUserIp(obj);
             if (ret.code == ResultCode.SUCCESS)
             {
@@ -454,7 +454,7 @@ namespace TalteVo.Web.controllers.formlookout
                 AnswerUserInfo rqinfo = AnswerUserSession.CurrentInfo.User;
                 post_uname = rqinfo.Name + "  " + DateTime.Now.ToString();
             }
-            var obj = new { my_fbCounter = post_fbCounter, my_uname = post_uname, my_id = post_releaseid };
+            var obj = new { fbcounter = post_fbCounter, lastactive = post_uname, id = post_releaseid };
             ret = serviceObj.WritebackRelease(obj);
             if (ret.code == ResultCode.SUCCESS)
             {
@@ -474,7 +474,7 @@ namespace TalteVo.Web.controllers.formlookout
             string post_id = Request["post_id"];
             string post_type = Request["post_type"];
             FormLookOutService serviceObj = new FormLookOutService();
-            var obj = new { my_id = post_id, my_type = post_type };
+            var obj = new { id = post_id, type = post_type };
             ret = serviceObj.SetLog(obj);
             if (ret.code == ResultCode.SUCCESS)
             {

@@ -66,7 +66,7 @@ namespace TalteVo.Web.controllers.formtpmang
             {
                 currpage = "1";
             }
-            var item = new { rows = pagesize, page = currpage, filter = strWhere, displayfields, group = strGroup, title = templateTitle, sort = (sidx + " "+sord)};
+            var item = new { PageSize = pagesize, Page = currpage, where = strWhere, state = displayfields, group = strGroup, title = templateTitle, Order = (sidx + " "+sord)};
             
             #endregion
 

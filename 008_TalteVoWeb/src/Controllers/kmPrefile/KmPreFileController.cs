@@ -98,13 +98,13 @@ namespace TalteVo.Web.controllers.kmPrefile
             KmPreFileService kmPreFileService = new KmPreFileService();
             var obj = new
             {
-                CN_S_ID = "",
-                Page_Index = "1",
-                Page_Size = "",
-                Query_Where = "CN_S_ADMINSTRATOR_ID='" + (Convert.ToString(loginUser.ID) ?? "").Replace("'", "''") + "' AND CN_N_P_TYPE='0'",
-                Sorting_Field = "",
-                Sorting_Type = "",
-                Node_Count = "999"
+                session = "",
+                page = "1",
+                querycontent = "",
+                appendwhere = "CN_S_ADMINSTRATOR_ID='" + (Convert.ToString(loginUser.ID) ?? "").Replace("'", "''") + "' AND CN_N_P_TYPE='0'",
+                foundmode = "",
+                orderby = "",
+                numperpage = "999"
             };
             ret = kmPreFileService.DMSCabinetQuery(obj);
 

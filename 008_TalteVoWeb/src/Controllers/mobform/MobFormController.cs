@@ -43,7 +43,7 @@ namespace TalteVo.Web.controllers.mobform
             string pst_group = Request["pst_group"];
             string pst_desc = Request["pst_desc"];
             string pst_type = Request["pst_type"];
-            var param = new { pst_name = pst_name, pst_associtatecls = pst_associtatecls, pst_associtatename = pst_associtatename, pst_group = pst_group, pst_desc = pst_desc, pst_type = pst_type };
+            var param = new { name = pst_name, associtatecls = pst_associtatecls, associtatename = pst_associtatename, group = pst_group, desc = pst_desc, type = pst_type };
             TalteVo.Services.MobForm.MobFormService service = new TalteVo.Services.MobForm.MobFormService();
             ret = service.AddMobForm(param);
             if (ret.code == TalteVo.Services.ResultCode.SUCCESS)
@@ -76,7 +76,7 @@ namespace TalteVo.Web.controllers.mobform
             string pst_desc = Request["pst_desc"];
             string pst_type = Request["pst_type"];
             string pst_id = Request["pst_id"];
-            var param = new { pst_name = pst_name, pst_associtatecls = pst_associtatecls, pst_associtatename = pst_associtatename, pst_group = pst_group, pst_desc = pst_desc, pst_type = pst_type, pst_id = pst_id };
+            var param = new { name = pst_name, associtatecls = pst_associtatecls, associtatename = pst_associtatename, group = pst_group, desc = pst_desc, type = pst_type, id = pst_id };
             TalteVo.Services.MobForm.MobFormService service = new TalteVo.Services.MobForm.MobFormService();
             ret = service.MdfMobForm(param);
             if (ret.code == TalteVo.Services.ResultCode.SUCCESS)
@@ -105,7 +105,7 @@ namespace TalteVo.Web.controllers.mobform
             string pst_id = Request["pst_id"];
             string pst_def = Request["pst_def"];
 
-            var param = new { pst_id = pst_id, pst_def = pst_def };
+            var param = new { id = pst_id, def = pst_def };
             TalteVo.Services.MobForm.MobFormService service = new TalteVo.Services.MobForm.MobFormService();
             ret = service.UpdateMobFormInfo(param);
             if (ret.code == TalteVo.Services.ResultCode.SUCCESS)
@@ -128,7 +128,7 @@ namespace TalteVo.Web.controllers.mobform
 
             string pst_id = Request["pst_id"];
 
-            var param = new { pst_id = pst_id };
+            var param = new { id = pst_id };
             TalteVo.Services.MobForm.MobFormService service = new TalteVo.Services.MobForm.MobFormService();
             ret = service.GetMobFormInfo1(param);
             if (ret.code == TalteVo.Services.ResultCode.SUCCESS)
@@ -151,7 +151,7 @@ namespace TalteVo.Web.controllers.mobform
 
             string pst_id = Request["pst_id"];
 
-            var param = new { pst_id = pst_id };
+            var param = new { id = pst_id };
             TalteVo.Services.MobForm.MobFormService service = new TalteVo.Services.MobForm.MobFormService();
             ret = service.GetMobFormInfo2(param);
             if (ret.code == TalteVo.Services.ResultCode.SUCCESS)
@@ -174,7 +174,7 @@ namespace TalteVo.Web.controllers.mobform
 
             string pst_id = Request["pst_id"];
 
-            var param = new { pst_id = pst_id };
+            var param = new { id = pst_id };
             TalteVo.Services.MobForm.MobFormService service = new TalteVo.Services.MobForm.MobFormService();
             ret = service.DeleteMobFormInfo(param);
             if (ret.code == TalteVo.Services.ResultCode.SUCCESS)

@@ -97,16 +97,16 @@ namespace TalteVo.Web.controllers.org
             }
             var ReqData = new
             {
-                Sessionid = guid,
-                QueryValue = kw,
+                SessionID = guid,
+                QueryStr = kw,
                 PageSize = PageSize,
-                PageNum = "1",
-                ColSelect = "0x01",
-                QueryType = "",
-                PageNumRequest = PageNum,
+                Mode = "1",
+                QueryRange = "0x01",
+                OrgID = "",
+                Page = PageNum,
                 SortOrder = "",
-                Status = "",
-                SortCol = strCol
+                Filter = "",
+                Order = strCol
             };
             OrgService svr_org = new OrgService();
             cOrgRet = svr_org.UserQuery2(ReqData);
@@ -218,12 +218,12 @@ namespace TalteVo.Web.controllers.org
             var ReqData = new
             {
                 Sessionid = guid,
-                QueryValue = kw,
+                QueryStr = kw,
                 PageSize = PageSize,
-                PageNum = "1",
-                ColSelect = "0x01",
+                Mode = "1",
+                QueryRange = "0x01",
                 QueryType = "",
-                PageNumRequest = PageNum,
+                Page = PageNum,
                 SortOrder = "",
                 Status = "",
                 SortCol = strCol
@@ -346,7 +346,7 @@ namespace TalteVo.Web.controllers.org
             String strPath = "";
             //Photo
             string strAvatar = "";
-            var acData = new { Login = strLogin, Flag = "0" };
+            var acData = new { login = strLogin, ver = "0" };
             cOrgRet = svr_org.UserGetPhoto(acData);
              if (cOrgRet.code == ResultCode.SUCCESS)
              {
@@ -439,7 +439,7 @@ namespace TalteVo.Web.controllers.org
             String strPath = "";
             //Photo
             string strAvatar = "";
-            var acData = new { Login = strLogin, Flag = "0" };
+            var acData = new { login = strLogin, ver = "0" };
             cOrgRet = svr_org.UserGetPhoto(acData);
             if (cOrgRet.code == ResultCode.SUCCESS)
             {
@@ -629,7 +629,7 @@ namespace TalteVo.Web.controllers.org
                 strSearchDetail += String.Format("<Org ID='{0}' />", name);
             }
 
-            var acData = new { Login = strLogin, SearchDetail = strSearchDetail, Options = strOptions };
+            var acData = new { login = strLogin, userXml = strSearchDetail, orgXml = strOptions };
             cOrgRet = svr_org.UserAddSubordinate(acData);
             if (cOrgRet.code == ResultCode.SUCCESS)
             {
@@ -720,7 +720,7 @@ namespace TalteVo.Web.controllers.org
             }
 
 
-            var acData = new { Login = strLogin, SearchDetail = strSearchDetail, Options = strOptions };
+            var acData = new { login = strLogin, userXml = strSearchDetail, orgXml = strOptions };
             cOrgRet = svr_org.UserRemoveSubordinate(acData);
             if (cOrgRet.code == ResultCode.SUCCESS)
             {
@@ -765,7 +765,7 @@ namespace TalteVo.Web.controllers.org
                 strSearchDetail += String.Format("<User Login='{0}' />", name);
             }
 
-            var acData = new { Login = strLogin, SearchDetail = strSearchDetail, Options = strOptions };
+            var acData = new { login = strLogin, userXml = strSearchDetail, orgXml = strOptions };
             if (jsary.Count > 0)
             {
                 cOrgRet = svr_org.UserRemoveSubordinate(acData);

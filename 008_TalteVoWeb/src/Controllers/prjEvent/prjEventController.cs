@@ -194,7 +194,7 @@ namespace TalteVo.Web.controllers.prjEvent
             UserInfo userinfo = UserSession.CurrentInfo.User;
             //调用service层服务
             DMSService setServ = new DMSService();
-            var class_attr = new { classid = classid, areaid = "" };
+            var class_attr = new { class_id = classid, group_name = "" };
             ret = setServ.GetClassAttrAll(class_attr);//获取属性
 
             //格式调整

@@ -72,12 +72,12 @@ namespace TalteVo.Web.controllers.prjResources
             List<selpsn> list = (List<selpsn>)JsonConvert.DeserializeObject<List<selpsn>>(resManagedUser);
 
             var result = serv.ProjectResAdd(new {
-                resName = resName,
-                resObjID=resObjID,
-                resType = resType,
-                resGroup = resGroup,
-                resCode = resCode,
-                resDesc = resDesc
+                Name = resName,
+                ResObjID=resObjID,
+                ResType = resType,
+                GroupName = resGroup,
+                Code = resCode,
+                Desc = resDesc
             },list);
             return Json(result);
         }
@@ -97,11 +97,11 @@ namespace TalteVo.Web.controllers.prjResources
 
             var result = serv.ProjectResUpdate(new
             {
-                id = id,
-                state = state,
-                resGroup = resGroup,
-                resCode = resCode,
-                resDesc = resDesc
+                Id = id,
+                State = state,
+                GroupName = resGroup,
+                Code = resCode,
+                Desc = resDesc
             },list);
 
             return Json(result);

@@ -204,7 +204,7 @@ namespace TalteVo.Web.controllers.prjType
             Ret ret = new Ret();
             RoleService service = new RoleService();
             // An empty s_id is passed so the service is asked for roles without a specific id.
-            ret = service.GetRoleList(new { s_id = "" });
+            ret = service.GetRoleList(new { ver = "" });
             return Json(ret);
         }
         #endregion
@@ -224,7 +224,7 @@ namespace TalteVo.Web.controllers.prjType
             prjEventService service = new prjEventService();
             // The three request values go through to the service as they are, null when absent.
             ret = service.ConFig_GetGridStyle(
-                new { getType = getType,  GridStyleType = gridStyleType, PrjTypeID = prjTypeID }
+                new { GetType = getType,  GridStyleType = gridStyleType, PrjTypeID = prjTypeID }
             );
             return Json(ret);
         }
@@ -246,7 +246,7 @@ namespace TalteVo.Web.controllers.prjType
             prjEventService service = new prjEventService();
             // gridStyle is taken as raw text from the request and is not parsed or checked here.
             ret = service.ConFig_SetGridStyle(
-                new {gridStyle = gridStyle, getType = getType, GridStyleType = gridStyleType, PrjTypeID = prjTypeID }
+                new {gridStyle = gridStyle, GetType = getType, GridStyleType = gridStyleType, PrjTypeID = prjTypeID }
             );
             return Json(ret);
         }

@@ -33,7 +33,7 @@ namespace TalteVo.Web.controllers.role
             Ret ret = new Ret();
             List<object> lstRetData = new List<object>();
             RoleService roleSer = new RoleService();
-            object req = new { keyword = "" };
+            object req = new { ver = "" };
             ret = roleSer.GetRoleList(req);
             if (ret.code == ResultCode.SUCCESS)
             {
@@ -253,7 +253,7 @@ namespace TalteVo.Web.controllers.role
             RoleService roleSer = new RoleService();
 
             string strRoleName = Request["post_rolename"];
-            object req = new { id = "", name = strRoleName, remark = "" };
+            object req = new { AppFlag = "", Name = strRoleName, Security = "" };
             ret = roleSer.CreateRole(req);
             if (ret.code == ResultCode.SUCCESS)
             {

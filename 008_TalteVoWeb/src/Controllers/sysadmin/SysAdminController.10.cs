@@ -32,8 +32,8 @@ namespace TalteVo.Web.controllers.sysadmin
             OrgService service = new OrgService();
             var param = new
             {
-                CN_G_ORG_ID = (string.IsNullOrEmpty(parentId) || parentId == "-1") ? "" : parentId,
-                CN_C_LOGICDELETE = ""
+                id = (string.IsNullOrEmpty(parentId) || parentId == "-1") ? "" : parentId,
+                ver = ""
             };
             List<object> nodes = new List<object>();
             // Only a request without orgtype lists companies. If that lookup fails, the request

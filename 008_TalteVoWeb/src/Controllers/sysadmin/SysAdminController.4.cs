@@ -352,7 +352,7 @@ namespace TalteVo.Web.controllers.sysadmin
                 sessionid = "";
             }
 
-            var query = new { sessionid, page, rows, cont, sidx = sidx + " " + sord };
+            var query = new { session_id = sessionid, pindex = page, psize = rows, query_cont = cont, orderby = sidx + " " + sord };
             DiskSetting disk = new DiskSetting();
             var jsonData = new jqgrid_json();
             Ret ret = disk.CabQueryList(query);

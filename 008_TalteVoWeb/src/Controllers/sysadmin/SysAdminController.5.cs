@@ -374,7 +374,7 @@ namespace TalteVo.Web.controllers.sysadmin
             string id = Request["id"];
             string t = Request["t"];
             OrgService srv = new OrgService();
-            var where = new { pid = id, name = "" };
+            var where = new { id = id, ver = "" };
             List<object> retlist = new List<object>();
             ret = srv.GetOrgList(where);
             if (ret.code == ResultCode.SUCCESS)

@@ -31,8 +31,8 @@ namespace TalteVo.Web.controllers.sysadmin
             var store = new OrgService();
             var p = new
             {
-                PARENTID = string.IsNullOrEmpty(id) || id == "-1" ? "" : id,
-                PHYSICSID = ""
+                id = string.IsNullOrEmpty(id) || id == "-1" ? "" : id,
+                ver = ""
             };
             var treeList = new List<object>();
             if (orgtype == null)

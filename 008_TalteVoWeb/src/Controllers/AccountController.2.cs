@@ -161,7 +161,7 @@ namespace TalteVo.Web.Controllers
 
             RoleService roleSer = new RoleService();
             
-            ret = roleSer.GetRoleMember(role_id);
+            ret = roleSer.GetRoleMember(new { RoleID = role_id, MemVer = "" });
 
             // Json(ret) lets MVC serialize the result once, unlike the tree and department
             // endpoints. It also denies GET by default.

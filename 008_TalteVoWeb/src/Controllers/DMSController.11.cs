@@ -28,7 +28,7 @@ namespace TalteVo.Web.Controllers
             var groupid = Request["doc_log_operator"] ?? "";
 
             var dmsService = new DMSService();
-            var wheres = new { docid, loggroup, groupid, pageindex, pagesize };
+            var wheres = new { doc_id = docid, doc_log_type = loggroup, doc_log_operator = groupid, pindex = pageindex, psize = pagesize };
             ret = dmsService.GetDocTypeLog(wheres);
             return new JsonResult() { Data = JsonConvert.SerializeObject(ret) };
         }

@@ -44,6 +44,7 @@ namespace TalteVo.Web.Controllers
                 if (ret.data == null || ret.data.Count == 0)
                 {
                     ret.data = "0";
+                    return Json(ret);
                 }
                 List<AttrObjAttrInfo> data_attr = ret.data[0].ObjAttr;
                 string s_creator_id = data_attr.Where(_attr => _attr.Name == "S_CREATOR_ID").FirstOrDefault().Value;

@@ -328,14 +328,14 @@ namespace TalteVo.Web.controllers.codequery
             }
             var values = new
             {
-                session_id = post_sessionid,
-                rows = post_rows,
-                page = post_page,
+                SessionID = post_sessionid,
+                PageSize = post_rows,
+                Page = post_page,
                 codeid = post_codeid,
                 codename = post_codename,
-                state = post_codestate,
+                codestate = post_codestate,
                 note = post_note,
-                order = post_sidx + " " + post_sord
+                Order = post_sidx + " " + post_sord
             };
             var codedefservice = new CodeDefService();
             ret = codedefservice.CodeRequestQuery(values);

@@ -43,7 +43,7 @@ namespace TalteVo.Web.controllers.prjClassView
 
             var q = new
             {
-                dictitemid = "0"
+                type = "0"
             };
 
             PrjClassViewService prjClassViewService = new PrjClassViewService();

@@ -110,7 +110,7 @@ namespace TalteVo.Web.controllers.prjType
             PrjTypeService dictService = new PrjTypeService();
             // A null group is passed so the service is asked for dictionaries of every group;
             // filtering by parent happens in the loop below.
-            Ret ret = dictService.GetDictionaryList(new { s_group = s_group });
+            Ret ret = dictService.GetDictionaryList(new { status = s_group });
             List<SysDictInfo> jsonColl = ret.data;
             List<object> lstRet = new List<object>();
             if (ret.code == ResultCode.SUCCESS)

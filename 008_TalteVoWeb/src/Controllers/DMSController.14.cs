@@ -156,7 +156,7 @@ namespace TalteVo.Web.Controllers
 
                             // The path is Base64 of Encoding.Default bytes, so GetVirtual must
                             // decode it with the same encoding.
-                            vret = HostingEnvironment.ApplicationHost.GetVirtualPath() + "/dms/GetVirtual?name=" + base.Server.UrlEncode(finfo.data.filename) + "&path=" + Convert.ToBase64String(Encoding.Default.GetBytes(fullPath));
+                            vret = HostingEnvironment.ApplicationVirtualPath + "/dms/GetVirtual?name=" + base.Server.UrlEncode(finfo.data.filename) + "&path=" + Convert.ToBase64String(Encoding.Default.GetBytes(fullPath));
                         }
                         else if (forwhat == "officewebapp")
                         {

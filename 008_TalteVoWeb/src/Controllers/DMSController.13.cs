@@ -36,7 +36,7 @@ namespace TalteVo.Web.Controllers
 
             MemoryStream mstream = new MemoryStream(array);
             Encoding encoding = Encoding.UTF8;
-            string content = TalteVo.Services.ICSharpCode.ReadContent(mstream, ref encoding, encoding);
+            string content = TalteVo.Core.ICSharpCode.ReadContent(mstream, ref encoding, encoding);
             return content;
         }
     }

@@ -17,6 +17,12 @@ namespace TalteVo.Web.Controllers
 {
     public partial class DMSController : Controller
     {
+        public ActionResult AttchDUrl(string fileserver, string fileid, string forwhat = "")
+        {
+            Ret ret = null;
+            return AttchDUrll(fileserver, fileid, ref ret, forwhat);
+        }
+
         public ActionResult AttchDUrll(string fileserver, string fileid, ref Ret _refret, string forwhat="")
         {
             if (String.IsNullOrEmpty(fileserver) || String.IsNullOrEmpty(fileid))

@@ -51,7 +51,7 @@ namespace TalteVo.Web.Controllers
             {
                 ret.code = ResultCode.SUCCESS;
                 ret.msg = "";
-                ret.data = ICSharpCode.ReadContent(fstream, ref dectZip, t);
+                ret.data = Core.ICSharpCode.ReadContent(fstream, ref dectZip, t);
             }
             catch (Exception exp)
             {

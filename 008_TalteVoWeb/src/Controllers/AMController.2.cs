@@ -283,7 +283,7 @@ namespace TalteVo.Web.Controllers
                 {
                     //2.2调用开放接口服务，查询文档
                     Ret retDoc = new Ret();
-                    var queryDoc = new { ClsID = "", KeyWord = "", FullText = "", Condition = condition, PageIndex = 1, PageSize = 10, OrderBy = "", Sort = "desc" };
+                    var queryDoc = new { type = "", name = "", modal = "", where = condition, page = 1, psize = 10, sindex = "", desc = "desc" };
                     //2.3开始查询
 
                     retDoc = _dmsService.DMSQueryDoc2(queryDoc);

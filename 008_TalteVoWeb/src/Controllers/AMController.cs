@@ -221,7 +221,7 @@ namespace TalteVo.Web.Controllers
                     if (classname_ret.data == null)   //类为空时查询文档
                     {
                         Ret obj_ret = new Ret();
-                        var query = new { STR_RB = "", STR_DT = "", Condition = "", BaseCondition = obj_attr, Page = 1, PageSize = 10, OrderBy = "", OrderType = "desc" };
+                        var query = new { type = "", name = "", modal = "", where = obj_attr, page = 1, psize = 10, sindex = "", desc = "desc" };
                         obj_ret = ds.DMSQueryDoc2(query);
 
                         if (obj_ret.data == null)  //查询错误

@@ -324,7 +324,7 @@ namespace TalteVo.Web.Controllers
                     doc = oriDoc;
                     if (r.code == ResultCode.SUCCESS)
                     {
-                        doc.FileID = ((DocInfo)(r.data as DMSDocInfo)).FileID;
+                        doc.FileID = (r.data as DMSDocInfo).FileID;
                         docs.Add(doc);
                     }
                 }

@@ -81,7 +81,7 @@ namespace TalteVo.Web.Controllers
         public ActionResult AreaAll()
         {
             Ret ret = new Ret();
-            SystemUserInfo user = UserSession.CurrentInfo.User;
+            UserInfo user = UserSession.CurrentInfo.User;
             AreaService areaService = new AreaService();
             ret = areaService.GetAreaList(new { need_ace = "0" });
             return Json(ret);
@@ -241,7 +241,7 @@ namespace TalteVo.Web.Controllers
             string area_name = Request["area_name"];
             string need_ace = Request["need_ace"];
             if (need_ace == "") need_ace = "1";
-            SystemUserInfo user = UserSession.CurrentInfo.User;
+            UserInfo user = UserSession.CurrentInfo.User;
             AreaService areaService = new AreaService();
             ret = areaService.GetAreaFuncTree(new { area_name = area_name, need_ace = need_ace });
             return Json(ret);
@@ -350,7 +350,7 @@ namespace TalteVo.Web.Controllers
         {
             Ret ret = new Ret();
             List<object> items = new List<object>();
-            SystemUserInfo user = UserSession.CurrentInfo.User;
+            UserInfo user = UserSession.CurrentInfo.User;
             AreaService areaService = new AreaService();
             ret = areaService.AppGetAppList(new { page = "1", num = "100" });
             if (ret.code == ResultCode.SUCCESS)
@@ -377,7 +377,7 @@ namespace TalteVo.Web.Controllers
             string classType = Request["classType"] ?? "1";
             string classStyle = Request["classStyle"] ?? "";
             string needAce = Request["needAce"] ?? "";
-            SystemUserInfo user = UserSession.CurrentInfo.User;
+            UserInfo user = UserSession.CurrentInfo.User;
             AreaService areaService = new AreaService();
             ret = areaService.ClassGetList(classType, classStyle, needAce);
 
@@ -395,7 +395,7 @@ namespace TalteVo.Web.Controllers
             Ret ret = new Ret();
             string classid = Request["classid"];
 
-            SystemUserInfo user = UserSession.CurrentInfo.User;
+            UserInfo user = UserSession.CurrentInfo.User;
 
             DMSService dmsService = new DMSService();
             ret = dmsService.GetClassInfo(classid);

@@ -1,4 +1,4 @@
-// Operations of the NetDisk and Mobox servers that TalteVo.Web's services call and that 007's
+// Operations of the NetDisk, Mobox and Zenvitia servers that TalteVo.Web's services call and that 007's
 // generated proxies lack, declared as 006's proxies of the same servers declare them.
 namespace TalteVo.Services.NetDiskWebS
 {
@@ -64,6 +64,36 @@ namespace TalteVo.Services.OIMoboxWebS
         {
             object[] results = this.Invoke("WFDefGenGoJsInfo", new object[] { pszRequest });
             return ((string)(results[0]));
+        }
+    }
+}
+
+namespace TalteVo.Services.ZenvitiaWebS
+{
+    public partial class ZenvitiaWebS
+    {
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("", RequestElementName = "WorkReport-GetDefList", RequestNamespace = "urn:ZenvitiaWebS", ResponseElementName = "WorkReport-GetDefListResponse", ResponseNamespace = "urn:ZenvitiaWebS", Use = System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle = System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [return: System.Xml.Serialization.XmlElementAttribute("pResponse", Form = System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public COIResponse WorkReportGetDefList([System.Xml.Serialization.XmlElementAttribute(Form = System.Xml.Schema.XmlSchemaForm.Unqualified, IsNullable = true)] string pszRequest)
+        {
+            object[] results = this.Invoke("WorkReportGetDefList", new object[] { pszRequest });
+            return ((COIResponse)(results[0]));
+        }
+
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("", RequestElementName = "WorkReport-SaveDef", RequestNamespace = "urn:ZenvitiaWebS", ResponseElementName = "WorkReport-SaveDefResponse", ResponseNamespace = "urn:ZenvitiaWebS", Use = System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle = System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [return: System.Xml.Serialization.XmlElementAttribute("pResponse", Form = System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public COIResponse WorkReportSaveDef([System.Xml.Serialization.XmlElementAttribute(Form = System.Xml.Schema.XmlSchemaForm.Unqualified, IsNullable = true)] string pszRequest)
+        {
+            object[] results = this.Invoke("WorkReportSaveDef", new object[] { pszRequest });
+            return ((COIResponse)(results[0]));
+        }
+
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("", RequestElementName = "WorkReport-DeleteDef", RequestNamespace = "urn:ZenvitiaWebS", ResponseElementName = "WorkReport-DeleteDefResponse", ResponseNamespace = "urn:ZenvitiaWebS", Use = System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle = System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [return: System.Xml.Serialization.XmlElementAttribute("pResponse", Form = System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public COIResponse WorkReportDeleteDef([System.Xml.Serialization.XmlElementAttribute(Form = System.Xml.Schema.XmlSchemaForm.Unqualified, IsNullable = true)] string pszRequest)
+        {
+            object[] results = this.Invoke("WorkReportDeleteDef", new object[] { pszRequest });
+            return ((COIResponse)(results[0]));
         }
     }
 }

@@ -9,11 +9,11 @@ namespace Tests.TalteVoWeb
 {
     /// <summary>
     /// Jobs of TalteVo.Web through the running program (scripts/start.sh TalteVo.Web,
-    /// http://127.0.0.1:8080/), signed in through the SOAP stand-in.
+    /// http://127.0.0.1:8080/, or the address in TALTEVO_WEB_URL), signed in through the SOAP stand-in.
     /// </summary>
     public class WebTests
     {
-        const string Site = "http://127.0.0.1:8080/";
+        static readonly string Site = Environment.GetEnvironmentVariable("TALTEVO_WEB_URL") ?? "http://127.0.0.1:8080/";
 
         static HttpClient Client(CookieContainer cookies)
         {
@@ -123,6 +123,48 @@ namespace Tests.TalteVoWeb
             string json = Client(new CookieContainer()).GetStringAsync("wopiapi/files/a.docx?wFileId=" + wFileId).Result;
             Assert.Contains("\"BaseFileName\":\"a.docx\"", json);
             Assert.Contains("\"DisablePrint\":true", json);
+        }
+
+        static string Json(HttpClient client, string url, params string[] fields)
+        {
+            return Post(client, url, fields).Content.ReadAsStringAsync().Result;
+        }
+
+        [Fact]
+        public void AWeChatMenuGoesToTheWeChatApi()
+        {
+            HttpClient client = Client(SignIn("zhou"));
+            string app = Guid.NewGuid().ToString("N");
+            string added = Json(client, "wx/addwx", "txtPnName", "t", "txtPnId", "gh_" + app, "txtPnAppId", app, "txtPnAppSecret", "s");
+            string wxid = System.Text.RegularExpressions.Regex.Match(added, "[0-9a-f]{8}-[0-9a-f-]{27}").Value;
+            string menu = "{\"button\":[{\"type\":\"click\",\"name\":\"今日\",\"key\":\"K1\"}]}";
+            Assert.Contains("\\\"code\\\":\\\"00000\\\"", Json(client, "wxapi/menuupdate/" + wxid, "menu_info", menu));
+            var wx = new HttpClient();
+            string token = wx.GetStringAsync("http://127.0.0.1:5040/cgi-bin/token?grant_type=client_credential&appid=" + app + "&secret=s").Result;
+            token = System.Text.RegularExpressions.Regex.Match(token, "\"access_token\":\"([^\"]+)\"").Groups[1].Value;
+            Assert.Contains("\"name\":\"今日\"", wx.GetStringAsync("http://127.0.0.1:5040/cgi-bin/menu/get?access_token=" + token).Result);
+            Assert.Contains("10010", Json(client, "wx/addwx", "txtPnName", "t", "txtPnId", "gh_" + app, "txtPnAppId", app, "txtPnAppSecret", "s"));
+        }
+
+        [Fact]
+        public void ACodeSegmentKeepsWhatTheFormSentAndOnlyOneIsSerial()
+        {
+            HttpClient client = Client(SignIn("wu"));
+            string def = Json(client, "codedef/addcodedef", "post_name", "码" + Guid.NewGuid().ToString("N"), "post_order", "1", "val_prieviewjson", "[]");
+            string id = System.Text.RegularExpressions.Regex.Match(def, "[0-9a-f]{8}-[0-9a-f-]{27}").Value;
+            Json(client, "codedef/addcodesegmentattr", "post_id", id, "post_name", "流水", "post_type", "3", "post_size", "4", "post_prefix", "A", "post_notempty", "Y");
+            string seg = Json(client, "codedef/getcodesegmentattr", "post_id", id, "post_name", "流水");
+            Assert.Contains("\\\"CN_N_CODE_SIZE\\\":\\\"4\\\"", seg);
+            Assert.Contains("\\\"CN_S_PREFIX\\\":\\\"A\\\"", seg);
+            Assert.Contains("顺序码段已存在", Json(client, "codedef/addcodesegmentattr", "post_id", id, "post_name", "流水2", "post_type", "3", "post_size", "2"));
+        }
+
+        [Fact]
+        public void WhoAnswersAQuestionnaireSignsInApart()
+        {
+            HttpClient client = Client(new CookieContainer());
+            Assert.Contains("\"ID\":\"qian\"", Json(client, "formlogin/signin", "uname", "qian", "pwd", "secret", "type", "0"));
+            Assert.Equal(HttpStatusCode.Redirect, client.GetAsync("org/index?appid=1").Result.StatusCode);
         }
     }
 }

@@ -166,5 +166,26 @@ namespace Tests.TalteVoWeb
             Assert.Contains("\"ID\":\"qian\"", Json(client, "formlogin/signin", "uname", "qian", "pwd", "secret", "type", "0"));
             Assert.Equal(HttpStatusCode.Redirect, client.GetAsync("org/index?appid=1").Result.StatusCode);
         }
+
+        [Fact]
+        public void SearchFindsWhatSolrHolds()
+        {
+            string word = "w" + Guid.NewGuid().ToString("N");
+            string doc = "[{\"id\":\"" + word + "\",\"obj_id\":\"" + word + "\",\"obj_name\":\"Plan\",\"content\":\"" + word + " text\"}]";
+            new HttpClient().PostAsync("http://127.0.0.1:8983/solr/core/update?commit=true&wt=json", new StringContent(doc, Encoding.UTF8, "application/json")).Wait();
+            string page = Client(SignIn("zheng")).GetStringAsync("solr/index?q=" + word).Result;
+            Assert.Contains("&quot;OBJ_ID&quot;:&quot;" + word + "&quot;", page);
+        }
+
+        [Fact]
+        public void AQrSealComesBackAsAPng()
+        {
+            HttpClient client = Client(SignIn("feng"));
+            string added = Json(client, "stamp/addstamp", "post_name", "章" + Guid.NewGuid().ToString("N"), "post_type", "二维码", "post_qrsize", "4", "post_color", "000000", "post_content", "p");
+            string id = System.Text.RegularExpressions.Regex.Match(added, "[0-9a-f]{8}-[0-9a-f-]{27}").Value;
+            string png = System.Text.RegularExpressions.Regex.Match(Json(client, "stamp/getstampattr", "post_id", id), "data:image/png;base64,([A-Za-z0-9+/=]+)").Groups[1].Value;
+            byte[] bytes = Convert.FromBase64String(png);
+            Assert.Equal(new byte[] { 0x89, 0x50, 0x4E, 0x47 }, new[] { bytes[0], bytes[1], bytes[2], bytes[3] });
+        }
     }
 }

@@ -4,8 +4,6 @@ using System.Collections.Generic;
 using System.Text;
 using System.Runtime.InteropServices;  
 using FluentData;
-using taltevo.config;
-using taltevo.util;
 
 namespace taltevo.service
 {
@@ -327,7 +325,7 @@ namespace taltevo.service
         public Ret DeleteDoc(String doc_id)
         {
             DMSService dmsSvc = new DMSService();
-            return dmsSvc.DeleteDoc(new ValueWrapper<string>(doc_id));
+            return dmsSvc.DeleteDoc(new { doc_id = doc_id });
         }
         #endregion
 

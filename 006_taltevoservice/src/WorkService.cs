@@ -6,12 +6,9 @@ using System.Xml.XPath;
 
 using System.Runtime.Serialization.Json;
 using System.Text.RegularExpressions;
-using taltevo.service.ext;
 using FluentData;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using taltevo.service.ZenvitiaPM;
-using Interop.ASENCRYPTLib;
 using System.Security.Cryptography.X509Certificates;
 using System.Security;
 namespace taltevo.service
@@ -210,7 +207,7 @@ namespace taltevo.service
                 }
                 if (string.IsNullOrEmpty(work.CN_S_AUDITOR_SET) || work.CN_S_AUDITOR_SET == "[]")
                 {
-                    work.CN_S_AUDITOR_SET = "[" + JsonConvert.SerializeObject(new dv<string, string, string>("person", u.ID, u.Name)) + "]";
+                    work.CN_S_AUDITOR_SET = "[" + JsonConvert.SerializeObject(new { Type = "person", ID = u.ID, Name = u.Name }) + "]";
                 }
                 if (string.IsNullOrEmpty(work.CN_T_PLAN_START))
                 {

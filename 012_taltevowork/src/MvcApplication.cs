@@ -46,7 +46,7 @@ namespace taltevo.work
             GlobalConfiguration.Configuration.Routes.MapHttpRoute(
                 name: "DefaultApi",
                 routeTemplate: "api/{controller}/{id}",
-                defaults: new { id = RouteParameter.Optional }
+                defaults: new { id = System.Web.Http.RouteParameter.Optional }
             );
 
             // Both WOPI routes go to the oosWOPI controller; a path ending in "/contents" has one

@@ -12,7 +12,7 @@ using Newtonsoft.Json;
 
 namespace taltevo.work.controllers
 {
-    public class DMSController : Controller
+    public partial class DMSController : Controller
     {
         #region 获取流程的url
         public ActionResult AttchDUrl(string fileserver, string fileid, string forwhat = "")

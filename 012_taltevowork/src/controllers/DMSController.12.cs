@@ -8,7 +8,6 @@ using System.Web.Mvc;
 
 using taltevo.work.models;
 using talteVo;
-using Csy.Chart;
 using Newtonsoft.Json;
 using System.Text.RegularExpressions;
 

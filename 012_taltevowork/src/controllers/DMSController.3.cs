@@ -5,10 +5,9 @@ using taltevo.service;
 using System.Web.Script.Serialization;
 using System.Drawing.Imaging;
 using System.Web.Mvc;
-using taltevo.framework;
 namespace taltevo.work.controllers
 {
-    public class DMSController : Controller
+    public partial class DMSController : Controller
     {
         public ActionResult newDMSDocs()
         {

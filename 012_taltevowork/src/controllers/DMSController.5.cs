@@ -17,7 +17,7 @@ using System.Web.Hosting;
 
 namespace taltevo.work.controllers
 {
-    public class DMSController : Controller
+    public partial class DMSController : Controller
     {
 
         /// <summary>

@@ -2,12 +2,10 @@ using System;
 using System.Web;
 using System.Web.Mvc;
 using System.IO;
-using taltevo.service.SYS;
-using taltevo.service.DMSService;
 
 namespace taltevo.work.controllers
 {
-    public class DMSController : Controller
+    public partial class DMSController : Controller
     {
         #region 访问文件
         /// <summary>
@@ -30,7 +28,7 @@ namespace taltevo.work.controllers
                         fs.Position = 0;
                         fs.Read(content, 0, fileSize);
                         MemoryStream ms = new MemoryStream(content);
-                        string contentType = taltevo.service.DMSService.MimeMapping.GetMimeMapping(filename);
+                        string contentType = System.Web.MimeMapping.GetMimeMapping(filename);
                         return File(ms, contentType, filename);
                     }
                 }

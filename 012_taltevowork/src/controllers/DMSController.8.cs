@@ -4,10 +4,8 @@ using System.Text;
 using System.Web;
 using System.Web.Mvc;
 
-using taltevo.framework;
 using talteVo.framework;
 using taltevo.service;
-using taltevo.service.controllers;
 
 using Newtonsoft.Json;
 
@@ -26,7 +24,7 @@ namespace taltevo.work.controllers
             MemoryStream stream = new MemoryStream(bf);
             Encoding en = Encoding.UTF8;
 
-            string content = ICSharpCode.ReadContent(stream, ref en, en);
+            string content = taltevo.service.ICSharpCode.ReadContent(stream, ref en, en);
 
             return content;
         }
@@ -37,7 +35,7 @@ namespace taltevo.work.controllers
             string id = Request["id"];
 
             DMSService dmsService = new DMSService();
-            Ret ret=dmsService.GetDocInfo(new ah<string>(id), "");
+            Ret ret=dmsService.GetDocInfo(new { doc_id = id }, "");
 
             
             return new JsonResult() { Data = JsonConvert.SerializeObject(ret) };

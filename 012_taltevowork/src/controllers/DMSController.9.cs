@@ -10,7 +10,7 @@ using taltevo.service;
 
 namespace taltevo.work.controllers
 {
-    public class DMSController : Controller
+    public partial class DMSController : Controller
     {
         [LoginNeed]
         //档案信息查看

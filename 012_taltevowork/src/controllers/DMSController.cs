@@ -4,6 +4,7 @@ using System.Web;
 using System.Web.Mvc;
 using Newtonsoft.Json;
 using taltevo.service;
+using taltevo.work.models;
 using talteVo.framework;
 using System.Configuration;
 

@@ -6,9 +6,7 @@ using System.Collections.Generic;
 using System.Web;
 using System.Web.Mvc;
 using Newtonsoft.Json;
-using taltevo.service.app;
 using talteVo.framework;
-using taltevo.service.dictionary;
 
 namespace taltevo.work.controllers
 {

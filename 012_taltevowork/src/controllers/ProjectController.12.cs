@@ -5,15 +5,10 @@ using System.Web;
 using System.Web.Mvc;
 using talteVo.framework;
 using taltevo.service;
-using taltevo.work.util;
 using taltevo.work.models;
 using System.Text;
 using System.IO;
 using Newtonsoft.Json;
-using GrapeCity.Web.SpreadSheet.Data;
-using GrapeCity.Spread.Sheets;
-using GrapeCity.Spread.Sheets.Data;
-using GrapeCity.Spread.Sheets.Charts;
 
 namespace taltevo.work.controllers
 {

@@ -10,14 +10,13 @@ using System.Data;
 using talteVo.framework;
 
 using taltevo.service;
-using Library;
 using taltevo.work.controllers;
 using Newtonsoft.Json;
 using taltevo.work.models;
 
 namespace taltevo.work.controllers
 {
-    public class ProjectController : Controller
+    public partial class ProjectController : Controller
     {
         [LoginNeed]
         [ValidateInput(false)]

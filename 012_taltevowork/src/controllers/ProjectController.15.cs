@@ -9,12 +9,9 @@ using System.Web.UI.WebControls;
 using System.Web.SessionState;
 using Microsoft.Win32;
 using taltevo.service;
-using taltevo.framework;
 using talteVo.framework;
 using Newtonsoft.Json;
-using taltevo.framework.Consolr;
 using taltevo.work.models;
-using taltevo.framework.entiry;
 using SolrNet;
 
 namespace taltevo.work.controllers

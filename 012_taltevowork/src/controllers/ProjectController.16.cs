@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using taltevo.framework.tables;
 using taltevo.service;
 using taltevo.work.models;
 using talteVo.framework;
@@ -366,11 +365,6 @@ namespace taltevo.work.controllers
             result.data = Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(((string)result.data).Replace(@"\", @"/")));
 
             return Json(result);
-        }
-
-        private static string EscapeSqlValue(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
         }
 
     }

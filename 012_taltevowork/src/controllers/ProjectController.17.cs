@@ -13,7 +13,7 @@ using System.Text;
 
 namespace taltevo.work.controllers
 {
-	public class ProjectController :Controller
+	public partial class ProjectController :Controller
 	{
 
 		[LoginNeed]
@@ -123,10 +123,6 @@ namespace taltevo.work.controllers
 			return Json(ack);
 		}
 
-		private static string SqlText(string value)
-		{
-			return value == null ? null : value.Replace("'", "''");
-		}
 
 
 		public ActionResult DownloadGantt()

@@ -205,7 +205,7 @@ namespace taltevo.work.controllers
             string pindex = Request["pindex"];
             string psize = Request["psize"];
             string where = "";
-            string UserId = UserSession.CurrentInfo.User;
+            string UserId = UserSession.CurrentInfo.User.ID;
             where = "CN_G_PRJ_ID='" + SqlText(Id) + "'";
             if (!string.IsNullOrEmpty(TakeOn))
             {
@@ -268,7 +268,7 @@ namespace taltevo.work.controllers
             string filters = (Request["filters"] ?? "{}");
             FiltersInfo filtersObj = JsonConvert.DeserializeObject<FiltersInfo>(filters);
 
-            string UserId = UserSession.CurrentInfo.User;
+            string UserId = UserSession.CurrentInfo.User.ID;
             kw = "CN_G_PRJ_ID='" + SqlText(Id) + "' AND CN_N_TASK_TYPE<>'3' "; 
 
             //添加责任人参数
@@ -432,7 +432,7 @@ namespace taltevo.work.controllers
             string filters = (Request["filters"] ?? "{}");
             FiltersInfo filtersObj = JsonConvert.DeserializeObject<FiltersInfo>(filters);
 
-            string UserId = UserSession.CurrentInfo.User;
+            string UserId = UserSession.CurrentInfo.User.ID;
 
             if (string.IsNullOrEmpty(itemKey))
             {

@@ -6,11 +6,9 @@ using System.Web.Mvc;
 using talteVo.framework;
 using taltevo.service;
 using taltevo.work.models;
-using GrapeCity.Web.SpreadSheet;
 using System.Net.Http;
 using Newtonsoft.Json;
-using GrapeCity.Web.SpreadSheet.Data;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using Newtonsoft.Json.Linq;
 
 

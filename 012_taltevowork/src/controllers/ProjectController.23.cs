@@ -156,8 +156,8 @@ namespace taltevo.work.controllers
                     Desc = "",
                     Note = ""
                 };
-                _group_info.Member = new List<DMSGroupUserInfo>();
-                _group_info.Member.Add(new DMSGroupUserInfo
+                _group_info.Member = new List<DMSGroupMemberInfo>();
+                _group_info.Member.Add(new DMSGroupMemberInfo
                 {
                     Login = _user_info.ID,
                     Name = _user_info.Name,

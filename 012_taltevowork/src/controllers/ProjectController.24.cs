@@ -8,7 +8,6 @@ using talteVo.framework;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using taltevo.work.models;
-using taltevo.work.Properties;
 
 namespace taltevo.work.controllers
 {

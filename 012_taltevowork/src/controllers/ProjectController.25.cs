@@ -483,7 +483,7 @@ namespace taltevo.work.controllers
             Ret retTmp = new Ret();
             string classid = Request["classid"] ?? "";
             ProjectTemplateService templateSvc = new ProjectTemplateService();
-            retTmp = templateSvc.ClassAttr(classid);
+            retTmp = templateSvc.ClassAttr(classid, "项目情况");
 
             return Json(retTmp);
         }

@@ -13,7 +13,7 @@ using System.Diagnostics;
 
 namespace taltevo.work.controllers
 {
-    public class ProjectController : Controller
+    public partial class ProjectController : Controller
     {
         private static string SqlQuote(string value)
         {
@@ -87,7 +87,7 @@ namespace taltevo.work.controllers
             }
 
 
-            dx<String,String,String,String,String,String,String,String> dtinfo = new dx<String,String,String,String,String,String,String,String>(SessionID,class_id,attr,where,"",Page,rows,follow_se);
+            var dtinfo = new { session_id = SessionID, class_id, attr, where, order = "", pindex = Page, psize = rows, prjreltype = follow_se };
 
             ProjectService dataobjservice = new ProjectService();
             ret = dataobjservice.DataObjQuery(dtinfo);
@@ -187,7 +187,7 @@ namespace taltevo.work.controllers
 
             UserInfo curuserinfo = taltevo.service.UserSession.CurrentInfo.User;
 
-            dy<string, string, string, string> datainfo = new dy<string, string, string, string>(class_id, obj_id, attr, checkcompose);
+            var datainfo = new { class_id, objid = obj_id, attr, checkcompose };
 
             ProjectService dataobjservice = new ProjectService();
             ret = dataobjservice.DataObjInfo(datainfo);
@@ -236,7 +236,7 @@ namespace taltevo.work.controllers
             Ret ret = new Ret();
             string id = Request["id"];
             ProjectService Service = new ProjectService();
-            ret = Service.ProjectRoleList(id);
+            ret = Service.ProjectRole(id);
             return this.Json(ret);
         }
 
@@ -365,7 +365,7 @@ namespace taltevo.work.controllers
             {
                 is_temp = "1";
             }
-            ea<ProjectInfo, string,string> o = new ea<ProjectInfo, string,string>(pobjinfo, is_temp, is_admin);
+            var o = new { pobjinfo, is_temp, is_admin };
             ret.code = ResultCode.SUCCESS;
             ret.data = o;
             ret.msg = "";

@@ -17,7 +17,7 @@ using System.Reflection;
 
 namespace taltevo.work.controllers
 {
-    public class ProjectController : Controller
+    public partial class ProjectController : Controller
     {
         //
         // GET: /Project/
@@ -50,15 +50,15 @@ namespace taltevo.work.controllers
                         Desc= "",
                         Note=""
                     };
-                    dmsgip.Member = new List<DMSGroupUserInfo>();
-                    dmsgip.Member.Add(new DMSGroupUserInfo { Login = projectinfo.CN_S_PM_ID, Name = projectinfo.CN_S_PM_NAME, Type="1" });
+                    dmsgip.Member = new List<DMSGroupMemberInfo>();
+                    dmsgip.Member.Add(new DMSGroupMemberInfo { Login = projectinfo.CN_S_PM_ID, Name = projectinfo.CN_S_PM_NAME, Type="1" });
                     if (projectinfo.rel != null)
                     {
                         foreach (ProjectRelPsnInfo rel in projectinfo.rel)
                         {
                             if (rel.CN_S_M_ID != projectinfo.CN_S_PM_ID)
                             {
-                                dmsgip.Member.Add(new DMSGroupUserInfo { Login = rel.CN_S_M_ID, Name = rel.CN_S_M_NAME, Type ="0" });
+                                dmsgip.Member.Add(new DMSGroupMemberInfo { Login = rel.CN_S_M_ID, Name = rel.CN_S_M_NAME, Type ="0" });
                             }
                         }
                     }

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Web;
 using System.Web.Mvc;
 using talteVo.framework;
-using talteVo.Util;
 using SolrNet;
 using SolrNet.Commands.Parameters;
 using taltevo.service;

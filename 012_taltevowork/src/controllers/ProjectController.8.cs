@@ -199,12 +199,5 @@ namespace taltevo.work.controllers
             ret.data = ret1;
             return Json(ret);
         }
-
-        private static String EscapeSqlValue(String value)
-        {
-            // Doubling single quotes keeps the value inside its SQL string literal; null passes
-            // through unchanged.
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

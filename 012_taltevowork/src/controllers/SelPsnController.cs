@@ -181,7 +181,7 @@ namespace taltevo.work.controllers
             string prjid = Request["id"];
             ProjectService svc = new ProjectService();
 
-            result = svc.ProjectRoleList(prjid);
+            result = svc.ProjectRole(prjid);
 
             return Json(result);
         }

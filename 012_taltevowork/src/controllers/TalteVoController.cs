@@ -5,7 +5,6 @@ using System.Text;
 using System.Web;
 using System.Web.Mvc;
 using talteVo.framework;
-using taltevo.framework;
 using taltevo.service;
 using taltevo.work.models;
 using Newtonsoft.Json;
@@ -292,7 +291,7 @@ namespace taltevo.work.controllers
             Encoding encoding = Encoding.UTF8;
             try
             {
-                ret.data = ICSharpCode.ReadContent(file_stream, ref encoding, encoding);
+                ret.data = taltevo.service.ICSharpCode.ReadContent(file_stream, ref encoding, encoding);
             }
             catch (Exception error)
             {
@@ -317,7 +316,7 @@ namespace taltevo.work.controllers
             ret.data.Add(fileserver);
             ret.data.Add(fileid);
             ret.data.Add(filesize);
-            using (StreamWriter sw = new StreamWriter(File.Open(Server.MapPath("~/taltevo.txt"), FileMode.Append)))
+            using (StreamWriter sw = new StreamWriter(System.IO.File.Open(Server.MapPath("~/taltevo.txt"), FileMode.Append)))
             {
                 sw.WriteLine("----------");
                 sw.WriteLine(sw.NewLine);
@@ -336,7 +335,7 @@ namespace taltevo.work.controllers
             }
             FileService file_service = new FileService();
             ret = file_service.UpdPackFile(procID, state, fileid, fileserver, filesize);
-            using (StreamWriter sw = new StreamWriter(File.Open(Server.MapPath("~/taltevo.txt"), FileMode.Append)))
+            using (StreamWriter sw = new StreamWriter(System.IO.File.Open(Server.MapPath("~/taltevo.txt"), FileMode.Append)))
             {
                 sw.WriteLine("----------");
                 sw.WriteLine(sw.NewLine);
@@ -442,7 +441,7 @@ namespace taltevo.work.controllers
             logs.Add("work=" + JsonConvert.SerializeObject(pcw));
             logs.Add("work_id=" + id);
             logs.Add("ret=" + rtn);
-            using (StreamWriter sw = new StreamWriter(File.Open(Server.MapPath("~/taltevo.work.txt"), FileMode.Append)))
+            using (StreamWriter sw = new StreamWriter(System.IO.File.Open(Server.MapPath("~/taltevo.work.txt"), FileMode.Append)))
             {
                 sw.WriteLine("----------WorkProcessCallback----------");
                 sw.WriteLine(sw.NewLine);
@@ -502,7 +501,7 @@ namespace taltevo.work.controllers
             logs.Add("work=" + JsonConvert.SerializeObject(pcw));
             logs.Add("work_id=" + id);
             logs.Add("ret=" + rtn);
-            using (StreamWriter sw = new StreamWriter(File.Open(Server.MapPath("~/taltevo.work.txt"), FileMode.Append)))
+            using (StreamWriter sw = new StreamWriter(System.IO.File.Open(Server.MapPath("~/taltevo.work.txt"), FileMode.Append)))
             {
                 sw.WriteLine("----------WorkProcessCallback----------");
                 sw.WriteLine(sw.NewLine);

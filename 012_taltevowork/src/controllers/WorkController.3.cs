@@ -9,7 +9,7 @@ namespace taltevo.work.controllers
     /// Every action needs a login and builds a fresh ProjectService per request; the JSON actions
     /// hand back the service's Ret unchanged.
     /// </summary>
-    public class WorkController : Controller
+    public partial class WorkController : Controller
     {
         [LoginNeed]
         public ActionResult ArbitrationIndex()
@@ -34,7 +34,7 @@ namespace taltevo.work.controllers
                 // One call with page size 9999 pulls the whole list so the filter dropdowns can be
                 // built from it; the "0" flag selects items not yet ruled, while type 15 passes
                 // "1" for ruled ones.
-                ret = service.ArbitItemGetList("", 1, "", "", "", "", "", "", 9999, "0", "");
+                ret = service.ArbitItemGetList(new { session = "", page = 1, priid = "", arbittype = "", order = "", state = "", arbitorgid = "", creator = "", psize = 9999, isArbitrated = "0", itemName = "" });
                 if (ret.code != ResultCode.SUCCESS)
                 {
                     // A failed service call replaces the whole page with the "tip" view carrying
@@ -66,7 +66,7 @@ namespace taltevo.work.controllers
                 strTitle = "相关仲裁";
                 // Related items pass an empty isarbitrated, so ruled and unruled items both feed
                 // the filters.
-                ret = service.ArbitItemGetRelList("", 1, "", "", "", "", "", "", 9999, "", "");
+                ret = service.ArbitItemGetRelList(new { session = "", page = 1, priid = "", arbittype = "", order = "", state = "", arbitorgid = "", creator = "", psize = 9999, isArbitrated = "", itemName = "" });
                 if (ret.code != ResultCode.SUCCESS)
                 {
                     ViewData["ret"] = ret; return View("tip");
@@ -90,7 +90,7 @@ namespace taltevo.work.controllers
             else if (type == "15")
             {
                 strTitle = "已仲裁";
-                ret = service.ArbitItemGetList("", 1, "", "", "", "", "", "", 9999, "1", "");
+                ret = service.ArbitItemGetList(new { session = "", page = 1, priid = "", arbittype = "", order = "", state = "", arbitorgid = "", creator = "", psize = 9999, isArbitrated = "1", itemName = "" });
                 if (ret.code != ResultCode.SUCCESS)
                 {
                     ViewData["ret"] = ret; return View("tip");
@@ -113,7 +113,7 @@ namespace taltevo.work.controllers
             }
             ViewData["title"] = strTitle;
             WorkService wservice = new WorkService();
-            User user = UserSession.CurrentInfo.User;
+            UserInfo user = UserSession.CurrentInfo.User;
             ViewData["nav_type"] = nav_type;
             ViewData["table_project"] = dictProject;
             ViewData["table_creator"] = dictCreator;
@@ -163,11 +163,11 @@ namespace taltevo.work.controllers
             // Only pages after the first reuse the client's sessionid; a missing, empty or "1"
             // page sends an empty one, so the first page always starts a fresh listing.
             string sessionid = string.IsNullOrEmpty(page) || page == "1" ? "" : Request["sessionid"];
-            User user = UserSession.CurrentInfo.User;
+            UserInfo user = UserSession.CurrentInfo.User;
             ProjectService service = new ProjectService();
-            ret = service.ArbitItemGetList(sessionid, page, priid, arbittype, order, 
-                state, arbitorgid, creator, psize, isarbitrated,
-                System.Web.HttpUtility.UrlDecode(itemname));
+            ret = service.ArbitItemGetList(new { session = sessionid, page, priid, arbittype, order, 
+                state, arbitorgid, creator, psize, isArbitrated = isarbitrated,
+                itemName = System.Web.HttpUtility.UrlDecode(itemname) });
             return Json(ret);
         }
 
@@ -186,12 +186,12 @@ namespace taltevo.work.controllers
             string itemname = Request["itemname"] ?? "";
             string isarbitrated = Request["isarbitrated"];
             string sessionid = string.IsNullOrEmpty(page) || page == "1" ? "" : Request["sessionid"];
-            User user = UserSession.CurrentInfo.User;
+            UserInfo user = UserSession.CurrentInfo.User;
             ProjectService service = new ProjectService();
             // Takes the same parameters as ArbitItemGetList; only the service call differs.
-            ret = service.ArbitItemGetRelList(sessionid, page, priid, arbittype, order, 
-                state, arbitorgid, creator, psize, isarbitrated,
-                System.Web.HttpUtility.UrlDecode(itemname));
+            ret = service.ArbitItemGetRelList(new { session = sessionid, page, priid, arbittype, order, 
+                state, arbitorgid, creator, psize, isArbitrated = isarbitrated,
+                itemName = System.Web.HttpUtility.UrlDecode(itemname) });
             return Json(ret);
         }
         [LoginNeed]

@@ -11,7 +11,6 @@ using System.Web.UI.WebControls.WebParts;
 using System.Web.Mvc;
 using talteVo.framework;
 using taltevo.service;
-using System.DirectoryServices;
 using Newtonsoft.Json;
 using System.Text;
 using System.Text.RegularExpressions;

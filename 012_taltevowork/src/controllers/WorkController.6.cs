@@ -1,4 +1,4 @@
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using talteVo.framework;
 using taltevo.service;
 using SolrNet.Commands.Parameters;

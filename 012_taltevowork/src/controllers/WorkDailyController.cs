@@ -16,7 +16,6 @@ using System.Data.Common;
 using System.Text.RegularExpressions;
 
 
-using GrapeCity.Web.SpreadSheet.Data;
 
 
 

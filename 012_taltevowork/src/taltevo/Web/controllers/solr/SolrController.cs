@@ -20,7 +20,7 @@ namespace TalteVo.Web.controllers.solr
             
 
           
-            solr = Microsoft.Practices.ServiceLocation.ServiceLocator.Current.GetInstance<ISolrOperations<SolrAllInfo>>();
+            solr = CommonServiceLocator.ServiceLocator.Current.GetInstance<ISolrOperations<SolrAllInfo>>();
 
 
             SolrQueryResults<SolrAllInfo> result = new SolrQueryResults<SolrAllInfo>();

@@ -14,6 +14,8 @@ using talteVo.framework;
 using taltevo.service;
 using taltevo.work.models;
 using Newtonsoft.Json;
+using SolrNet;
+using TalteVo.Services;
 
 namespace taltevo.work
 {
@@ -28,6 +30,10 @@ namespace taltevo.work
         /// </summary>
         protected void Application_Start()
         {
+            // SolrController takes its ISolrOperations from the ServiceLocator that SolrNet's
+            // Startup sets (as TalteVo.Web's start does).
+            Startup.Init<SolrAllInfo>("http://127.0.0.1:8983/solr/core");
+
             AreaRegistration.RegisterAllAreas();
 
             RouteTable.Routes.IgnoreRoute("{resource}.axd/{*pathInfo}");

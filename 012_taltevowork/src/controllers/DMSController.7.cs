@@ -17,8 +17,9 @@ namespace taltevo.work.controllers
         /// <param name="type">类型：dms生产环境，nd数据归档</param>
         /// <returns></returns>        
         [LoginNeed]
-        public ActionResult dDUrl(string id, string type, ref Ret ref_ret_, string cabinet_downaudio="")
+        public ActionResult dDUrl(string id, string type, string cabinet_downaudio="")
         {
+            Ret ref_ret_;
             string downaudio = Request["downaudio"];
             if (!string.IsNullOrEmpty(cabinet_downaudio))
             {
@@ -61,7 +62,7 @@ namespace taltevo.work.controllers
             if (type == "dms")
             {
                 //取文件信息
-                get_dv_ret = dMSService.GetDocInfo(new { id = id }, processid);
+                get_dv_ret = dMSService.GetDocInfo(new { doc_id = id }, processid);
 
                 if (get_dv_ret.code != ResultCode.SUCCESS)
                 {

@@ -1,0 +1,1 @@
+<%@ Application Codebehind="src/MvcApplication.cs" Inherits="taltevo.work.MvcApplication" Language="C#" %>

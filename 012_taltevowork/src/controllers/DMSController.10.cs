@@ -87,7 +87,7 @@ namespace taltevo.work.controllers
                 foreach (var item in fdata)
                 {
                     {
-                        var dt = new { from_cabinet_id = from_cabinet_id, from_catalog_id = item, p_id = to_catalog_id };
+                        var dt = new { cabinet_id = from_cabinet_id, catalog_id = item, to_catalog_id = to_catalog_id };
                         Ret fRet = serv.RemoveCatalog(dt);
                         if (fRet.code != ResultCode.SUCCESS)
                         {
@@ -101,7 +101,7 @@ namespace taltevo.work.controllers
                 foreach (var item in toData)
                 {
                     {
-                        var dt = new { doc_id = item, from_catalog_id = to_catalog_id, to_catalog_id = to_cabinet_id };
+                        var dt = new { doc_id = item, to_catalog_id = to_catalog_id, to_cabinet_id = to_cabinet_id };
                         Ret fRet = serv.RemoveDoc(dt);
                         if (fRet.code != ResultCode.SUCCESS)
                         {
@@ -352,10 +352,10 @@ namespace taltevo.work.controllers
             Ret ret = serv.NDCatRightList(treeid,pagecount, "1", pagesize, "", ref docjson);
             if (ret.code == ResultCode.SUCCESS)
             {
-                List<NDViewDoc> docarrys = (ret.data).docarrys;
+                List<NDViewDoc> docarrys = (ret.data).rows;
                 Ret resultRet = new Ret(ResultCode.SUCCESS, "", null);
-                var totalpage = (ret.data).TotalPage;
-                var curpage = (ret.data).CurPage;
+                var totalpage = (ret.data).total;
+                var curpage = (ret.data).page;
                 resultRet.data = new { TotalPages = totalpage, CurPage = curpage, cat = docjson, doc = docarrys };
                 return new JsonResult() { Data = JsonConvert.SerializeObject(resultRet) };
 
@@ -385,7 +385,7 @@ namespace taltevo.work.controllers
             DMSService serv = new DMSService();
             if (load_catdoc_type == "default")
             {
-                var dt = new { cabinet_id = cabinet_id, catalog_id = catalog_id, flagShortcut = "1", pindex = pindex, psize = psize, flag = isDown, order = order };
+                var dt = new { cabinet_id = cabinet_id, catalog_id = catalog_id, include_catalog = "1", pindex = pindex, psize = psize, downaudio = isDown, order = order };
                 ret = serv.GetCatDocList(dt);
             }
 

@@ -36,7 +36,7 @@ namespace taltevo.work.controllers
             Ret backres = new Ret();//柜子信息
             if (querytype == "dms")//查询是不是nd，
             {
-                res = ds.GetDocInfo(new { FondsID = fondsid }, "");//查询元数据信息
+                res = ds.GetDocInfo(new { doc_id = fondsid }, "");//查询元数据信息
                 if (res.code != ResultCode.SUCCESS)
                 {
                     return new JsonResult() { Data = JsonConvert.SerializeObject(res), JsonRequestBehavior = JsonRequestBehavior.AllowGet };
@@ -45,7 +45,7 @@ namespace taltevo.work.controllers
                 {
                     cabinetid = res.data.CabinetID;
                 }
-                backres = ds.GetCabinetInfo(new { CabinetID = cabinetid });
+                backres = ds.GetCabinetInfo(new { cabinet_id = cabinetid });
                 if (backres.code != ResultCode.SUCCESS)
                 {
                     return new JsonResult() { Data = JsonConvert.SerializeObject(backres), JsonRequestBehavior = JsonRequestBehavior.AllowGet };
@@ -54,7 +54,7 @@ namespace taltevo.work.controllers
             else
             {
                 NDService servie = new NDService();
-                res = servie.GetDocInfo(new { FondsID = fondsid, ShareID = shareid }); //文档的相应信息
+                res = servie.GetDocInfo(new { doc_id = fondsid, shareid = shareid }); //文档的相应信息
                 if (res.code != ResultCode.SUCCESS)
                 {
                     return new JsonResult() { Data = JsonConvert.SerializeObject(res), JsonRequestBehavior = JsonRequestBehavior.AllowGet };
@@ -218,7 +218,7 @@ namespace taltevo.work.controllers
             if (tyepe != "nd")//如何不是个人网盘
             {
                 DMSService dms = new DMSService();
-                var cid = new { CabinetID = id };
+                var cid = new { cabinet_id = id };
                 res = dms.GetCabinetInfo(cid);//获取柜子信息
             }
             if (res.code == ResultCode.SUCCESS)

@@ -91,7 +91,7 @@ namespace taltevo.work.controllers
             if (!String.IsNullOrEmpty(sort) && Regex.IsMatch(sort, @"^[A-Za-z0-9_\.]+$"))
                 orderby = sort + " " + (String.Equals(dir, "desc", StringComparison.OrdinalIgnoreCase) ? "desc" : "asc");
 
-            object param = new { obj_id = objid, curpage = pageIndex, state = stat, obj_type = objtype, sort_field = orderby, eachpage = pageSize, is_submit = "" };
+            object param = new { objID = objid, pindex = pageIndex, state = stat, objType = objtype, orderBy = orderby, psizx = pageSize, sessionid = sessionid };
             retval = srv.SubscribeUserGetList(param);
 
             if (retval.data == null)
@@ -131,7 +131,7 @@ namespace taltevo.work.controllers
 
             if (objtype == "0000") // 文件,
             {
-                Ret dret = srv.GetDocInfo(new { cabinetid = objid }, "");
+                Ret dret = srv.GetDocInfo(new { doc_id = objid }, "");
                 if (dret.code != ResultCode.SUCCESS)
                 {
                     return Json(dret);
@@ -139,7 +139,7 @@ namespace taltevo.work.controllers
                 ver = dret.data.Ver;
             }
 
-            object param = new { obj_id = objid, obj_type = objtype, obj_name = objname, cabinet_id = cabinet_id, cabinet_name = cabinet_name, obj_ver = ver };
+            object param = new { objID = objid, objType = objtype, objName = objname, cabinet_id = cabinet_id, cabinet_name = cabinet_name, ver = ver };
             retval = srv.AddSubscribeUser(userlog, param);
             return Json(retval);
         }
@@ -157,7 +157,7 @@ namespace taltevo.work.controllers
             string ulog = Request["userlog"];
             List<UserLog> userlog = JsonConvert.DeserializeObject<List<UserLog>>(ulog);
 
-            object param = new { obj_id = objid, obj_type = objtype };
+            object param = new { objID = objid, objType = objtype };
             retval = srv.DelSubscribeUser(userlog, param);
             return Json(retval);
 
@@ -176,7 +176,7 @@ namespace taltevo.work.controllers
             string stat = Request["state"];
             List<UserLog> userlog = JsonConvert.DeserializeObject<List<UserLog>>(ulog);
 
-            object param = new { obj_id = objid, obj_type = objtype, state=stat };
+            object param = new { objID = objid, objType = objtype, state = stat };
             retval = srv.UpdSubscribeUserState(userlog, param);
             return Json(retval);
         }
@@ -197,7 +197,7 @@ namespace taltevo.work.controllers
 
             if (objtype == "0000") // 文件,
             {
-                Ret dret = srv.GetDocInfo(new { cabinetid = objid }, "");
+                Ret dret = srv.GetDocInfo(new { doc_id = objid }, "");
                 if (dret.code != ResultCode.SUCCESS)
                 {
                     return Json(dret);
@@ -205,7 +205,7 @@ namespace taltevo.work.controllers
                 ver = dret.data.Ver;
             }
             
-            object param = new { obj_id = objid, obj_type = objtype, obj_name = objname, cabinet_id = cabinet_id, cabinet_name = cabinet_name, obj_ver = ver };
+            object param = new { objID = objid, objType = objtype, objName = objname, cabinet_id = cabinet_id, cabinet_name = cabinet_name, ver = ver };
             retval = srv.AddSubscribe(param);
             return Json(retval);
         }

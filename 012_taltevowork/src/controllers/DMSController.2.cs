@@ -55,7 +55,7 @@ namespace taltevo.work.controllers
             //调用接口获取最新数据
             if (load_catdoc_type == "default")
             {
-                var cond = new { cabinet_id = cabinetId, catalog_id = catalogId, type = "1", pindex = curpage, psize = psize, downaudio = showDir, order = order };
+                var cond = new { cabinet_id = cabinetId, catalog_id = catalogId, include_catalog = "1", pindex = curpage, psize = psize, downaudio = showDir, order = order };
                 ret = s.GetCatDocList(cond);
             }
             if (load_catdoc_type == "label")
@@ -64,7 +64,7 @@ namespace taltevo.work.controllers
                 // while malformed JSON throws rather than reaching the notice view.
                 List<string> xx = JsonConvert.DeserializeObject<List<string>>(labelName) ?? new List<string>();
                 string names = string.Join(";", xx);
-                var condI = new { cabinet_id = cabinetId, label_name = names, pindex = curpage, psize = psize, downaudio = showDir };
+                var condI = new { cabinet_id = cabinetId, taglist = names, pindex = curpage, psize = psize, downaudio = showDir };
                 ret = s.GetTagDocList(condI);
             }
 

@@ -43,12 +43,12 @@ namespace taltevo.work.controllers
             }
             object parms = new
             {
-                CABINET_ID = cId,
-                PAGE_INDEX = pIndex,
-                PAGE_SIZE = pSize,
-                ORDER = order,
-                COL_FILEDS = colfileds,
-                WHERE_OTHER = where_other
+                cabinet_id = cId,
+                pindex = pIndex,
+                psize = pSize,
+                sort = order,
+                fileds = colfileds,
+                where = where_other
             };
             ret = service.Querygridstyle_CatDocList_wheres(parms);
             if (ret.code == ResultCode.SUCCESS)

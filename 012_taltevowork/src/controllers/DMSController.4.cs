@@ -30,7 +30,7 @@ namespace taltevo.work.controllers
             //判断是否是系统管理员查看
             string isadmin = Request["isadmin"] ?? "";
             DMSService service = new DMSService();
-            var taskpara = new { cabinet_id = _cabinetid, catalog_id = _cataid };
+            var taskpara = new { cabinet_id = _cabinetid, pid = _cataid };
             List<object> ls = new List<object>();
             ret = service.GetCatalogList(taskpara);
             if (ret.code == ResultCode.SUCCESS)
@@ -133,13 +133,13 @@ namespace taltevo.work.controllers
             if (catids != null)
                 foreach (string catid in catids)
                 {
-                    var taskPara = new { cabinetid = _cabinet_id, catid = catid };
+                    var taskPara = new { cabinet_id = _cabinet_id, catalog_id = catid };
                     service.DeleteCatalog(taskPara);
                 }
             if (docids != null)
                 foreach (string docid in docids)
                 {
-                    var taskPara = new { docid = docid };
+                    var taskPara = new { doc_id = docid };
                     Ret tRet = service.DeleteDoc(taskPara);
                     if (tRet.code != ResultCode.SUCCESS)
                     {
@@ -280,7 +280,7 @@ namespace taltevo.work.controllers
             string adminid = Request["admin_id"];    //用户id
             string adminname = Request["admin_name"]; //用户名称
             DMSService service = new DMSService();
-            var taskpara = new { cabinetid = cabinetid, catalogid = catalogid, adminid = adminid, adminname = adminname };
+            var taskpara = new { cabinet_id = cabinetid, catalog_id = catalogid, admin_id = adminid, admin_name = adminname };
             ret = service.SetCatalogAdmin(taskpara);
             return new JsonResult() { Data = JsonConvert.SerializeObject(ret) };
         }
@@ -399,7 +399,7 @@ namespace taltevo.work.controllers
             Ret retinfo = new Ret();
             if (type == "dms")
             {
-                retinfo = service.GetDocInfo(new { docid = id }, "");
+                retinfo = service.GetDocInfo(new { doc_id = id }, "");
                 if (retinfo.code != ResultCode.SUCCESS)
                 {
                     return new JsonResult { Data = retinfo, JsonRequestBehavior = JsonRequestBehavior.AllowGet };

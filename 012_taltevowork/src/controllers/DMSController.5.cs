@@ -75,7 +75,7 @@ namespace taltevo.work.controllers
             if (type == "dms")
             {
                 //判断是否有权限
-                ret = dms.GetDocInfo(new { id = id }, processid);
+                ret = dms.GetDocInfo(new { doc_id = id }, processid);
                 if (ret.code != ResultCode.SUCCESS)
                 {
 
@@ -193,7 +193,7 @@ namespace taltevo.work.controllers
                         string fpath = sFileServerPath + savepath;
                         // The path is Base64 of Encoding.Default bytes, so GetVirtual must decode
                         // with the same code page or non-ASCII paths break.
-                        durl = HostingEnvironment.ApplicationHost.GetVirtualPath() + "/dms/GetVirtual?name=" + Server.UrlEncode(fileinfo.data.filename) + "&path=" + Convert.ToBase64String(System.Text.Encoding.Default.GetBytes(fpath));
+                        durl = HostingEnvironment.ApplicationVirtualPath + "/dms/GetVirtual?name=" + Server.UrlEncode(fileinfo.data.filename) + "&path=" + Convert.ToBase64String(System.Text.Encoding.Default.GetBytes(fpath));
                     }
                     else
                     {

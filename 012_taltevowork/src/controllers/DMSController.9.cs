@@ -45,7 +45,7 @@ namespace taltevo.work.controllers
             Ret ret2 = new Ret();
             if (type == "dms")
             {
-                ret1 = ds.GetDocInfo(new { id = id }, "");
+                ret1 = ds.GetDocInfo(new { doc_id = id }, "");
                 if (ret1.code != ResultCode.SUCCESS)
                 {
                     return new JsonResult()

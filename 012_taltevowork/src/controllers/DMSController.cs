@@ -209,12 +209,12 @@ namespace taltevo.work.controllers
                 where = where + " AND CN_C_ACTIVE_VER = 'Y'";
             }
 
-            var j = new { cabinetid = cabinetid, key = kw, filter = type, sessionid = sessionid, page = page, rows = rows, sidx = sidx, where = where, sord = sord, mode = 0 };
+            var j = new { cabinet_id = cabinetid, kw = kw, type = type, sessionid = sessionid, pindex = page, psize = rows, sindex = sidx, where = where, sord = sord };
             DMSService ds = new DMSService();
             _ret = ds.DMSQueryDoc(j);
             foreach (DMSDocInfo _doc in _ret.data.Body as List<DMSDocInfo>)
             {
-                Ret R_Doc_Info = ds.GetDocInfo(new { docid = _doc.ID }, string.Empty);
+                Ret R_Doc_Info = ds.GetDocInfo(new { doc_id = _doc.ID }, string.Empty);
 
                 if (R_Doc_Info.code == ResultCode.SUCCESS)
                 {
@@ -280,7 +280,7 @@ namespace taltevo.work.controllers
                 psize = psize,
                 where = where,
                 order = order,
-                highLight = downaudio
+                downaudio = downaudio
             };
             _ret = ds.QueryCatDocList_where(req);
             ViewData["ret"] = _ret;
@@ -297,10 +297,10 @@ namespace taltevo.work.controllers
             DMSService ds = new DMSService();
             var req = new
             {
-                content = content,
+                kw = content,
                 page = page,
                 num = num,
-                condition = ""
+                session = ""
             };
             _ret = ds.DMSQueryProject(req);
 
@@ -317,10 +317,10 @@ namespace taltevo.work.controllers
             DMSService ds = new DMSService();
             var req = new
             {
-                content = content,
+                kw = content,
                 page = page,
                 num = num,
-                condition = ""
+                session = ""
             };
             _ret = ds.DMS_Cabinet_Query(req);
 
@@ -353,7 +353,7 @@ namespace taltevo.work.controllers
                 }
             }
             DMSService ds = new DMSService();
-            var req = new { property = property };
+            var req = new { ntype = property };
             _ret = ds.GetDMSList(req);
             return new JsonResult() { Data = _ret };
         }

@@ -61,7 +61,7 @@ namespace taltevo.work.controllers
             }
             ViewData["expirytaskcount"] = ret.data;
             //超期任务
-            object lt = new { Uid_cookie = "", pIndex = "1", pSize = "10", order = "CN_N_GAP_DAY desc", Filter = "" };
+            object lt = new { sessionid = "", pindex = "1", psize = "10", order = "CN_N_GAP_DAY desc", where = "" };
 
             ret = ret = reminder.Giveanalarm_Tsak(lt);
             if (ret.code != ResultCode.SUCCESS)
@@ -179,7 +179,7 @@ namespace taltevo.work.controllers
                 {
                     order = "CN_N_GAP_DAY ASC";
                 }
-                object lt = new { Uid_cookie = sessionid, pIndex = pindex, pSize = psize, order = order, Filter = "" };
+                object lt = new { sessionid = sessionid, pindex = pindex, psize = psize, order = order, where = "" };
 
                 ret = ret = reminder.Giveanalarm_Tsak(lt);
                 return Json(ret);
@@ -213,7 +213,7 @@ namespace taltevo.work.controllers
             //超期任务
             if (overduetask != "0")
             {
-                object lt = new { Uid_cookie = "", pIndex = "1", pSize = "999", order = "CN_N_GAP_DAY desc", Filter = "" };
+                object lt = new { sessionid = "", pindex = "1", psize = "999", order = "CN_N_GAP_DAY desc", where = "" };
 
                 ret = ret = reminder.Giveanalarm_Tsak(lt);
                 if (ret.code != ResultCode.SUCCESS)

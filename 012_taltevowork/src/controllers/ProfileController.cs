@@ -20,7 +20,7 @@ namespace taltevo.work.controllers
 
             Dictionary<string, string> dict = new Dictionary<string, string>();
 
-            var tempInfo = new { login = userInfo.ID, num = "0" };  //匿名类初始化
+            var tempInfo = new { login = userInfo.ID, ver = "0" };  //匿名类初始化
             string profiletxt = null;
             ProfileService bs = new ProfileService();
 
@@ -274,7 +274,7 @@ namespace taltevo.work.controllers
             string postimg = Request["post_img"];
 
             UserInfo userInfo = UserSession.CurrentInfo.User;
-            var tmpinfo = new { base64Img = postimg, shortype = "png", login = userInfo.ID };  //匿名类初始化
+            var tmpinfo = new { Photo = postimg, imgType = "png", ID = userInfo.ID };  //匿名类初始化
             ProfileService bs = new ProfileService();
             Ret ret = bs.UserSetPhoto(tmpinfo);
 
@@ -293,7 +293,7 @@ namespace taltevo.work.controllers
             string postimg = Request["post_img"];
 
             UserInfo userInfo = UserSession.CurrentInfo.User;
-            var tmpinfo = new { base64Img = postimg, shortype = "png", login = userInfo.ID };  //匿名类初始化
+            var tmpinfo = new { Photo = postimg, imgType = "png", ID = userInfo.ID };  //匿名类初始化
             ProfileService bs = new ProfileService();
             Ret ret = bs.UserSetPhoto(tmpinfo);
 
@@ -320,7 +320,7 @@ namespace taltevo.work.controllers
             string sys = userInfo.ID;
             // The values read into confirmreset and sys are not passed to the service; only the
             // old and new passwords go in.
-            var tmpinfo = new { login = strnull, oldpasswords = oldpwd, newpasswords = resetpd };
+            var tmpinfo = new { Login = strnull, OldPsw = oldpwd, NewPsw = resetpd };
             ret = bs.UserAlterPassword(tmpinfo);
             userList.Add(new { code = ret.code, msg = ret.msg });
             return new JsonResult { Data = JsonConvert.SerializeObject(userList) };
@@ -336,7 +336,7 @@ namespace taltevo.work.controllers
             List<Object> info = new List<Object>();//保存用户所有基础信息
             List<Object> roles = new List<object>();//临时表，保存用户有什么角色，将其显示在基本信息界面
             UserInfo userInfo = UserSession.CurrentInfo.User;
-            var tmpinfo = new { login = userInfo.ID, num = "0" };  //匿名类初始化
+            var tmpinfo = new { login = userInfo.ID, ver = "0" };  //匿名类初始化
             ProfileService bs = new ProfileService();
             //查找用户角色
             ret = bs.GetUserRole(tmpinfo);
@@ -435,10 +435,8 @@ namespace taltevo.work.controllers
             string Mobile = Request["post_Mobile"];
             string Email = Request["post_Email"];
             string sign = Request["post_sign"];
-            // The submitted email goes in Mail and the signature in Signer, while Email and
-            // Signature are sent empty. Login and name come from the session, so the user cannot
-            // change them here.
-            var tmpinfo = new { id = "", login = userInfo.ID, name = userInfo.Name, sex = sex, PYName = "", Alias = Alias, IDCard = "", WeChat = WeChat, Mobile = Mobile, Tel = Tel, Email = "", Signature = "", Unit = "", Depart = "", DTBorn = "", DTJoin = "", Title = "", Mail = Email, Signer = sign };
+            // Login and name come from the session, so the user cannot change them here.
+            var tmpinfo = new { Login = userInfo.ID, Ver = "", Name = userInfo.Name, Sex = sex, psw = "", Level = "", Secret = "", ProfQualify = "", PYName = "", Alias = Alias, IDCard = "", WeChat = WeChat, Mobile = Mobile, Tel = Tel, Email = Email, Sign = sign, DTBorn = "", DTJoin = "", Title = "" };
             ret = bs.UserUpdate(tmpinfo);
             // The reply code is always "0"; only msg reflects the service result.
             userList.Add(new { code = "0", msg = ret.msg });

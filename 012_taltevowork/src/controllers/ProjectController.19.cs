@@ -162,7 +162,7 @@ namespace taltevo.work.controllers
             string period = Request["period"];
             string pretaskid = Request["pretaskid"];
             ProjectService ps = new ProjectService();
-            dynamic args = new { TaskId, CurTaskId, Start, Due, period, pretaskid };
+            dynamic args = new { id = TaskId, taskid = CurTaskId, start = Start, due = Due, period, pretaskid };
             r = ps.ProjectPlanEditPreAlter(type, args);
             return Json(r);
         }

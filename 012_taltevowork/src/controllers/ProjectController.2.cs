@@ -225,7 +225,7 @@ namespace taltevo.work.controllers
             string state = Request["state"] ?? "启动";
             UserInfo u = UserSession.CurrentInfo.User;
             ProjectService prj = new ProjectService();
-            ret = prj.ProjectGetAnalysisList(new { sessionid = sessionid, pindex = pindex, kw = kw, type = type, relation = relation, tablename = "", tag = tag, order = order, psize = psize, state = state });
+            ret = prj.ProjectGetAnalysisList(new { session = sessionid, page = pindex, prjname = kw, kw = kw, type = type, prjrel = relation, relation = relation, progress = "", tag = tag, orderby = order, psize = psize, state = state });
 
             if (forr == "app")
             {
@@ -342,7 +342,7 @@ namespace taltevo.work.controllers
             string sType = Request["id"];
             TalteVoService pi = new TalteVoService();
             string kw = null;
-            Ret resp = pi.GetDictionaryList(new { kw = kw });
+            Ret resp = pi.GetDictionaryList(new { status = kw });
             List<SysDictInfo> dl = resp.data;
             List<object> list = new List<object>();
             if (resp.code == ResultCode.SUCCESS)

@@ -56,12 +56,12 @@ namespace taltevo.work.controllers
 
             var a = new
             {
-                cabinetId = cabinet_id,
-                currentPage = pindex,
-                pagesize = psize,
-                order = order,
-                showFields = colfileds,
-                whereFiled = sWhere
+                cabinet_id = cabinet_id,
+                pindex = pindex,
+                psize = psize,
+                sort = order,
+                fileds = colfileds,
+                where = sWhere
             };
                c =   DMSServer.Querygridstyle_CatDocList_wheres(a);
 

@@ -211,14 +211,14 @@ namespace taltevo.work.controllers
             }
             object p = new
             {
-                sessionid = sessionid,
+                session_id = sessionid,
                 class_id = id,
                 attr = attr,
                 where = w,
                 order = "",
-                page = page,
-                size = size,
-                mt = ""
+                pindex = page,
+                psize = size,
+                prjreltype = ""
             };
             ProjectService ss = new ProjectService();
             g = ss.DataObjQuery(p);

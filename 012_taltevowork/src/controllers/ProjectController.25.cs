@@ -500,15 +500,15 @@ namespace taltevo.work.controllers
             Ret retTmp = new Ret();
             dynamic para = new
             {
-                Where = "",
-                Page = "1",
-                Sort = "",
-                Fields = "CN_S_SUMMARY;CN_S_TODO;BugType",
-                Exclude = "",
-                State = "",
-                DateArea = "",
-                Type = "",
-                PageNum = "10"
+                session = "",
+                page = "1",
+                PrjID = "",
+                Attrs = "CN_S_SUMMARY;CN_S_TODO;BugType",
+                FilterWhere = "",
+                GroupField = "",
+                TotalField = "",
+                orderby = "",
+                psize = "10"
             };
 
             ProjectService projSvc = new ProjectService();

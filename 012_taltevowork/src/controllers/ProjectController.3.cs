@@ -35,15 +35,15 @@ namespace taltevo.work.controllers
 			ProjectService bi = new ProjectService();
 			dynamic p = new
 			{
-				SessionId = sessionid,
-				PageIndex = pindex,
-				PageSize = psize,
-				ProjectId = prjID,
-				PhaseName = phasename,
-				DeliveryName = "",
-				DeliveryCate = "",
-				Order = order,
-				KeyFile_Only = keyfileonly
+				session = sessionid,
+				pindex = pindex,
+				psize = psize,
+				prjid = prjID,
+				phasename = phasename,
+				shortname = "",
+				attachname = "",
+				orderby = order,
+				keyfileonly = keyfileonly
 			};
 
 			ret = bi.ProjectPhaseDeliveryList(p);
@@ -150,10 +150,10 @@ namespace taltevo.work.controllers
 			string prjid = Request["project_id"];	//项目id
             string includeiharing = Request["includeiharing"] ?? "0";
 			var _req=new{
-				ID = prjid,
-				IncludeIharing=includeiharing,
-                MyProject = "0",
-                VerOnly='1'
+				prjid = prjid,
+				includeiharing = includeiharing,
+                statustype = "0",
+                ignoredue = "1"
             };
 
 			Ret ret = new Ret();
@@ -172,10 +172,10 @@ namespace taltevo.work.controllers
             string includeiharing = Request["includeiharing"] ?? "0";
             var _req = new
             {
-                ID = prjid,
-                IncludeIharing = includeiharing,
-                MyProject = "0",
-                VerOnly='1'
+                prjid = prjid,
+                includeiharing = includeiharing,
+                statustype = "0",
+                ignoredue = "1"
             };
 
             Ret ret = new Ret();

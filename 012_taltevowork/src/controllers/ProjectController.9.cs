@@ -577,7 +577,7 @@ namespace taltevo.work.controllers
             Ret ret = new Ret();
             string class_id = Request["class_id"];
             ProjectService srv = new ProjectService();
-            var param = new { CN_S_CLASS_ID = class_id, CN_N_TYPE = "" };
+            var param = new { class_id = class_id, group_name = "" };
             ret = srv.GetClassAttrAll(param);
             if (ret.code != ResultCode.SUCCESS)
             {

@@ -90,10 +90,10 @@ namespace taltevo.work.controllers
             object condition = new
             {
                 sessionid = sessionid,
-                page = pindex,
-                rows = psize,
-                sidx = order,
-                sord = ""
+                pindex = pindex,
+                psize = psize,
+                order = order,
+                where = ""
             };
             r = ws.Giveanalarm_Tsak(condition);
             if (r.code == ResultCode.SUCCESS)

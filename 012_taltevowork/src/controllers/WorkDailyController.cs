@@ -647,7 +647,7 @@ namespace taltevo.work.controllers
             {
                 OrgService orgService = new OrgService();
 
-                var jxIndata = new { id = id, name = "" };
+                var jxIndata = new { OrgID = id, ver = "" };
                 Ret rettemp = new Ret();
                 ret = orgService.OrgGetInfo(jxIndata);
                 if (ret.code != ResultCode.SUCCESS)

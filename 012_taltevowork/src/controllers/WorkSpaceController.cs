@@ -139,7 +139,7 @@ namespace taltevo.work.controllers
 
             // The anonymous object's member names become the keys the service receives, so
             // renaming a local changes the request.
-            var postdata = new { cabinet_id, basicSearch, type, sessionid, page, rows, sidx, sord, queryfiled, filter, readcongery };
+            var postdata = new { cabinet_id, kw = basicSearch, type, sessionid, pindex = page, psize = rows, sindex = sidx, sord, where = filter };
 
             DMSService oSession=new DMSService();
 

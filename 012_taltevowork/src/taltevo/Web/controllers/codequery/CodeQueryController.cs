@@ -141,7 +141,7 @@ namespace TalteVo.Web.controllers.codequery
             CodeDefService cds = new CodeDefService();
             List<object> records = new List<object>();
             string post_id = Request["post_id"];
-            var entity = new { post_id };
+            var entity = new { id = post_id };
 
             ret = cds.GetCodeSegmentList(entity);
 	        if(ret.code == ResultCode.SUCCESS)
@@ -187,7 +187,7 @@ namespace TalteVo.Web.controllers.codequery
             string post_viewid = Request["post_viewid"];
             post_segvalue = GetSegValue(post_segvalue);
              
-            var entity = new { post_defid, post_defname, post_segvalue, post_appnum, post_note, post_viewname, post_viewid };
+            var entity = new { defid = post_defid, defname = post_defname, segvaluexml = post_segvalue, appnum = post_appnum, note = post_note, viewname = post_viewname, viewid = post_viewid };
 	        
             ret = cds.CodeApply(entity);
 	        if(ret.code == ResultCode.SUCCESS)

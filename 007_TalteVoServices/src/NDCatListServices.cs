@@ -215,11 +215,11 @@ namespace TalteVo.Services
                     ret.data = new
                     {
                         //当前目录中文档总页数
-                        totalPages = totalPages,
+                        TotalPage = totalPages,
                         //当前页码
-                        curPage = curPage,
+                        CurPage = curPage,
 
-                        docs = docarrys.Count > 0 ? docarrys : null
+                        docarrys = docarrys.Count > 0 ? docarrys : null
                     };
                 }
                 else
@@ -257,7 +257,7 @@ namespace TalteVo.Services
                 XmlDocument docdoc = XmlFun.newDoc(docquerystr);
                 if (docdoc == null)
                 {
-                    ret.code = TalteVo.Core.ResultCode.XML_LOAD_ERROR;
+                    ret.code = ResultCode.XML_LOAD_ERROR;
                     ret.msg = "获取查询的文档失败，原因：装载xml失败，" + docquerystr;
                     ret.data = null;
                     return ret;
@@ -329,30 +329,30 @@ namespace TalteVo.Services
                             docarrys.Add(item);
                         }
                     }
-                    ret.code = TalteVo.Core.ResultCode.SUCCESS;
+                    ret.code = ResultCode.SUCCESS;
                     ret.msg = "";
                     ret.data = new
                     {
                         //会话 ID
-                        sessionID = docsessionID,
+                        SessioniD = docsessionID,
                         //文档总页数
-                        totalPages = doctotalPages,
+                        TotalPage = doctotalPages,
                         //当前文档页码
-                        curPage = doccurPage,
+                        CurPage = doccurPage,
                         //文档列表
-                        docs = docarrys.Count > 0 ? docarrys : null
+                        docarrys = docarrys.Count > 0 ? docarrys : null
                     };
                 }
                 else
                 {
-                    ret.code = TalteVo.Core.ResultCode.WEBSERVICE_UNKNOWN_ERROR;
+                    ret.code = ResultCode.WEBSERVICE_UNKNOWN_ERROR;
                     ret.msg = "获取查询的文档失败，原因：" + XmlFun.selectNodeValue(docdoc, "//ErrInfo") + "，错误码：" + sErrCode;
                     ret.data = null;
                 }
             }
             catch (Exception e)
             {
-                ret.code = TalteVo.Core.ResultCode.UNKNOWN;
+                ret.code = ResultCode.UNKNOWN;
                 ret.msg = "获取查询的文档失败，原因：NetDisk.QueryCatDoc()异常，" + e.ToString();
                 ret.data = null;
             }
@@ -374,7 +374,7 @@ namespace TalteVo.Services
                 XmlDocument docdoc = XmlFun.newDoc(docquerystr);
                 if (docdoc == null)
                 {
-                    ret.code = TalteVo.Core.ResultCode.XML_LOAD_ERROR;
+                    ret.code = ResultCode.XML_LOAD_ERROR;
                     ret.msg = "获取标签查询的文档失败，原因：装载xml失败，" + docquerystr;
                     ret.data = null;
                     return ret;
@@ -441,30 +441,30 @@ namespace TalteVo.Services
                             docarrys.Add(item);
                         }
                     }
-                    ret.code = TalteVo.Core.ResultCode.SUCCESS;
+                    ret.code = ResultCode.SUCCESS;
                     ret.msg = "";
                     ret.data = new
                     {
                         //会话 ID
-                        sessionID = docsessionID,
+                        SessioniD = docsessionID,
                         //文档总页数
-                        totalPages = doctotalPages,
+                        TotalPage = doctotalPages,
                         //当前文档页码
-                        curPage = doccurPage,
+                        CurPage = doccurPage,
                         //文档列表
-                        docs = docarrys.Count > 0 ? docarrys : null
+                        docarrys = docarrys.Count > 0 ? docarrys : null
                     };
                 }
                 else
                 {
-                    ret.code = TalteVo.Core.ResultCode.WEBSERVICE_UNKNOWN_ERROR;
+                    ret.code = ResultCode.WEBSERVICE_UNKNOWN_ERROR;
                     ret.msg = "获取标签查询的文档失败，原因：" + XmlFun.selectNodeValue(docdoc, "//ErrInfo") + "，错误码：" + sErrCode;
                     ret.data = null;
                 }
             }
             catch (Exception e)
             {
-                ret.code = TalteVo.Core.ResultCode.UNKNOWN;
+                ret.code = ResultCode.UNKNOWN;
                 ret.msg = "获取标签查询的文档失败，原因：NetDisk.QueryTagdoc()异常，" + e.ToString();
                 ret.data = null;
             }
@@ -637,10 +637,10 @@ namespace TalteVo.Services
                     ret.data = new
                     {
                         //当前目录中文档总页数
-                        totalPages = totalPages,
+                        TotalPage = totalPages,
                         //当前页码
-                        curPage = curPage,
-                        docs = docarrys.Count > 0 ? docarrys : null
+                        CurPage = curPage,
+                        docarrys = docarrys.Count > 0 ? docarrys : null
                     };
                 }
                 else

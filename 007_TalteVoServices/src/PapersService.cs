@@ -9,7 +9,7 @@ using TalteVo;
 namespace TalteVo.Services
 {
 
-	class PaperService : TalteVo.Core.DataService<PaperInfo>
+	public class PaperService : TalteVo.Core.DataService<PaperInfo>
 	{
         public Ret GetIssuingList(string state,string receivetype)
         {
@@ -202,7 +202,7 @@ namespace TalteVo.Services
                 int count = (int)Math.Ceiling(cout / size);
 
                 ret.code = ResultCode.SUCCESS;
-                ret.data = new m<string, string, string, List<PaperInfo>>(count.ToString(), cout.ToString(), page.ToString(), list);
+                ret.data = new { TotalPages = count.ToString(), Records = cout.ToString(), CurPage = page.ToString(), Body = list };
                 ret.msg = "";
             }
             catch (Exception ex)

@@ -38,7 +38,7 @@ namespace TalteVo.Services.Code
             Ret ret = new Ret();
             try
             {
-                User user = UserSession.CurrentInfo.User;
+                UserInfo user = UserSession.CurrentInfo.User;
                 ISelectBuilder<CodeRegisterInfo> sql = db.Select<CodeRegisterInfo>("*").From("OI_CODE_REGISTER");
 
                 if (!string.IsNullOrEmpty(codeid))
@@ -90,10 +90,10 @@ namespace TalteVo.Services.Code
                 ret.code = ResultCode.SUCCESS;
                 ret.data = new
                 {
-                    pages = count.ToString(),
-                    rows = rowscount.ToString(),
-                    page = page,
-                    results
+                    TotalPages = count.ToString(),
+                    Records = rowscount.ToString(),
+                    CurPage = page,
+                    Body = results
                 };
                 ret.msg = "";
             }

@@ -8,9 +8,7 @@ using TalteVo.Core;
 using FluentData;
 using Newtonsoft.Json.Linq;
 using System.Xml;
-using DrawStampDll;
 using System.Drawing.Imaging;
-using TalteVo.Services.IO;
 namespace TalteVo.Services.KmPreFile
 {
     /// <summary>
@@ -100,10 +98,10 @@ namespace TalteVo.Services.KmPreFile
                 ret.code = ResultCode.SUCCESS;
                 ret.data = new
                 {
-                    pagecount = pageCount.ToString(),
-                    total = count.ToString(),
-                    pageNumber = page.ToString(),
-                    rows = rtsList,
+                    TotalPages = pageCount.ToString(),
+                    Records = count.ToString(),
+                    CurPage = page.ToString(),
+                    Body = rtsList,
                 };
                 ret.msg = "";
             }

@@ -19,7 +19,7 @@ namespace TalteVo.Web.controllers.sysadmin
             string id = Request["id"];
 
             OrgService org = new OrgService();
-            var _info = new { oid = id, n = "" };
+            var _info = new { id = id, ver = "" };
             Ret ret = org.GetOrgList(_info);
             if (ret.code != ResultCode.SUCCESS)
             {
@@ -281,7 +281,8 @@ namespace TalteVo.Web.controllers.sysadmin
         {
             string id = Request["id"];
             SysTemAce stm = new SysTemAce();
-            Ret result = stm.ClassInfo(id,out List<GroupList> grouplist);
+            List<GroupList> grouplist = null;
+            Ret result = stm.ClassInfo(id, ref grouplist);
             return Json(result);
         }
         //获得权限组
@@ -289,7 +290,8 @@ namespace TalteVo.Web.controllers.sysadmin
         {
             string id = Request["id"];
             SysTemAce process = new SysTemAce();
-            Ret result = process.ClassInfo(id,out List<GroupList> grouplist);
+            List<GroupList> grouplist = null;
+            Ret result = process.ClassInfo(id, ref grouplist);
             return new JsonResult { Data = grouplist,JsonRequestBehavior = JsonRequestBehavior.AllowGet };
         }
 

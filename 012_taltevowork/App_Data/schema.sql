@@ -1749,3 +1749,10 @@ ALTER TABLE OI_TASK_DELAY_APPLY
   ADD COLUMN IF NOT EXISTS CN_N_DELAY_DAY int;
 
 -- end 006
+
+-- 012
+-- Columns that taltevo.work's own reads need beyond the blocks above: the responsible department
+-- of a project event (problem), read by SelPsn/ProblemDeptJson (ProjectService.ProblemDeptJson).
+ALTER TABLE OI_PM_PRJ_EVENT ADD COLUMN IF NOT EXISTS CN_G_DEP_ID varchar(38);
+ALTER TABLE OI_PM_PRJ_EVENT ADD COLUMN IF NOT EXISTS CN_S_DEP_NAME text;
+-- end 012

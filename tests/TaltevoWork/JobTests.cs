@@ -1,0 +1,237 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Net.Http;
+using System.Text;
+using NPOI.SS.UserModel;
+using Tests.VeldaNo;
+using Xunit;
+
+namespace Tests.TaltevoWork
+{
+    /// <summary>
+    /// One job of taltevo.work each, through the running program, signed in through the SOAP
+    /// stand-in; the project jobs read a project of the tests' own in MariaDB (ExportData).
+    /// </summary>
+    public class JobTests
+    {
+        [Fact]
+        public void SignInWritesTheCookieWorkAndOpensThePortal()
+        {
+            var cookies = new CookieContainer();
+            HttpClient client = Site.Client(cookies);
+            string json = Site.Text(client, "account/login", "account", "zhang", "password", "secret", "type", "pwd");
+            Assert.Contains("\"ID\":\"zhang\"", json);
+            Assert.Contains("uid=zhang", cookies.GetCookies(new Uri(Site.Url))["work"].Value);
+            // the portal opens the default area of web.config.json
+            string page = client.GetStringAsync("taltevo/index").Result;
+            Assert.Contains("data-view=\"taltevo/views/index\"", page);
+            Assert.Contains("&quot;name&quot;:&quot;calendar&quot;", page);
+        }
+
+        [Fact]
+        public void AmPopUpSignsInFromItsSessionAndShowsTheDailyReportWindow()
+        {
+            HttpClient signedIn = Site.SignedIn("amy");
+            string sid = JsonValue(Site.Text(signedIn, "account/login", "account", "amy", "password", "secret", "type", "pwd"), "SessionID");
+            string page = Site.Text(Site.Client(new CookieContainer()), "am/workdaily", "uid", "amy", "session_id", sid, "conn_ip", "127.0.0.1", "conn_name", "pc");
+            Assert.Contains("data-view=\"am/views/new_work_daily\"", page);
+            Assert.Contains(sid, page);
+        }
+
+        [Fact]
+        public void TaskIsAddedThroughZenvitiaWebS()
+        {
+            string json = Site.Text(Site.SignedIn("zhang"), "work/addworkfull", "work",
+                "{\"CN_S_NAME\":\"Write report\",\"CN_S_DESC\":\"desc\",\"CN_N_TASK_TYPE\":\"0\",\"CN_S_TAKEON_ID\":\"zhang\",\"CN_S_TAKEON_NAME\":\"zhang\",\"CN_D_DUE_DATE\":\"2026-12-20\"}");
+            Assert.Contains("\"code\":\"00000\"", json);
+        }
+
+        [Fact]
+        public void TeamProjectIsListedForItsManager()
+        {
+            using (var data = new ExportData())
+            {
+                ExportData.Db().Sql("update OI_PM_PRJ set CN_S_PRJ_TYPE='团队', CN_S_PM_ID='pm1', CN_S_STATE='启动', CN_C_TEMPLATE='N' where CN_G_ID=@0", data.PrjId).Execute();
+                string json = Site.Text(Site.SignedIn("pm1"), "project/windowlist", "type", "2", "pindex", "1", "psize", "50");
+                Assert.Contains(data.PrjName, json);
+            }
+        }
+
+        [Fact]
+        public void GanttIsExportedAndDownloaded()
+        {
+            using (var data = new ExportData())
+            {
+                data.AddTask(1, "T-1", "需求分析", "立项", "执行", "王五", new DateTime(2024, 3, 4), new DateTime(2024, 3, 8));
+                HttpClient client = Site.SignedIn("zhang");
+                string json = Site.Text(client, "project/exportgantt", "id", data.PrjId, "define_id", ExportData.GanttDef);
+                string id = JsonValue(json, "data");
+                HttpResponseMessage r = Site.Post(client, "project/downloadgantt", "id", id, "filename", "gantt");
+                Assert.Equal("application/vnd.openxmlformats-officedocument.spreadsheetml.sheet", r.Content.Headers.ContentType.MediaType);
+                IWorkbook wk = WorkbookFactory.Create(new MemoryStream(r.Content.ReadAsByteArrayAsync().Result));
+                Assert.Contains(data.PrjName, ExportData.Text(wk.GetSheetAt(0), "B2"));
+            }
+        }
+
+        [Fact]
+        public void DelayListIsExportedThroughVeldaNo()
+        {
+            using (var data = new ExportData())
+            {
+                data.AddDelay("T-9", "联调", "王五", new DateTime(2024, 4, 10), new DateTime(2024, 4, 20), 1, "接口未就绪");
+                string json = Site.Text(Site.SignedIn("zhang"), "project/projectviewexportted", "type", "taskdelay",
+                    "define_id", ExportData.DelayDef, "where", "[\"'" + data.PrjId + "'\",\"\",\"\",\"\",\"\",\"\"]", "order", "CN_T_CREATE");
+                // data: the file VeldaNo wrote on this machine, base64
+                string file = Encoding.UTF8.GetString(Convert.FromBase64String(JsonValue(json, "data")));
+                ISheet sheet = ExportData.Open(file).GetSheetAt(0);
+                Assert.Equal("zhang", ExportData.Text(sheet, "B2"));
+                Assert.Equal("联调", ExportData.Text(sheet, "B4"));
+            }
+        }
+
+        [Fact]
+        public void DocumentListRendersTheListView()
+        {
+            string page = Site.Text(Site.SignedIn("zhang"), "dms/list", "content", "", "type", "1", "page", "1", "rows", "10", "cabinetid", "c1");
+            Assert.Contains("data-view=\"dms/views/_list\"", page);
+        }
+
+        [Fact]
+        public void PictureIsViewedInDView()
+        {
+            HttpClient client = Site.SignedIn("zhang");
+            string page = client.GetStringAsync("dview/index?id=f1&name=a.jpg&view=0&type=.jpg").Result;
+            Assert.Contains("data-view=\"dview/views/dview_picture\"", page);
+            Assert.Contains("a.jpg", page);
+        }
+
+        [Fact]
+        public void CalendarEventIsAddedWithItsReminderPage()
+        {
+            string json = Site.Text(Site.SignedIn("zhang"), "calendar/addevent", "calendar_id", "cal1",
+                "req", "{\"Name\":\"Meet\",\"StartTime\":\"2026-12-14 10:00\",\"EndTime\":\"2026-12-14 11:00\",\"AllDay\":\"0\",\"RepeatInfo\":{},\"Remind\":{\"Content\":\"go\"}}");
+            Assert.Contains("\"code\":\"00000\"", json);
+            Assert.Contains("/am/remind?remind=", json);
+        }
+
+        [Fact]
+        public void ReminderWindowCountsTheUsersTasks()
+        {
+            HttpClient signedIn = Site.SignedIn("rem");
+            string sid = JsonValue(Site.Text(signedIn, "account/login", "account", "rem", "password", "secret", "type", "pwd"), "SessionID");
+            string page = Site.Text(signedIn, "dailyremind/index", "uid", "rem", "session_id", sid, "conn_ip", "127.0.0.1", "conn_name", "pc");
+            Assert.Contains("data-view=\"dailyremind/views/index\"", page);
+            Assert.Contains("data-key=\"mytasknum\">0<", page);
+        }
+
+        [Fact]
+        public void DailyReportsOfAMonthAreListed()
+        {
+            string json = Site.Text(Site.SignedIn("zhang"), "workdaily/wdlist", "start", "2026-12-01", "end", "2026-12-31", "uid", "zhang");
+            Assert.Equal("{\"code\":\"00000\",\"msg\":\"\",\"data\":[]}", json);
+        }
+
+        [Fact]
+        public void DiscussionIsStartedRepliedToAndListed()
+        {
+            HttpClient client = Site.SignedIn("disc");
+            string title = "topic-" + Guid.NewGuid().ToString("N");
+            string id = JsonValue(Site.Text(client, "discuz/adddiscuz", "discuz", "{\"CN_S_TITLE\":\"" + title + "\",\"CN_S_TOPIC\":\"t\",\"CN_S_CONTENT\":\"hello\",\"CN_C_ACE\":\"0\",\"upfile\":[]}", "discuzAce", "[]"), "data");
+            Assert.Contains(title, Site.Text(client, "discuz/discuzlist", "type", "0"));
+            Site.Text(client, "discuz/addreply", "id", id, "desc", "first reply", "reply_id", "");
+            Assert.Contains("first reply", Site.Text(client, "discuz/replylist", "id", id, "pindex", "1", "psize", "10", "reply_id", "", "author", "", "order", ""));
+        }
+
+        [Fact]
+        public void ResourcesAreListedAsAGrid()
+        {
+            string json = Site.Text(Site.SignedIn("zhang"), "resource/projectresgetlist");
+            Assert.Contains("\"records\":\"0\"", json);
+        }
+
+        [Fact]
+        public void PeoplePickerListsTheDepartmentsOfProblems()
+        {
+            using (var data = new ExportData())
+            {
+                data.AddEvent("E-1", "崩溃", "处理中", "王五", "内容", new DateTime(2024, 4, 2));
+                string dept = "dept-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+                ExportData.Db().Sql("update OI_PM_PRJ_EVENT set CN_G_DEP_ID=@0, CN_S_DEP_NAME='质量部' where CN_G_PRJ_ID=@1", dept, data.PrjId).Execute();
+                string json = Site.Text(Site.SignedIn("zhang"), "selpsn/problemdeptjson");
+                Assert.Contains("{\"CN_G_DEP_ID\":\"" + dept + "\",\"CN_S_DEP_NAME\":\"质量部\"}", json);
+            }
+        }
+
+        [Fact]
+        public void ProfileShowsTheUser()
+        {
+            string page = Site.SignedIn("prof").GetStringAsync("profile/index").Result;
+            Assert.Contains("data-view=\"profile/views/index\"", page);
+        }
+
+        [Fact]
+        public void SimditorImageIsUploadedAndServedBack()
+        {
+            HttpClient client = Site.SignedIn("zhang");
+            byte[] png = Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mNk+M9QDwADhgGAWjR9awAAAABJRU5ErkJggg==");
+            var form = new MultipartFormDataContent();
+            form.Add(new ByteArrayContent(png), "upfile", "shot.png");
+            string json = client.PostAsync("simditor/upload", form).Result.Content.ReadAsStringAsync().Result;
+            Assert.Contains("\"success\":true", json);
+            string path = JsonValue(json, "path");
+            Assert.Equal(png, client.GetByteArrayAsync(path.TrimStart('/')).Result);
+            File.Delete(Path.Combine(RepoRoot(), "012_taltevowork", path.TrimStart('/')));
+        }
+
+        [Fact]
+        public void CodeNumberingListsThePublicCodeDefinitions()
+        {
+            string json = Site.Unquote(Site.Text(Site.SignedIn("zhang"), "codequery/getpubcodedeflist"));
+            Assert.StartsWith("[{\"code\":\"0\"", json);
+        }
+
+        [Fact]
+        public void WorkspaceAndDevelopPagesOpen()
+        {
+            HttpClient client = Site.SignedIn("zhang");
+            Assert.Contains("data-view=\"workspace/views/index\"", client.GetStringAsync("workspace/index").Result);
+            Assert.Contains("data-view=\"develop/views/index\"", client.GetStringAsync("develop/index").Result);
+        }
+
+        [Fact]
+        public void SearchFindsADocumentOfTheIndex()
+        {
+            var solr = new HttpClient();
+            string doc = "[{\"id\":\"tw-1\",\"obj_id\":\"tw-1\",\"obj_name\":\"Budget plan\",\"file_name\":\"budget.docx\",\"content\":\"quarterly figures\",\"cabinet_id\":\"c1\",\"cabinet_name\":\"Finance\",\"secret_lvl\":0,\"datetime_create\":\"2026-12-01\"}]";
+            solr.PostAsync("http://127.0.0.1:8983/solr/core/update?commit=true&wt=json", new StringContent(doc, Encoding.UTF8, "application/json")).Result.EnsureSuccessStatusCode();
+            string page = Site.SignedIn("zhang").GetStringAsync("solr/index?q=quarterly").Result;
+            Assert.Contains("&quot;ID&quot;:&quot;tw-1&quot;", page);
+            Assert.Contains("&quot;FileType&quot;:&quot;docx&quot;", page);
+        }
+
+        [Fact]
+        public void WopiServesTheFileInfoAndTheContents()
+        {
+            var anonymous = new HttpClient { BaseAddress = new Uri(Site.Url) };
+            string info = anonymous.GetStringAsync("wopiapi/files/helloworld?wFileId=" + Uri.EscapeDataString("{\"size\":12,\"fileid\":\"f1\",\"filename\":\"a.docx\"}")).Result;
+            Assert.Equal("{\"BaseFileName\":\"a.docx\",\"OwnerId\":null,\"Size\":12,\"Version\":\"f1\",\"DisablePrint\":true}", info);
+            string id = FileServer.Upload("a.txt", "hello wopi");
+            Assert.Equal("hello wopi", anonymous.GetStringAsync("wopiapi/files/" + id + "/contents").Result);
+        }
+
+        /// <summary>A field of a JSON reply (the reply itself may be a JSON string).</summary>
+        internal static string JsonValue(string json, string name)
+        {
+            var token = Newtonsoft.Json.Linq.JToken.Parse(Site.Unquote(json));
+            return (string)token.SelectToken("$.." + name);
+        }
+
+        internal static string RepoRoot()
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(dir, "TalteVo.slnx"))) dir = Path.GetDirectoryName(dir.TrimEnd('/'));
+            return dir;
+        }
+    }
+}

@@ -352,10 +352,10 @@ namespace taltevo.work.controllers
             Ret ret = serv.NDCatRightList(treeid,pagecount, "1", pagesize, "", ref docjson);
             if (ret.code == ResultCode.SUCCESS)
             {
-                List<NDViewDoc> docarrys = (ret.data).rows;
+                List<NDViewDoc> docarrys = (ret.data).docarrys;
                 Ret resultRet = new Ret(ResultCode.SUCCESS, "", null);
-                var totalpage = (ret.data).total;
-                var curpage = (ret.data).page;
+                var totalpage = (ret.data).TotalPage;
+                var curpage = (ret.data).CurPage;
                 resultRet.data = new { TotalPages = totalpage, CurPage = curpage, cat = docjson, doc = docarrys };
                 return new JsonResult() { Data = JsonConvert.SerializeObject(resultRet) };
 

@@ -9,6 +9,7 @@ bash scripts/db.sh $(ls 008_TalteVoWeb/App_Data/*.sql 012_taltevowork/App_Data/*
 for s in stubs/*/start.sh; do [ -f "$s" ] && bash "$s"; done
 # the programs, for the tests of their jobs over HTTP
 bash scripts/start.sh TalteVo.Web
+bash scripts/start.sh taltevo.work
 RUNNER="$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')xunit.runner.console/2.9.3/tools/net472"
 # The tests run in the runner's own AppDomain, with the tests' config as the runner's: in a
 # separate AppDomain, Mono's System.Web (which any SOAP proxy call loads) hides that config.

@@ -44,6 +44,7 @@ namespace TalteVo.Web.Controllers
                 if (ret.data == null || ret.data.Count == 0)
                 {
                     ret.data = "0";
+                    return Json(ret);
                 }
                 List<AttrObjAttrInfo> data_attr = ret.data[0].ObjAttr;
                 string s_creator_id = data_attr.Where(_attr => _attr.Name == "S_CREATOR_ID").FirstOrDefault().Value;
@@ -209,7 +210,7 @@ namespace TalteVo.Web.Controllers
             string sessionid = Request["sessionid"] ?? "";
             string iteamCode = Request["itemcode"];
             string where = "S_Item_Code='" + (iteamCode ?? "").Replace("'", "''") + "'";
-            var v = new { sessionid = sessionid, class_id = class_id, fields = "", where = where, order = "", page = "1", rows = "1000", ext = "" };
+            var v = new { session_id = sessionid, class_id = class_id, attr = "", where = where, order = "", pindex = "1", psize = "1000", prjreltype = "" };
             DMSService dms = new DMSService();
             ret = dms.DataObjQuery(v);
             return Json(ret);

@@ -126,10 +126,10 @@ namespace taltevo.service
                 retInfo.msg = "";
                 retInfo.data = new
                 {
-                    total = pNum.ToString(),
-                    records = cNUM.ToString(),
-                    curpage = query.pindex,
-                    rows = list,
+                    TotalPages = pNum.ToString(),
+                    Records = cNUM.ToString(),
+                    CurPage = query.pindex,
+                    Body = list,
                     userdata = ""
                 };
             }

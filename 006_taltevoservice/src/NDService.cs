@@ -270,8 +270,8 @@ namespace taltevo.service
 
                     ret.code = ResultCode.SUCCESS;
                     ret.msg = "";
-                    // rows is null rather than an empty list when the folder has no documents.
-                    ret.data = new { total = totalpages, page = curpage, rows = docs.Count > 0 ? docs : null };
+                    // docarrys is null rather than an empty list when the folder has no documents.
+                    ret.data = new { TotalPage = totalpages, CurPage = curpage, docarrys = docs.Count > 0 ? docs : null };
                 }
                 else
                 {

@@ -171,11 +171,11 @@ namespace taltevo.service
                         // with no conversion to numbers. PageSize is read but not returned.
                         ret.data = new
                         {
-                            totalpages = body.TotalPages,
-                            records = body.Records,
-                            pindex = body.CurPage,
-                            data = body.Body,
-                            session = body.SessionID
+                            TotalPages = body.TotalPages,
+                            Records = body.Records,
+                            CurPage = body.CurPage,
+                            Body = body.Body,
+                            SessionID = body.SessionID
                         };
                     }
                     else
@@ -184,11 +184,11 @@ namespace taltevo.service
                         ret.msg = "";
                         ret.data = new
                         {
-                            totalpages = "0",
-                            records = "0",
-                            pindex = "1",
-                            data = "[]",
-                            session = ""
+                            TotalPages = "0",
+                            Records = "0",
+                            CurPage = "1",
+                            Body = "[]",
+                            SessionID = ""
                         };
                         return ret;
                     }

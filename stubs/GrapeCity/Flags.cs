@@ -15,6 +15,7 @@ namespace GrapeCity.Windows.SpreadSheet.Data
     public enum ExcelOpenFlags
     {
         NoFlagsSet = 0,
+        None = 0,
         /// <summary>Values only: formulas are not carried into the JSON.</summary>
         DataOnly = 1
     }
@@ -24,6 +25,7 @@ namespace GrapeCity.Windows.SpreadSheet.Data
     public enum ExcelSaveFlags
     {
         NoFlagsSet = 0,
+        None = 0,
         /// <summary>Values only: formulas are not written.</summary>
         DataOnly = 1
     }

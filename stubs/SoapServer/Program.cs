@@ -17,6 +17,7 @@
 //   keep files in the folder given as argument, one sub-folder per file id (and find those that
 //   the programs' UpFileService puts there itself, named {id}.<ext>); the file server's GET
 //   ?GetFile2= / ?GetFile3= / ?ViewFile2= (id, or base64 of "{id}&time&md5") serves them back;
+// - a yes/no question (Arbit-Org-IsArbitrator) answers the number its caller reads: 0, no;
 // - GET ?userphoto= answers an empty (1x1 transparent) image.
 // Usage: mono SoapServer.exe <source root> <files folder>
 using System;
@@ -127,7 +128,8 @@ namespace SoapServer
             string reply = Answer(service + "." + o.Method, req).ToString(SaveOptions.DisableFormatting);
             XElement result = o.Coi
                 ? new XElement(o.Return, new XElement("nErrCode", 0),
-                    new XElement("pszResult", req == null || (string)req.Descendants("Json").FirstOrDefault() == "1" ? "" : reply))
+                    new XElement("pszResult", Regex.IsMatch(op, "-Is[A-Z]") ? "0"
+                        : req == null || (string)req.Descendants("Json").FirstOrDefault() == "1" ? "" : reply))
                 : new XElement(o.Return, reply);
             XElement answer = new XElement(soap + "Envelope", new XAttribute(XNamespace.Xmlns + "soap", soap.NamespaceName),
                 new XElement(soap + "Body", new XElement(XName.Get(o.Response, urn), result)));

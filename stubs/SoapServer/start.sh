@@ -12,6 +12,8 @@ stop() { [ -f $PID ] && kill "$(cat $PID)" 2>/dev/null && sleep 1; rm -f $PID; }
 if [ ! -f $EXE ] || [ -n "$(find stubs/SoapServer -name '*.cs' -newer $EXE)" ]; then
   dotnet build stubs/SoapServer/SoapServer.csproj -v q -nologo -clp:NoSummary
   stop
+elif [ -f $PID ] && [ $EXE -nt $PID ]; then
+  stop
 elif [ -f $PID ] && find 0* -name '*.cs' -newer $PID -exec grep -l SoapDocumentMethodAttribute {} + 2>/dev/null | grep -q .; then
   stop
 fi

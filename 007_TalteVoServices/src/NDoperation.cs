@@ -518,7 +518,7 @@ namespace TalteVo.Services
 
                     //包括viewurl
 
-                    string connectWith = "http://203.0.113.10:5012";
+                    string connectWith = System.Configuration.ConfigurationManager.AppSettings["File_Download_Path"];
                     string waitViewUrl = doc.SwfFileID + DateTime.Now.ToString("yyMMddHHmm") + "FILE_VERIFY_SALT_PLACEHOLDER";
                     
                     string tokenViewUrl = TalteVo.Core.Encrypt.MD5EnCode(waitViewUrl);

@@ -12,7 +12,7 @@ using Newtonsoft.Json;
 
 namespace taltevo.work.controllers
 {
-    public class DMSController : Controller
+    public partial class DMSController : Controller
     {
         #region 获取流程的url
         public ActionResult AttchDUrl(string fileserver, string fileid, string forwhat = "")
@@ -87,7 +87,7 @@ namespace taltevo.work.controllers
                 foreach (var item in fdata)
                 {
                     {
-                        var dt = new { from_cabinet_id = from_cabinet_id, from_catalog_id = item, p_id = to_catalog_id };
+                        var dt = new { cabinet_id = from_cabinet_id, catalog_id = item, to_catalog_id = to_catalog_id };
                         Ret fRet = serv.RemoveCatalog(dt);
                         if (fRet.code != ResultCode.SUCCESS)
                         {
@@ -101,7 +101,7 @@ namespace taltevo.work.controllers
                 foreach (var item in toData)
                 {
                     {
-                        var dt = new { doc_id = item, from_catalog_id = to_catalog_id, to_catalog_id = to_cabinet_id };
+                        var dt = new { doc_id = item, to_catalog_id = to_catalog_id, to_cabinet_id = to_cabinet_id };
                         Ret fRet = serv.RemoveDoc(dt);
                         if (fRet.code != ResultCode.SUCCESS)
                         {
@@ -385,7 +385,7 @@ namespace taltevo.work.controllers
             DMSService serv = new DMSService();
             if (load_catdoc_type == "default")
             {
-                var dt = new { cabinet_id = cabinet_id, catalog_id = catalog_id, flagShortcut = "1", pindex = pindex, psize = psize, flag = isDown, order = order };
+                var dt = new { cabinet_id = cabinet_id, catalog_id = catalog_id, include_catalog = "1", pindex = pindex, psize = psize, downaudio = isDown, order = order };
                 ret = serv.GetCatDocList(dt);
             }
 

@@ -33,7 +33,36 @@ CREATE TABLE IF NOT EXISTS OI_PM_PRJ (
   CN_D_DUE datetime,
   CN_D_FINISH datetime,
   CN_N_PROGRESS int,
-  CN_S_CUR_PHASE varchar(64)
+  CN_S_CUR_PHASE varchar(64),
+  CN_C_EVENT_OP_ACE varchar(255),
+  CN_C_IS_LONG_TERM varchar(255),
+  CN_C_PHASE_ANALYSIS varchar(255),
+  CN_C_PUBLIC varchar(255),
+  CN_C_TEMPLATE varchar(255),
+  CN_D_START datetime,
+  CN_G_CABINET varchar(38),
+  CN_G_GROUP_ID varchar(38),
+  CN_G_OBJ_ID varchar(38),
+  CN_G_PARENT_PRJ_ID varchar(38),
+  CN_N_MOD bigint,
+  CN_N_PE bigint,
+  CN_N_PT bigint,
+  CN_S_ANALYSIS text,
+  CN_S_CLS_ID varchar(255),
+  CN_S_CREATOR varchar(255),
+  CN_S_DEPART_ID varchar(255),
+  CN_S_IMGFONT text,
+  CN_S_IMG_COLOR varchar(255),
+  CN_S_LAST_ACTION text,
+  CN_S_NOTE text,
+  CN_S_PLAN_STATE varchar(255),
+  CN_S_PM_ID varchar(255),
+  CN_S_PRJ_PHASE text,
+  CN_S_TAGS text,
+  CN_T_LAST_ACTION datetime,
+  CN_G_PRJT_ID varchar(38),
+  CN_S_SKETCH text,
+  CN_S_USER text
 );
 
 CREATE TABLE IF NOT EXISTS OI_PM_PRJ_MEMBER (
@@ -92,7 +121,48 @@ CREATE TABLE IF NOT EXISTS OI_TASK (
   CN_S_TASK_CLS varchar(64),
   CN_N_GAP_DAY int,
   CN_N_P_PERIOD int,
-  CN_S_RES_NAME varchar(255)
+  CN_S_RES_NAME varchar(255),
+  CN_D_SET_TAKEON datetime,
+  CN_G_CLS_CATALOG_ID varchar(38),
+  CN_G_DEP_ID varchar(38),
+  CN_G_FROM_OBJID varchar(38),
+  CN_G_PROCESS_ID varchar(38),
+  CN_G_PRO_TASK_ID varchar(38),
+  CN_G_REMIND varchar(38),
+  CN_G_RM_STYLE varchar(38),
+  CN_N_ACT_TYPE bigint,
+  CN_N_MOD bigint,
+  CN_N_PTASK_TYPE bigint,
+  CN_N_R_PERIOD bigint,
+  CN_S_CHECKER text,
+  CN_S_CHECK_ITEM text,
+  CN_S_CREATOR_ID varchar(255),
+  CN_S_DEP_NAME varchar(255),
+  CN_S_EXTDATA text,
+  CN_S_FULL_CODE varchar(255),
+  CN_S_LAST_DYNAMIC text,
+  CN_S_LVL_CODE varchar(255),
+  CN_S_OUTPUT_FILE_DEF text,
+  CN_S_PIC text,
+  CN_S_RM_STYLE_NAME varchar(255),
+  CN_S_TAGS text,
+  CN_S_TAKEON_ROLE text,
+  CN_S_TASK_SOURCE text,
+  CN_S_TASK_STATE varchar(255),
+  CN_T_LAST_DYNAMIC datetime,
+  CN_C_SHOW_PATH varchar(16),
+  CN_G_ITEM_ID varchar(38),
+  CN_G_OBJ_ID varchar(38),
+  CN_G_WD_ID varchar(38),
+  CN_N_MAN_MINUTE int,
+  CN_N_OBJ_TYPE int,
+  CN_N_STATE int,
+  CN_S_ITEM_NAME text,
+  CN_S_PIC_ROLE text,
+  CN_S_PTASK_PATH text,
+  CN_S_RELEASE_NOTE text,
+  CN_S_RES_ID text,
+  CN_S_USER text
 );
 
 CREATE TABLE IF NOT EXISTS OI_PM_PRJ_EVENT (
@@ -325,53 +395,68 @@ CREATE TABLE IF NOT EXISTS OI_CALENDAR_EVENT (
 );
 
 CREATE TABLE IF NOT EXISTS OI_CODE_ACE (
-  CN_G_CODE_ID varchar(38)
+  CN_G_CODE_ID varchar(38),
+  CN_N_ACCESS_TYPE bigint,
+  CN_S_ACCESS_ID varchar(255),
+  CN_S_ACCESS_NAME varchar(255)
 );
 
 CREATE TABLE IF NOT EXISTS OI_CODE_DEF (
   CN_G_ID varchar(38),
-  CN_C_ACE varchar(16),
-  CN_N_CODE_LEN int,
-  CN_N_ORDER int,
-  CN_N_STATE int,
-  CN_S_BK_COLOR text,
-  CN_S_CREATOR text,
-  CN_S_CREATOR_NAME text,
+  CN_C_ACE varchar(255),
+  CN_N_CODE_LEN bigint,
+  CN_N_ORDER bigint,
+  CN_N_STATE bigint,
+  CN_S_BK_COLOR varchar(255),
+  CN_S_CREATOR varchar(255),
+  CN_S_CREATOR_NAME varchar(255),
   CN_S_DESC text,
   CN_S_IMG_FONT text,
-  CN_S_NAME text,
+  CN_S_NAME varchar(255),
   CN_S_REVIEW text,
   CN_T_CREATE datetime
 );
 
 CREATE TABLE IF NOT EXISTS OI_CODE_REGISTER (
   CN_G_CODE_ID varchar(38),
-  CN_S_CODE text,
-  CN_S_NOTE text
+  CN_S_APPLICANT_ID varchar(255),
+  CN_S_APPLICANT_NAME varchar(255),
+  CN_S_CODE varchar(255),
+  CN_S_DEF_NAME varchar(255),
+  CN_S_NOTE text,
+  CN_S_REVIEWER_NAME varchar(255),
+  CN_T_CREATE datetime
 );
 
 CREATE TABLE IF NOT EXISTS OI_CODE_REQUEST_REC (
   CN_G_ID varchar(38),
   CN_G_CODE_ID varchar(38),
-  CN_S_APPLICANT_ID text,
-  CN_S_CODE text,
+  CN_N_NUM bigint,
+  CN_S_APPLICANT_ID varchar(255),
+  CN_S_APPLICANT_NAME varchar(255),
+  CN_S_CODE varchar(255),
+  CN_S_CODE_DEF text,
+  CN_S_DEF_NAME varchar(255),
   CN_S_NOTE text,
   CN_S_RESULT text,
-  CN_S_REVIEWER_ID text,
-  CN_S_STATE text
+  CN_S_REVIEWER_ID varchar(255),
+  CN_S_REVIEWER_NAME varchar(255),
+  CN_S_SHOWCODE text,
+  CN_S_STATE varchar(255),
+  CN_T_CREATE datetime
 );
 
 CREATE TABLE IF NOT EXISTS OI_CODE_SEGMENT (
-  CN_C_NOTEMPTY varchar(16),
+  CN_C_NOTEMPTY varchar(255),
   CN_G_CODE_ID varchar(38),
   CN_G_DICT varchar(38),
-  CN_N_CODE_SIZE int,
-  CN_N_DATE_TYPE int,
-  CN_N_ORDER int,
-  CN_N_TYPE int,
+  CN_N_CODE_SIZE bigint,
+  CN_N_DATE_TYPE bigint,
+  CN_N_ORDER bigint,
+  CN_N_TYPE bigint,
   CN_S_EXTDEF text,
   CN_S_FIXCODE text,
-  CN_S_NAME text,
+  CN_S_NAME varchar(255),
   CN_S_NOTE text,
   CN_S_PREFIX text
 );
@@ -532,11 +617,11 @@ CREATE TABLE IF NOT EXISTS OI_DISC_TOPIC (
 
 CREATE TABLE IF NOT EXISTS OI_DMS_AS_FILE_CLEAN (
   CN_G_ID varchar(38),
-  CN_C_ISND varchar(16),
+  CN_C_ISND varchar(255),
   CN_G_FILE_ID varchar(38),
-  CN_N_STATE int,
-  CN_S_FILE_SERVER text,
-  CN_S_MASTER_ID text,
+  CN_N_STATE bigint,
+  CN_S_FILE_SERVER varchar(255),
+  CN_S_MASTER_ID varchar(255),
   CN_T_CREATE datetime
 );
 
@@ -548,28 +633,43 @@ CREATE TABLE IF NOT EXISTS OI_DMS_CATALOG (
 );
 
 CREATE TABLE IF NOT EXISTS OI_DMS_DOC (
-  CN_S_CABINET_ID text,
-  CN_S_ID text
+  CN_CABINETNAME varchar(255),
+  CN_C_ACTIVE_VER varchar(255),
+  CN_S_CABINET_ID varchar(255),
+  CN_S_CREATE_DEPART varchar(255),
+  CN_S_CREATE_DEPART_ID varchar(255),
+  CN_S_CREATOR varchar(255),
+  CN_S_CREATOR_ID varchar(255),
+  CN_S_DESC text,
+  CN_S_DOC_CODE varchar(255),
+  CN_S_ID varchar(255),
+  CN_S_NAME varchar(255),
+  CN_S_NOTE text,
+  CN_S_STATE varchar(255),
+  CN_S_TAGS_NAME varchar(255),
+  CN_T_CREATE datetime
 );
 
 CREATE TABLE IF NOT EXISTS OI_DMS_FILE_DVC (
   CN_G_ID varchar(38),
-  CN_G_DOC_ID varchar(38),
   CN_G_FILE_ID varchar(38),
-  CN_N_DATA_TYPE int,
+  CN_G_OBJ_ID varchar(38),
+  CN_N_DATA_TYPE bigint,
   CN_N_FILE_SIZE bigint,
-  CN_N_LIMIT int,
-  CN_N_MAX_NUM int,
-  CN_N_NUM int,
-  CN_S_FILE_NAME text,
-  CN_S_FILE_SVR text,
-  CN_S_FROM text,
-  CN_S_OP_TYPE text,
-  CN_S_OWNER_ID text,
-  CN_S_OWNER_NAME text,
-  CN_S_STATUS text,
+  CN_N_LIMIT bigint,
+  CN_N_MAX_NUM bigint,
+  CN_N_NUM bigint,
+  CN_S_CLASS_ID varchar(255),
+  CN_S_FILE_NAME varchar(255),
+  CN_S_FILE_SVR varchar(255),
+  CN_S_FROM varchar(255),
+  CN_S_OP_TYPE varchar(255),
+  CN_S_OWNER_ID varchar(255),
+  CN_S_OWNER_NAME varchar(255),
+  CN_S_STATUS varchar(255),
   CN_T_CREATE datetime,
-  CN_T_VALID datetime
+  CN_T_VALID datetime,
+  CN_G_DOC_ID varchar(38)
 );
 
 CREATE TABLE IF NOT EXISTS OI_GH_DAILY_REMIND (
@@ -765,23 +865,23 @@ CREATE TABLE IF NOT EXISTS OI_GH_WFP_BLOB (
 
 CREATE TABLE IF NOT EXISTS OI_HR_EMPLOYEE_INFO (
   CN_S_PROFILE text,
-  CN_S_USER_ID text
+  CN_S_USER_ID varchar(255)
 );
 
 CREATE TABLE IF NOT EXISTS OI_KM_PRE_FILING (
   CN_G_ID varchar(38),
   CN_G_CABINET_ID varchar(38),
   CN_G_FILE_ID varchar(38),
-  CN_N_FILE_SIZE int,
-  CN_N_STATE int,
-  CN_S_ATTACH_FILE_IDS text,
-  CN_S_CABINET_NAME text,
-  CN_S_CREATOR_ID text,
-  CN_S_CREATOR_NAME text,
+  CN_N_FILE_SIZE bigint,
+  CN_N_STATE bigint,
+  CN_S_ATTACH_FILE_IDS varchar(255),
+  CN_S_CABINET_NAME varchar(255),
+  CN_S_CREATOR_ID varchar(255),
+  CN_S_CREATOR_NAME varchar(255),
   CN_S_DESC text,
   CN_S_FILE_MD5 text,
-  CN_S_FILE_NAME text,
-  CN_S_FILE_SERVER text,
+  CN_S_FILE_NAME varchar(255),
+  CN_S_FILE_SERVER varchar(255),
   CN_T_CREATE datetime
 );
 
@@ -1058,11 +1158,11 @@ CREATE TABLE IF NOT EXISTS OI_PM_PRJ_TEMPLATE (
 );
 
 CREATE TABLE IF NOT EXISTS OI_PM_TAG (
-  CN_C_ISOK varchar(16),
-  CN_S_CREATOR text,
-  CN_S_CREATOR_NAME text,
-  CN_S_GROUP text,
-  CN_S_NAME text,
+  CN_C_ISOK varchar(255),
+  CN_S_CREATOR varchar(255),
+  CN_S_CREATOR_NAME varchar(255),
+  CN_S_GROUP varchar(255),
+  CN_S_NAME varchar(255),
   CN_T_CREATE datetime
 );
 
@@ -1074,44 +1174,46 @@ CREATE TABLE IF NOT EXISTS OI_PRO_FILE (
 
 CREATE TABLE IF NOT EXISTS OI_SYS_DICT (
   CN_G_ID varchar(38),
-  CN_C_ISSYS varchar(16),
-  CN_N_LVL int,
-  CN_N_TYPE int,
+  CN_C_ISSYS varchar(255),
+  CN_N_LVL bigint,
+  CN_N_TYPE bigint,
   CN_S_DESC text,
-  CN_S_GROUP text,
+  CN_S_GROUP varchar(255),
   CN_S_LVL_DESC text,
-  CN_S_NAME text,
-  CN_S_STATUS text,
+  CN_S_NAME varchar(255),
+  CN_S_STATUS varchar(255),
   CN_T_CREATE datetime,
   CN_T_MODIFY datetime
 );
 
 CREATE TABLE IF NOT EXISTS OI_SYS_DICT_ITEM (
   CN_G_ID varchar(38),
-  CN_C_HAS_SUB varchar(16),
-  CN_C_IS_DEFAULT varchar(16),
+  CN_C_HAS_SUB varchar(255),
+  CN_C_IS_DEFAULT varchar(255),
   CN_G_DICT_ID varchar(38),
   CN_G_PARENT_ITEM_ID varchar(38),
-  CN_N_LVL int,
-  CN_N_ORDER int,
-  CN_S_CODE text,
+  CN_G_PARENT_ITEM_NAME varchar(255),
+  CN_N_LVL bigint,
+  CN_N_ORDER bigint,
+  CN_S_CODE varchar(255),
   CN_S_IMG_URL text,
-  CN_S_NAME text,
-  CN_S_NOTE text
+  CN_S_NAME varchar(255),
+  CN_S_NOTE text,
+  CN_S_VALUE text
 );
 
 CREATE TABLE IF NOT EXISTS OI_SYS_LOG (
   CN_G_CONT_ID varchar(38),
-  CN_N_CONT_TYPE int,
-  CN_S_CLASS_ID text,
-  CN_S_CONT_NAME text,
-  CN_S_ID text,
+  CN_N_CONT_TYPE bigint,
+  CN_S_CLASS_ID varchar(255),
+  CN_S_CONT_NAME varchar(255),
+  CN_S_ID varchar(255),
   CN_S_NOTE text,
-  CN_S_OBJ_ID text,
-  CN_S_OBJ_NAME text,
-  CN_S_OPERATE_TYPE text,
-  CN_S_OPERATOR text,
-  CN_S_OPERATOR_ID text,
+  CN_S_OBJ_ID varchar(255),
+  CN_S_OBJ_NAME varchar(255),
+  CN_S_OPERATE_TYPE varchar(255),
+  CN_S_OPERATOR varchar(255),
+  CN_S_OPERATOR_ID varchar(255),
   CN_T_OPERATING datetime
 );
 
@@ -1121,26 +1223,32 @@ CREATE TABLE IF NOT EXISTS OI_SYS_PARAMTER (
 
 CREATE TABLE IF NOT EXISTS OI_SYS_SUBSCRIBE (
   CN_G_OBJ_ID varchar(38),
-  CN_S_OBJ_TYPE text,
-  CN_S_USER_LOGIN text
+  CN_S_OBJ_TYPE varchar(255),
+  CN_S_USER_LOGIN varchar(255)
 );
 
 CREATE TABLE IF NOT EXISTS OI_TASK_ATTACH (
-  CN_C_ISOUT varchar(16),
+  CN_C_ISOUT varchar(255),
+  CN_C_KEY varchar(255),
   CN_G_FILE_ID varchar(38),
   CN_G_OBJ_ID varchar(38),
   CN_G_TASK_ID varchar(38),
   CN_N_FILE_SIZE bigint,
-  CN_N_LINK_TYPE int,
-  CN_S_CLS_ID text,
-  CN_S_CREATOR text,
-  CN_S_CREATOR_ID text,
-  CN_S_DISPLAY_NAME text,
-  CN_S_FILE_SERVER text,
+  CN_N_LINK_TYPE bigint,
+  CN_N_ORDER bigint,
+  CN_S_CLS_ID varchar(255),
+  CN_S_CREATOR varchar(255),
+  CN_S_CREATOR_ID varchar(255),
+  CN_S_DISPLAY_NAME varchar(255),
+  CN_S_FILE_SERVER varchar(255),
+  CN_S_SHORT_NAME varchar(255),
   CN_T_UPLOAD datetime
 );
 
 CREATE TABLE IF NOT EXISTS OI_TASK_ATTENTION (
+  CN_S_CREATOR_ID varchar(255),
+  CN_S_ID varchar(255),
+  CN_S_TASK_ID varchar(255),
   CN_G_PRJ_ID varchar(38),
   CN_G_TASK_ID varchar(38),
   CN_S_CREATOR text,
@@ -1416,8 +1524,29 @@ CREATE TABLE IF NOT EXISTS OI_TASK_TAG_DEF (
 );
 
 CREATE TABLE IF NOT EXISTS OI_TASK_TEMPLATE (
-  CN_S_NAME text,
-  CN_T_CREATE datetime
+  CN_G_ID varchar(38),
+  CN_G_PTASK_ID varchar(38),
+  CN_G_RM_STYLE varchar(38),
+  CN_N_PLAN_WH bigint,
+  CN_N_WORK_UNIT bigint,
+  CN_S_AUDITOR_SET text,
+  CN_S_CHECK_ITEM text,
+  CN_S_CREATOR varchar(255),
+  CN_S_CREATOR_ID varchar(255),
+  CN_S_DESC text,
+  CN_S_EDITOR_ID varchar(255),
+  CN_S_EDITOR_NAME varchar(255),
+  CN_S_MODIFIER varchar(255),
+  CN_S_NAME varchar(255),
+  CN_S_NOTE text,
+  CN_S_OUTPUT_FILE_DEF text,
+  CN_S_RM_STYLE_NAME varchar(255),
+  CN_S_STATE varchar(255),
+  CN_S_TASK_CLS varchar(255),
+  CN_S_TASK_CLS_CODE varchar(255),
+  CN_S_TASK_CODE varchar(255),
+  CN_T_CREATE datetime,
+  CN_T_MODIFY datetime
 );
 
 CREATE TABLE IF NOT EXISTS OI_WD_LOG_0 (
@@ -1552,110 +1681,110 @@ CREATE TABLE IF NOT EXISTS OI_WORK_REPORT (
 );
 
 CREATE TABLE IF NOT EXISTS TN_SYS_OIFILE_FILE_0 (
-  CN_GUID varchar(38),
-  CN_N_FILESIZE int,
-  CN_N_ROOT_ID int,
+  CN_GUID varchar(255),
+  CN_N_FILESIZE bigint,
+  CN_N_ROOT_ID bigint,
   CN_S_APPTYPE text,
-  CN_S_CREATOR text,
+  CN_S_CREATOR varchar(255),
   CN_S_FILENAME text,
   CN_S_FILE_SAVEPATH text,
   CN_T_CREATE datetime
 );
 
 CREATE TABLE IF NOT EXISTS TN_SYS_OIFILE_FILE_1 (
-  CN_GUID varchar(38),
-  CN_N_FILESIZE int,
-  CN_N_ROOT_ID int,
+  CN_GUID varchar(255),
+  CN_N_FILESIZE bigint,
+  CN_N_ROOT_ID bigint,
   CN_S_APPTYPE text,
-  CN_S_CREATOR text,
+  CN_S_CREATOR varchar(255),
   CN_S_FILENAME text,
   CN_S_FILE_SAVEPATH text,
   CN_T_CREATE datetime
 );
 
 CREATE TABLE IF NOT EXISTS TN_SYS_OIFILE_FILE_2 (
-  CN_GUID varchar(38),
-  CN_N_FILESIZE int,
-  CN_N_ROOT_ID int,
+  CN_GUID varchar(255),
+  CN_N_FILESIZE bigint,
+  CN_N_ROOT_ID bigint,
   CN_S_APPTYPE text,
-  CN_S_CREATOR text,
+  CN_S_CREATOR varchar(255),
   CN_S_FILENAME text,
   CN_S_FILE_SAVEPATH text,
   CN_T_CREATE datetime
 );
 
 CREATE TABLE IF NOT EXISTS TN_SYS_OIFILE_FILE_3 (
-  CN_GUID varchar(38),
-  CN_N_FILESIZE int,
-  CN_N_ROOT_ID int,
+  CN_GUID varchar(255),
+  CN_N_FILESIZE bigint,
+  CN_N_ROOT_ID bigint,
   CN_S_APPTYPE text,
-  CN_S_CREATOR text,
+  CN_S_CREATOR varchar(255),
   CN_S_FILENAME text,
   CN_S_FILE_SAVEPATH text,
   CN_T_CREATE datetime
 );
 
 CREATE TABLE IF NOT EXISTS TN_SYS_OIFILE_FILE_4 (
-  CN_GUID varchar(38),
-  CN_N_FILESIZE int,
-  CN_N_ROOT_ID int,
+  CN_GUID varchar(255),
+  CN_N_FILESIZE bigint,
+  CN_N_ROOT_ID bigint,
   CN_S_APPTYPE text,
-  CN_S_CREATOR text,
+  CN_S_CREATOR varchar(255),
   CN_S_FILENAME text,
   CN_S_FILE_SAVEPATH text,
   CN_T_CREATE datetime
 );
 
 CREATE TABLE IF NOT EXISTS TN_SYS_OIFILE_FILE_5 (
-  CN_GUID varchar(38),
-  CN_N_FILESIZE int,
-  CN_N_ROOT_ID int,
+  CN_GUID varchar(255),
+  CN_N_FILESIZE bigint,
+  CN_N_ROOT_ID bigint,
   CN_S_APPTYPE text,
-  CN_S_CREATOR text,
+  CN_S_CREATOR varchar(255),
   CN_S_FILENAME text,
   CN_S_FILE_SAVEPATH text,
   CN_T_CREATE datetime
 );
 
 CREATE TABLE IF NOT EXISTS TN_SYS_OIFILE_FILE_6 (
-  CN_GUID varchar(38),
-  CN_N_FILESIZE int,
-  CN_N_ROOT_ID int,
+  CN_GUID varchar(255),
+  CN_N_FILESIZE bigint,
+  CN_N_ROOT_ID bigint,
   CN_S_APPTYPE text,
-  CN_S_CREATOR text,
+  CN_S_CREATOR varchar(255),
   CN_S_FILENAME text,
   CN_S_FILE_SAVEPATH text,
   CN_T_CREATE datetime
 );
 
 CREATE TABLE IF NOT EXISTS TN_SYS_OIFILE_FILE_7 (
-  CN_GUID varchar(38),
-  CN_N_FILESIZE int,
-  CN_N_ROOT_ID int,
+  CN_GUID varchar(255),
+  CN_N_FILESIZE bigint,
+  CN_N_ROOT_ID bigint,
   CN_S_APPTYPE text,
-  CN_S_CREATOR text,
+  CN_S_CREATOR varchar(255),
   CN_S_FILENAME text,
   CN_S_FILE_SAVEPATH text,
   CN_T_CREATE datetime
 );
 
 CREATE TABLE IF NOT EXISTS TN_SYS_OIFILE_FILE_8 (
-  CN_GUID varchar(38),
-  CN_N_FILESIZE int,
-  CN_N_ROOT_ID int,
+  CN_GUID varchar(255),
+  CN_N_FILESIZE bigint,
+  CN_N_ROOT_ID bigint,
   CN_S_APPTYPE text,
-  CN_S_CREATOR text,
+  CN_S_CREATOR varchar(255),
   CN_S_FILENAME text,
   CN_S_FILE_SAVEPATH text,
   CN_T_CREATE datetime
 );
 
 CREATE TABLE IF NOT EXISTS TN_SYS_OIFILE_FILE_9 (
-  CN_GUID varchar(38),
-  CN_N_FILESIZE int,
-  CN_N_ROOT_ID int,
+  CN_GUID varchar(255),
+  CN_N_FILESIZE bigint,
+  CN_N_ROOT_ID bigint,
   CN_S_APPTYPE text,
-  CN_S_CREATOR text,
+  CN_S_CREATOR varchar(255),
   CN_S_FILENAME text,
   CN_S_FILE_SAVEPATH text,
   CN_T_CREATE datetime

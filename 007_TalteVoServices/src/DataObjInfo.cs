@@ -8,6 +8,10 @@ namespace TalteVo.Services
     /// </summary>
     public class DataObjQueryRetInfo
     {
+        public string SessionID;
+        public string Records;
+        public string TotalPages;
+        public string CurPage;
         public List<DataObjQueryDataObjInfo> ObjList;
 
         public class WH

@@ -25,14 +25,12 @@ namespace TalteVo.Services
                 // Stays null when no share owner is given, and string.Format then puts an empty
                 // string in that slot of the request URL.
                 string shareonwid = null;
-                // The check reads shareownid but the assignment reads shareonwid, so the value
-                // passed on comes from a different member than the one tested; query must not be
-                // null, since any member access on a null dynamic throws and lands in the catch
-                // below.
+                // query must not be null, since any member access on a null dynamic throws and
+                // lands in the catch below.
                 if (!string.IsNullOrEmpty(query.shareownid))
                 {
                     //共享给用户ID
-                    shareonwid = query.shareonwid;
+                    shareonwid = query.shareownid;
                 }
                 //SessionID
                 string uid = UserSession.CurrentInfo.User.ID;

@@ -2837,7 +2837,7 @@ namespace TalteVo.Services
                     }
                     re.code = ResultCode.SUCCESS;
                     re.msg = "";
-                    re.data = (new { records = records, cur_page = cur_page, total_pages = total_pages, sessionid_o = sessionid_o, rows = liVault });
+                    re.data = new ResultInfo { Records = records, CurPage = cur_page, TotalPages = total_pages, SessionID = sessionid_o, Body = liVault };
                 }
                 else
                 {

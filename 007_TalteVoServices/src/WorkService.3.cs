@@ -77,7 +77,7 @@ namespace TalteVo.Services
 
                 //获得附件列表和已审核数据
                 WorkUploadService service = new WorkUploadService();
-                ret = service.GetWorkUploadList(new List<string> { wid });
+                ret = service.GetWorkUploadList(new { wid });
                 if (ret.code == ResultCode.SUCCESS)
                 {
                     model.WorkUpload = ret.data;

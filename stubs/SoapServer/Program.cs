@@ -8,8 +8,12 @@
 // one string (pszRequest); the reply element is the one the calling proxy declares (read at start
 // from the SoapDocumentMethodAttribute declarations under the source root given as argument):
 // a string ("pszResponse") holding <Response><ErrCode>0</ErrCode><ErrInfo/>...</Response>, or a
-// COIResponse ("pResponse": nErrCode 0, pszResult the same XML, or "" when the request asks for
-// <Json>1</Json>). Every operation answers success with an empty result, except:
+// COIResponse ("pResponse": nErrCode 0, pszResult the same XML). A request that asks for
+// <Json>1</Json> gets an empty JSON result of the shape its callers read, found in the sources at
+// start: where a caller parses the operation's pszResult (or the Ret.data a service passes it on in)
+// into a list, "[]"; into a class, an object whose list members are [] and whose members of the
+// sources' own classes are such objects in turn; an operation no caller is seen to parse gets "[]"
+// when its name says List, else "{}". Every operation answers success with an empty result, except:
 // - sign-in (OrgWebS UserVerifyPassword / UserVerifySession, NetDiskWebS SignIn): signed in as the
 //   login sent (name = login) with a fresh session id;
 // - OrgWebS FileSGetInfo / FileSGetList: the one file service there is, this program's FileWebS;
@@ -46,16 +50,19 @@ namespace SoapServer
         const string FileServer = "http://127.0.0.1:7003";
         static readonly byte[] EmptyImage = Convert.FromBase64String("R0lGODlhAQABAIAAAAAAAP///yH5BAEAAAAALAAAAAABAAEAAAIBRAA7");
         static readonly Dictionary<string, Operation> Operations = new Dictionary<string, Operation>();
+        static readonly Dictionary<string, string> JsonTypes = new Dictionary<string, string>();       // operation -> type its reply is parsed into
+        static readonly Dictionary<string, List<string[]>> Classes = new Dictionary<string, List<string[]>>(); // class -> { type, name } of its public members
         static string files;
 
         static void Main(string[] args)
         {
             ReadProxies(args[0]);
+            ReadJsonReaders(args[0]);
             files = Directory.CreateDirectory(args[1]).FullName;
             HttpListener listener = new HttpListener();
             foreach (int port in Ports) listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
             listener.Start();
-            Console.WriteLine("SoapServer: {0} operations, ports {1}", Operations.Count, string.Join(" ", Ports));
+            Console.WriteLine("SoapServer: {0} operations ({1} with the type their JSON reply is read into), ports {2}", Operations.Count, JsonTypes.Count, string.Join(" ", Ports));
             while (true)
             {
                 HttpListenerContext ctx = listener.GetContext();
@@ -89,6 +96,86 @@ namespace SoapServer
                     };
                 }
             }
+        }
+
+        // What each operation's JSON reply is parsed into: DeserializeObject<T>(r.pszResult) where
+        // r = x.Op(...), or DeserializeObject<T>(ret.data) where ret = x.M(...) and M sets
+        // .data = r.pszResult; and the public members of every class.
+        static void ReadJsonReaders(string root)
+        {
+            Func<string, string, string> callBefore = (text, variable) =>
+            {
+                MatchCollection a = Regex.Matches(text.Substring(Math.Max(0, text.Length - 6000)), @"\b" + variable + @"\s*=\s*(?:[\w.]+|new\s+[\w.]+\(\s*\))\.(\w+)\s*\(");
+                return a.Count > 0 ? a[a.Count - 1].Groups[1].Value : null;
+            };
+            Regex parse = new Regex(@"DeserializeObject\s*<\s*([\w.<>\[\], ]+?)\s*>\s*\(\s*(?:\(string\)\s*)?(\w+)\.(pszResult|data)\b");
+            Regex member = new Regex(@"public\s+(?:virtual\s+)?([\w.]+(?:<[\w.<>, ]+>)?(?:\[\])?)\s+(\w+)\s*(?:;|=|\{\s*get)");
+            Dictionary<string, string> passOn = new Dictionary<string, string>(); // method -> operation whose pszResult it hands on
+            List<string[]> viaData = new List<string[]>();                         // { type, method }
+            foreach (string file in Directory.EnumerateFiles(root, "*.cs", SearchOption.AllDirectories))
+            {
+                if (file.Contains("/bin/") || file.Contains("/obj/") || file.Contains("/stubs/") || file.Contains("/tests/")) continue;
+                string text = File.ReadAllText(file);
+                foreach (Match m in Regex.Matches(text, @"\.data\s*=\s*(\w+)\.pszResult\s*;"))
+                {
+                    string op = callBefore(text.Substring(0, m.Index), m.Groups[1].Value);
+                    MatchCollection heads = Regex.Matches(text.Substring(0, m.Index), @"public\s+[\w.<>]+\s+(\w+)\s*\(");
+                    if (op != null && heads.Count > 0) passOn[heads[heads.Count - 1].Groups[1].Value] = op;
+                }
+                foreach (Match m in parse.Matches(text))
+                {
+                    string call = callBefore(text.Substring(0, m.Index), m.Groups[2].Value);
+                    if (call == null) continue;
+                    if (m.Groups[3].Value == "pszResult") JsonTypes[call] = m.Groups[1].Value;
+                    else viaData.Add(new[] { m.Groups[1].Value, call });
+                }
+                foreach (Match c in Regex.Matches(text, @"\bclass\s+(\w+)[^{;]*\{"))
+                {
+                    int depth = 0, end = c.Index + c.Length - 1;
+                    for (; end < text.Length; end++)
+                        if (text[end] == '{') depth++;
+                        else if (text[end] == '}' && --depth == 0) break;
+                    List<string[]> members;
+                    if (!Classes.TryGetValue(c.Groups[1].Value, out members)) Classes[c.Groups[1].Value] = members = new List<string[]>();
+                    foreach (Match f in member.Matches(text.Substring(c.Index + c.Length, end - c.Index - c.Length)))
+                        members.Add(new[] { f.Groups[1].Value.Replace(" ", ""), f.Groups[2].Value });
+                }
+            }
+            foreach (string[] v in viaData)
+            {
+                string op;
+                if (passOn.TryGetValue(v[1], out op) && !JsonTypes.ContainsKey(op)) JsonTypes[op] = v[0];
+            }
+        }
+
+        static bool IsList(string type)
+        {
+            return type.EndsWith("[]") || Regex.IsMatch(type, @"^(System\.Collections\.Generic\.)?(List|IList|IEnumerable|ICollection)<|^(Newtonsoft\.Json\.Linq\.)?JArray$");
+        }
+
+        // The empty JSON value of a type: [] for a list, an object with empty members for a class of
+        // the sources (null for any other type, and for a class met again inside itself).
+        static string EmptyJsonText(string type, HashSet<string> open)
+        {
+            if (IsList(type)) return "[]";
+            string name = type.Substring(type.LastIndexOf('.') + 1);
+            List<string[]> members;
+            if (!Classes.TryGetValue(name, out members) || !open.Add(name)) return null;
+            List<string> parts = new List<string>();
+            foreach (string[] m in members)
+            {
+                string value = EmptyJsonText(m[0], open);
+                if (value != null && !parts.Exists(p => p.StartsWith("\"" + m[1] + "\":"))) parts.Add("\"" + m[1] + "\":" + value);
+            }
+            open.Remove(name);
+            return "{" + string.Join(",", parts) + "}";
+        }
+
+        static string JsonReply(string method)
+        {
+            string type;
+            if (!JsonTypes.TryGetValue(method, out type)) return method.Contains("List") ? "[]" : "{}";
+            return EmptyJsonText(type, new HashSet<string>()) ?? "{}";
         }
 
         static void Handle(HttpListenerContext ctx)
@@ -129,7 +216,7 @@ namespace SoapServer
             XElement result = o.Coi
                 ? new XElement(o.Return, new XElement("nErrCode", 0),
                     new XElement("pszResult", Regex.IsMatch(op, "-Is[A-Z]") ? "0"
-                        : req == null || (string)req.Descendants("Json").FirstOrDefault() == "1" ? "" : reply))
+                        : req == null ? "" : (string)req.Descendants("Json").FirstOrDefault() == "1" ? JsonReply(o.Method) : reply))
                 : new XElement(o.Return, reply);
             XElement answer = new XElement(soap + "Envelope", new XAttribute(XNamespace.Xmlns + "soap", soap.NamespaceName),
                 new XElement(soap + "Body", new XElement(XName.Get(o.Response, urn), result)));

@@ -51,14 +51,15 @@ namespace Tests.Soap
             Assert.Equal(0, ws.TaskSubmit(string.Format(RequestConfig.TaskSubmit, "t1", "1", "", "alice", "alice", "s")).nErrCode);
         }
 
-        // CalendarWebS speaks SOAP 1.2; a request asking for JSON gets an empty JSON result.
+        // CalendarWebS speaks SOAP 1.2; a request asking for JSON gets an empty JSON result, a list
+        // where its callers read a list.
         [Fact]
         public void CalendarJsonRequestGetsEmptyResult()
         {
             var ws = new taltevo.service.CalendarWebS.CalendarWebS { Url = "http://127.0.0.1:5027/CalendarWebS.cgi" };
             var r = ws.CalendarGetList(string.Format(RequestConfig.CalendarGetList, 2024, 1, "alice", "alice", "s"));
             Assert.Equal(0, r.nErrCode);
-            Assert.Equal("", r.pszResult);
+            Assert.Equal("[]", r.pszResult);
         }
 
         [Fact]

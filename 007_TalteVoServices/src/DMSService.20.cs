@@ -110,7 +110,7 @@ namespace TalteVo.Services
 				var pageCount = (int)Math.Ceiling(count / psize);
 				ret.code = ResultCode.SUCCESS;
 				ret.msg = "";
-				ret.data = new { total = pageCount + "", records = count + "", page = query.pindex, Body = data_wheres, userdata = "" };
+				ret.data = new { TotalPages = pageCount + "", Records = count + "", CurPage = query.pindex, Body = data_wheres, userdata = "" };
                 return ret;
             }
             catch (System.Exception ex)

@@ -135,6 +135,10 @@ namespace TalteVo.Services
     /// </summary>
     public class DataObjComposeGetListByBOM
     {
+        public string SessionID;
+        public string Records;
+        public string TotalPages;
+        public string CurPage;
         public List<ComposeObjList> ComposeObjList;
     }
 

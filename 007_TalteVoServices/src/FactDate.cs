@@ -479,7 +479,7 @@ namespace TalteVo.Services
                     
                     ret.code = ResultCode.SUCCESS;
                     ret.msg = "";
-                    ret.data = new {item=fd,count=num};
+                    ret.data = new {list=fd,count=num};
                 
             }
             catch (Exception ex)

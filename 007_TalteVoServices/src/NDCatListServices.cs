@@ -881,17 +881,17 @@ namespace TalteVo.Services
                     ret.data = new
                     {
                         //会话 ID
-                        sessionID = binDocsessionID,
+                        SessionID = binDocsessionID,
                         //表达式构造器返回的结果记录总页数
-                        totalPages = binDoctotalPages,
+                        TotalPage = binDoctotalPages,
                         //表达式构造器返回的结果记录当前页码
-                        curPage = binDoccurPage,
+                        CurPage = binDoccurPage,
                         //表达式构造器返回的结果记录数
-                        count = binDoccount,
+                        Records = binDoccount,
                         //页面容量/回收站每页的记录数
-                        pageSize = binDocpageSize,
+                        PageSize = binDocpageSize,
                         //回收文档列表
-                        docs = bindocarrys.Count > 0 ? bindocarrys : null
+                        docarrys = bindocarrys.Count > 0 ? bindocarrys : null
                     };
                 }
                 else

@@ -20,7 +20,7 @@ namespace TalteVo.Web.controllers.sysadmin
         {
             TalteVo.Services.Ret ret = new TalteVo.Services.Ret();
 
-            string sql = string.Format(TalteVo.Services.RequestConfig.Org_GetParent, "", "", "", "");
+            string sql = string.Format(TalteVo.Services.RequestConfig.Org_GetParent, "", "", "", "", "");
             return new JsonResult { Data = ret };
         }
         public ActionResult Setrest()

@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.Dynamic;
 using System.Linq;
 using FluentData;
 using Newtonsoft.Json.Linq;
 using TalteVo.Services;
+using TalteVo.Services.FormLookOut;
 using Xunit;
 
 namespace Tests.TalteVoServices
@@ -70,6 +72,41 @@ namespace Tests.TalteVoServices
             List<SysDictItemInfo> items = svc.GetDictItemList(dict).data;
             Assert.Equal(new[] { "b", "a" }, items.Select(i => i.CN_S_NAME));
             Assert.Equal(new[] { "Y", "N" }, items.Select(i => i.CN_C_IS_DEFAULT));
+        }
+
+        // The page app/work/detail: a work's attachments, asked for by the work's id.
+        [Fact]
+        public void AWorksDetailCarriesItsAttachmentsInAndOut()
+        {
+            string wid = Guid.NewGuid().ToString();
+            using (IDbContext db = Db())
+            {
+                db.Insert("OI_PROCESS_TASK").Column("CN_S_ID", wid).Column("CN_S_NAME", "w").Execute();
+                db.Insert("OI_TASK_WORITEM_ATTACH").Column("CN_S_WI_ID", wid).Column("CN_S_FILE_NAME", "in.txt").Column("CN_C_ISOUT_DOC", "N").Execute();
+                db.Insert("OI_TASK_WORITEM_ATTACH").Column("CN_S_WI_ID", wid).Column("CN_S_FILE_NAME", "out.txt").Column("CN_C_ISOUT_DOC", "Y").Execute();
+            }
+            WorkDetail work = new WorkService().GetWorkDetail(wid).data;
+            Assert.Equal("in.txt", Assert.Single(work.WorkUploadInput).CN_S_FILE_NAME);
+            Assert.Equal("out.txt", Assert.Single(work.WorkUploadOutput).CN_S_FILE_NAME);
+        }
+
+        // A questionnaire's log is kept without a time from the service: the table stamps it.
+        [Fact]
+        public void AnswerLogCountsTheViewsOfTheDay()
+        {
+            string release = Guid.NewGuid().ToString();
+            for (int i = 0; i < 2; i++) new FormLookOutService().SetLog(Query("id", release, "type", "看单击"));
+            List<FmAnswerLogGraphData> days = new FormLookFbService().GetAnswerLog(Query("post_releaseid", release)).data;
+            FmAnswerLogGraphData day = Assert.Single(days);
+            Assert.Equal(DateTime.Now.ToString("yyyy-MM-dd"), day.date);
+            Assert.Equal(2, day.pageviews);
+        }
+
+        static dynamic Query(params string[] fields)
+        {
+            IDictionary<string, object> q = new ExpandoObject();
+            for (int i = 0; i < fields.Length; i += 2) q[fields[i]] = fields[i + 1];
+            return q;
         }
     }
 }

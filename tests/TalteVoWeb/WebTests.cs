@@ -150,8 +150,10 @@ namespace Tests.TalteVoWeb
         public void ACodeSegmentKeepsWhatTheFormSentAndOnlyOneIsSerial()
         {
             HttpClient client = Client(SignIn("wu"));
-            string def = Json(client, "codedef/addcodedef", "post_name", "码" + Guid.NewGuid().ToString("N"), "post_order", "1", "val_prieviewjson", "[]");
+            string def = Json(client, "codedef/addcodedef", "post_name", "码" + Guid.NewGuid().ToString("N"), "post_order", "1", "post_desc", "", "post_fontimage", "", "post_bkcolor", "", "val_prieviewjson", "[]");
             string id = System.Text.RegularExpressions.Regex.Match(def, "[0-9a-f]{8}-[0-9a-f-]{27}").Value;
+            // a new definition has no ACE of its own: the list shows it
+            Assert.Contains(id, Json(client, "codedef/getcodedeflist"));
             Json(client, "codedef/addcodesegmentattr", "post_id", id, "post_name", "流水", "post_type", "3", "post_size", "4", "post_prefix", "A", "post_notempty", "Y");
             string seg = Json(client, "codedef/getcodesegmentattr", "post_id", id, "post_name", "流水");
             Assert.Contains("\\\"CN_N_CODE_SIZE\\\":\\\"4\\\"", seg);
@@ -186,6 +188,27 @@ namespace Tests.TalteVoWeb
             string png = System.Text.RegularExpressions.Regex.Match(Json(client, "stamp/getstampattr", "post_id", id), "data:image/png;base64,([A-Za-z0-9+/=]+)").Groups[1].Value;
             byte[] bytes = Convert.FromBase64String(png);
             Assert.Equal(new byte[] { 0x89, 0x50, 0x4E, 0x47 }, new[] { bytes[0], bytes[1], bytes[2], bytes[3] });
+        }
+
+        [Fact]
+        public void ASealPlacedInAProfileComesBackWithItsName()
+        {
+            HttpClient client = Client(SignIn("chu"));
+            string name = "章" + Guid.NewGuid().ToString("N");
+            string seal = System.Text.RegularExpressions.Regex.Match(Json(client, "stamp/addstamp", "post_name", name, "post_type", "二维码", "post_qrsize", "4", "post_color", "000000", "post_content", "p"), "[0-9a-f]{8}-[0-9a-f-]{27}").Value;
+            string app = System.Text.RegularExpressions.Regex.Match(Json(client, "stampapp/addstampapp", "post_name", "app" + name), "[0-9a-f]{8}-[0-9a-f-]{27}").Value;
+            Json(client, "stampapp/stampappaddstamp", "post_addid", app, "post_stampid", seal, "post_pos", "1", "post_offx", "1", "post_offy", "2", "post_ispsn", "Y", "post_isdpt", "N", "post_istm", "N", "post_fts", "12");
+            Assert.Contains("\\\"CN_S_NAME\\\":\\\"" + name + "\\\"", Json(client, "stampapp/stampappgetstamp", "post_appid", app, "post_stampid", seal));
+        }
+
+        // What the back end answers in JSON is read as the list or the paged object it is.
+        [Fact]
+        public void BackEndListsAndPagesAreReadAsTheyCome()
+        {
+            HttpClient client = Client(SignIn("wei"));
+            Assert.Equal("\"[]\"", Json(client, "tasktemplate/tree_tasktempcataloggetlist", "id", "1"));
+            Assert.Contains("\\\"code\\\":\\\"00000\\\"", Json(client, "data/classdataobj", "class_id", "1", "pindex", "1", "psize", "10"));
+            Assert.Contains("\"rows\":[]", Json(client, "sysadmin/getvaultquery", "page", "1", "rows", "10"));
         }
     }
 }

@@ -404,7 +404,8 @@ namespace taltevo.service
         }
 
         /// <summary>
-        /// 项目趋势：项目（别名 t，OI_PM_PRJ）和其统计分析，分页；data 为 ResultInfo（Body 为
+        /// 项目趋势：项目（别名 t，OI_PM_PRJ，其类型、状态、id 也以数据类的名字 S_PRJ_TYPE、S_PRJ_STATE、
+        /// G_PRJ_ID 给出）和其统计分析，分页；data 为 ResultInfo（Body 为
         /// List&lt;ProjectTrendInfo&gt;）
         /// </summary>
         public Ret ProjectTrend(string pindex, string psize, string class_id, string where)
@@ -414,7 +415,7 @@ namespace taltevo.service
             {
                 int pindexInt = Int32.Parse(pindex);
                 int psizeInt = Int32.Parse(psize);
-                string from = "OI_PM_PRJ t LEFT JOIN OI_PM_PRJ_ANALYSIS a on t.CN_G_ID = a.CN_G_PRJ_ID";
+                string from = "(select *, CN_S_PRJ_TYPE S_PRJ_TYPE, CN_S_STATE S_PRJ_STATE, CN_G_ID G_PRJ_ID from OI_PM_PRJ) t LEFT JOIN OI_PM_PRJ_ANALYSIS a on t.CN_G_ID = a.CN_G_PRJ_ID";
                 List<ProjectTrendInfo> list = db.Select<ProjectTrendInfo>("t.CN_G_ID G_PRJ_ID,t.CN_S_NAME S_PRJ_NAME,t.CN_S_PM_NAME S_PM_NAME,a.CN_N_PT,a.CN_N_PE,a.CN_S_ANALYSIS,t.CN_T_CREATE T_CREATE,a.CN_S_TASK_COUNT,a.CN_S_EVENT_COUNT")
                     .From(from)
                     .Where(where)

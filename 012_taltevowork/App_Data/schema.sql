@@ -1157,6 +1157,10 @@ CREATE TABLE IF NOT EXISTS OI_PM_PRJ_TEMPLATE (
   CN_T_UPDATE datetime
 );
 
+CREATE TABLE IF NOT EXISTS OI_PM_PRJ_T_ACE (
+  CN_G_PRJT_ID varchar(38)
+);
+
 CREATE TABLE IF NOT EXISTS OI_PM_TAG (
   CN_C_ISOK varchar(255),
   CN_S_CREATOR varchar(255),
@@ -1169,6 +1173,7 @@ CREATE TABLE IF NOT EXISTS OI_PM_TAG (
 CREATE TABLE IF NOT EXISTS OI_PRO_FILE (
   CN_G_ID varchar(38),
   CN_G_FILE_ID varchar(38),
+  CN_S_FILE_NAME text,
   CN_S_FILE_SERVER text
 );
 
@@ -1218,7 +1223,11 @@ CREATE TABLE IF NOT EXISTS OI_SYS_LOG (
 );
 
 CREATE TABLE IF NOT EXISTS OI_SYS_PARAMTER (
-  CN_S_ID text
+  CN_S_ID text,
+  CN_N_TYPE int,
+  CN_S_GROUP text,
+  CN_S_PARAMTER text,
+  CN_S_VALUE text
 );
 
 CREATE TABLE IF NOT EXISTS OI_SYS_SUBSCRIBE (
@@ -1655,6 +1664,7 @@ CREATE TABLE IF NOT EXISTS OI_WD_TASK (
   CN_S_PRJ_PHASE text,
   CN_S_RELPERSON text,
   CN_S_TAKEON_NAME text,
+  CN_S_TASK_STATE text,
   CN_T_PLAN_DUE datetime
 );
 
@@ -1884,4 +1894,16 @@ ALTER TABLE OI_TASK_DELAY_APPLY
 -- of a project event (problem), read by SelPsn/ProblemDeptJson (ProjectService.ProblemDeptJson).
 ALTER TABLE OI_PM_PRJ_EVENT ADD COLUMN IF NOT EXISTS CN_G_DEP_ID varchar(38);
 ALTER TABLE OI_PM_PRJ_EVENT ADD COLUMN IF NOT EXISTS CN_S_DEP_NAME text;
+
+-- The tables the controllers' own filters name: the discussions a user follows (Discuz/DiscuzList
+-- type 1) and the tags of a project (Project/TableList, ProjectTrend, ProjectViewDataObjList by tag).
+CREATE TABLE IF NOT EXISTS OI_DISC_FOLLOW (
+  CN_G_DISC_ID varchar(38),
+  CN_S_FOLLOWER varchar(255)
+);
+
+CREATE TABLE IF NOT EXISTS OI_PM_TAG_LINK (
+  CN_G_PRJ_ID varchar(38),
+  CN_S_TAG varchar(255)
+);
 -- end 012

@@ -7,12 +7,13 @@ using Xunit;
 namespace Tests.TaltevoWork
 {
     /// <summary>
-    /// The running taltevo.work (scripts/start.sh taltevo.work, http://127.0.0.1:8081/), reached as
+    /// The running taltevo.work (scripts/start.sh taltevo.work, http://127.0.0.1:8081/, or the
+    /// address in TALTEVO_WORK_URL), reached as
     /// its pages reach it: form posts, the session cookie and the cookie "work".
     /// </summary>
     static class Site
     {
-        public const string Url = "http://127.0.0.1:8081/";
+        public static readonly string Url = Environment.GetEnvironmentVariable("TALTEVO_WORK_URL") ?? "http://127.0.0.1:8081/";
 
         public static HttpClient Client(CookieContainer cookies)
         {

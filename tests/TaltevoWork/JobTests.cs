@@ -59,6 +59,26 @@ namespace Tests.TaltevoWork
         }
 
         [Fact]
+        public void TrendOfADataClassListsItsTaggedProjects()
+        {
+            using (var data = new ExportData())
+            {
+                string type = "type-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+                ExportData.Db().Sql("update OI_PM_PRJ set CN_S_PRJ_TYPE=@0, CN_C_TEMPLATE='N' where CN_G_ID=@1", type, data.PrjId).Execute();
+                ExportData.Db().Insert("OI_PM_TAG_LINK").Column("CN_G_PRJ_ID", data.PrjId).Column("CN_S_TAG", "urgent").Execute();
+                try
+                {
+                    string json = Site.Text(Site.SignedIn("zhang"), "project/projecttrend", "class_id", "c1", "type", type, "tag", "urgent", "page", "1", "rows", "10");
+                    Assert.Contains("\"G_PRJ_ID\":\"" + data.PrjId + "\",\"S_PRJ_NAME\":\"" + data.PrjName + "\"", json);
+                }
+                finally
+                {
+                    ExportData.Db().Sql("delete from OI_PM_TAG_LINK where CN_G_PRJ_ID=@0", data.PrjId).Execute();
+                }
+            }
+        }
+
+        [Fact]
         public void GanttIsExportedAndDownloaded()
         {
             using (var data = new ExportData())
@@ -123,6 +143,27 @@ namespace Tests.TaltevoWork
             string page = Site.Text(signedIn, "dailyremind/index", "uid", "rem", "session_id", sid, "conn_ip", "127.0.0.1", "conn_name", "pc");
             Assert.Contains("data-view=\"dailyremind/views/index\"", page);
             Assert.Contains("data-key=\"mytasknum\">0<", page);
+        }
+
+        [Fact]
+        public void HoursSetOnADailyReportRecordItsTasks()
+        {
+            string wd = Guid.NewGuid().ToString(), task = Guid.NewGuid().ToString();
+            ExportData.Db().Insert("OI_TASK").Column("CN_G_ID", task).Column("CN_S_NAME", "Write report").Column("CN_S_STATE", "执行").Execute();
+            ExportData.Db().Insert("OI_WORK_REPORT").Column("CN_G_ID", wd).Column("CN_N_TYPE", 0).Column("CN_N_MAN_MINUTE", 0).Execute();
+            try
+            {
+                string json = Site.Text(Site.SignedIn("zhang"), "work/setwdhour", "wd_id", wd, "work", "[{\"id\":\"" + task + "\",\"hour\":\"30\"}]");
+                Assert.Contains("\"code\":\"00000\"", json);
+                Assert.Equal("执行", ExportData.Db().Sql("select CN_S_TASK_STATE from OI_WD_TASK where CN_G_WD_ID=@0 and CN_G_ITEM_ID=@1", wd, task).QuerySingle<string>());
+                Assert.Equal(30, ExportData.Db().Sql("select CN_N_MAN_MINUTE from OI_WORK_REPORT where CN_G_ID=@0", wd).QuerySingle<int>());
+            }
+            finally
+            {
+                ExportData.Db().Sql("delete from OI_WD_TASK where CN_G_WD_ID=@0", wd).Execute();
+                ExportData.Db().Sql("delete from OI_WORK_REPORT where CN_G_ID=@0", wd).Execute();
+                ExportData.Db().Sql("delete from OI_TASK where CN_G_ID=@0", task).Execute();
+            }
         }
 
         [Fact]

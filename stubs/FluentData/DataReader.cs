@@ -42,9 +42,11 @@ namespace FluentData
 
         internal object this[int i] { get { return _inner.GetValue(i); } }
 
+        /// <summary>The column's value; SQL NULL gives null (the callers test GetValue(..) == null).</summary>
         public object GetValue(string name)
         {
-            return _inner.GetValue(Ordinal(name));
+            object value = _inner.GetValue(Ordinal(name));
+            return value is DBNull ? null : value;
         }
 
         private T Get<T>(string name)

@@ -9,7 +9,7 @@
 // from the SoapDocumentMethodAttribute declarations under the source root given as argument):
 // a string ("pszResponse") holding <Response><ErrCode>0</ErrCode><ErrInfo/>...</Response>, or a
 // COIResponse ("pResponse": nErrCode 0, pszResult the same XML). A request that asks for
-// <Json>1</Json> gets an empty JSON result of the shape its callers read, found in the sources at
+// <Json>1</Json>, or names no form where its callers parse the reply as JSON, gets an empty JSON result of the shape its callers read, found in the sources at
 // start: where a caller parses the operation's pszResult (or the Ret.data a service passes it on in)
 // into a list, "[]"; into a class, an object whose list members are [] and whose members of the
 // sources' own classes are such objects in turn; an operation no caller is seen to parse gets "[]"
@@ -171,6 +171,14 @@ namespace SoapServer
             return "{" + string.Join(",", parts) + "}";
         }
 
+        // JSON where the request asks for it (<Json>1</Json>), or names no form and its callers
+        // parse the reply as JSON.
+        static bool AsksJson(XElement req, string method)
+        {
+            string json = (string)req.Descendants("Json").FirstOrDefault();
+            return json == "1" || (json == null && JsonTypes.ContainsKey(method));
+        }
+
         static string JsonReply(string method)
         {
             string type;
@@ -216,7 +224,7 @@ namespace SoapServer
             XElement result = o.Coi
                 ? new XElement(o.Return, new XElement("nErrCode", 0),
                     new XElement("pszResult", Regex.IsMatch(op, "-Is[A-Z]") ? "0"
-                        : req == null ? "" : (string)req.Descendants("Json").FirstOrDefault() == "1" ? JsonReply(o.Method) : reply))
+                        : req == null ? "" : AsksJson(req, o.Method) ? JsonReply(o.Method) : reply))
                 : new XElement(o.Return, reply);
             XElement answer = new XElement(soap + "Envelope", new XAttribute(XNamespace.Xmlns + "soap", soap.NamespaceName),
                 new XElement(soap + "Body", new XElement(XName.Get(o.Response, urn), result)));

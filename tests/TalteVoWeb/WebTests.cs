@@ -210,5 +210,109 @@ namespace Tests.TalteVoWeb
             Assert.Contains("\\\"code\\\":\\\"00000\\\"", Json(client, "data/classdataobj", "class_id", "1", "pindex", "1", "psize", "10"));
             Assert.Contains("\"rows\":[]", Json(client, "sysadmin/getvaultquery", "page", "1", "rows", "10"));
         }
+
+        static string Id(string json)
+        {
+            return System.Text.RegularExpressions.Regex.Match(json, "[0-9a-f]{8}-[0-9a-f-]{27}").Value;
+        }
+
+        [Fact]
+        public void TheNetDiskSignsInAndListsTheCatalogAsked()
+        {
+            HttpClient client = Client(SignIn("he"));
+            Assert.Contains("data-view=\"default/dms/nd/nd\"", client.GetStringAsync("nd/index?appid=1").Result);
+            string list = Json(client, "nd/nd_catrightlist", "treeid", "c42", "pagecount", "0", "listtype", "0");
+            Assert.Contains("data-key=\"catalog_id\">c42<", list);
+        }
+
+        [Fact]
+        public void AKanBanCardShowsThePageAtItsUrl()
+        {
+            Assert.Contains("data-view=\"default/kanban/index\"", Json(Client(new CookieContainer()), "kanban/url", "url", Site + "kanban/index"));
+        }
+
+        [Fact]
+        public void AnIssuingTypeKeepsItsScope()
+        {
+            HttpClient client = Client(SignIn("lv"));
+            string name = "发文" + Guid.NewGuid().ToString("N");
+            string id = Id(Json(client, "issuing/addissuingattr", "post_name", name, "post_scope", "1", "post_clsid", "c1", "post_clsname", "类", "post_ispreview", "Y", "post_desc", "", "post_type", "1"));
+            Assert.Contains("\"code\":\"00000\"", Json(client, "issuing/setissuingscope", "post_id", id, "post_req", "[{\"CN_N_SCOPE_TYPE\":\"1\",\"CN_S_SCOPE_ID\":\"d1\",\"CN_S_SCOPE_NAME\":\"研发部\"}]"));
+            string all = Json(client, "issuing/getissuingdefacescope", "post_id", id);
+            Assert.Contains("\\\"CN_S_NAME\\\":\\\"" + name + "\\\"", all);
+            Assert.Contains("\\\"CN_S_SCOPE_NAME\\\":\\\"研发部\\\"", all);
+        }
+
+        [Fact]
+        public void TheOrganisationTreeAndPeopleComeFromOrgWebS()
+        {
+            HttpClient client = Client(SignIn("shi"));
+            Assert.Contains("\\\"pId\\\":\\\"u7\\\"", Json(client, "org/orgasyncloadtree", "id", "u7"));
+            Assert.Contains("\\\"code\\\":\\\"00000\\\",\\\"msg\\\":\\\"\\\",\\\"data\\\":{\\\"dept\\\":[],\\\"psn\\\":[],\\\"role\\\":[]}", Json(client, "selpsn/deptpsnjson", "id", "u7"));
+        }
+
+        [Fact]
+        public void ADeletedProjectLeavesTheBackStageList()
+        {
+            using (var data = new Tests.VeldaNo.ExportData())
+            {
+                HttpClient client = Client(SignIn("kong"));
+                Assert.Contains("\"CN_S_NAME\":\"" + data.PrjName + "\"", Json(client, "prjbackstage/prjbackstagelist", "page", "1", "rows", "10", "prjname", data.PrjName));
+                Assert.Contains("\"code\":\"00000\"", Json(client, "prjbackstage/delprjbackstage", "prj_id", "[{\"CN_G_ID\":\"" + data.PrjId + "\"}]"));
+                Assert.Contains("\"rows\":[]", Json(client, "prjbackstage/prjbackstagelist", "page", "1", "rows", "10", "prjname", data.PrjName));
+            }
+        }
+
+        [Fact]
+        public void AKnowledgePointIsListedInItsGroup()
+        {
+            HttpClient client = Client(SignIn("cao"));
+            string area = Id(Json(client, "knowledge/addarea", "name", "领域" + Guid.NewGuid().ToString("N"), "order", "1"));
+            string group = Id(Json(client, "knowledge/addgroup", "id", area, "k", "{\"CN_S_GROUP_NAME\":\"组\",\"CN_S_IMG_FONT\":\"fa-book\",\"CN_S_COLOR\":\"#333\",\"CN_N_ORDER\":1}"));
+            Json(client, "knowledge/additem", "id", group, "Knowleid", area, "k", "{\"CN_S_KP_TITLE\":\"要点\",\"CN_S_KP_TYPE\":\"0\",\"CN_S_IMG_FONT\":\"fa-file\",\"CN_S_COLOR\":\"#333\",\"CN_N_ORDER\":1}");
+            Assert.Contains("\"parentid\":\"" + group + "\",\"name\":\"要点\",\"type\":\"kp_item\"", Json(client, "knowledge/knowledgelist", "type", "kp_group", "id", group));
+        }
+
+        [Fact]
+        public void TheDelayReportGetsItsData()
+        {
+            HttpClient client = Client(new CookieContainer());
+            Assert.Contains("data-view=\"default/activereports/index\"", client.GetStringAsync("activereports/index").Result);
+            Assert.Contains("\"delyprj\":\"项目延期确认单测试\"", client.GetStringAsync("activereports/delyreq?id=1").Result);
+        }
+
+        [Fact]
+        public void AWorkSpaceKeepsItsDataAndAProcessItsDesign()
+        {
+            HttpClient client = Client(SignIn("yan"));
+            string obj = Guid.NewGuid().ToString();
+            Json(client, "workspace/addworkspace", "class_id", "c1", "class_name", "类", "data_obj_id", "{" + obj + "}", "blob", "{\"a\":\"值\"}");
+            Assert.Contains("\"data\":\"{\\\"a\\\":\\\"值\\\"}\"", Json(client, "workspace/getblob", "data_id", obj));
+            string folder = Id(Json(client, "process/addprocess", "req", "{\"CN_G_PARENT_ID\":\"\",\"CN_S_NAME\":\"夹\",\"CN_C_ISFOLDER\":\"Y\"}"));
+            string process = Id(Json(client, "process/addprocess", "req", "{\"CN_G_PARENT_ID\":\"" + folder + "\",\"CN_S_NAME\":\"流程\",\"CN_C_ISFOLDER\":\"N\"}"));
+            Json(client, "process/storeprocess", "id", process, "req", "{\"nodes\":[]}");
+            Assert.Contains("\"name\":\"流程\",\"type\":\"process\"", Json(client, "process/processjson", "id", folder));
+            Assert.Contains("\"CN_S_CONTENT\":\"{\\\"nodes\\\":[]}\"", Json(client, "process/processjson", "id", folder));
+        }
+
+        [Fact]
+        public void ACollaborativeFormKeepsItsTeam()
+        {
+            HttpClient client = Client(SignIn("hua"));
+            string form = "{\"CN_G_PARENT_ID\":\"\",\"CN_S_NAME\":\"表" + Guid.NewGuid().ToString("N") + "\",\"CN_C_ISFOLDER\":\"N\",\"CN_S_DEF\":\"{}\"}";
+            string id = Id(Json(client, "seform/addform", "seform", form, "emlist", "[{\"id\":\"zhang\",\"name\":\"张三\",\"type\":1}]"));
+            Assert.Contains("{\"id\":\"zhang\",\"text\":\"张三\",\"type\":1", Json(client, "seform/seformteamjson", "id", id));
+        }
+
+        [Fact]
+        public void AnInboxEntryDeletedLeavesTheList()
+        {
+            string id = Guid.NewGuid().ToString(), name = "收件" + Guid.NewGuid().ToString("N");
+            Tests.VeldaNo.ExportData.Db().Insert("OI_SYS_INBOX").Column("CN_G_ID", id).Column("CN_S_NAME", name).Column("CN_N_STATE", 2).Column("CN_T_CREATE", DateTime.Now).Execute();
+            HttpClient client = Client(SignIn("jin"));
+            Assert.Contains("\"CN_S_NAME\":\"" + name + "\"", Json(client, "inbox/inboxlist", "page", "1", "rows", "10", "inboxname", name));
+            Assert.Contains("\\\"code\\\":\\\"00000\\\"", Json(client, "inbox/delread", "id", id));
+            Assert.Contains("\"rows\":[]", Json(client, "inbox/inboxlist", "page", "1", "rows", "10", "inboxname", name));
+        }
     }
 }

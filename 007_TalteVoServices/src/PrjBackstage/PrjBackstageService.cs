@@ -56,6 +56,10 @@ namespace TalteVo.Services.PrjBackstage
                 {
                     pb = pb.AndWhere("CN_S_STATE = @prjstate").Parameter("prjstate", prjstate);
                 }
+                if (!string.IsNullOrEmpty(prjtype))
+                {
+                    pb = pb.AndWhere("CN_S_PRJ_TYPE = @prjtype").Parameter("prjtype", prjtype);
+                }
                 if (!string.IsNullOrEmpty(prjname))
                 {
                     pb = pb.AndWhere("CN_S_NAME like @prjname").Parameter("prjname", "%" + prjname + "%");

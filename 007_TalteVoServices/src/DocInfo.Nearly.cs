@@ -6,9 +6,9 @@ namespace TalteVo.Services
     /// DocInfo.GetNearly, called by TalteVo.Web's DMS/NearlyDoc: the documents the signed-in user
     /// opened lately, read from the user's browse log (DMSService.QueryTypeLog).
     /// </summary>
-    public static class DocInfoNearly
+    public partial class DocInfo
     {
-        public static Ret GetNearly(this DocInfo doc, int page, int rows, string type, string name, string date, string sidx, string sord)
+        public Ret GetNearly(int page, int rows, string type, string name, string date, string sidx, string sord)
         {
             var user = UserSession.CurrentInfo.User;
             return new DMSService().QueryTypeLog(new

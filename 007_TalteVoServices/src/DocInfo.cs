@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace TalteVo.Services
 {
-    public class DocInfo
+    public partial class DocInfo
     {
         public List<AttachInfo> Attach;
         public string Author;

@@ -9,17 +9,17 @@ namespace TalteVo.Services
     /// ND/NDApply: emptying the user's net disk (ND-CleanAll) and asking for one
     /// (ReqApplyNetDisk), both as the signed-in user.
     /// </summary>
-    public static class NetDiskServicesWeb
+    public partial class NetDiskServices
     {
         /// <summary>清空网盘</summary>
-        public static Ret NDCleanAll(this NetDiskServices nd)
+        public Ret NDCleanAll()
         {
             UserInfo user = UserSession.CurrentInfo.User;
             return Send("清空网盘", p => p.NDCleanAll(string.Format(RequestConfig.ND_CleanAll, user.ID, user.Name, user.SessionID)));
         }
 
         /// <summary>申请网盘: cause is the reason given.</summary>
-        public static Ret NdApply(this NetDiskServices nd, string cause)
+        public Ret NdApply(string cause)
         {
             UserInfo user = UserSession.CurrentInfo.User;
             return Send("申请网盘", p => p.ReqApplyNetDisk(string.Format(RequestConfig.ND_Apply, System.Security.SecurityElement.Escape(cause ?? ""), user.ID, user.Name, user.SessionID)));

@@ -8,7 +8,7 @@ namespace TalteVo.Services
     /// <summary>
     /// 网盘服务: sign-in to NetDiskWebS for the current user.
     /// </summary>
-    public class NetDiskServices
+    public partial class NetDiskServices
     {
         /// <summary>
         /// 登录网盘: signs the session's user in to the net disk (NetDiskWebS.SignIn), takes the

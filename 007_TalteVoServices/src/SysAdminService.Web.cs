@@ -13,13 +13,13 @@ namespace TalteVo.Services
     /// app import (Area/SysAppInfo), the fonds (vault) filters, the attendance rules
     /// (OI_HR_ATTEND_RULE) and the remind modes (RemindWebS's remind styles).
     /// </summary>
-    public static class SysAdminServiceWeb
+    public partial class SysAdminService
     {
         /// <summary>
         /// 应用导入: adds each app of the list (as exported with its table's columns) that is not
         /// there yet, by ID or name, to its area.
         /// </summary>
-        public static Ret SysAppInfo(this SysAdminService service, List<SysAppInfo> apps)
+        public Ret SysAppInfo(List<SysAppInfo> apps)
         {
             Ret ret = new Ret(ResultCode.SUCCESS, "", null);
             try
@@ -27,7 +27,7 @@ namespace TalteVo.Services
                 AreaService area = new AreaService();
                 foreach (SysAppInfo app in apps ?? new List<SysAppInfo>())
                 {
-                    if (service.GetAppInfoByInfo(app.CN_G_ID, app.CN_S_APP_NAME).data != null)
+                    if (this.GetAppInfoByInfo(app.CN_G_ID, app.CN_S_APP_NAME).data != null)
                     {
                         continue;
                     }
@@ -64,19 +64,19 @@ namespace TalteVo.Services
         }
 
         /// <summary>全宗信息</summary>
-        public static Ret getVaultbyId(this SysAdminService service, string id)
+        public Ret getVaultbyId(string id)
         {
             return new SysTemAce().GetVaultInfo(id);
         }
 
         /// <summary>全宗的类型: the data classes of the fonds, each once (key ID, value name).</summary>
-        public static Ret getVaultType(this SysAdminService service)
+        public Ret getVaultType()
         {
             return VaultPairs(v => v.ClassID, v => v.ClassName);
         }
 
         /// <summary>全宗的管理员: the fonds' administrators, each once (key login, value name).</summary>
-        public static Ret getAdminStratorType(this SysAdminService service)
+        public Ret getAdminStratorType()
         {
             return VaultPairs(v => v.AdminLogin, v => v.AdminName);
         }
@@ -96,27 +96,27 @@ namespace TalteVo.Services
         }
 
         #region 考勤规则
-        public static Ret GetAttendRuleList(this SysAdminService service, string where, int page, int size, string sidx, string sord)
+        public Ret GetAttendRuleList(string where, int page, int size, string sidx, string sord)
         {
             return new AttendRuleStore().List(where, page, size, sidx, sord);
         }
 
-        public static Ret AddAttendRule(this SysAdminService service, AttendRuleInfo info)
+        public Ret AddAttendRule(AttendRuleInfo info)
         {
             return new AttendRuleStore().Save(info, null);
         }
 
-        public static Ret UpdAttendRule(this SysAdminService service, AttendRuleInfo info, string id)
+        public Ret UpdAttendRule(AttendRuleInfo info, string id)
         {
             return new AttendRuleStore().Save(info, id);
         }
 
-        public static Ret DelAttendRule(this SysAdminService service, string id)
+        public Ret DelAttendRule(string id)
         {
             return new AttendRuleStore().Delete(id);
         }
 
-        public static Ret AttendRuleInfo(this SysAdminService service, string id)
+        public Ret AttendRuleInfo(string id)
         {
             return new AttendRuleStore().Info(id);
         }
@@ -124,7 +124,7 @@ namespace TalteVo.Services
 
         #region 提醒方式
         /// <summary>提醒方式列表 (Remind-Style-GetList)</summary>
-        public static Ret RemindModeList(this SysAdminService service)
+        public Ret RemindModeList()
         {
             UserInfo user = UserSession.CurrentInfo.User;
             Ret ret = Remind("得到提醒方式列表", ws => ws.RemindStyleGetList(string.Format(RequestConfig.RemindStyleGetList, "1", user.ID, user.Name, user.SessionID)));
@@ -137,7 +137,7 @@ namespace TalteVo.Services
         }
 
         /// <summary>提醒方式 (Remind-Style-GetInfo)</summary>
-        public static Ret RemindModeListByID(this SysAdminService service, string id)
+        public Ret RemindModeListByID(string id)
         {
             UserInfo user = UserSession.CurrentInfo.User;
             Ret ret = Remind("得到提醒方式", ws => ws.RemindStyleGetInfo(string.Format(RequestConfig.RemindStyleGetInfo, Xml(id), "1", user.ID, user.Name, user.SessionID)));
@@ -150,30 +150,30 @@ namespace TalteVo.Services
         }
 
         /// <summary>新增提醒方式 (Remind-Style-Create)</summary>
-        public static Ret AddRemindMode(this SysAdminService service, RemindModeInfo info)
+        public Ret AddRemindMode(RemindModeInfo info)
         {
             UserInfo user = UserSession.CurrentInfo.User;
             return Remind("新增提醒方式", ws => ws.RemindStyleCreate(string.Format(RequestConfig.RemindStyleCreate, Xml(info.CN_N_ORDER), Xml(info.CN_S_NAME), info.CN_S_DEF, user.ID, user.Name, user.SessionID)));
         }
 
         /// <summary>修改提醒方式 (Remind-Style-Update)</summary>
-        public static Ret UpdRemindMode(this SysAdminService service, RemindModeInfo info)
+        public Ret UpdRemindMode(RemindModeInfo info)
         {
             UserInfo user = UserSession.CurrentInfo.User;
             return Remind("修改提醒方式", ws => ws.RemindStyleUpdate(string.Format(RequestConfig.RemindStyleUpdate, Xml(info.CN_G_ID), Xml(info.CN_N_ORDER), Xml(info.CN_S_NAME), info.CN_S_DEF, user.ID, user.Name, user.SessionID)));
         }
 
         /// <summary>删除提醒方式 (Remind-Style-Delete)</summary>
-        public static Ret DelRemindMode(this SysAdminService service, string id)
+        public Ret DelRemindMode(string id)
         {
             UserInfo user = UserSession.CurrentInfo.User;
             return Remind("删除提醒方式", ws => ws.RemindStyleDelete(string.Format(RequestConfig.RemindStyleDelete, Xml(id), user.ID, user.Name, user.SessionID)));
         }
 
         /// <summary>导入提醒方式: the file's XML becomes the definition of a new remind mode named name.</summary>
-        public static Ret RootImport(this SysAdminService service, string def, string name)
+        public Ret RootImport(string def, string name)
         {
-            return service.AddRemindMode(new RemindModeInfo { CN_S_NAME = name, CN_S_DEF = def, CN_N_ORDER = "0" });
+            return this.AddRemindMode(new RemindModeInfo { CN_S_NAME = name, CN_S_DEF = def, CN_N_ORDER = "0" });
         }
 
         private static Ret Remind(string what, Func<RemindWebS, COIResponse> call)

@@ -14,7 +14,7 @@ namespace TalteVo.Services
     /// <summary>
     /// 系统管理服务: 字典 (OI_SYS_DICT, OI_SYS_DICT_ITEM), 系统日志 (OI_SYS_LOG), 应用领域/功能的查找.
     /// </summary>
-    public class SysAdminService : DataService<SysDictInfo>
+    public partial class SysAdminService : DataService<SysDictInfo>
     {
         #region 字典
 

@@ -22,7 +22,11 @@ mkdir -p run
 pkill -f "fastcgi-mono-server4.*tcp:127.0.0.1:$FCGI" 2>/dev/null || true
 [ -f run/nginx-$1.pid ] && kill "$(cat run/nginx-$1.pid)" 2>/dev/null || true
 sleep 1
-nohup fastcgi-mono-server4 /applications=/:"$ROOT/$SITE"/ /socket=tcp:127.0.0.1:$FCGI > run/$1.log 2>&1 &
+# the Windows host's paths ("\" as a separator) in every file call, not only in opening a file
+if [ ! -f run/winpaths.so ] || [ stubs/WinPaths/winpaths.c -nt run/winpaths.so ]; then
+  gcc -shared -fPIC -O2 -o run/winpaths.so stubs/WinPaths/winpaths.c -ldl
+fi
+LD_PRELOAD="$ROOT/run/winpaths.so" nohup fastcgi-mono-server4 /applications=/:"$ROOT/$SITE"/ /socket=tcp:127.0.0.1:$FCGI > run/$1.log 2>&1 &
 cat > run/nginx-$1.conf <<NGX
 worker_processes 1;
 pid $ROOT/run/nginx-$1.pid;

@@ -1,6 +1,6 @@
 -- A project with two members and three tasks in two phases, for the library example (run.sh).
-REPLACE INTO OI_PM_PRJ (CN_G_ID, CN_S_PRJ_CODE, CN_S_NAME, CN_S_PRJ_TYPE, CN_T_CREATE, CN_S_CREATOR_NAME, CN_T_UPDATE, CN_S_PM_NAME, CN_S_STATE, CN_N_PROGRESS, CN_S_CUR_PHASE)
-VALUES ('6d3f0c61-0a37-4d5e-9b61-2f4f6f0b7a01', 'P-001', '示例项目', '研发', NOW(), '张三', NOW(), '张三', '执行', 30, '设计');
+REPLACE INTO OI_PM_PRJ (CN_G_ID, CN_S_PRJ_CODE, CN_S_NAME, CN_S_PRJ_TYPE, CN_T_CREATE, CN_S_CREATOR_NAME, CN_T_UPDATE, CN_S_PM_ID, CN_S_PM_NAME, CN_S_STATE, CN_N_PROGRESS, CN_S_CUR_PHASE)
+VALUES ('6d3f0c61-0a37-4d5e-9b61-2f4f6f0b7a01', 'P-001', '示例项目', '研发', NOW(), '张三', NOW(), 'zhangsan', '张三', '执行', 30, '设计');
 REPLACE INTO OI_PM_PRJ_MEMBER (CN_G_PRJ_ID, CN_S_M_ID, CN_S_M_NAME, CN_T_JOIN, CN_N_PR_TYPE) VALUES
 ('6d3f0c61-0a37-4d5e-9b61-2f4f6f0b7a01', 'zhangsan', '张三', NOW(), 0),
 ('6d3f0c61-0a37-4d5e-9b61-2f4f6f0b7a01', 'lisi', '李四', NOW(), 1);

@@ -132,7 +132,7 @@ namespace TalteVo.Services
         {
             string ret=null;
             EncryptComClass vstpe = new EncryptComClass();
-            ret=vstpe.Encrypt(strPwd,"ENCRYPTION_KEY_PLACEHOLDER");
+            ret=vstpe.Encrypt(strPwd,"YOUR_ENCRYPT_KEY");
             return ret;
         }
         public Ret UserUpdate(dynamic query = null)

@@ -661,6 +661,7 @@ namespace TalteVo.Services
             workspace.CN_T_LAST_MODIFY = row.GetDateTime("CN_T_LAST_MODIFY").ToString("yyyy-MM-dd");
             workspace.CN_T_CREATE = row.GetDateTime("CN_T_CREATE").ToString("yyyy-MM-dd");
             workspace.CN_S_NOTE = row.GetString("CN_S_NOTE");
+            workspace.CN_S_STATE = row.GetString("CN_S_STATE");
         }
 
         /// <summary>

@@ -1180,7 +1180,7 @@ CREATE TABLE IF NOT EXISTS OI_TASK (
   CN_G_WD_ID varchar(38),
   CN_N_MAN_MINUTE int,
   CN_N_OBJ_TYPE int,
-  CN_N_STATE int,
+  CN_N_STATE int DEFAULT 0,
   CN_S_ITEM_NAME text,
   CN_S_PIC_ROLE text,
   CN_S_PTASK_PATH text,

@@ -15,7 +15,8 @@
 // sources' own classes are such objects in turn; an operation no caller is seen to parse gets "[]"
 // when its name says List, else "{}". Every operation answers success with an empty result, except:
 // - sign-in (OrgWebS UserVerifyPassword / UserVerifySession, NetDiskWebS SignIn): signed in as the
-//   login sent (name = login) with a fresh session id;
+//   login sent (name = login) with a fresh session id, in a department (Org) and a unit of its own
+//   (ids "{...}", the same at each sign-in);
 // - OrgWebS FileSGetInfo / FileSGetList: the one file service there is, this program's FileWebS;
 // - FileWebS BeginUploadFile, UploadFileData, FinishUploadFile, FileGetInfo, FileCopy, FileDelete
 //   keep files in the folder given as argument, one sub-folder per file id (and find those that
@@ -290,7 +291,16 @@ namespace SoapServer
         static XElement SignIn(string login, string session)
         {
             if (string.IsNullOrEmpty(login)) return Error("no login");
-            return Reply(new XElement("Body", new XElement("UserLogin", login), new XElement("UserName", login), new XElement(session, NewId())));
+            return Reply(new XElement("Body", new XElement("UserLogin", login), new XElement("UserName", login), new XElement(session, NewId()),
+                new XElement("Org", new XAttribute("ID", OrgId("dept", login)), new XAttribute("Name", login + " dept")),
+                new XElement("Unit", new XAttribute("ID", OrgId("unit", login)), new XAttribute("Name", login + " unit"))));
+        }
+
+        // The login's own department or unit id, the same at every sign-in, in the braced form "{...}"
+        static string OrgId(string kind, string login)
+        {
+            using (var md5 = System.Security.Cryptography.MD5.Create())
+                return new Guid(md5.ComputeHash(Encoding.UTF8.GetBytes(kind + ":" + login))).ToString("B").ToUpper();
         }
 
         static XElement Reply(XElement content)

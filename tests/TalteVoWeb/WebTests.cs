@@ -117,12 +117,15 @@ namespace Tests.TalteVoWeb
         }
 
         [Fact]
-        public void WopiCheckFileInfoForbidsPrinting()
+        public void WopiServesTheFileInfoWithoutPrintingAndTheContents()
         {
             string wFileId = Uri.EscapeDataString("{\"BaseFileName\":\"a.docx\",\"Size\":3}");
-            string json = Client(new CookieContainer()).GetStringAsync("wopiapi/files/a.docx?wFileId=" + wFileId).Result;
+            HttpClient client = Client(new CookieContainer());
+            string json = client.GetStringAsync("wopiapi/files/a.docx?wFileId=" + wFileId).Result;
             Assert.Contains("\"BaseFileName\":\"a.docx\"", json);
             Assert.Contains("\"DisablePrint\":true", json);
+            string id = Tests.TaltevoWork.FileServer.Upload("a.txt", "hello wopi");
+            Assert.Equal("hello wopi", client.GetStringAsync("wopiapi/files/" + id + "/contents").Result);
         }
 
         static string Json(HttpClient client, string url, params string[] fields)
@@ -223,6 +226,7 @@ namespace Tests.TalteVoWeb
             Assert.Contains("data-view=\"default/dms/nd/nd\"", client.GetStringAsync("nd/index?appid=1").Result);
             string list = Json(client, "nd/nd_catrightlist", "treeid", "c42", "pagecount", "0", "listtype", "0");
             Assert.Contains("data-key=\"catalog_id\">c42<", list);
+            Assert.Contains("文件名为空", Json(client, "nd/catcre", "id", "c42", "name", ""));
         }
 
         [Fact]
@@ -313,6 +317,65 @@ namespace Tests.TalteVoWeb
             Assert.Contains("\"CN_S_NAME\":\"" + name + "\"", Json(client, "inbox/inboxlist", "page", "1", "rows", "10", "inboxname", name));
             Assert.Contains("\\\"code\\\":\\\"00000\\\"", Json(client, "inbox/delread", "id", id));
             Assert.Contains("\"rows\":[]", Json(client, "inbox/inboxlist", "page", "1", "rows", "10", "inboxname", name));
+        }
+
+        [Fact]
+        public void UploadedFilesAreRecordedAndServedBackByTheFileServer()
+        {
+            HttpClient client = Client(SignIn("ma"));
+            byte[] first = Encoding.UTF8.GetBytes("first file"), second = { 0, 1, 2, 250, 251, 252 };
+            var form = new MultipartFormDataContent { { new ByteArrayContent(first), "f1", "a.txt" }, { new ByteArrayContent(second), "f2", "b.bin" } };
+            var reply = Newtonsoft.Json.Linq.JToken.Parse(client.PostAsync("upfile/up", form).Result.Content.ReadAsStringAsync().Result);
+            Assert.Equal("00000", (string)reply["code"]);
+            Assert.Equal("b.bin", (string)reply["data"]["Name"]); // the last file's, as UpFile answers
+            int rows = 0;
+            for (int n = 0; n < 10; n++)
+                rows += Tests.VeldaNo.ExportData.Db().Sql("select count(1) from TN_SYS_OIFILE_FILE_" + n + " where CN_GUID=@0", (string)reply["data"]["ID"]).QuerySingle<int>();
+            Assert.Equal(1, rows);
+            Assert.Equal(second, new HttpClient().GetByteArrayAsync((string)reply["data"]["Url"]).Result);
+        }
+
+        [Fact]
+        public void ARoundSealIsStoredOnTheFileServerAndComesBackAsItsPng()
+        {
+            HttpClient client = Client(SignIn("qian"));
+            string added = Json(client, "stamp/addstamp", "post_name", "章" + Guid.NewGuid().ToString("N"), "post_type", "圆形", "post_size", "120", "post_color", "FF0000", "post_content", "某某公司;专用章");
+            string png = System.Text.RegularExpressions.Regex.Match(Json(client, "stamp/getstampattr", "post_id", Id(added)), "data:image/png;base64,([A-Za-z0-9+/=]+)").Groups[1].Value;
+            byte[] bytes = Convert.FromBase64String(png);
+            Assert.Equal(new byte[] { 0x89, 0x50, 0x4E, 0x47 }, new[] { bytes[0], bytes[1], bytes[2], bytes[3] });
+            Assert.Equal(120, bytes[16] << 24 | bytes[17] << 16 | bytes[18] << 8 | bytes[19]); // IHDR width: the seal's size
+        }
+
+        [Fact]
+        public void TheOldPasswordIsCheckedAsSignInStoredIt()
+        {
+            HttpClient client = Client(SignIn("shi"));
+            Assert.Contains("输入正确", Json(client, "profile/inputpsw", "post_oldpsw", "secret"));
+            Assert.Contains("原始密码输入错误", Json(client, "profile/inputpsw", "post_oldpsw", "wrong"));
+        }
+
+        [Fact]
+        public void AnUpdatedWorkSpaceItemStaysInItsList()
+        {
+            string login = "ws" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            string[] ids = { Guid.NewGuid().ToString(), Guid.NewGuid().ToString() };
+            foreach (string id in ids) // as the back end writes them
+                Tests.VeldaNo.ExportData.Db().Insert("OI_SYS_MY_WORKSPACE").Column("CN_G_ID", id).Column("CN_S_NAME", "W").Column("CN_G_OBJ_ID", id)
+                    .Column("CN_S_GROUP_NAME", "").Column("CN_S_OWNER_ID", login).Column("CN_S_OWNER_NAME", login)
+                    .Column("CN_T_LAST_MODIFY", DateTime.Now).Column("CN_T_CREATE", DateTime.Now).Column("CN_S_STATE", "编辑").Execute();
+            HttpClient client = Client(SignIn(login));
+            Assert.Contains("\"code\":\"00000\"", Json(client, "workspace/updworkspace", "CN_G_ID", ids[0], "CN_S_GROUP_NAME", "组", "CN_S_NOTE", "n"));
+            string list = Json(client, "workspace/workspace", "page", "1", "rows", "10");
+            Assert.Contains("\"records\":\"2\"", list);
+            Assert.Contains("\"CN_S_GROUP_NAME\":\"组\"", list);
+        }
+
+        [Fact]
+        public void FeedbackRecordsTheDepartmentOfItsAuthor()
+        {
+            string id = Id(Json(Client(SignIn("fan")), "sysadmin/addproblem", "tit", "问题", "typ", "建议", "con", "内容"));
+            string dept = Tests.VeldaNo.ExportData.Db().Sql("select CN_S_CREATE_DEPART_ID from OI_FEEDBACK where CN_G_ID=@0", id).QuerySingle<string>();
+            Assert.Matches("^[0-9A-F]{8}(-[0-9A-F]{4}){3}-[0-9A-F]{12}$", dept);
         }
     }
 }

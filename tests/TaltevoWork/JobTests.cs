@@ -261,6 +261,41 @@ namespace Tests.TaltevoWork
             Assert.Equal("hello wopi", anonymous.GetStringAsync("wopiapi/files/" + id + "/contents").Result);
         }
 
+        [Fact]
+        public void UploadedFilesAreRecordedAndServedBackByTheFileServer()
+        {
+            HttpClient client = Site.SignedIn("zhang");
+            byte[] first = Encoding.UTF8.GetBytes("first file"), second = { 0, 1, 2, 250, 251, 252 };
+            var form = new MultipartFormDataContent { { new ByteArrayContent(first), "f1", "a.txt" }, { new ByteArrayContent(second), "f2", "b.bin" } };
+            string json = client.PostAsync("upfile/index", form).Result.Content.ReadAsStringAsync().Result;
+            Assert.Equal("00000", JsonValue(json, "code"));
+            Assert.Equal("b.bin", JsonValue(json, "Name")); // the last file's, as UpFile answers
+            int rows = 0;
+            for (int n = 0; n < 10; n++)
+                rows += ExportData.Db().Sql("select count(1) from TN_SYS_OIFILE_FILE_" + n + " where CN_GUID=@0", JsonValue(json, "ID")).QuerySingle<int>();
+            Assert.Equal(1, rows);
+            Assert.Equal(second, new HttpClient().GetByteArrayAsync(JsonValue(json, "Url")).Result);
+            var empty = new MultipartFormDataContent { { new ByteArrayContent(new byte[0]), "f", "empty.txt" } };
+            Assert.Contains("无法上传空文件", client.PostAsync("upfile/index", empty).Result.Content.ReadAsStringAsync().Result);
+        }
+
+        [Fact]
+        public void TheOldPasswordIsCheckedAsSignInStoredIt()
+        {
+            HttpClient client = Site.SignedIn("zhang");
+            Assert.Contains("输入正确", Site.Text(client, "profile/inputpsw", "post_oldpsw", "secret"));
+            Assert.Contains("原始密码输入错误", Site.Text(client, "profile/inputpsw", "post_oldpsw", "wrong"));
+        }
+
+        [Fact]
+        public void ANewTaskIsListedInMyTasks()
+        {
+            HttpClient client = Site.SignedIn("tk" + Guid.NewGuid().ToString("N").Substring(0, 8));
+            string title = "任务" + Guid.NewGuid().ToString("N");
+            Assert.Contains("\"code\":\"00000\"", Site.Text(client, "work/add", "title", title, "type", "1"));
+            Assert.Contains(title, Site.Text(client, "work/tablelist", "type", "2"));
+        }
+
         /// <summary>A field of a JSON reply (the reply itself may be a JSON string).</summary>
         internal static string JsonValue(string json, string name)
         {

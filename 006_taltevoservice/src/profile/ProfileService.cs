@@ -378,7 +378,7 @@ namespace taltevo.service.profile
         {
             string strNewPwd = null;
             ASENCRYPTLib.EncryptComClass encrypt = new ASENCRYPTLib.EncryptComClass();
-            strNewPwd = encrypt.Encrypt(strPwd, "ENCRYPT_KEY_PLACEHOLDER");
+            strNewPwd = encrypt.Encrypt(strPwd, "ENCRYPTION_KEY_PLACEHOLDER");
 
             return strNewPwd;
         }

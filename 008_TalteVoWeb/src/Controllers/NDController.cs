@@ -660,6 +660,7 @@ namespace TalteVo.Web.Controllers
                 ret.code = ResultCode.DATA_NULL_ERROR;
                 ret.msg = "文件名为空";
                 ret.data = null;
+                return new JsonResult() { Data = Newtonsoft.Json.JsonConvert.SerializeObject(ret) };
             }
             NDoperation ndo = new NDoperation();
             try

@@ -159,10 +159,10 @@ namespace TalteVo.Web.Controllers
             return View();
         }
 
-        [System.Web.Http.ActionName("Api")]
-        [System.Web.Http.AcceptVerbs("GET")]
+        [System.Web.Mvc.ActionName("Api")]
+        [System.Web.Mvc.AcceptVerbs("GET")]
         [ApiExplorerSettings(IgnoreApi = false)]
-        public HttpResponseMessage CheckSignature(string sigNature, string timestamp, string nonce, string echoStr)
+        public ActionResult CheckSignature(string sigNature, string timestamp, string nonce, string echoStr)
         {
             string token = "";//微信公众平台设置的token
 
@@ -180,9 +180,9 @@ namespace TalteVo.Web.Controllers
             }
         }
 
-        public static HttpResponseMessage GetReturn(string message)
+        public static ActionResult GetReturn(string message)
         {
-            return new HttpResponseMessage { Content = new StringContent(message, Encoding.UTF8, "text/html") };
+            return new ContentResult { Content = message, ContentType = "text/html", ContentEncoding = Encoding.UTF8 };
         }
 
     }

@@ -11,7 +11,7 @@ using MySqlConnector;
 
 namespace System.Data.OleDb
 {
-    internal class OleDbConnection : IDisposable
+    internal class OleDbConnection
     {
         internal readonly MySqlConnection Connection;
 
@@ -47,16 +47,6 @@ namespace System.Data.OleDb
         public OleDbCommand CreateCommand()
         {
             return new OleDbCommand { Connection = this };
-        }
-
-        public void Close()
-        {
-            Connection.Close();
-        }
-
-        public void Dispose()
-        {
-            Connection.Dispose();
         }
     }
 

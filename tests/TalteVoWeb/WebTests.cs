@@ -366,7 +366,8 @@ namespace Tests.TalteVoWeb
             HttpClient client = Client(SignIn(login));
             Assert.Contains("\"code\":\"00000\"", Json(client, "workspace/updworkspace", "CN_G_ID", ids[0], "CN_S_GROUP_NAME", "组", "CN_S_NOTE", "n"));
             string list = Json(client, "workspace/workspace", "page", "1", "rows", "10");
-            Assert.Contains("\"records\":\"2\"", list);
+            Assert.Contains("\"CN_G_ID\":\"" + ids[0] + "\"", list); // the updated one, still in the editing list
+            Assert.Contains("\"CN_G_ID\":\"" + ids[1] + "\"", list);
             Assert.Contains("\"CN_S_GROUP_NAME\":\"组\"", list);
         }
 

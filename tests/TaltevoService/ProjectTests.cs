@@ -17,7 +17,7 @@ namespace Tests.TaltevoService
         {
             string id = Guid.NewGuid().ToString();
             Db().Insert("OI_PM_PRJ").Column("CN_G_ID", id).Column("CN_S_NAME", "Bridge").Column("CN_S_PRJ_TYPE", "研发 ")
-                .Column("CN_T_CREATE", DateTime.Now).Column("CN_S_PM_ID", "bob").Column("CN_S_PM_NAME", "Bob").Column("CN_S_STATE", "启动")
+                .Column("CN_T_CREATE", DateTime.Now).Column("CN_S_CREATOR", "bob").Column("CN_S_CREATOR_NAME", "Bob").Column("CN_S_PM_ID", "bob").Column("CN_S_PM_NAME", "Bob").Column("CN_S_STATE", "启动")
                 .Column("CN_N_PROGRESS", 10).Column("CN_N_MOD", 3).Execute();
             Db().Insert("OI_PM_PRJ_MEMBER").Column("CN_G_PRJ_ID", id).Column("CN_S_M_ID", "carol").Column("CN_S_M_NAME", "Carol")
                 .Column("CN_T_JOIN", DateTime.Now).Column("CN_N_PR_TYPE", 1).Execute();

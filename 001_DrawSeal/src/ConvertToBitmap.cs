@@ -98,6 +98,8 @@ namespace DrawSeal
                 byte[] bytes = Convert.FromBase64String(Base64String);
                 MemoryStream ms = new MemoryStream(bytes);
                 Bitmap bmp = new Bitmap(ms);
+                bmp.Save(Path.ChangeExtension(txtFileName, ".png"), System.Drawing.Imaging.ImageFormat.Png);
+                bmp.Dispose();
                 ms.Close();
                 sw.Close();
                 fs1.Close();

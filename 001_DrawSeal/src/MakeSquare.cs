@@ -50,7 +50,7 @@ namespace DrawSeal
             if (nLen <= 2)
             {
                 strFormat.Alignment = StringAlignment.Center;
-                PointF p = new PointF(m_nSize / 2, m_nSize / 2 - sf.Height / 2);
+                PointF p = new PointF(m_nSize / 2 + 10, m_nSize / 2 - sf.Height / 2 + 10);
                 graph.DrawString(m_strText, m_Font, m_Brush, p, strFormat);
             }
             else

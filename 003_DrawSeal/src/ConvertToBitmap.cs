@@ -30,6 +30,8 @@ namespace DrawSeal
                 byte[] arr = Convert.FromBase64String(inputStr);
                 MemoryStream ms = new MemoryStream(arr);
                 Bitmap bmp = new Bitmap(ms);
+                bmp.Save(Path.ChangeExtension(txtFileName, ".png"), ImageFormat.Png);
+                bmp.Dispose();
 
                 ms.Close();
                 srBase64.Close();
@@ -84,15 +86,16 @@ namespace DrawSeal
             try
             {
                 // The source file may be any format GDI+ can open; it is always re-encoded as PNG.
-                Bitmap bmp = new Bitmap(Imagefilename);
-
-                MemoryStream ms = new MemoryStream();
-                bmp.Save(ms, ImageFormat.Png);
-                byte[] arr = new byte[ms.Length];
-                ms.Position = 0;
-                ms.Read(arr, 0, (int)ms.Length);
-                ms.Close();
-                return Convert.ToBase64String(arr);
+                using (Bitmap bmp = new Bitmap(Imagefilename))
+                {
+                    MemoryStream ms = new MemoryStream();
+                    bmp.Save(ms, ImageFormat.Png);
+                    byte[] arr = new byte[ms.Length];
+                    ms.Position = 0;
+                    ms.Read(arr, 0, (int)ms.Length);
+                    ms.Close();
+                    return Convert.ToBase64String(arr);
+                }
             }
             catch (System.Exception ey)
             {

@@ -1025,6 +1025,11 @@ namespace VeldaNo
 
             ValdaNex.PMTaskDelay.PMTaskDelayService service2 = new ValdaNex.PMTaskDelay.PMTaskDelayService();
             ret =service2.GetPMTaskDelayInfo(strSqlWhere, strSqlOrder);
+            if (ret.code != "00000")
+            {
+                strErrInfo = ret.msg;
+                return false;
+            }
            List<ValdaNex.PMTaskDelay.PMTaskDelayInfo> lstDelayInfo = ret.data as List<ValdaNex.PMTaskDelay.PMTaskDelayInfo>;
             
 

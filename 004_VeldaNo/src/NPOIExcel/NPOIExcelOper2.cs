@@ -22,11 +22,12 @@ namespace VeldaNo.NPOIExcel
         ISheet iSheet; //定义操作哪部分
         string ErrorInfo;//记录错误信息
         /// <summary>
-        /// mStyle and mIFont are single objects created in OpenExcel and reused by SetCelFontStyle,
-        /// SetTxtFont, SetBGColor and SetBorderThin.
+        /// mStyle and mIFont are single objects created in OpenExcel; mStyle is reused by
+        /// SetBorderThin. SetCelFontStyle, SetTxtFont and SetBGColor give cells styles of their own.
         /// </summary>
         ICellStyle mStyle;//定义cell的样式
         IFont mIFont;
+        Dictionary<string, ICellStyle> mFontStyles = new Dictionary<string, ICellStyle>();
         string FileType = ".xlsx";//记录Excel的类型
 
         /// <summary>
@@ -59,6 +60,7 @@ namespace VeldaNo.NPOIExcel
                 // helpers return early while they are null.
                 mStyle = wk.CreateCellStyle();
                 mIFont = wk.CreateFont();
+                mFontStyles.Clear();
             }
             catch (System.Exception ex)
             {
@@ -88,21 +90,28 @@ namespace VeldaNo.NPOIExcel
             if (mStyle == null || mIFont == null)
                 return false;
 
-            // The cell's current style is copied into mStyle first, so borders and fill survive
-            // the font change.
-            mStyle.CloneStyleFrom(icell.CellStyle);
-            mIFont.FontHeightInPoints = fontSize;
-            mIFont.FontName = fontName;
+            // The cell's current style is copied into a new style first, so borders and fill
+            // survive the font change. Equal requests share one style.
+            string key = icell.CellStyle.Index + "|" + fontName + "|" + fontSize + "|" + color + "|" + underline;
+            ICellStyle style;
+            if (!mFontStyles.TryGetValue(key, out style))
+            {
+                style = wk.CreateCellStyle();
+                IFont font = wk.CreateFont();
+                style.CloneStyleFrom(icell.CellStyle);
+                font.FontHeightInPoints = fontSize;
+                font.FontName = fontName;
 
-            mIFont.Color = GetColorValue(color);
+                font.Color = GetColorValue(color);
 
-            // Underline is only ever switched on here. Once set on the shared font, it stays for
-            // later calls.
-            if (underline)
-                mIFont.Underline = FontUnderlineType.Single;
+                // Underline is only ever switched on here.
+                if (underline)
+                    font.Underline = FontUnderlineType.Single;
 
-            mStyle.SetFont(mIFont);
-            icell.CellStyle = mStyle;
+                style.SetFont(font);
+                mFontStyles.Add(key, style);
+            }
+            icell.CellStyle = style;
             return true;
         }
         //查找列对应颜色的Index
@@ -388,35 +397,41 @@ namespace VeldaNo.NPOIExcel
         void SetTxtFont(ref ICell icell, string txtColor)
         {
             if (mStyle == null) return;
-            mStyle.CloneStyleFrom(icell.CellStyle);
+            ICellStyle style = wk.CreateCellStyle();
+            style.CloneStyleFrom(icell.CellStyle);
+            IFont cellFont = style.GetFont(wk);
+            IFont font = wk.CreateFont();
+            font.FontName = cellFont.FontName;
+            font.FontHeightInPoints = cellFont.FontHeightInPoints;
+            font.Color = cellFont.Color;
 
             if (string.IsNullOrEmpty(txtColor)) txtColor = "";
             txtColor = txtColor.Trim();
             if (txtColor != "")
             {
-                mIFont.Color = GetColorValue(txtColor);
+                font.Color = GetColorValue(txtColor);
             }
-            // Used for deleted rows. Strikeout is set on the shared mIFont and is not cleared
-            // anywhere in this class.
-            mIFont.IsStrikeout = true;
+            // Used for deleted rows. Strikeout is set on a font made for this cell only.
+            font.IsStrikeout = true;
 
-            mStyle.SetFont(mIFont);
-            icell.CellStyle = mStyle;
+            style.SetFont(font);
+            icell.CellStyle = style;
         }
         //设置单元格的背景色
         void SetBGColor(ref ICell icell, string bgColor)
         {
             if (mStyle == null) return;
-            mStyle.CloneStyleFrom(icell.CellStyle);
 
             if (string.IsNullOrEmpty(bgColor)) bgColor = "";
             bgColor = bgColor.Trim();
-            // With no colour given, the cell keeps its own style and mStyle is not assigned.
+            // With no colour given, the cell keeps its own style. Otherwise it gets a copy of it.
             if (bgColor != "")
             {
-                mStyle.FillPattern = FillPattern.SolidForeground;
-                mStyle.FillForegroundColor = GetColorValue(bgColor);
-                icell.CellStyle = mStyle;
+                ICellStyle style = wk.CreateCellStyle();
+                style.CloneStyleFrom(icell.CellStyle);
+                style.FillPattern = FillPattern.SolidForeground;
+                style.FillForegroundColor = GetColorValue(bgColor);
+                icell.CellStyle = style;
             }
         }
         //添加行并赋值，格式
@@ -620,7 +635,7 @@ namespace VeldaNo.NPOIExcel
                 //写入list
                 WriteExcelTaskList(sType,item.List, taskInfoOperating, ecoInfoOperating);
                 //写入gant图
-                WriteExcelGant(sType,item.List.Head, item.Gant, taskInfoOperating, ecoInfoOperating);
+                WriteExcelGant(sType,item.List == null ? null : item.List.Head, item.Gant, taskInfoOperating, ecoInfoOperating);
             }
             return true;
         }
@@ -1666,11 +1681,11 @@ namespace VeldaNo.NPOIExcel
                 nListCurRow = endRow + i;
                 if (plan_start_cn_date.HasValue && plan_due_cn_date.HasValue)
                 {
-                    // Both ends are week offsets from minTime, and the end index is exclusive.
-                    // Offsets 2 and 5 fill columns 2, 3 and 4. A start and due in the same week
-                    // still fill one column through the equality check.
+                    // Both ends are week offsets from minTime, and the end index is exclusive, so
+                    // one is added to the due offset. Offsets 2 and 5 fill columns 2 to 5, and a
+                    // start and due in the same week fill one column.
                     ganttGridStartIndex = GetCurGridCountToWeek(minTime,plan_start_cn_date) + ganttStartCol;
-                    ganttGridLastIndex = GetCurGridCountToWeek(minTime, plan_due_cn_date) + ganttStartCol ;
+                    ganttGridLastIndex = GetCurGridCountToWeek(minTime, plan_due_cn_date) + ganttStartCol + 1;
                     if (ganttGridStartIndex == ganttGridLastIndex)
                     {
                         ganttGridLastIndex = ganttGridLastIndex + 1;
@@ -1682,7 +1697,7 @@ namespace VeldaNo.NPOIExcel
                     if (act_end_cn_date.HasValue)
                     {
                         ganttGridStartIndex = GetCurGridCountToWeek(minTime,act_start_cn_date) + ganttStartCol;
-                        ganttGridLastIndex = GetCurGridCountToWeek(minTime, act_end_cn_date) + ganttStartCol;
+                        ganttGridLastIndex = GetCurGridCountToWeek(minTime, act_end_cn_date) + ganttStartCol + 1;
                         if (ganttGridStartIndex == ganttGridLastIndex)
                         {
                             ganttGridLastIndex = ganttGridLastIndex + 1;
@@ -2014,7 +2029,7 @@ namespace VeldaNo.NPOIExcel
                     }
                     else
                     {
-                        ganttGridStartIndex = ganttStartCol + minTime.Value.GetMonthSub(act_start_cn_date.Value)+1;
+                        ganttGridStartIndex = ganttStartCol + minTime.Value.GetMonthSub(act_start_cn_date.Value);
                         ganttGridLastIndex = ganttGridStartIndex;
                         if (ganttGridStartIndex == ganttGridLastIndex)
                         {
@@ -2067,7 +2082,9 @@ namespace VeldaNo.NPOIExcel
 
                     style.FillPattern = FillPattern.SolidForeground;
                     style.FillForegroundColor = nBGValue;
-                    style.GetFont(wk).Color = nTextValue;
+                    IFont barFont = wk.CreateFont();
+                    barFont.Color = nTextValue;
+                    style.SetFont(barFont);
                     mStyleManager.mICellStyle.Add(style);
                 }
                 cell11.CellStyle = style;
@@ -2106,7 +2123,9 @@ namespace VeldaNo.NPOIExcel
 
                     style.FillPattern = FillPattern.SolidForeground;
                     style.FillForegroundColor = nBGValue;
-                    style.GetFont(wk).Color = nTextValue;
+                    IFont barFont = wk.CreateFont();
+                    barFont.Color = nTextValue;
+                    style.SetFont(barFont);
                     mStyleManager.mICellStyle.Add(style);
                 }
                 cell11.CellStyle = style;
@@ -2318,6 +2337,9 @@ namespace VeldaNo.NPOIExcel
             if (List == null)
                 return true;
 
+            if (List.Head == null)
+                return true;
+
             List<ValdaNex.GHExporMgr.PageListHeadColdef> listColdef = List.Head.ListColdef;
 
             if (listColdef.Count == 0)
@@ -2418,6 +2440,7 @@ namespace VeldaNo.NPOIExcel
 
                     int nCol = LanreVikPMUtils.Excel.ExcelConvert.ToIndex(sCol);
 
+                    sValue = "";
                     if (sTaskAttr != "")
                         sValue = taskInfo.GetTaskAttrValue(sTaskAttr);
 
@@ -2794,8 +2817,9 @@ namespace VeldaNo.NPOIExcel
         //日期1等于日期2返回  0
         int IsMaxDateTime(DateTime? dt1, DateTime? dt2)
         {
-            // Both arguments must have a value. Nullable.Value throws InvalidOperationException
-            // otherwise, so a task with a change record needs both its old and new dates set.
+            // A missing date on either side cannot be compared and counts as equal.
+            if (!dt1.HasValue || !dt2.HasValue)
+                return 0;
             if (DateTime.Compare(dt1.Value, dt2.Value) > 0)
             {
                 return 1;

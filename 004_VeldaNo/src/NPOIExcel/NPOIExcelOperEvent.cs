@@ -330,6 +330,10 @@ namespace VeldaNo.NPOIExcel
             // therefore gives index 3, the row just below it. That row is the style template and
             // also receives the first event.
             IRow row = iSheet.GetRow(nEndRow);
+            if (row == null)
+            {
+                row = iSheet.CreateRow(nEndRow);
+            }
             // For example, 5 events with nEndRow 3 create rows 4 to 7 from row 3's styles, and
             // event i then goes to row 3 + i. The end column is passed as nEndCol + 1 because
             // MyInsertRow treats it as exclusive.
@@ -340,7 +344,7 @@ namespace VeldaNo.NPOIExcel
             }
 
             // One style object is made per list and handed to every cell write. SetCelFontStyle
-            // clones the cell's style into it before changing it.
+            // gives each distinct source style and colour pair its own style object.
             ICellStyle styleTask = wk.CreateCellStyle();
             
             for (int i = 0; i < nCount; i++)
@@ -532,14 +536,14 @@ namespace VeldaNo.NPOIExcel
                 }
                 else if (nV1 > nV2)
                 {
-                    if (operate == "大于" || operate == "不等于")
+                    if (operate == "大于" || operate == "大于等于" || operate == "不等于")
                     {
                         return true;
                     }
                 }
                 else
                 {
-                    if (operate == "小于" || operate == "不等于")
+                    if (operate == "小于" || operate == "小于等于" || operate == "不等于")
                     {
                         return true;
                     }
@@ -558,14 +562,14 @@ namespace VeldaNo.NPOIExcel
                 }
                 else if (dV1 > dV2)
                 {
-                    if (operate == "大于")
+                    if (operate == "大于" || operate == "大于等于" || operate == "不等于")
                     {
                         return true;
                     }
                 }
                 else
                 {
-                    if (operate == "小于")
+                    if (operate == "小于" || operate == "小于等于" || operate == "不等于")
                     {
                         return true;
                     }
@@ -624,14 +628,24 @@ namespace VeldaNo.NPOIExcel
         }
         /// <summary>
         /// With neither colour given, the cell keeps its current style. Otherwise the cell's style
-        /// is first copied into styleTask, so borders and alignment from the template carry over.
+        /// is first copied into a new style, shared only by cells with the same source style and
+        /// colours, so borders and alignment from the template carry over.
         /// The font colour and/or solid fill are then applied on top.
         /// </summary>
         public bool SetCelFontStyle(ICell icell, string fontName, short fontSize, bool underline, string txtColor, string bkColor, ICellStyle styleTask)
         {
             if (!string.IsNullOrEmpty(txtColor) || !string.IsNullOrEmpty(bkColor))
             {
+                string styleKey = icell.CellStyle.Index + "|" + fontName + "|" + underline + "|" + txtColor + "|" + bkColor;
+                ICellStyle cachedStyle;
+                if (DicStateCellStyle.TryGetValue(styleKey, out cachedStyle))
+                {
+                    icell.CellStyle = cachedStyle;
+                    return true;
+                }
+                styleTask = wk.CreateCellStyle();
                 styleTask.CloneStyleFrom(icell.CellStyle);
+                DicStateCellStyle[styleKey] = styleTask;
             }
             if (!string.IsNullOrEmpty(txtColor))
             {

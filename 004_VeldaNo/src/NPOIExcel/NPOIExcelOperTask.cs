@@ -359,9 +359,10 @@ namespace VeldaNo.NPOIExcel
                 MyInsertRow(iSheet, nEndRow, nTaskCount - 1, tempRowSrc, nStartCol, nEndCol + 1);
             }
 
-            // One style object is shared by all task rows and recloned from each cell inside
-            // SetCelFontStyle.
+            // Task cells share one style object per source style and colour combination, kept in
+            // DicStateCellStyle and recloned from each cell inside SetCelFontStyle.
             NPOI.SS.UserModel.ICellStyle styleTask = wk.CreateCellStyle();
+            DicStateCellStyle.Clear();
 
             for (int i = 0; i < nTaskCount; i++)
             {
@@ -435,7 +436,14 @@ namespace VeldaNo.NPOIExcel
                 {
                     cell = row.CreateCell(col);
                 }
-                SetCelFontStyle(cell, "微软雅黑", 10, false, strTxtColor, strBkColor, styleTask);
+                string styleKey = cell.CellStyle.Index + "|" + strTxtColor + "|" + strBkColor;
+                ICellStyle rowStyle;
+                if (!DicStateCellStyle.TryGetValue(styleKey, out rowStyle))
+                {
+                    rowStyle = wk.CreateCellStyle();
+                    DicStateCellStyle[styleKey] = rowStyle;
+                }
+                SetCelFontStyle(cell, "微软雅黑", 10, false, strTxtColor, strBkColor, rowStyle);
                 cell.SetCellValue("");
             }
 
@@ -560,14 +568,14 @@ namespace VeldaNo.NPOIExcel
                 }
                 else if (nValue > nTaskValue)
                 {
-                    if (operate == "大于" || operate == "不等于")
+                    if (operate == "大于" || operate == "大于等于" || operate == "不等于")
                     {
                         return true;
                     }
                 }
                 else
                 {
-                    if (operate == "小于" || operate == "不等于")
+                    if (operate == "小于" || operate == "小于等于" || operate == "不等于")
                     {
                         return true;
                     }
@@ -588,14 +596,14 @@ namespace VeldaNo.NPOIExcel
                 }
                 else if (dValue > dTaskValue)
                 {
-                    if (operate == "大于")
+                    if (operate == "大于" || operate == "大于等于" || operate == "不等于")
                     {
                         return true;
                     }
                 }
                 else
                 {
-                    if (operate == "小于")
+                    if (operate == "小于" || operate == "小于等于" || operate == "不等于")
                     {
                         return true;
                     }

@@ -60,5 +60,6 @@ namespace FluentData
         public int GetInt32(string name) { return Get<int>(name); }
         public long GetInt64(string name) { return Get<long>(name); }
         public DateTime GetDateTime(string name) { return Get<DateTime>(name); }
+        public DateTime? GetDateTimeNullable(string name) { return Get<DateTime?>(name); }
     }
 }

@@ -32,6 +32,7 @@ namespace FluentData
         int GetInt32(string name);
         long GetInt64(string name);
         DateTime GetDateTime(string name);
+        DateTime? GetDateTimeNullable(string name);
     }
 
     public class FluentDataException : Exception

@@ -24,12 +24,12 @@ namespace ValdaNex.ECO
             // Column names here must match those of OI_PM_PRJ_ECO.
             pmPrjECOInfo.CN_G_ID = row.GetString("CN_G_ID");
             pmPrjECOInfo.CN_G_PRJ_ID = row.GetString("CN_G_PRJ_ID");
-            pmPrjECOInfo.CN_T_CREATE = row.GetDateTime("CN_T_CREATE");
+            pmPrjECOInfo.CN_T_CREATE = row.GetDateTimeNullable("CN_T_CREATE");
             pmPrjECOInfo.CN_S_CREATOR_NAME = row.GetString("CN_S_CREATOR_NAME");
             pmPrjECOInfo.CN_G_TASK_ID = row.GetString("CN_G_TASK_ID");
             pmPrjECOInfo.CN_S_CHG_TYPE = row.GetString("CN_S_CHG_TYPE");
-            pmPrjECOInfo.CN_D_NEW_START = row.GetDateTime("CN_D_NEW_START");
-            pmPrjECOInfo.CN_D_NEW_DUE = row.GetDateTime("CN_D_NEW_DUE");
+            pmPrjECOInfo.CN_D_NEW_START = row.GetDateTimeNullable("CN_D_NEW_START");
+            pmPrjECOInfo.CN_D_NEW_DUE = row.GetDateTimeNullable("CN_D_NEW_DUE");
             pmPrjECOInfo.CN_S_PRE_T_ID = row.GetString("CN_S_PRE_T_ID");
             pmPrjECOInfo.CN_N_OLD_PERIOD = row.GetInt32("CN_N_OLD_PERIOD");
             pmPrjECOInfo.CN_N_NEW_PERIOD = row.GetInt32("CN_N_NEW_PERIOD");

@@ -60,15 +60,20 @@ namespace ValdaNex
             // Rewinds before reading, so the stream must be seekable, and repeated calls return
             // the whole body each time. The stream is left open for its owner.
             stream.Seek(0, SeekOrigin.Begin);
-            // Reads in 1 MB chunks, decoding each chunk with the given encoding until Read returns
-            // 0.
+            // Reads in 1 MB chunks, decoding with the given encoding (keeping characters split
+            // across chunks intact) until Read returns 0.
             byte[] buffer = new byte[1024 * 1024];
+            Decoder decoder = coding.GetDecoder();
+            char[] chars = new char[coding.GetMaxCharCount(buffer.Length)];
             int inLen = stream.Read(buffer, 0, buffer.Length);
             while (inLen > 0)
             {
-                result.Append(coding.GetString(buffer, 0, inLen));
+                int charLen = decoder.GetChars(buffer, 0, inLen, chars, 0);
+                result.Append(chars, 0, charLen);
                 inLen = stream.Read(buffer, 0, buffer.Length);
             }
+            int tailLen = decoder.GetChars(buffer, 0, 0, chars, 0, true);
+            result.Append(chars, 0, tailLen);
             return result.ToString();
         }
     }

@@ -79,7 +79,8 @@ namespace ValdaNex.Task
             {
                 // Trims the stored flag in place, so reading this attribute changes the record
                 // itself.
-                this.CN_C_MILESTONE = this.CN_C_MILESTONE.Trim();
+                if (this.CN_C_MILESTONE != null)
+                    this.CN_C_MILESTONE = this.CN_C_MILESTONE.Trim();
                 // Only exactly "Y" returns; any other flag falls through the remaining checks and
                 // ends in "".
                 if (this.CN_C_MILESTONE == "Y")
@@ -231,7 +232,7 @@ namespace ValdaNex.Task
             }
             if (taskAttr == "任务计划类型")
             {
-                return GetTaskTypeValue();
+                return GetTaskPlanTypeValue();
             }
             if (taskAttr == "项目名称")
             {
@@ -318,7 +319,8 @@ namespace ValdaNex.Task
 
             if (taskAttr == "关键任务")
             {
-                this.CN_C_MILESTONE = this.CN_C_MILESTONE.Trim();
+                if (this.CN_C_MILESTONE != null)
+                    this.CN_C_MILESTONE = this.CN_C_MILESTONE.Trim();
                 if (this.CN_C_MILESTONE == "Y")
                 {
                     return "★";
@@ -385,7 +387,7 @@ namespace ValdaNex.Task
             }
             if (taskAttr == "计划完成日期")
             {
-                return this.GetTaskAttrValueToDt(this.CN_D_DUE_DATE);
+                return this.GetTaskAttrValueToDt(this.CN_D_PLAN_DUE);
             }
             if (taskAttr == "实际完成日期")
             {
@@ -450,7 +452,7 @@ namespace ValdaNex.Task
             }
             if (taskAttr == "任务计划类型")
             {
-                return GetTaskTypeValue();
+                return GetTaskPlanTypeValue();
             }
             if (taskAttr == "项目名称")
             {

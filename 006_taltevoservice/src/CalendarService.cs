@@ -1135,7 +1135,7 @@ namespace taltevo.service
                             model.RepeatInfo.DTEnd = XmlFun.selectAttributValue(node_repeat, "DTEnd");
                             model.RepeatInfo.RegularType = XmlFun.selectAttributValue(node_repeat, "RegularType");
                             model.RepeatInfo.Interval = XmlFun.selectAttributValue(node_repeat, "Interval");
-                            model.RepeatInfo.RegularValue = XmlFun.selectAttributValue(node_repeat, "RagularValue");
+                            model.RepeatInfo.RegularValue = XmlFun.selectAttributValue(node_repeat, "RegularValue");
                             model.RepeatInfo.RegularRange = XmlFun.selectAttributValue(node_repeat, "RegularRange");
                             model.RepeatInfo.Num = XmlFun.selectAttributValue(node_repeat, "Num");
                             model.RepeatInfo.Count = XmlFun.selectAttributValue(node_repeat, "Count");
@@ -1934,6 +1934,12 @@ namespace taltevo.service
                         ret.msg = response.pszResult + ",错误码：" + response.nErrCode;
                         ret.data = null;
                     }
+                }
+                else
+                {
+                    ret.code = ResultCode.WEBSERVICE_UNKNOWN_ERROR;
+                    ret.msg = response.pszResult + "，错误码：" + response.nErrCode;
+                    ret.data = null;
                 }
             }
             catch (Exception ex)

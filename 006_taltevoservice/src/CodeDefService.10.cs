@@ -42,7 +42,7 @@ namespace taltevo.service
                 }
 
                 q = q.Paging(Convert.ToInt32(page), Convert.ToInt32(pageSize))
-                   .OrderBy(order);
+                   .OrderBy(CheckOrder(order));
 
                 var rs = q.QueryMany(Reader_CodeRegisterInfo);
 

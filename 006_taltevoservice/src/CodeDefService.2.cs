@@ -4,6 +4,7 @@ using System.Linq;
 using Newtonsoft.Json;
 using System.Web.Services;
 using System.Xml;
+using System.Security;
 using FluentData;
 
 namespace taltevo.service
@@ -47,31 +48,31 @@ namespace taltevo.service
                     if (flag == "0")
                     {
                         str = string.Format("<Segment ID='{0}' Name='{1}' Order='{2}' Size='{3}' Type='{4}'><FixCode>{5}</FixCode></Segment>",
-                         seginfo.CN_G_CODE_ID.Trim(), seginfo.CN_S_NAME.Trim(), seginfo.CN_N_ORDER.Trim(), seginfo.CN_N_CODE_SIZE.Trim(), seginfo.CN_N_TYPE.Trim(), seginfo.CN_S_FIXCODE.Trim());
+                         SecurityElement.Escape(seginfo.CN_G_CODE_ID.Trim()), SecurityElement.Escape(seginfo.CN_S_NAME.Trim()), SecurityElement.Escape(seginfo.CN_N_ORDER.Trim()), SecurityElement.Escape(seginfo.CN_N_CODE_SIZE.Trim()), SecurityElement.Escape(seginfo.CN_N_TYPE.Trim()), SecurityElement.Escape(seginfo.CN_S_FIXCODE.Trim()));
                     }
                     else if (flag == "1")
                     {
                         // Types 1 and 2 produce the same shape: a DictID element followed by a
                         // Note element.
                         str = string.Format("<Segment ID='{0}' Name='{1}' Order='{2}' Size='{3}' Type='{4}'><DictID>{5}</DictID><Note>{6}</Note></Segment>",
-                           seginfo.CN_G_CODE_ID.Trim(), seginfo.CN_S_NAME.Trim(), seginfo.CN_N_ORDER.Trim(), seginfo.CN_N_CODE_SIZE.Trim(), seginfo.CN_N_TYPE.Trim(), seginfo.CN_G_DICT.Trim(), seginfo.CN_S_NOTE.Trim());
+                           SecurityElement.Escape(seginfo.CN_G_CODE_ID.Trim()), SecurityElement.Escape(seginfo.CN_S_NAME.Trim()), SecurityElement.Escape(seginfo.CN_N_ORDER.Trim()), SecurityElement.Escape(seginfo.CN_N_CODE_SIZE.Trim()), SecurityElement.Escape(seginfo.CN_N_TYPE.Trim()), SecurityElement.Escape(seginfo.CN_G_DICT.Trim()), SecurityElement.Escape(seginfo.CN_S_NOTE.Trim()));
                     }
                     else if (flag == "2")
                     {
                         str = string.Format("<Segment ID='{0}' Name='{1}' Order='{2}' Size='{3}' Type='{4}'><DictID>{5}</DictID><Note>{6}</Note></Segment>",
-                         seginfo.CN_G_CODE_ID.Trim(), seginfo.CN_S_NAME.Trim(), seginfo.CN_N_ORDER.Trim(), seginfo.CN_N_CODE_SIZE.Trim(), seginfo.CN_N_TYPE.Trim(), seginfo.CN_G_DICT.Trim(), seginfo.CN_S_NOTE.Trim());
+                         SecurityElement.Escape(seginfo.CN_G_CODE_ID.Trim()), SecurityElement.Escape(seginfo.CN_S_NAME.Trim()), SecurityElement.Escape(seginfo.CN_N_ORDER.Trim()), SecurityElement.Escape(seginfo.CN_N_CODE_SIZE.Trim()), SecurityElement.Escape(seginfo.CN_N_TYPE.Trim()), SecurityElement.Escape(seginfo.CN_G_DICT.Trim()), SecurityElement.Escape(seginfo.CN_S_NOTE.Trim()));
                     }
                     else if (flag == "3")
                     {
                         // A sequence segment exports only its PreFix value.
                         str = string.Format("<Segment ID='{0}' Name='{1}' Order='{2}' Size='{3}' Type='{4}'><PreFix>{5}</PreFix></Segment>",
-                         seginfo.CN_G_CODE_ID.Trim(), seginfo.CN_S_NAME.Trim(), seginfo.CN_N_ORDER.Trim(), seginfo.CN_N_CODE_SIZE.Trim(), seginfo.CN_N_TYPE.Trim(), seginfo.CN_S_PREFIX.Trim());
+                         SecurityElement.Escape(seginfo.CN_G_CODE_ID.Trim()), SecurityElement.Escape(seginfo.CN_S_NAME.Trim()), SecurityElement.Escape(seginfo.CN_N_ORDER.Trim()), SecurityElement.Escape(seginfo.CN_N_CODE_SIZE.Trim()), SecurityElement.Escape(seginfo.CN_N_TYPE.Trim()), SecurityElement.Escape(seginfo.CN_S_PREFIX.Trim()));
                     }
                     else if (flag == "4")
                     {
                         //<Segment ID="CODE1" Name="码段名称" Order="0" Size="4" Type="4"><DateType>yyyymmdd</DateType></Segment>
                         str = string.Format("<Segment ID='{0}' Name='{1}' Order='{2}' Size='{3}' Type='{4}'><DateType>{5}</DateType></Segment>",
-                        seginfo.CN_G_CODE_ID.Trim(), seginfo.CN_S_NAME.Trim(), seginfo.CN_N_ORDER.Trim(), seginfo.CN_N_CODE_SIZE.Trim(), seginfo.CN_N_TYPE.Trim(), seginfo.CN_N_DATE_TYPE.Trim());
+                        SecurityElement.Escape(seginfo.CN_G_CODE_ID.Trim()), SecurityElement.Escape(seginfo.CN_S_NAME.Trim()), SecurityElement.Escape(seginfo.CN_N_ORDER.Trim()), SecurityElement.Escape(seginfo.CN_N_CODE_SIZE.Trim()), SecurityElement.Escape(seginfo.CN_N_TYPE.Trim()), SecurityElement.Escape(seginfo.CN_N_DATE_TYPE.Trim()));
                     }
                     else
                     {
@@ -88,9 +89,9 @@ namespace taltevo.service
                         "<Desc><![CDATA[{7}]]></Desc>"+ 
                         "{8}"+  
                         "</CodeDef></Body>";
-                    string str1 = string.Format(content, cdinfo.CN_G_ID.Trim(),
-                        cdinfo.CN_S_NAME.Trim(), cdinfo.CN_N_ORDER.Trim(),
-                        cdinfo.CN_N_STATE.Trim(), cdinfo.CN_C_ACE.Trim(), cdinfo.CN_S_IMG_FONT.Trim(), cdinfo.CN_S_BK_COLOR.Trim(),
+                    string str1 = string.Format(content, SecurityElement.Escape(cdinfo.CN_G_ID.Trim()),
+                        SecurityElement.Escape(cdinfo.CN_S_NAME.Trim()), SecurityElement.Escape(cdinfo.CN_N_ORDER.Trim()),
+                        SecurityElement.Escape(cdinfo.CN_N_STATE.Trim()), SecurityElement.Escape(cdinfo.CN_C_ACE.Trim()), SecurityElement.Escape(cdinfo.CN_S_IMG_FONT.Trim()), SecurityElement.Escape(cdinfo.CN_S_BK_COLOR.Trim()),
                         cdinfo.CN_S_DESC.Trim(), segmentstr.Trim());                     
                  
 ret.code =  ResultCode.SUCCESS;
@@ -146,8 +147,8 @@ ret.code =  ResultCode.SUCCESS;
                 codedefinfo.CN_N_ORDER = XmlFun.selectAttributValue(ele, "Order");
                 codedefinfo.CN_S_CREATOR = XmlFun.selectAttributValue(ele, "CreatorId");
                 codedefinfo.CN_S_CREATOR_NAME = XmlFun.selectAttributValue(ele, "CreatorName");
-                // Desc is read from an attribute on CodeDef, not from a child element.
-                string descstr = XmlFun.selectAttributValue(ele, "Desc");
+                // Desc is read from the Desc child element of CodeDef.
+                string descstr = XmlFun.selectNodeValue(ele, "Desc");
                 // Every backslash in the description becomes a space. For example, "a\b" is stored
                 // as "a b".
                 codedefinfo.CN_S_DESC =descstr.Replace('\\',' ');

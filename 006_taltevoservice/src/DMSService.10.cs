@@ -26,14 +26,14 @@ namespace taltevo.service
                 
                 NetDiskWebS.NetDiskWebS S = new NetDiskWebS.NetDiskWebS();
                 string param = string.Format(RequestConfig.DMSQueryDoc_where, 
-                    query.kw
-                    , query.type
-                    , query.sessionid
-                    , query.pindex
-                    , query.psize
-                    , query.cabinet_id
+                    XmlText(query.kw)
+                    , XmlText(query.type)
+                    , XmlText(query.sessionid)
+                    , XmlText(query.pindex)
+                    , XmlText(query.psize)
+                    , XmlText(query.cabinet_id)
                     , query.where
-                    , (query.sindex == "") ? ("CN_T_CREATE " + query.sord) : (query.sindex + " " + query.sord)
+                    , XmlText((query.sindex == "") ? ("CN_T_CREATE " + query.sord) : (query.sindex + " " + query.sord))
                     , user.ID
                     , user.Name
                     , user.SessionID

@@ -56,6 +56,7 @@ namespace taltevo.service
                 string orderstr = "";
                 if (!string.IsNullOrEmpty(query.order))
                 {
+                    orderstr = query.order;
                     if (query.order.Contains("CN_S_DISPLAY_NAME "))
                         orderstr = query.order.Replace("CN_S_DISPLAY_NAME", "CN_S_NAME");
                 }

@@ -217,7 +217,7 @@ namespace taltevo.service
                     , XmlEscape(query.session)
                     , XmlEscape(query.page)    // page   
                     , XmlEscape(query.kw)       // kw
-                    , query.num ?? 10    // num
+                    , XmlEscape(query.num ?? 10)    // num
                     , "0"  //status 状态 0 生效的密级划分 1 失效的密级划分 2 全部的密级划分
                     , ltRUserInfo.ID, ltRUserInfo.Name, ltRUserInfo.SessionID);
                 NetDiskWebS.COIResponse aResponse = aNetService.DMSCabinetQueryProject(aRequestXML);

@@ -261,7 +261,7 @@ namespace taltevo.service
                             Column("CN_N_NUM", item.nNum + 1).
                             Where("CN_G_ID", id).
                             Execute();
-                            strMSG = "超过最大下载次数";//记录到日志中
+                            strMSG = "";//本次仍可使用
                         }
                         else//可以处理
                         {
@@ -379,7 +379,7 @@ namespace taltevo.service
                                 Column("CN_N_NUM", item.nNum + 1).
                                Where("CN_G_ID", item.ID).
                                 Execute();
-                                strMSG = "超过最大下载次数";//记录到日志中
+                                strMSG = "";//本次仍可使用
                             }
                             else//可以处理
                             {

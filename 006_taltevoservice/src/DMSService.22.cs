@@ -65,7 +65,7 @@ namespace taltevo.service
                 // The format string comes from RequestConfig, so its placeholders must stay in
                 // this order: objType, objID, the joined id list, then user ID, name and session
                 // ID.
-                string s = string.Format(RequestConfig.DMS_Subscribe_RemoveUser, query.objType, query.objID, sul, u.ID, u.Name, u.SessionID);
+                string s = string.Format(RequestConfig.DMS_Subscribe_RemoveUser, XmlText(query.objType), XmlText(query.objID), XmlText(sul), u.ID, u.Name, u.SessionID);
 
                 //WebService
                 NetDiskWebS.NetDiskWebS Ws = new NetDiskWebS.NetDiskWebS();

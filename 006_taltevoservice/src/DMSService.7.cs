@@ -143,9 +143,15 @@ namespace taltevo.service
                             return ret;
                         }
                         ErrCode = XmlFun.selectNodeValue(xmlDoc, "//ErrCode");
-                        // If the retry reports an error, the paging fields keep the first
-                        // response's values. The Body below is still read from the retry's
-                        // document, because xmlDoc has already been replaced.
+                        // If the retry reports an error, the server's ErrInfo is returned and
+                        // neither response's paging fields or Body are used.
+                        if (ErrCode != "0")
+                        {
+                            ret.code = ResultCode.WEBSERVICE_UNKNOWN_ERROR;
+                            ret.msg = "NetDiskWebS.DMSDocDiscussGetList:" + XmlFun.selectNodeValue(xmlDoc, "//ErrInfo");
+                            ret.data = null;
+                            return ret;
+                        }
                         if (ErrCode == "0")
                         {
                             dataResults.Records = XmlFun.selectNodeValue(xmlDoc, "//Records");

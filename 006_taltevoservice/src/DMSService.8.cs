@@ -132,9 +132,9 @@ namespace taltevo.service
                             doc.FileType = XmlFun.selectAttributValue(elem, "FileType");
                             doc.FileTime = XmlFun.selectAttributValue(elem, "FileTime");
                             doc.FileSize = XmlFun.selectAttributValue(elem, "FileSize");
-                            if (Convert.ToInt32(doc.FileSize) / 1024 > 1)
+                            if (Convert.ToInt64(doc.FileSize) / 1024 > 1)
                             {
-                                int tempsize = Convert.ToInt32(doc.FileSize) * 100 / 1024;
+                                long tempsize = Convert.ToInt64(doc.FileSize) * 100 / 1024;
                                 double orgsize = tempsize / 100d;
                                 doc.FileSize = orgsize + " KB";
                                 if (orgsize / 1024 > 1)

@@ -981,6 +981,7 @@ namespace taltevo.service
                 {
                     foreach (KmPreFilingInfo file in kmPrefile_row)
                     {
+                        guid = Guid.NewGuid().ToString();
                         db1.Insert("OI_DMS_AS_FILE_CLEAN")
                           .Column("CN_G_ID", guid, DataTypes.String)
                           .Column("CN_S_FILE_SERVER", file.CN_S_FILE_SERVER, DataTypes.String)

@@ -67,7 +67,7 @@ namespace taltevo.service
                             if (string.IsNullOrEmpty(domain))
                             {
                                 domain = HttpContext.Current.Request.Url.Host;
-                                string newUrl = match.Groups[1].Value + domain + match.Groups[6].Value;
+                                string newUrl = match.Groups[1].Value + domain + match.Groups[6].Value + match.Groups[7].Value;
                                 if (reg.IsMatch(newUrl)) url = newUrl;
                             }
                         }

@@ -115,11 +115,10 @@ namespace taltevo.service
                 UserInfo userInfo = UserSession.CurrentInfo.User;
 
                 NetDiskWebS.NetDiskWebS webs = new taltevo.service.NetDiskWebS.NetDiskWebS();
-                // The share id slot is always empty here. Use the dynamic overload to read a
+                // NDDocGetInfo has no share id slot. Use the dynamic overload to read a
                 // document through a share.
                 string xml = string.Format(RequestConfig.NDDocGetInfo,
                     Esc(doc_id),
-                    "",     //shareid
                     userInfo.ID, userInfo.Name, userInfo.SessionID);
                 string rlt = webs.NDDocGetInfo(xml);
 

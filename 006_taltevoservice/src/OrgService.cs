@@ -620,7 +620,7 @@ namespace taltevo.service
 
 
                             //Unit节点处理
-                            var unitNode = doc.SelectSingleNode("//Unit");
+                            var unitNode = node.SelectSingleNode("Unit");
                             var unitElement = unitNode as XmlElement;
                             u.UnitType = XmlFun.selectAttributValue(unitElement, "Type");
                             u.UserLimit = XmlFun.selectAttributValue(unitElement, "UserLimit");

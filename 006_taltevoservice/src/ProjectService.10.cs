@@ -495,7 +495,7 @@ namespace taltevo.service
                         .Parameter("id", id).QuerySingle<DateTime>().ToString();
                     if (!string.IsNullOrEmpty(ps) && !string.IsNullOrEmpty(pe))
                     {
-                        if ((Convert.ToDateTime(ps) - Convert.ToDateTime(pe)).Days > 0)
+                        if ((Convert.ToDateTime(pe) - Convert.ToDateTime(ps)).Days > 0)
                         {
                             s = ps;
                             e = pe;
@@ -533,9 +533,9 @@ namespace taltevo.service
                 }
                 using (IDbContext context = db.UseTransaction(true))
                 {
-                    context.Sql("delete from OI_TASK where CN_G_PRJ_ID=@id and CN_N_FROM_TYPE=2 and CN_S_STATE='编辑'")
-                        .Parameter("id", id).Execute();
                     context.Sql("delete from OI_GH_NEW_ARRIVE where CN_N_OBJ_TYPE=1 and CN_G_OBJ_ID in(select CN_G_ID from OI_TASK with ( nolock ) where CN_G_PRJ_ID=@id and CN_N_FROM_TYPE=2 and CN_S_STATE='编辑')")
+                        .Parameter("id", id).Execute();
+                    context.Sql("delete from OI_TASK where CN_G_PRJ_ID=@id and CN_N_FROM_TYPE=2 and CN_S_STATE='编辑'")
                         .Parameter("id", id).Execute();
                     
                     context.Commit();

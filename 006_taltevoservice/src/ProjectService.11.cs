@@ -200,7 +200,7 @@ namespace taltevo.service
                     ret.code = ResultCode.SUCCESS;
                     ret.msg = "已存在";
                     ret.data = null;
-                  
+                    return ret;
                 }
 
 

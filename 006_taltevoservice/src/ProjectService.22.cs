@@ -571,7 +571,7 @@ namespace taltevo.service
                 string notDealt = db.Sql("select count(*) from OI_PM_PRJ_EVENT  where CN_G_PRJ_ID =@0  And CN_S_STATE ='不处理'", id).QuerySingle<string>();
                 // The date is inlined as yyyy-MM-dd, so the comparison is at midnight today. This
                 // query applies no state filter, so deleted and closed events are included.
-                string overTask = db.Sql("select count(*) from OI_PM_PRJ_EVENT  where CN_G_PRJ_ID =@0  And (CN_T_PLAN_CLOSE is not null and CN_T_PLAN_CLOSE>'" + DateTime.Now.ToString("yyyy-MM-dd") + "')", id).QuerySingle<string>();
+                string overTask = db.Sql("select count(*) from OI_PM_PRJ_EVENT  where CN_G_PRJ_ID =@0  And (CN_T_PLAN_CLOSE is not null and CN_T_PLAN_CLOSE<'" + DateTime.Now.ToString("yyyy-MM-dd") + "')", id).QuerySingle<string>();
                 ret.code = ResultCode.SUCCESS;
                 ret.msg = "";
                 ret.data = new

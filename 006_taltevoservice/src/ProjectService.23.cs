@@ -366,11 +366,11 @@ namespace taltevo.service
                     ret.data = null;
                 }
                 string msql = "SELECT  CN_S_TAKEON_ID, MAX( CN_S_TAKEON_NAME ) AS CN_S_TAKEON_NAME, COUNT( CN_G_ID ) AS CN_N_SUBMIT_COUNT from OI_TASK  with ( nolock ) where";
-                msql = " CN_G_PRJ_ID = @id AND  CN_T_FINISH >= @s  And CN_T_FINISH <= @e AND CN_S_STATE ='完成'  GROUP BY CN_S_TAKEON_ID ORDER BY CN_N_SUBMIT_COUNT DESC";
+                msql = " CN_G_PRJ_ID = @id AND  CN_T_FINISH >= @s  And CN_T_FINISH <= @e AND CN_S_STATE ='完成' ";
                 // The select list yields one row per task owner, with the owner's name and
                 // CN_N_SUBMIT_COUNT as that owner's finished-task count; Reader_Work_count maps
                 // this reduced column set.
-                List<WorkInfo> tasklist = db.Select<WorkInfo>(" CN_S_TAKEON_ID, MAX( CN_S_TAKEON_NAME ) AS CN_S_TAKEON_NAME, COUNT( CN_G_ID ) AS CN_N_SUBMIT_COUNT ").From("OI_TASK with ( nolock )").Where(msql).OrderBy("CN_D_SET_TAKEON desc")
+                List<WorkInfo> tasklist = db.Select<WorkInfo>(" CN_S_TAKEON_ID, MAX( CN_S_TAKEON_NAME ) AS CN_S_TAKEON_NAME, COUNT( CN_G_ID ) AS CN_N_SUBMIT_COUNT ").From("OI_TASK with ( nolock )").Where(msql).GroupBy("CN_S_TAKEON_ID").OrderBy("CN_N_SUBMIT_COUNT DESC")
                     .Parameter("id", id)
                     .Parameter("s", s)
                     .Parameter("e", e)

@@ -105,7 +105,7 @@ namespace taltevo.service
                 ZenvitiaWebS.ZenvitiaWebS GhService = new ZenvitiaWebS.ZenvitiaWebS();
                 string strService = string.Format(RequestConfig.Arbit_Item_AddLog,
                     itemid,
-                    content,
+                    CDataContent(content),
                     CurUserINFO.ID,
                     CurUserINFO.Name,
                     CurUserINFO.SessionID);

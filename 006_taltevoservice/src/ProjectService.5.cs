@@ -539,7 +539,7 @@ namespace taltevo.service
                 {
                     sqlWhere += " AND (CN_S_CLASS_ID='EVET')";
                 }
-                if (uid != "" && uname != "")
+                if (!String.IsNullOrEmpty(uid) && !String.IsNullOrEmpty(uname))
                 {
                     sqlWhere += " AND (CN_S_OPERATOR_ID=@uid AND  CN_S_OPERATOR=@uname)";
                 }

@@ -27,7 +27,7 @@ namespace taltevo.service
                     return ret;
                 }
 
-                string jsonstr = "";
+                string jsonstr = query.prjid;
                 if (!query.prjid.StartsWith("{") && !query.prjid.EndsWith("}"))
                 {
                     jsonstr = "{" + query.prjid + "}";
@@ -35,7 +35,7 @@ namespace taltevo.service
 
                 UserInfo user = UserSession.CurrentInfo.User;
                 ZenvitiaWebS.ZenvitiaWebS webs = new ZenvitiaWebS.ZenvitiaWebS();
-                string strKey = string.Format(RequestConfig.Project_Ver_GetList, jsonstr, query.includeiharing,query.statustype,query.ignoredue, "0", user.ID, user.Name, user.SessionID);
+                string strKey = string.Format(RequestConfig.Project_Ver_GetList, EscapeProjectXmlValue(jsonstr), EscapeProjectXmlValue(query.includeiharing), EscapeProjectXmlValue(query.statustype), EscapeProjectXmlValue(query.ignoredue), "0", user.ID, user.Name, user.SessionID);
                 COIResponse response = webs.ProjectVerGetList(strKey);
                 if (response.nErrCode == 0)
                 {

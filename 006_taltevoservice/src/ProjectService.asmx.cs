@@ -335,6 +335,7 @@ namespace taltevo.service
                                 .Parameter("role_name", pr.CN_S_ROLE_NAME)
                                 .Execute();
                         }
+                    }
 
                         if (project.role_psn_del != null)
                         {
@@ -386,7 +387,6 @@ namespace taltevo.service
                                     .Execute();
                             }
                         }
-                    }
 
                     sql = "Update  OI_PM_PRJ_ANALYSIS set CN_N_MEMBER where CN_G_PRJ_ID";                    
                     t.Update("OI_PM_PRJ_ANALYSIS")
@@ -510,7 +510,7 @@ namespace taltevo.service
             }
             catch (Exception e)
             {
-                ret.code = ResultCode.SUCCESS;
+                ret.code = ResultCode.UNKNOWN;
                 ret.msg = "更新项目状态失败(ProjectService.UpdState)，" + e.ToString();
                 ret.data = null;
             }
@@ -543,6 +543,10 @@ namespace taltevo.service
 
                 UserInfo user = UserSession.CurrentInfo.User;
                 string atten="(select count(1) from OI_PM_PRJ_ATTENTION where CN_G_PRJ_ID=p.CN_G_ID and CN_S_USER_LOGIN=@atten_uid)";
+                if (string.IsNullOrEmpty(where))
+                {
+                    where = "(1=1)";
+                }
 
                 List<ProjectInfo> res = db.Select<ProjectInfo>("*,"+ atten + " atten")
                                 .From("OI_PM_PRJ p")

@@ -50,7 +50,7 @@ namespace taltevo.service
                         Directory.CreateDirectory(desc_new);
                     }
 
-                    var desc_files = System.Text.RegularExpressions.Regex.Matches(project.CN_S_DESC, @"[0-9a-f]{8}(-[0-9a-f]{4}){3}-[0-9a-f]{12}.[a-z]+", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+                    var desc_files = System.Text.RegularExpressions.Regex.Matches(project.CN_S_DESC ?? "", @"[0-9a-f]{8}(-[0-9a-f]{4}){3}-[0-9a-f]{12}.[a-z]+", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
                     if (desc_files.Count > 0)
                     {
                         for (int i = 0; i < desc_files.Count; i++)
@@ -418,7 +418,7 @@ namespace taltevo.service
                                 .Parameter("role_name", info.CN_S_ROLE_NAME)
                                 .Execute();
                         }
-
+                    }
                         if (project.role_psn_del != null)
                         {
                             foreach (ProjectRolePsnInfo info in project.role_psn_del)
@@ -466,7 +466,6 @@ namespace taltevo.service
                                     .Execute();
                             }
                         }
-                    }
                     if (old_project.CN_C_TEMPLATE == "Y")
                     {
                         sql = "Update  OI_PM_PRJ_TEMPLATE set CN_S_NAME where CN_G_PRJ_ID";

@@ -255,6 +255,13 @@ namespace taltevo.service
                     .Parameter("name", name)
                     .OrderBy("CN_G_ID")
                     .QuerySingle(Reader_ProjectRole);
+                if (role == null)
+                {
+                    c.code = ResultCode.SUCCESS;
+                    c.msg = "";
+                    c.data = new List<ProjectRolePsnInfo>();
+                    return c;
+                }
 
                 List<ProjectRolePsnInfo> p = db.Select<ProjectRolePsnInfo>("*")
                     .From("OI_PM_PRJR_MEMBER")

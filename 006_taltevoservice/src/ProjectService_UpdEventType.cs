@@ -211,9 +211,8 @@ namespace taltevo.service
                         // so a later rollback or exception does not undo a task it has already
                         // created.
                         ZenvitiaWebS.COIResponse logres = w.TaskCreate(strGwpData2);
-                        // A failed TaskCreate only sets ret; the relation, attachment and task-id
-                        // writes below still run and are committed, and ret is overwritten with
-                        // SUCCESS before return.
+                        // A failed TaskCreate rolls back the transaction and returns its error;
+                        // the relation, attachment and task-id writes below do not run.
                         if (logres.nErrCode == 0)
                         {
                             ret.code = ResultCode.SUCCESS;
@@ -225,6 +224,8 @@ namespace taltevo.service
                             ret.code = ResultCode.WEBSERVICE_UNKNOWN_ERROR;
                             ret.msg = "ZenvitiaWebS.TaskCreate：" + logres.pszResult;
                             ret.data = null;
+                            tdb.Rollback();
+                            return ret;
                         }
 
                         //为新任务添加相关人
@@ -320,7 +321,7 @@ namespace taltevo.service
                     // state change.
                     tdb.Commit();
                 }
-                // Reaching this point reports success even if TaskCreate failed above.
+                // Reaching this point reports success.
                 ret.code = ResultCode.SUCCESS;
                 ret.msg = "";
                 ret.data = null;

@@ -1529,7 +1529,7 @@ namespace taltevo.service
 		/// <summary>
 		/// 任务日志之讨论列表
 		/// </summary>
-        public static readonly string Task_Log_GetDiscList = "<Req><DataInfo><SessionID>{0}</SessionID><Page>{1}</Page><TaskID>{2}</TaskID><IsAsc>{8}</IsAsc><NumPerPage>{3}</NumPerPage><Json>{4}</Json></DataInfo><UserInfo Login='{4}' Name='{6}' SessionID='{7}' /></Req>";
+        public static readonly string Task_Log_GetDiscList = "<Req><DataInfo><SessionID>{0}</SessionID><Page>{1}</Page><TaskID>{2}</TaskID><IsAsc>{8}</IsAsc><NumPerPage>{3}</NumPerPage><Json>{4}</Json></DataInfo><UserInfo Login='{5}' Name='{6}' SessionID='{7}' /></Req>";
 
 		/// <summary>
 		/// 任务日志之动态列表
@@ -2146,7 +2146,7 @@ namespace taltevo.service
         /// </summary>
         public static readonly string Arbit_Item_GetInfo = "<Req>"
                                                            + "<DataInfo><ArbitItemID>{0}</ArbitItemID><Json>{1}</Json></DataInfo>"
-                                                           + "<UserInfo Login='{2}' Name='{3}' SessionID='{3}' /> </Req>";
+                                                           + "<UserInfo Login='{2}' Name='{3}' SessionID='{4}' /> </Req>";
 
         #endregion
 

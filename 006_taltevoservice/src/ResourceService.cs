@@ -104,6 +104,7 @@ namespace taltevo.service
                     ret.code = ResultCode.DB_SELECT_ERROR;
                     ret.msg = "DelViewResource();项目ID为空";
                     ret.data = null;
+                    return ret;
                 }
                 // Braces are added only when the ID carries neither one. "abc" becomes "{abc}",
                 // while "{abc}" is sent as is. An ID with just one brace is left alone.
@@ -580,12 +581,14 @@ namespace taltevo.service
                     ret.code = ResultCode.DB_SELECT_ERROR;
                     ret.msg = "ProjectResViewInsertRes();项目resvid为空";
                     ret.data = null;
+                    return ret;
                 }
                 if (string.IsNullOrEmpty(resid))
                 {
                     ret.code = ResultCode.DB_SELECT_ERROR;
                     ret.msg = "ProjectResViewInsertRes();项目resid为空";
                     ret.data = null;
+                    return ret;
                 }
                 if (!string.IsNullOrEmpty(resvid) && !resvid.StartsWith("{") && !resvid.EndsWith("}"))
                 {
@@ -639,12 +642,14 @@ namespace taltevo.service
                     ret.code = ResultCode.DB_SELECT_ERROR;
                     ret.msg = "ProjectResViewRemoveRes();项目resvid为空";
                     ret.data = null;
+                    return ret;
                 }
                 if (string.IsNullOrEmpty(resid))
                 {
                     ret.code = ResultCode.DB_SELECT_ERROR;
                     ret.msg = "ProjectResViewRemoveRes();项目resid为空";
                     ret.data = null;
+                    return ret;
                 }
                 if (!string.IsNullOrEmpty(resvid) && !resvid.StartsWith("{") && !resvid.EndsWith("}"))
                 {

@@ -137,11 +137,14 @@ namespace taltevo.service
                     r.data = null;
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                r.code = ResultCode.UNKNOWN;
+                r.msg = "得到常用联系人失败(STKExtService.UserContantGroupMemberList)，" + ex.ToString();
+                r.data = null;
             }
-            // This is also reached after an exception, and then it returns whatever code and msg r
-            // held at that moment.
+            // This is also reached after an exception, and then it returns the UNKNOWN code and msg
+            // set in the catch.
             return r;
         }
 

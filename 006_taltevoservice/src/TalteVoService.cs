@@ -174,6 +174,18 @@ namespace taltevo.service
                     }
 
                 }
+                else
+                {
+                    //字典类型不可修改
+                    Ret oldObj = this.GetDictionaryInfo(id, "");
+                    if (oldObj.code == ResultCode.SUCCESS && oldObj.data != null && ((SysDictInfo)oldObj.data).CN_N_TYPE != sysDictInfo.CN_N_TYPE)
+                    {
+                        res.code = ResultCode.DB_INSERT_ERROR;
+                        res.msg = "字典的类型一经创建不可修改";
+                        res.data = null;
+                        return res;
+                    }
+                }
 
 
                 db.Update("OI_SYS_DICT")
@@ -182,7 +194,6 @@ namespace taltevo.service
                     .Column("CN_N_TYPE", sysDictInfo.CN_N_TYPE ?? 0)
                     .Column("CN_C_ISSYS", sysDictInfo.CN_C_ISSYS == "Y"? "Y": "N")
                     .Column("CN_S_GROUP", string.IsNullOrEmpty(sysDictInfo.CN_S_GROUP) ? "自定义" : sysDictInfo.CN_S_GROUP)
-                    .Column("CN_T_CREATE", DateTime.Now)
                     .Column("CN_T_MODIFY", DateTime.Now)
                     .Column("CN_N_LVL", sysDictInfo.CN_N_LVL ?? 0 )//当前发布到第几层级
                     .Column("CN_S_STATUS", sysDictInfo.CN_S_STATUS == "发布" ? "发布" : "编辑")//当前发布状态
@@ -644,8 +655,8 @@ namespace taltevo.service
                     if (!string.IsNullOrEmpty(dictItemInfo.CN_S_CODE))
                     {
                         //同一字典同一层级的code必须唯一
-                        int ret = db.Sql($"select count(*) from OI_SYS_DICT_ITEM where CN_G_DICT_ID=@dictid and CN_N_LVL=@lvl and CN_S_CODE=@code").Parameter("dictid", dictItemInfo.CN_G_DICT_ID).Parameter("lvl", dictItemInfo.CN_N_LVL ?? 0)
-                        .Parameter("code", dictItemInfo.CN_S_CODE).QuerySingle<int>();
+                        int ret = db.Sql($"select count(*) from OI_SYS_DICT_ITEM where CN_G_DICT_ID=@dictid and CN_N_LVL=@lvl and CN_S_CODE=@code and CN_G_ID<>@id").Parameter("dictid", dictItemInfo.CN_G_DICT_ID).Parameter("lvl", dictItemInfo.CN_N_LVL ?? 0)
+                        .Parameter("code", dictItemInfo.CN_S_CODE).Parameter("id", dictItemInfo.CN_G_ID).QuerySingle<int>();
                         if (ret > 0)
                         {
                             res = new Ret(ResultCode.DB_UPDATE_ERROR, "参数错误：同一字典同一层级的CN_S_CODE必须唯一");

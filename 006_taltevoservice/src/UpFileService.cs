@@ -146,20 +146,25 @@ namespace taltevo.service
                             string strConnString = ConnString(xmlDoc1);
                             //创建数据库连接
                             log = "创建数据库链接开始中...";
-                            OleDbConnection conn = new OleDbConnection(strConnString);
-                            conn.Open();
-                            log = "数据库链接成功";
-                            OleDbCommand cmd = conn.CreateCommand();
-                            cmd.Connection = conn;
-                            cmd.CommandText = sqlInsert;
-                            cmd.Parameters.AddWithValue("@guid", strFileGuid);
-                            cmd.Parameters.AddWithValue("@filename", realFileName);
-                            cmd.Parameters.AddWithValue("@filesize", lngFileSize);
-                            cmd.Parameters.AddWithValue("@savepath", ChildPath + @"\" + strFileName);
-                            cmd.Parameters.AddWithValue("@apptype", appType);
-                            cmd.Parameters.AddWithValue("@rootid", RootId);
-                            cmd.Parameters.AddWithValue("@creator", uid);
-                            int resInsert = cmd.ExecuteNonQuery();
+                            int resInsert;
+                            using (OleDbConnection conn = new OleDbConnection(strConnString))
+                            {
+                                conn.Open();
+                                log = "数据库链接成功";
+                                using (OleDbCommand cmd = conn.CreateCommand())
+                                {
+                                    cmd.Connection = conn;
+                                    cmd.CommandText = sqlInsert;
+                                    cmd.Parameters.AddWithValue("@guid", strFileGuid);
+                                    cmd.Parameters.AddWithValue("@filename", realFileName);
+                                    cmd.Parameters.AddWithValue("@filesize", lngFileSize);
+                                    cmd.Parameters.AddWithValue("@savepath", ChildPath + @"\" + strFileName);
+                                    cmd.Parameters.AddWithValue("@apptype", appType);
+                                    cmd.Parameters.AddWithValue("@rootid", RootId);
+                                    cmd.Parameters.AddWithValue("@creator", uid);
+                                    resInsert = cmd.ExecuteNonQuery();
+                                }
+                            }
                             log = "数据库执行成功";
                             if (resInsert > 0)
                             {
@@ -313,19 +318,24 @@ namespace taltevo.service
                     //获取OLEDB的连接字符串
                     string strConnString = ConnString(xmlDoc1);
                     //创建数据库连接
-                    OleDbConnection conn = new OleDbConnection(strConnString);
-                    conn.Open();
-                    OleDbCommand cmd = conn.CreateCommand();
-                    cmd.Connection = conn;
-                    cmd.CommandText = sqlInsert;
-                    cmd.Parameters.AddWithValue("@guid", strFileGuid);
-                    cmd.Parameters.AddWithValue("@filename", realFileName);
-                    cmd.Parameters.AddWithValue("@filesize", lngFileSize);
-                    cmd.Parameters.AddWithValue("@savepath", ChildPath + @"\" + strFileName);
-                    cmd.Parameters.AddWithValue("@apptype", appType);
-                    cmd.Parameters.AddWithValue("@rootid", RootId);
-                    cmd.Parameters.AddWithValue("@creator", uid);
-                    int resInsert = cmd.ExecuteNonQuery();
+                    int resInsert;
+                    using (OleDbConnection conn = new OleDbConnection(strConnString))
+                    {
+                        conn.Open();
+                        using (OleDbCommand cmd = conn.CreateCommand())
+                        {
+                            cmd.Connection = conn;
+                            cmd.CommandText = sqlInsert;
+                            cmd.Parameters.AddWithValue("@guid", strFileGuid);
+                            cmd.Parameters.AddWithValue("@filename", realFileName);
+                            cmd.Parameters.AddWithValue("@filesize", lngFileSize);
+                            cmd.Parameters.AddWithValue("@savepath", ChildPath + @"\" + strFileName);
+                            cmd.Parameters.AddWithValue("@apptype", appType);
+                            cmd.Parameters.AddWithValue("@rootid", RootId);
+                            cmd.Parameters.AddWithValue("@creator", uid);
+                            resInsert = cmd.ExecuteNonQuery();
+                        }
+                    }
                     if (resInsert > 0)
                     {
                         //移动文件
@@ -532,19 +542,24 @@ namespace taltevo.service
                     //获取OLEDB的连接字符串
                     string strConnString = ConnString(xmlDoc1);
                     //创建数据库连接
-                    OleDbConnection conn = new OleDbConnection(strConnString);
-                    conn.Open();
-                    OleDbCommand cmd = conn.CreateCommand();
-                    cmd.Connection = conn;
-                    cmd.CommandText = sqlInsert;
-                    cmd.Parameters.AddWithValue("@guid", strFileGuid);
-                    cmd.Parameters.AddWithValue("@filename", realFileName);
-                    cmd.Parameters.AddWithValue("@filesize", lngFileSize);
-                    cmd.Parameters.AddWithValue("@savepath", ChildPath + @"\" + strFileName);
-                    cmd.Parameters.AddWithValue("@apptype", appType);
-                    cmd.Parameters.AddWithValue("@rootid", RootId);
-                    cmd.Parameters.AddWithValue("@creator", uid);
-                    int resInsert = cmd.ExecuteNonQuery();
+                    int resInsert;
+                    using (OleDbConnection conn = new OleDbConnection(strConnString))
+                    {
+                        conn.Open();
+                        using (OleDbCommand cmd = conn.CreateCommand())
+                        {
+                            cmd.Connection = conn;
+                            cmd.CommandText = sqlInsert;
+                            cmd.Parameters.AddWithValue("@guid", strFileGuid);
+                            cmd.Parameters.AddWithValue("@filename", realFileName);
+                            cmd.Parameters.AddWithValue("@filesize", lngFileSize);
+                            cmd.Parameters.AddWithValue("@savepath", ChildPath + @"\" + strFileName);
+                            cmd.Parameters.AddWithValue("@apptype", appType);
+                            cmd.Parameters.AddWithValue("@rootid", RootId);
+                            cmd.Parameters.AddWithValue("@creator", uid);
+                            resInsert = cmd.ExecuteNonQuery();
+                        }
+                    }
                     if (resInsert > 0)
                     {
                         //移动文件

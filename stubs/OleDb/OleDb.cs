@@ -11,7 +11,7 @@ using MySqlConnector;
 
 namespace System.Data.OleDb
 {
-    internal class OleDbConnection
+    internal class OleDbConnection : IDisposable
     {
         internal readonly MySqlConnection Connection;
 
@@ -48,9 +48,14 @@ namespace System.Data.OleDb
         {
             return new OleDbCommand { Connection = this };
         }
+
+        public void Dispose()
+        {
+            Connection.Dispose();
+        }
     }
 
-    internal class OleDbCommand
+    internal class OleDbCommand : IDisposable
     {
         public OleDbConnection Connection { get; set; }
         public string CommandText { get; set; }
@@ -76,6 +81,10 @@ namespace System.Data.OleDb
                     command.Parameters.AddWithValue("@p" + i, Parameters.Values[i] ?? DBNull.Value);
                 return command.ExecuteNonQuery();
             }
+        }
+
+        public void Dispose()
+        {
         }
     }
 

@@ -5,6 +5,7 @@ using FluentData;
 using System.Web.Services;
 using taltevo.service.ZenvitiaWebS;
 using System.Xml;
+using System.Text.RegularExpressions;
 using Newtonsoft.Json;
 
 namespace taltevo.service
@@ -435,6 +436,10 @@ namespace taltevo.service
                 {
                     order = "CN_T_CREATE asc";
                 }
+                if (!IsSafeOrder(order))
+                {
+                    return new Ret(ResultCode.PARAM_ERROR, "得到待审核日报失败，参数错误：order", null);
+                }
 
                 List<WorkDailyInfo> websData = new List<WorkDailyInfo>();
                 int totalRecord = 0;
@@ -719,6 +724,11 @@ namespace taltevo.service
                 int _pindex = int.Parse(pindex);
                 int _psize = int.Parse(psize);
 
+                if (!string.IsNullOrEmpty(work_order) && !IsSafeOrder(work_order))
+                {
+                    return new Ret(ResultCode.PARAM_ERROR, "得到日报列表失败，参数错误：work_order", null);
+                }
+
                 List<WorkDailyInfo> websData = db.Select<WorkDailyInfo>("*")
                                           .From("OI_WORK_REPORT")
                                           .Where(where)
@@ -859,7 +869,10 @@ namespace taltevo.service
                 string wd = DateTime.Now.ToString("yyyyMMdd");
                 UserInfo user = UserSession.CurrentInfo.User;
 
-                int count = db.Sql("select count(1) from OI_WORK_REPORT where CN_S_CREATOR in(" + uid + ") and CN_N_TYPE='0' and CN_S_DAY=@wd")
+                string[] ids = Array.ConvertAll((uid ?? "").Split(','), s => s.Trim().Trim('\''));
+                string[] marks = new string[ids.Length];
+                for (int i = 0; i < ids.Length; i++) marks[i] = "@" + i;
+                int count = db.Sql("select count(1) from OI_WORK_REPORT where CN_S_CREATOR in(" + string.Join(",", marks) + ") and CN_N_TYPE='0' and CN_S_DAY=@wd", ids)
                               .Parameter("wd", wd)
                               .QuerySingle<int>();
 
@@ -874,6 +887,11 @@ namespace taltevo.service
                 result.data = null;
             }
             return result;
+        }
+
+        private static bool IsSafeOrder(string order)
+        {
+            return Regex.IsMatch(order, @"^\s*[\w.]+(\s+(asc|desc))?(\s*,\s*[\w.]+(\s+(asc|desc))?)*\s*$", RegexOptions.IgnoreCase);
         }
 
         private void Reader_Work(WorkInfo workInfo, IDataReader row)

@@ -44,7 +44,7 @@ namespace taltevo.service
 
                 // An empty cabinet_id sends the file to the plain file store ("PROF"). Any other
                 // value files it into the document cabinet ("0000"). A class id already set on
-                // upfile overrides both, so the caller can force either route.
+                // upfile overrides the cabinet label when a cabinet_id is given.
                 string cn_s_cls_id = string.IsNullOrEmpty(cabinet_id) ? "PROF" : "0000";//文件柜0不归档，其他存储文件柜并归档
                 if (string.IsNullOrEmpty(upfile.CN_S_CLS_ID))
                 {
@@ -52,7 +52,7 @@ namespace taltevo.service
                 }
                 else
                 {
-                    cn_s_cls_id = upfile.CN_S_CLS_ID;//传下来的如果不为空，则为最优先
+                    cn_s_cls_id = string.IsNullOrEmpty(cabinet_id) ? "PROF" : upfile.CN_S_CLS_ID;//传下来的如果不为空，则为最优先
                 }
                 using (IDbContext scope = db.UseTransaction(true))//开启事务
                 {
@@ -90,7 +90,7 @@ namespace taltevo.service
                         else
                         {
                             upfile.CN_S_FILE_SERVER = ConfigurationManager.AppSettings["FILE_SERVER"];
-                            oRet = ToDoc(upfile, cabinet_id);
+                            oRet = ToDoc(upfile, "");
                             if (oRet.code != ResultCode.SUCCESS)
                             {
                                 scope.Rollback();
@@ -122,7 +122,7 @@ namespace taltevo.service
                     else
                     {
                         // On the cabinet route, a matching name does not replace anything. A new
-                        // document and a new row are added, and the count is not incremented.
+                        // document and a new row are added, and an archived row is counted.
                         if (oInfo != null)
                         {
                             upfile.CN_S_FILE_SERVER = ConfigurationManager.AppSettings["FILE_SERVER"];
@@ -144,6 +144,12 @@ namespace taltevo.service
                                 .Column("CN_T_UPLOAD", DateTime.Now)
                                 .Column("CN_S_FILE_SERVER", upfile.CN_S_FILE_SERVER)
                                 .Execute();
+                            if (upfile.CN_C_ISOUT == "Y")
+                            {
+                                scope.Sql("update OI_TASK set CN_N_ATTACHFILE=CN_N_ATTACHFILE+1 where CN_G_ID=@id")
+                                  .Parameter("id", upfile.CN_G_TASK_ID)
+                                  .Execute();
+                            }
                         }
                         else
                         {

@@ -519,7 +519,7 @@ namespace taltevo.service
             try
             {
                 UserInfo user = UserSession.CurrentInfo.User;
-                String where = " CN_G_TASK_ID=@id";
+                String where = " CN_G_ITEM_ID=@id";
                 WDTaskInfo pl = db.Select<WDTaskInfo>("*").From("OI_WD_TASK").Where(where).Parameter("id", id).QuerySingle(Reader_WorkDailyTask);
                 res.code = ResultCode.SUCCESS;
                 res.msg = "";

@@ -158,7 +158,7 @@ namespace taltevo.service
                 string d11 = d1.ToString("yyyy-MM-dd");
                 UserInfo currentUser = UserSession.CurrentInfo.User;
                 string daystr = "";
-                daystr = string.Format("((CN_T_PLAN_START <= @day1end AND CN_D_PLAN_DUE >= @day2start) OR (CN_T_PLAN_START >= @day1start AND CN_D_PLAN_DUE <= @day2end)OR(CN_T_PLAN_START <= @day1start)OR(CN_D_PLAN_DUE <= @day2start)OR(CN_T_PLAN_START >= @day1start))AND CN_G_PRJ_ID=@id");
+                daystr = string.Format("((CN_T_PLAN_START <= @day1end AND CN_D_PLAN_DUE >= @day2start) OR (CN_T_PLAN_START >= @day1start AND CN_D_PLAN_DUE <= @day2end)OR(CN_T_PLAN_START <= @day1start AND CN_D_PLAN_DUE >= @day1start)OR(CN_D_PLAN_DUE <= @day2end AND CN_D_PLAN_DUE >= @day2start)OR(CN_T_PLAN_START >= @day1start AND CN_T_PLAN_START <= @day2end))AND CN_G_PRJ_ID=@id");
                 List<WorkInfo> data_list = db.Select<WorkInfo>(@"CN_G_ID, CN_N_TASK_TYPE, CN_N_PLAN_TYPE, CN_S_TASK_STATE, CN_S_STATE,  CN_S_NAME, 
                                                CN_G_PRJ_ID, CN_S_PRJ_NAME, CN_S_TAKEON_NAME, CN_S_TAKEON_ID, CN_S_REL_PERSONS, CN_S_NOTE,
                                                CN_S_TASK_CODE, CN_S_PHASE_NAME, CN_S_PIC_NAME,CN_S_AUDITOR_SET, CN_T_PLAN_START, CN_D_PLAN_DUE,CN_N_GAP_DAY")

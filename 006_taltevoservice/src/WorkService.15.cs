@@ -348,7 +348,7 @@ namespace taltevo.service
 
                 if (!string.IsNullOrEmpty(tasktemplate_code))
                 {
-                    sb = sb.AndWhere(@tasktemplate_code);
+                    sb = sb.AndWhere("CN_S_TASK_CODE like @tasktemplate_code").Parameter("tasktemplate_code", "%" + tasktemplate_code + "%");
                 }
                 sb = sb.Paging(pindex, psize).OrderBy("CN_T_CREATE desc");
 

@@ -75,7 +75,7 @@ namespace taltevo.service
                 }
 
                 string ptask_id = work.CN_G_PTASK_ID;
-                if (!work.CN_G_PTASK_ID.StartsWith("{") && !work.CN_G_PTASK_ID.EndsWith("}"))
+                if (!string.IsNullOrEmpty(work.CN_G_PTASK_ID) && !work.CN_G_PTASK_ID.StartsWith("{") && !work.CN_G_PTASK_ID.EndsWith("}"))
                 {
                     ptask_id = "{" + work.CN_G_PTASK_ID + "}";
                 }

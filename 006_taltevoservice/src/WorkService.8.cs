@@ -273,7 +273,7 @@ namespace taltevo.service
                 string attr_node = "";
                 foreach(TaskAttrInfo t in attr)
                 {
-                    attr_node += String.Format(RequestConfig.Task_SetAttr_Attr, t.name, t.val);
+                    attr_node += String.Format(RequestConfig.Task_SetAttr_Attr, t.name, System.Security.SecurityElement.Escape(t.val));
                 }
 
                 String xmlStr = String.Format(RequestConfig.Task_SetAttr, 

@@ -187,6 +187,12 @@ namespace taltevo.service.profile
                     ret.code = ResultCode.DATA_LIMIT_ERROR;
                     ret.msg = "无操作权限";
                 }
+                else
+                {
+                    ret.code = errcode;
+                    ret.msg = "OrgWebS.UserGetRole：" + XmlFun.selectNodeValue(xd, "//ErrInfo");
+                    ret.data = null;
+                }
 
             }
             catch (System.Exception ex)

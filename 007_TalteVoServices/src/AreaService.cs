@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.Xml;
 using System.Data;
 using System.Text.RegularExpressions;
+using System.Security;
 
 namespace TalteVo.Services
 {
@@ -639,6 +640,7 @@ namespace TalteVo.Services
                         ret.code = ResultCode.WEBSERVICE_UNKNOWN_ERROR;
                         ret.msg = XmlFun.selectNodeValue(doc, "//ErrInfo") + "，错误码：" + err_code;
                         ret.data = null;
+                        return ret;
                     }
 
                     #endregion
@@ -1070,7 +1072,7 @@ namespace TalteVo.Services
                 foreach (AreaAceInfo info in aceinfo)
                 {
                     permits += string.Format(RequestConfig.AppSetAreaAce_Permit,
-                        info.Type, info.ID, info.Name, info.Purview);
+                        info.Type, SecurityElement.Escape(info.ID), SecurityElement.Escape(info.Name), info.Purview);
                 }
 
                 TalteVo.Services.OIMoboxWebS.MoboxWebS moboxWebS = new TalteVo.Services.OIMoboxWebS.MoboxWebS();
@@ -1250,7 +1252,7 @@ namespace TalteVo.Services
                 foreach (AppAceInfo info in aceinfo)
                 {
                     permits += string.Format(RequestConfig.AppSetAppACE_Permit,
-                        info.Type, info.ID, info.Name, info.Purview);
+                        info.Type, SecurityElement.Escape(info.ID), SecurityElement.Escape(info.Name), info.Purview);
                 }
 
                 TalteVo.Services.OIMoboxWebS.MoboxWebS moboxWebS = new TalteVo.Services.OIMoboxWebS.MoboxWebS();
@@ -1622,7 +1624,7 @@ namespace TalteVo.Services
         public string csvHandlerStr(string str)
         {
             string resultStr = str;
-            if (str.Contains(","))
+            if (str.IndexOfAny(new[] { ',', '"', '\n', '\r' }) >= 0)
             {
                 if (str.Contains("\""))
                 {
@@ -1835,6 +1837,7 @@ namespace TalteVo.Services
                             }
                             new_area.App = file_list;
                             area_list.Add(new_area);
+                            file_list = new List<AppInfo>();
                         }
                         else
                         {

@@ -309,6 +309,10 @@ namespace TalteVo.Services.CadConfig
                     List<CADInAttrInfo> attrInfoLeft = attrInfosLeft[j].AttrRelation;
 
                     //判断，如果第i个不是此值，就找到此值的位置进行交换。
+                    if (i + countDif >= attrInfoLeft.Count)
+                    {
+                        continue;
+                    }
                     CADInAttrInfo attrInfoSrc = attrInfoLeft[i + countDif];
                     if (attrInfoSrc.CADattr == preDefCadAttr)
                     {
@@ -418,7 +422,7 @@ namespace TalteVo.Services.CadConfig
 
                             List<ClassInfo> ClassInfos = new List<ClassInfo>();
 
-                            XmlNodeList nodeClassList = doc.SelectNodes("//ComposeClsList/Class");
+                            XmlNodeList nodeClassList = nodeComposeClass.SelectNodes(".//ComposeClsList/Class");
                             if (nodeClassList != null)
                             {
                                 foreach (XmlNode nodeClass in nodeClassList)

@@ -58,7 +58,7 @@ namespace TalteVo.Services.Code
                 List<CodeSegmentInfo> btresult = btquery.QueryMany(Reader_CodeSegmentInfo);
                
                 //第一部分(定义)
-                xmlPart1 = string.Format("<Body><CodeDef ID='{0}' Name='{1}' Order='{2}'  State='{3}' Ace='{4}' Img='{5}' bkColor='{6}'><Desc><![CDATA[{7}]]></Desc>",result.CN_G_ID.Trim(), result.CN_S_NAME.Trim(), result.CN_N_ORDER.Trim(), result.CN_N_STATE.Trim(), result.CN_C_ACE.Trim(), result.CN_S_IMG_FONT.Trim(), result.CN_S_BK_COLOR.Trim(),result.CN_S_DESC.Trim());
+                xmlPart1 = string.Format("<Body><CodeDef ID='{0}' Name='{1}' Order='{2}'  State='{3}' Ace='{4}' Img='{5}' bkColor='{6}'><Desc><![CDATA[{7}]]></Desc>",XmlText(result.CN_G_ID.Trim()), XmlText(result.CN_S_NAME.Trim()), XmlText(result.CN_N_ORDER.Trim()), XmlText(result.CN_N_STATE.Trim()), XmlText(result.CN_C_ACE.Trim()), XmlText(result.CN_S_IMG_FONT.Trim()), XmlText(result.CN_S_BK_COLOR.Trim()),result.CN_S_DESC.Trim());
 
                 for (int i = 0; i < btresult.Count; i++)
                 {
@@ -71,23 +71,23 @@ namespace TalteVo.Services.Code
                     { 
                         case "0":
                             xmlPart2 = string.Format("<Segment ID='{0}' Name='{1}' Order='{2}' Size='{3}' Type='{4}'><FixCode>{5}</FixCode></Segment>",
-                                info.CN_G_CODE_ID.Trim(), info.CN_S_NAME.Trim(), info.CN_N_ORDER.Trim(), info.CN_N_CODE_SIZE.Trim(), info.CN_N_TYPE.Trim(), info.CN_S_FIXCODE.Trim());
+                                XmlText(info.CN_G_CODE_ID.Trim()), XmlText(info.CN_S_NAME.Trim()), XmlText(info.CN_N_ORDER.Trim()), XmlText(info.CN_N_CODE_SIZE.Trim()), XmlText(info.CN_N_TYPE.Trim()), XmlText(info.CN_S_FIXCODE.Trim()));
                             break;
                         case "1":
                             xmlPart2 = string.Format("<Segment ID='{0}' Name='{1}' Order='{2}' Size='{3}' Type='{4}'><DictID>{5}</DictID><Note>{6}</Note></Segment>",
-                                info.CN_G_CODE_ID.Trim(), info.CN_S_NAME.Trim(), info.CN_N_ORDER.Trim(), info.CN_N_CODE_SIZE.Trim(), info.CN_N_TYPE.Trim(), info.CN_G_DICT.Trim(),info.CN_S_NOTE.Trim());
+                                XmlText(info.CN_G_CODE_ID.Trim()), XmlText(info.CN_S_NAME.Trim()), XmlText(info.CN_N_ORDER.Trim()), XmlText(info.CN_N_CODE_SIZE.Trim()), XmlText(info.CN_N_TYPE.Trim()), XmlText(info.CN_G_DICT.Trim()),XmlText(info.CN_S_NOTE.Trim()));
                             break;
                         case "2":
                             xmlPart2 = string.Format("<Segment ID='{0}' Name='{1}' Order='{2}' Size='{3}' Type='{4}'><DictID>{5}</DictID><Note>{6}</Note></Segment>",
-                                info.CN_G_CODE_ID.Trim(), info.CN_S_NAME.Trim(), info.CN_N_ORDER.Trim(), info.CN_N_CODE_SIZE.Trim(), info.CN_N_TYPE.Trim(), info.CN_G_DICT.Trim(),info.CN_S_NOTE.Trim());
+                                XmlText(info.CN_G_CODE_ID.Trim()), XmlText(info.CN_S_NAME.Trim()), XmlText(info.CN_N_ORDER.Trim()), XmlText(info.CN_N_CODE_SIZE.Trim()), XmlText(info.CN_N_TYPE.Trim()), XmlText(info.CN_G_DICT.Trim()),XmlText(info.CN_S_NOTE.Trim()));
                             break;
                         case "3":
                             xmlPart2 = string.Format("<Segment ID='{0}' Name='{1}' Order='{2}' Size='{3}' Type='{4}'><PreFix>{5}</PreFix></Segment>",
-                                info.CN_G_CODE_ID.Trim(), info.CN_S_NAME.Trim(), info.CN_N_ORDER.Trim(), info.CN_N_CODE_SIZE.Trim(), info.CN_N_TYPE.Trim(), info.CN_S_PREFIX.Trim());
+                                XmlText(info.CN_G_CODE_ID.Trim()), XmlText(info.CN_S_NAME.Trim()), XmlText(info.CN_N_ORDER.Trim()), XmlText(info.CN_N_CODE_SIZE.Trim()), XmlText(info.CN_N_TYPE.Trim()), XmlText(info.CN_S_PREFIX.Trim()));
                             break;
                         case "4":
                             xmlPart2 = string.Format("<Segment ID='{0}' Name='{1}' Order='{2}' Size='{3}' Type='{4}'><DateType>{5}</DateType></Segment>",
-                                info.CN_G_CODE_ID.Trim(), info.CN_S_NAME.Trim(), info.CN_N_ORDER.Trim(), info.CN_N_CODE_SIZE.Trim(), info.CN_N_TYPE.Trim(), info.CN_N_DATE_TYPE.Trim());
+                                XmlText(info.CN_G_CODE_ID.Trim()), XmlText(info.CN_S_NAME.Trim()), XmlText(info.CN_N_ORDER.Trim()), XmlText(info.CN_N_CODE_SIZE.Trim()), XmlText(info.CN_N_TYPE.Trim()), XmlText(info.CN_N_DATE_TYPE.Trim()));
                             break;
                         default:
                             // continue skips the append below, so xmlPart2 still holds the
@@ -169,9 +169,9 @@ namespace TalteVo.Services.Code
                 codedefInfo.CN_N_ORDER = XmlFun.selectAttributValue(codedefElem, "Order");
                 codedefInfo.CN_S_CREATOR = XmlFun.selectAttributValue(codedefElem, "CreatorId");
                 codedefInfo.CN_S_CREATOR_NAME = XmlFun.selectAttributValue(codedefElem, "CreatorName");               
-                // Desc is read as an attribute of CodeDef, while the export writes it as a child
-                // element inside CDATA.
-                string strDesc = XmlFun.selectAttributValue(codedefElem, "Desc");
+                // Desc is read from the child element of CodeDef, which the export writes inside
+                // CDATA.
+                string strDesc = XmlFun.selectNodeValue(codedefElem, "Desc");
                 // Backslashes in the description become spaces; those in the preview below are
                 // removed outright.
                 codedefInfo.CN_S_DESC = strDesc.Replace('\\', ' ');

@@ -45,6 +45,10 @@ namespace TalteVo.Services.Code
                 {
                     sql = sql.AndWhere("CN_G_CODE_ID=@codeid").Parameter("codeid", codeid);
                 }
+                if (!string.IsNullOrEmpty(codename))
+                {
+                    sql = sql.AndWhere("CN_S_DEF_NAME like @codename").Parameter("codename", "%" + codename + "%");
+                }
 
 
                 if (!string.IsNullOrEmpty(note))
@@ -63,6 +67,7 @@ namespace TalteVo.Services.Code
 
                 FluentData.IDbCommand countCmd = db.Sql("select count(*) from OI_CODE_REGISTER where 1=1 " +
                  (!string.IsNullOrEmpty(codeid) ? " and CN_G_CODE_ID=@codeid" : "") +
+                 (!string.IsNullOrEmpty(codename) ? " and CN_S_DEF_NAME like @codename" : "") +
 
                 (!string.IsNullOrEmpty(note) ? " and ( CN_S_NOTE like @note" : "") +
                 (!string.IsNullOrEmpty(note) ? " or CN_S_CODE like @note)" : "") +
@@ -70,6 +75,10 @@ namespace TalteVo.Services.Code
                 if (!string.IsNullOrEmpty(codeid))
                 {
                     countCmd = countCmd.Parameter("codeid", codeid);
+                }
+                if (!string.IsNullOrEmpty(codename))
+                {
+                    countCmd = countCmd.Parameter("codename", "%" + codename + "%");
                 }
                 if (!string.IsNullOrEmpty(note))
                 {

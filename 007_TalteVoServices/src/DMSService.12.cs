@@ -35,10 +35,10 @@ namespace TalteVo.Services
                 // Reading the session user is inside the try, so a missing session is returned as
                 // an UNKNOWN result instead of being thrown to the caller.
                 UserInfo user = UserSession.CurrentInfo.User;
-                // The ID and the user fields are inserted into the request URL by string.Format
-                // without escaping. The placeholder order in RequestConfig.DMSDocUnarchive must be
+                // The ID is XML-escaped and, with the user fields, inserted into the request URL by
+                // string.Format. The placeholder order in RequestConfig.DMSDocUnarchive must be
                 // id, user ID, name, session ID.
-                string url = string.Format(RequestConfig.DMSDocUnarchive, id, user.ID, user.Name, user.SessionID);
+                string url = string.Format(RequestConfig.DMSDocUnarchive, EscapeXml(id), user.ID, user.Name, user.SessionID);
                 NetDiskWebS.NetDiskWebS service = new NetDiskWebS.NetDiskWebS();
                 string s = service.DMSDocUnarchive(url);
                 XmlDocument doc = XmlFun.newDoc(s);
@@ -114,9 +114,9 @@ namespace TalteVo.Services
 
                 NetDiskWebS.NetDiskWebS service = new NetDiskWebS.NetDiskWebS();
                 // to_catalog_id is not checked, so an empty or null value is passed through to the
-                // format string as is. The argument order must match the placeholders in
+                // format string. The argument order must match the placeholders in
                 // RequestConfig.DMSCatalogMove: cabinet, catalog, target, user ID, name, session.
-                string url = string.Format(RequestConfig.DMSCatalogMove, query.cabinet_id, query.catalog_id, query.to_catalog_id, user.ID, user.Name, user.SessionID);
+                string url = string.Format(RequestConfig.DMSCatalogMove, EscapeXml(query.cabinet_id), EscapeXml(query.catalog_id), EscapeXml(query.to_catalog_id), user.ID, user.Name, user.SessionID);
                 string s = service.DMSCatalogMove(url);
                 XmlDocument doc = XmlFun.newDoc(s);
                 if (doc == null)
@@ -186,7 +186,7 @@ namespace TalteVo.Services
                 NetDiskWebS.NetDiskWebS service = new NetDiskWebS.NetDiskWebS();
                 // The placeholder order in RequestConfig.DMSCatalogDelete must be cabinet,
                 // catalog, user ID, name, session ID.
-                string url = string.Format(RequestConfig.DMSCatalogDelete, query.cabinet_id, query.catalog_id, user.ID, user.Name, user.SessionID);
+                string url = string.Format(RequestConfig.DMSCatalogDelete, EscapeXml(query.cabinet_id), EscapeXml(query.catalog_id), user.ID, user.Name, user.SessionID);
                 string s = service.DMSCatalogDelete(url);
                 XmlDocument doc = XmlFun.newDoc(s);
                 if (doc == null)

@@ -52,7 +52,7 @@ namespace TalteVo.Services
                 // The user's ID, name and session ID travel with the cabinet and catalog IDs.
                 // catalog_id is not checked, so a missing value is formatted into the request as
                 // is.
-                String request = String.Format(RequestConfig.DMSCatGetSubCount, query.cabinet_id, query.catalog_id, user.ID, user.Name, user.SessionID);
+                String request = String.Format(RequestConfig.DMSCatGetSubCount, EscapeXml((object)query.cabinet_id), EscapeXml((object)query.catalog_id), user.ID, user.Name, user.SessionID);
 
                 string res = client.DMSCatalogGetSubCount(request);
                 //解析返回的xml

@@ -6,6 +6,7 @@ using FluentData;
 using System.Web.Services;
 using TalteVo.Core;
 using System.Collections.Generic;
+using System.Text.RegularExpressions;
 using Newtonsoft.Json;
 
 
@@ -69,6 +70,16 @@ namespace TalteVo.Services
                 {
                     ret.code = ResultCode.PARAM_ERROR;
                     ret.msg = "文档查询失败，原因：参数错误：query.fileds空";
+                    ret.data = null;
+                    return ret;
+                }
+
+                if (!IsSafeSqlPart((string)query.fileds, @"^\s*[\w\.\[\]\*]+(\s*,\s*[\w\.\[\]\*]+)*\s*$")
+                    || !IsSafeSqlPart((string)query.sindex, @"^\s*([\w\.\[\]]+(\s*,\s*[\w\.\[\]]+)*)?\s*$")
+                    || !IsSafeSqlPart((string)query.sord, @"^\s*(asc|desc)?\s*$"))
+                {
+                    ret.code = ResultCode.PARAM_ERROR;
+                    ret.msg = "文档查询失败，原因：参数错误：query.fileds/sindex/sord格式不正确";
                     ret.data = null;
                     return ret;
                 }
@@ -139,6 +150,11 @@ namespace TalteVo.Services
                 ret.data = null;
             }
             return ret;
+        }
+
+        private static bool IsSafeSqlPart(string text, string pattern)
+        {
+            return Regex.IsMatch(text ?? "", pattern, RegexOptions.IgnoreCase);
         }
     }
 }

@@ -7,6 +7,7 @@ using System.Data.SqlClient;
 using System.Diagnostics.CodeAnalysis;
 using System.Dynamic;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Web;
 
 namespace TalteVo.Services
@@ -64,7 +65,25 @@ namespace TalteVo.Services
 					ret.data = null;
 					return ret;
 				}
-				order = String.IsNullOrEmpty(query.sindex) ? ("CN_T_CREATE " + query.sord) : (query.sindex + " " + query.sord);
+				String fileds = query.fileds;
+				if (!Regex.IsMatch(fileds, @"^\s*(\*|[\w\.\[\]]+(\s+(as\s+)?\w+)?)(\s*,\s*(\*|[\w\.\[\]]+(\s+(as\s+)?\w+)?))*\s*$", RegexOptions.IgnoreCase))
+				{
+					ret.code = ResultCode.PARAM_ERROR;
+					ret.msg = "文档查询失败，原因：参数错误：query.fileds格式错误";
+					ret.data = null;
+					return ret;
+				}
+				String sindex = query.sindex;
+				String sord = query.sord;
+				if ((!String.IsNullOrEmpty(sindex) && !Regex.IsMatch(sindex, @"^[\w\.\[\]]+$"))
+					|| (!String.IsNullOrEmpty(sord) && !Regex.IsMatch(sord, @"^\s*(asc|desc)?\s*$", RegexOptions.IgnoreCase)))
+				{
+					ret.code = ResultCode.PARAM_ERROR;
+					ret.msg = "查询档案柜目录下文档失败，原因：参数错误：排序参数格式错误";
+					ret.data = null;
+					return ret;
+				}
+				order = String.IsNullOrEmpty(sindex) ? ("CN_T_CREATE " + sord) : (sindex + " " + sord);
 				String cabinet_id = query.cabinet_id;
 				count_sql = "select count(*) from OI_DMS_DOC ";
 				where = "where CN_S_CABINET_ID=@cabinet_id";

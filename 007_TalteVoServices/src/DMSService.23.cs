@@ -50,6 +50,13 @@ namespace TalteVo.Services
                 NetDiskWebS.NetDiskWebS nWebS = new NetDiskWebS.NetDiskWebS();
 
                 string sorder = "";
+                if (!IsSafeSortToken((string)query.sindex) || !IsSafeSortDir((string)query.sord))
+                {
+                    ret.code = ResultCode.PARAM_ERROR;
+                    ret.msg = "文档查询失败，原因：参数错误：query.sindex/query.sord";
+                    ret.data = null;
+                    return ret;
+                }
                 if (query.sindex == "") sorder = string.Format("CN_T_CREATE {0}", query.sord);
                 else sorder = string.Format("{0} {1}", query.sindex, query.sord);
                 string strIn = string.Format(
@@ -168,6 +175,23 @@ namespace TalteVo.Services
                 ret.data = null;
                 return ret;
             }
+        }
+
+        private static bool IsSafeSortToken(string s)
+        {
+            if (s == null) return true;
+            foreach (char c in s)
+            {
+                if (!(c == '_' || c == '.' || (c < 128 && char.IsLetterOrDigit(c)))) return false;
+            }
+            return true;
+        }
+
+        private static bool IsSafeSortDir(string s)
+        {
+            return string.IsNullOrEmpty(s)
+                || string.Equals(s, "asc", StringComparison.OrdinalIgnoreCase)
+                || string.Equals(s, "desc", StringComparison.OrdinalIgnoreCase);
         }
     }
 }

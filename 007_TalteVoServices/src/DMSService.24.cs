@@ -91,7 +91,7 @@ namespace TalteVo.Services
                 }
                 string DefaultSortSql = "doc.CN_T_CREATE " + sord;
 
-                string CountSql = "select count(*) from OI_DMS_DOC doc ";
+                string CountSql = "select count(*) from OI_DMS_DOC doc INNER JOIN OI_DMS_CABINET cab ON doc.CN_S_CABINET_ID=cab.CN_S_ID ";
                 string nameSql = "";
                 string kwLike = null;
 
@@ -102,7 +102,7 @@ namespace TalteVo.Services
                     kwLike = "%" + (string)query.kw + "%";
                     nameSql = "where doc.CN_C_ACTIVE_VER = 'Y' and (doc.CN_S_NAME LIKE @kw or doc.CN_S_NAME LIKE @kw or doc.CN_S_DESC LIKE @kw or doc.CN_S_TAGS_NAME LIKE @kw or doc.CN_S_DOC_CODE LIKE @kw or doc.CN_S_NOTE LIKE @kw)";
                 }
-                CountSql += nameSql;
+                CountSql += nameSql == "" ? "where doc.CN_C_ACTIVE_VER = 'Y'" : nameSql;
                 // Paging uses "top psize ... not in (select top (pindex-1)*psize ids)" to skip
                 // earlier pages. Example: pindex 3, psize 20 skips the first 40 ids and returns
                 // the next 20. pindex and psize must parse as integers or the catch returns
@@ -128,14 +128,13 @@ namespace TalteVo.Services
                         IDictionary<String, Object> ex1 = scm;
                         foreach (var item in ex)
                         {
-                            // Each value is called with GetType, so a null column value throws and
-                            // lands in the catch.
+                            // A null column value is kept as null.
                             var scm1 = item.Value;
                             // Dates become short text: "month/day hour:minute" for the current
                             // year, otherwise year/month/day hour:minute. This relies on
                             // DateTime.ToString giving "yyyy/M/d H:mm:ss" order under the server
                             // culture; another culture changes the split parts or throws.
-                            if (scm1.GetType().FullName == "System.DateTime")
+                            if (scm1 != null && scm1.GetType().FullName == "System.DateTime")
                             {
                                 scm1 = scm1.ToString();
                                 string[] scm2 = scm1.ToString().Split('/');
@@ -149,7 +148,7 @@ namespace TalteVo.Services
                                     scm1 = scm2[0] + "/" + scm2[1] + "/" + scm3[0] + ":" + scm3[1];
                                 }
                             }
-                            else
+                            else if (scm1 != null)
                                 scm1 = scm1.ToString();
 
                             ex1[item.Key.ToString()] = scm1;
@@ -162,8 +161,8 @@ namespace TalteVo.Services
                 {
                     countCmd = countCmd.Parameter("kw", kwLike);
                 }
-                // The count query joins no cabinet, and without a keyword it has no active-version
-                // filter, so total can exceed the rows that paging can reach.
+                // The count query joins the cabinet and counts only active versions, like the
+                // select.
                 var result1 = countCmd.QuerySingle<double>();
                 var ps2 = int.Parse(query.psize);
                 // Page count rounds up. Example: 45 hits with psize 20 give 3 pages. The count is

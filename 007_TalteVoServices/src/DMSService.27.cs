@@ -347,13 +347,13 @@ namespace TalteVo.Services
                             info.FileTime = XmlFun.selectAttributValue(item, "FileTime");
                             info.FileSize = XmlFun.selectAttributValue(item, "FileSize");
                             //格式化大小
-                            if (Convert.ToInt32(info.FileSize) / 1024 > 1)
+                            if (Convert.ToInt64(info.FileSize) / 1024 > 1)
                             {
                                 // Size is kept in hundredths of a KB as an integer, so the result
                                 // truncates to two decimals: 5000 bytes gives 5000*100/1024 = 488,
-                                // shown as "4.88 KB". The multiply by 100 overflows int above
-                                // about 21 MB.
-                                int length = Convert.ToInt32(info.FileSize) * 100 / 1024;
+                                // shown as "4.88 KB". A 64-bit value is used so large files
+                                // do not overflow.
+                                long length = Convert.ToInt64(info.FileSize) * 100 / 1024;
 
                                 double xiaoshu = length / 100.00;
                                 info.FileSize = xiaoshu.ToString() + " KB";

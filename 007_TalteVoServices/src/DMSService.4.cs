@@ -119,12 +119,12 @@ namespace TalteVo.Services
                             }
                             // The reply gives the background colour as a decimal number, and this
                             // line turns it into a CSS-style hex string. For example, the default
-                            // 16768256 is 0xFFDD00, so it becomes "#ffdd00". Convert.ToString
-                            // gives lowercase hex and does not pad with zeros, so 255 becomes
-                            // "#ff", not "#0000ff". If the value is not numeric, long.Parse
+                            // 16768256 is 0xFFDD00, so it becomes "#ffdd00". The "x6" format
+                            // gives lowercase hex padded with zeros to six digits, so 255 becomes
+                            // "#0000ff". If the value is not numeric, long.Parse
                             // throws, the outer catch handles it, and the whole list call fails,
                             // not just this cabinet.
-                            a.BkColor = "#" + Convert.ToString(long.Parse(a.BkColor), 16);
+                            a.BkColor = "#" + long.Parse(a.BkColor).ToString("x6");
                             cabinets.Add(a);
                         }
                     }
@@ -228,7 +228,7 @@ namespace TalteVo.Services
                             // This uses the same decimal-to-hex conversion as the typed list. For
                             // example, 16768256 becomes "#ffdd00", and a value that is not numeric
                             // makes the whole call fail through the catch.
-                            a.BkColor = "#" + Convert.ToString(long.Parse(a.BkColor), 16);
+                            a.BkColor = "#" + long.Parse(a.BkColor).ToString("x6");
                             cabinets.Add(a);
                         }
                     }

@@ -111,13 +111,13 @@ namespace TalteVo.Services
                 string Params = string.Format(RequestConfig.DataObjComposeGetListByBOM
                     , query.SessionID
                     , query.Page
-                    , query.ItemCode
+                    , EscapeXml(query.ItemCode)
                     , query.BomType
-                    , query.Status
+                    , EscapeXml(query.Status)
                     , query.ExpandDate
                     , query.OnlyOneLvl
-                    , query.MakeRoute
-                    , query.AssemRoute
+                    , EscapeXml(query.MakeRoute)
+                    , EscapeXml(query.AssemRoute)
                     , query.ComposeDataClassID
                     , query.psize
                     , 1

@@ -175,14 +175,14 @@ namespace TalteVo.Services
                     {
                         // The ids are read only when no ErrInfo text is found. Otherwise the text
                         // is kept and turns the result into a failure below.
-                        if (string.IsNullOrEmpty(Core.XmlFun.selectNodeValue(nodeResult, "//ErrInfo")))
+                        if (string.IsNullOrEmpty(Core.XmlFun.selectNodeValue(nodeResult, "ErrInfo")))
                         {
                             strApplyId = Core.XmlFun.selectAttributValue(nodeResult, "ID");
                             strFileId = Core.XmlFun.selectAttributValue(nodeResult, "ID");
                         }
                         else
                         {
-                            strErrInfo = Core.XmlFun.selectNodeValue(nodeResult, "//ErrInfo");
+                            strErrInfo = Core.XmlFun.selectNodeValue(nodeResult, "ErrInfo");
                         }
                     }
                     if (string.IsNullOrEmpty(strErrInfo))

@@ -184,9 +184,9 @@ namespace TalteVo.Services
                             d.FileName = XmlFun.selectNodeValue(xe, "FileName");
                             d.Name = XmlFun.selectNodeValue(xe, "Name");
                             d.FileSize = XmlFun.selectAttributValue(xe, "FileSize");
-                            if ((Convert.ToInt32(d.FileSize) / 1024) > 1)
+                            if ((Convert.ToInt64(d.FileSize) / 1024) > 1)
                             {
-                                int sl = (Convert.ToInt32(d.FileSize) * 100 / 1024);
+                                Int64 sl = (Convert.ToInt64(d.FileSize) * 100 / 1024);
                                 double sl1 = sl / 100d;
                                 d.FileSize = sl1 + " KB";
                                 if ((sl1 / 1024) > 1)
@@ -309,7 +309,7 @@ namespace TalteVo.Services
             try
             {
                 UserInfo user = UserSession.CurrentInfo.User;
-                string req = string.Format(RequestConfig.DMS_RecycleBin_Restore, cabid, docid, catid, user.ID, user.Name, user.SessionID);
+                string req = string.Format(RequestConfig.DMS_RecycleBin_Restore, EscapeXml(cabid), EscapeXml(docid), EscapeXml(catid), user.ID, user.Name, user.SessionID);
                 NetDiskWebS.NetDiskWebS webser = new NetDiskWebS.NetDiskWebS();
                 NetDiskWebS.COIResponse res = webser.DMSCabinetRecycleBinRestore(req);
                 if (res.nErrCode == 0)
@@ -341,7 +341,7 @@ namespace TalteVo.Services
             try
             {
                 UserInfo user = UserSession.CurrentInfo.User;
-                string req = string.Format(RequestConfig.DMS_RecycleBin_Delete, cabid, docid, user.ID, user.Name, user.SessionID);
+                string req = string.Format(RequestConfig.DMS_RecycleBin_Delete, EscapeXml(cabid), EscapeXml(docid), user.ID, user.Name, user.SessionID);
                 NetDiskWebS.NetDiskWebS webser = new NetDiskWebS.NetDiskWebS();
                 NetDiskWebS.COIResponse res = webser.DMSCabinetRecycleBinDelete(req);
                 if (res.nErrCode == 0)
@@ -373,7 +373,7 @@ namespace TalteVo.Services
             try
             {
                 UserInfo user = UserSession.CurrentInfo.User;
-                string req = string.Format(RequestConfig.DMS_RecycleBin_Clean, cabid, user.ID, user.Name, user.SessionID);
+                string req = string.Format(RequestConfig.DMS_RecycleBin_Clean, EscapeXml(cabid), user.ID, user.Name, user.SessionID);
                 NetDiskWebS.NetDiskWebS webser = new NetDiskWebS.NetDiskWebS();
                 NetDiskWebS.COIResponse res = webser.DMSCabinetRecycleBinClean(req);
                 if (res.nErrCode == 0)

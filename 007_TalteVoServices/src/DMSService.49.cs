@@ -67,7 +67,6 @@ namespace TalteVo.Services
                                 .Column("CN_N_NUM", file.nNum + 1)
                                 .Where("CN_G_ID", id, DataTypes.Object)
                                 .Execute();
-                            szMsg = "超过最大下载次数";
                         }
                         else
                         {
@@ -213,7 +212,6 @@ namespace TalteVo.Services
                                     .Column("CN_N_NUM", file.nNum + 1)
                                     .Where("CN_G_ID", file.ID, DataTypes.Object)
                                     .Execute();
-                                szMsg = "超过最大下载次数";
                             }
                             else
                             {

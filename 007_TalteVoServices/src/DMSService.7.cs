@@ -50,7 +50,7 @@ namespace TalteVo.Services
 
                 // The argument order is cabinet, file, catalog, then the user's ID, name and
                 // session. The placeholders in the request template must follow this order.
-                string reqStr = String.Format(RequestConfig.DMSCabinetRecycleBinRestore, query.cabinet_id, query.id, query.catalog_id, user.ID, user.Name, user.SessionID);
+                string reqStr = String.Format(RequestConfig.DMSCabinetRecycleBinRestore, EscapeXml(query.cabinet_id), EscapeXml(query.id), EscapeXml(query.catalog_id), user.ID, EscapeXml(user.Name), EscapeXml(user.SessionID));
                 var service = new NetDiskWebS.NetDiskWebS();
                 var response = service.DMSCabinetRecycleBinRestore(reqStr);
 

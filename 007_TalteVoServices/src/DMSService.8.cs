@@ -53,8 +53,8 @@ namespace TalteVo.Services
                 //拼接请求参数
                 string req = string.Format(
                         RequestConfig.DMSCabinetRecycleBinDelete,
-                        query.cabinet_id,
-                        query.id,
+                        EscapeXml((object)query.cabinet_id),
+                        EscapeXml((object)query.id),
                         user.ID,
                         user.Name,
                         user.SessionID

@@ -28,7 +28,7 @@ namespace TalteVo.Services
             {
                 // The checks run in this order and stop at the first failure, so the message names
                 // only the first missing field. query.ver, cabinet_id and cabinet_name are not
-                // checked and pass to the request as they are.
+                // checked.
                 if (query == null)
                 {
                     ret.code = ResultCode.PARAM_ERROR;
@@ -70,14 +70,14 @@ namespace TalteVo.Services
                 // "1;A|2;B|" with a trailing separator.
                 foreach (var item in ul)
                 {
-                    userIDs += item.id + ";" + item.name + "|";
+                    userIDs += item.id + ";" + EscapeXml(item.name) + "|";
                 }
                 // The user's ID, name and session ID are added so the back end acts as the current
                 // user.
                 UserInfo user = UserSession.CurrentInfo.User;
                 string str = string.Format(
                     RequestConfig.DMS_Subscribe_AddUser,
-                    query.objID, query.objType, query.ver, query.cabinet_id, query.cabinet_name, query.objName, userIDs, user.ID, user.Name, user.SessionID
+                    query.objID, query.objType, query.ver, query.cabinet_id, EscapeXml((object)query.cabinet_name), EscapeXml((object)query.objName), userIDs, user.ID, user.Name, user.SessionID
                 );
 
                 NetDiskWebS.NetDiskWebS ap = new NetDiskWebS.NetDiskWebS();

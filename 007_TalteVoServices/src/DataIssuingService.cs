@@ -520,9 +520,12 @@ namespace TalteVo.Services
                     #endregion
                 }
 
-                ret.code = ResultCode.SUCCESS;
-                ret.msg = "";
-                ret.data = issuingId;
+                if (ret.code == ResultCode.SUCCESS)
+                {
+                    ret.code = ResultCode.SUCCESS;
+                    ret.msg = "";
+                    ret.data = issuingId;
+                }
             }
             catch (Exception ex)
             {
@@ -584,6 +587,7 @@ namespace TalteVo.Services
                             .Column("CN_N_ORDER", issuingdata.CN_N_ORDER)
                             .Column("CN_G_VID", issuingdata.CN_G_VID)
                             .Where("CN_G_ISSUING_ID",issuing.CN_G_ID)
+                            .Where("CN_S_OBJ_ID", issuingdata.CN_S_OBJ_ID)
                             .Execute();
                     }
                     dbc.Commit();
@@ -1043,18 +1047,15 @@ namespace TalteVo.Services
 
                 foreach (IssuingScopeInfo scopemember in scope)
                 {
-                    foreach (IssuingDataInfo issuingdata in data)
+                    if (scopemember.id.Length > 36)
                     {
-                        if (scopemember.id.Length > 36)
-                        {
-                            strofromid = scopemember.id;
-                        }
-                        else
-                        {
-                            strofromid = "{" + scopemember.id + "}";
-                        }
-                        strReceiverItem += string.Format(RequestConfig.Receiver, scopemember.type, strofromid, scopemember.name, '1');
+                        strofromid = scopemember.id;
                     }
+                    else
+                    {
+                        strofromid = "{" + scopemember.id + "}";
+                    }
+                    strReceiverItem += string.Format(RequestConfig.Receiver, scopemember.type, strofromid, scopemember.name, '1');
                 }
                 foreach (IssuingDataInfo issuingdata in data)
                 {
@@ -1112,8 +1113,8 @@ namespace TalteVo.Services
                     }
                     else
                     {
-                        ret.code = coiresponseCreate.nErrCode.ToString();
-                        ret.msg = coiresponseCreate.pszResult + "，错误码：" + coiresponseCreate.nErrCode;
+                        ret.code = coiresponse.nErrCode.ToString();
+                        ret.msg = coiresponse.pszResult + "，错误码：" + coiresponse.nErrCode;
                         ret.data = null;
                     }
                     #endregion
@@ -2507,7 +2508,7 @@ namespace TalteVo.Services
                 }
                 else
                 {
-                    where = "CN_N_STATE = 1";
+                    where += " and CN_N_STATE = 1)";
                 }
 
                 if (string.IsNullOrEmpty(order))

@@ -328,13 +328,13 @@ namespace TalteVo.Services
                         return ret;
                     }
                     string ErrCode = XmlFun.selectNodeValue(xmlDoc, "//ErrCode");
-                    if (ErrCode.Equals("0"))
+                    if (ErrCode.Equals("0") && ret.code != ResultCode.WEBSERVICE_UNKNOWN_ERROR)
                     {
                         ret.code = ResultCode.SUCCESS;
                         ret.msg = "";
                         ret.data = null;
                     }
-                    else
+                    else if (!ErrCode.Equals("0"))
                     {
                         ret.code = ResultCode.WEBSERVICE_UNKNOWN_ERROR;
                         ret.msg = XmlFun.selectNodeValue(xmlDoc, "//ErrInfo") + ",错误码：" + ErrCode;

@@ -267,8 +267,8 @@ namespace TalteVo.Services
                 {
                     ShopCalendarGetInfo cal = new ShopCalendarGetInfo();
                     // Only a null result is treated as an error here. An empty string reaches
-                    // XmlFun.newDoc. When nErrCode is not 0, no branch sets rt, so the default Ret
-                    // is returned.
+                    // XmlFun.newDoc. When nErrCode is not 0, the outer else reports the error
+                    // code.
                     if (wssRtn.pszResult != null)
                     {
                         XmlDocument xDoc = XmlFun.newDoc(wssRtn.pszResult);
@@ -303,6 +303,12 @@ namespace TalteVo.Services
                         rt.msg = wssRtn.pszResult + ",错误码：" + wssRtn.nErrCode;
                         rt.data = null;
                     }
+                }
+                else
+                {
+                    rt.code = ResultCode.WEBSERVICE_UNKNOWN_ERROR;
+                    rt.msg = wssRtn.pszResult + "，错误码：" + wssRtn.nErrCode;
+                    rt.data = null;
                 }
             }
             catch (Exception ex)
@@ -518,10 +524,13 @@ namespace TalteVo.Services
                     .QuerySingle<int>();
                 if (num > 0)
                 {
-                    // The existing row is updated through Updaterest, which filters on the current
-                    // year rather than newYear. When newYear is another year, that update matches
-                    // no row for the requested year, yet it still reports SUCCESS.
-                    ret = Updaterest("", orgid, rest);
+                    // The existing row for the requested year is updated.
+                    db.Sql("update OI_SYS_SHOP_CALENDAR set CN_N_WEEK_REST_DAY=@rest where CN_G_ORG_ID=@id and CN_N_YEAR=@year")
+                        .Parameter("rest", rest, DataTypes.String)
+                        .Parameter("id", orgid, DataTypes.String).Parameter("year", newYear, DataTypes.String).Execute();
+                    ret.code = ResultCode.SUCCESS;
+                    ret.msg = "";
+                    ret.data = null;
                 }
                 else
                 {
@@ -585,8 +594,8 @@ namespace TalteVo.Services
                         int result = db.Sql("select count(*) from OI_SYS_REST_DAY where CN_G_SC_ID=@id")
                             .Parameter("id", scid, DataTypes.String).QuerySingle<int>();
 
-                        // A calendar that never had rest, work or holiday rows is reported as
-                        // DB_DELETE_ERROR, even though its calendar row has already been deleted.
+                        // A calendar that never had rest, work or holiday rows has nothing more
+                        // to delete and is reported as SUCCESS.
                         if (result > 0)
                         {
                             int res = db.Delete("OI_SYS_REST_DAY").Where("CN_G_SC_ID",scid).Execute();
@@ -606,8 +615,8 @@ namespace TalteVo.Services
                         }
                         else
                         {
-                            ret.code = ResultCode.DB_DELETE_ERROR;
-                            ret.msg = "删除单位/部门日历的休息日/节假日定义不存在";
+                            ret.code = ResultCode.SUCCESS;
+                            ret.msg = "";
                             ret.data = null;
                         }
                     }

@@ -79,11 +79,11 @@ namespace TalteVo.Services
                 // query.
                 string satem = "CN_S_DOC_ID  in (( select CN_S_DOC_ID from (select ROW_NUMBER() OVER (ORDER BY " + orderby + ") AS pos,CN_S_DOC_ID from OI_DMS_FILE_CONVERSATION) as T where T.pos > " + (p - 1) * s + " AND T.pos <=" + p * s + ")) order by " + orderby;
                 // Sorting by creation time replaces the position window with a time boundary taken
-                // from the first sl rows. Only lowercase "asc" takes the first branch. Any other
-                // accepted direction, including "ASC" or an empty one, takes the "<=" branch.
+                // from the first sl rows. An empty direction or "asc" in any case takes the first
+                // branch. "desc" in any case takes the "<=" branch.
                 if (i == "CN_T_CREATE")
                 {
-                    if (d == "asc")
+                    if (string.IsNullOrEmpty(d) || d.Equals("asc", StringComparison.OrdinalIgnoreCase))
                     {
                         // With sl=40 in ascending order, the boundary is the latest of the 40
                         // earliest times. The query then returns up to s rows at or after that
@@ -141,7 +141,7 @@ namespace TalteVo.Services
                 string satem = "CN_S_DOC_ID  in (( select CN_S_DOC_ID from (select ROW_NUMBER() OVER (ORDER BY " + orderby + ") AS pos,CN_S_DOC_ID from OI_DMS_FILE_CONVER_ERR) as T where T.pos > " + (p - 1) * s + " AND T.pos <=" + p * s + ")) order by " + orderby;
                 if (i == "CN_T_CREATE")
                 {
-                    if (d == "asc")
+                    if (string.IsNullOrEmpty(d) || d.Equals("asc", StringComparison.OrdinalIgnoreCase))
                     {
                         // Same time-boundary paging as the conversion list, using the failure
                         // table.

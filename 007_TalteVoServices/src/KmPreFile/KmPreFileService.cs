@@ -245,7 +245,7 @@ namespace TalteVo.Services.KmPreFile
                     string docParam = string.Format(RequestConfig.DMSDocCreate,
                         cabinet_id, catalog_id, item.ClassID, item.FileServer, "{" + item.FileID + "}", item.FileSize, item.Name, item.FileName, item.Tags, item.Desc, attachxml, extattrxml, user.ID, user.Name, user.SessionID,
                         item.FileMD5, item.FileTime, item.Code, miji, qixian, item.Author, item.AuthorDepart, item.Ver,
-                        miji.Split('|')[0], miji.Split('|')[1], item.Note
+                        miji.Split('|')[0], miji.Split('|').Length > 1 ? miji.Split('|')[1] : "", item.Note
                     );
                     string txtResult = webservice.DMSDocCreate(docParam);
 
@@ -273,6 +273,7 @@ namespace TalteVo.Services.KmPreFile
                         ret.code = ResultCode.WEBSERVICE_UNKNOWN_ERROR;
                         ret.msg = "创建文档失败，原因：" + XmlFun.selectNodeValue(xmlDoc, "//ErrInfo") + "，错误码：" + retCode;
                         ret.data = null;
+                        return ret;
                     }
                 }
             }

@@ -941,7 +941,7 @@ namespace TalteVo.Services
                 var user = UserSession.CurrentInfo.User;
                 // The edited section itself is excluded by id, so keeping its current title passes
                 // the check.
-                var isrepeat = db.Sql("select count(*) from OI_KM_KP_SEGMENT where CN_S_SEG_TITLE=@name and CN_G_ID !=@gid")
+                var isrepeat = db.Sql("select count(*) from OI_KM_KP_SEGMENT where CN_S_SEG_TITLE=@name and CN_G_ID !=@gid and CN_G_KP_ID =(select CN_G_KP_ID from OI_KM_KP_SEGMENT where CN_G_ID =@gid)")
                         .Parameter("name", name, DataTypes.Object)
                         .Parameter("gid", sid, DataTypes.Object)
                         .QuerySingle<int>();

@@ -140,10 +140,18 @@ namespace TalteVo.Services
                 }
                 else
                 {
-                    // For "groupNull" the count ignores the approval and group filters, unlike the
-                    // page query, which still applies them.
-                    total = db.Sql("Select count(*) From dbo.OI_PM_TAG Where CN_S_GROUP=''")
-                              .QuerySingle<double>();
+                    // For "groupNull" the count applies the approval and group filters as well, like
+                    // the page query.
+                    IDbCommand nullCountCmd = db.Sql("Select count(*) From dbo.OI_PM_TAG Where CN_S_GROUP=''" + (!string.IsNullOrEmpty(isok) ? " and CN_C_ISOK=@isok" : "") + (!string.IsNullOrEmpty(ldt_item_name) ? " and CN_S_GROUP=@group" : ""));
+                    if (!string.IsNullOrEmpty(isok))
+                    {
+                        nullCountCmd = nullCountCmd.Parameter("isok", isok);
+                    }
+                    if (!string.IsNullOrEmpty(ldt_item_name))
+                    {
+                        nullCountCmd = nullCountCmd.Parameter("group", ldt_item_name);
+                    }
+                    total = nullCountCmd.QuerySingle<double>();
                 }
 
 

@@ -26,11 +26,11 @@ namespace TalteVo.Services
             try
             {
                 UserInfo user = UserSession.CurrentInfo.User;
-                var req = db.Select<MsgInfo>("*").From("dbo.OI_SYS_MSG");
+                var req = db.Select<MsgInfo>("*").From("dbo.OI_SYS_MSG")
+                    .Where("CN_S_RECEIVER_ID=@uid").Parameter("uid", user.ID);
                 if (!string.IsNullOrEmpty(state))
                 {
-                    req = req.Where("CN_N_STATE=@state").Parameter("state", state)
-                       .AndWhere("CN_S_RECEIVER_ID=@uid").Parameter("uid", user.ID)
+                    req = req.AndWhere("CN_N_STATE=@state").Parameter("state", state)
                        .OrderBy("CN_T_SEND desc");
                 }
                 var list = req.QueryMany(Reader_MsgInfo);

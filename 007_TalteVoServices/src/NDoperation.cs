@@ -464,9 +464,9 @@ namespace TalteVo.Services
 
                         //客户端文档单位识别
                         doc.FileSize = XmlFun.selectAttributValue(docElement, "FileSize");
-                        if (Convert.ToInt32(doc.FileSize) / 1024 > 1)
+                        if (Convert.ToInt64(doc.FileSize) / 1024 > 1)
                         {
-                            double fs = Convert.ToInt32(doc.FileSize) / 1024;
+                            double fs = Convert.ToInt64(doc.FileSize) / 1024;
                             doc.FileSize = fs.ToString() + "K";
                             if (fs / 1024 > 1)
                             {
@@ -2541,9 +2541,9 @@ namespace TalteVo.Services
                             info.FileType = XmlFun.selectAttributValue(node, "FileType");
                             info.FileTime = XmlFun.selectAttributValue(node, "FileTime");
                             info.FileSize = XmlFun.selectAttributValue(node, "FileSize");
-                            if (Convert.ToInt32(info.FileSize) / 1024 > 1)
+                            if (Convert.ToInt64(info.FileSize) / 1024 > 1)
                             {
-                                int k = Convert.ToInt32(info.FileSize) * 100 / 1024;
+                                long k = Convert.ToInt64(info.FileSize) * 100 / 1024;
                                 double Fsize = (double)k / 100;
                                 info.FileSize = Fsize.ToString() + " KB";
                                 if (Fsize / 1024 > 1)

@@ -40,9 +40,8 @@ namespace TalteVo.Services.NPOI
                 rows.CreateCell(5).SetCellValue(rets.data[i].CN_T_OPERATING.ToString());
                 rows.CreateCell(6).SetCellValue(rets.data[i].CN_S_NOTE.ToString());
             }
-            // OpenWrite does not truncate, so if an existing file is longer than the new workbook
-            // its trailing bytes stay in place.
-            using (FileStream fs = System.IO.File.OpenWrite("d:\\日志记录excel.xls"))
+            // Create truncates any existing file, so no trailing bytes from an earlier export remain.
+            using (FileStream fs = System.IO.File.Create("d:\\日志记录excel.xls"))
             {
                 wk.Write(fs);
             }
@@ -251,7 +250,7 @@ namespace TalteVo.Services.NPOI
                 // The extractor returns the whole document text; the paragraph list filled above
                 // is not placed in the result.
                 XWPFWordExtractor extractor = new XWPFWordExtractor(document);
-                ret.data = extractor.ToString();
+                ret.data = extractor.Text;
                 return ret;
             }
         }
@@ -288,13 +287,12 @@ namespace TalteVo.Services.NPOI
         {
             #region 1. 创建Word运行环境
             //1.创建Word运行环境
-            Microsoft.Office.Interop.Word.Application wordApp = new Microsoft.Office.Interop.Word.Application();
+            Microsoft.Office.Interop.Word.Application wordApp = null;
             string splitString = string.Empty;    //Word 目录(TOC)拆分符
             char[] splitChars = null;    //目录(TOC)拆分符 字符数组
             string AllText = string.Empty;    //Word 目录(TOC)文本
             string[] tocArray = null;    //存储Word目录(TOC)分割之后的节点
-            // This replaces the Application created at the declaration, so two Word instances are
-            // started per call.
+            // The Word instance is created here, so one Word instance is started per call.
             wordApp = new Microsoft.Office.Interop.Word.Application();
             wordApp.Visible = true;
             #endregion

@@ -193,16 +193,7 @@ namespace TalteVo.Services
         }
         public static string Win7orXp_48(string tp)
         {
-            Random r = new Random();
-            int wizard = r.Next(0, 10);
-            switch (wizard % 3)
-            {
-                case 0: return "doc_48.png";
-                case 1: return "rar_48.png";
-                case 2: return "xls_48.png";
-                default: return "doc_48.png";
-
-            }
+            return SixteenFileTypeImg(tp ?? "", "48");
 
         }
     }

@@ -40,7 +40,7 @@ namespace TalteVo.Services
 				string strRequestID = this.NewGuid();
 				// query is dynamic, so a missing orgid member throws at run time and is reported
 				// through the catch, not as PARAM_ERROR.
-				string strRequestBody = string.Format(RequestConfig.OrgDelete, query.orgid, UserInfo.ID, UserInfo.SessionID);
+				string strRequestBody = string.Format(RequestConfig.OrgDelete, XmlEscape(query.orgid), UserInfo.ID, UserInfo.SessionID);
 				string strOutput = clsOrgWebS.OrgDelete(strRequestBody);
 
 				//解析XML

@@ -79,10 +79,9 @@ namespace TalteVo.Services
                             _orgresp.Desc = TalteVo.Core.XmlFun.selectNodeValue(xe, "Desc");
                             _orgresp.Addr = TalteVo.Core.XmlFun.selectNodeValue(xe, "Addr");
 
-                            // The unit fields come from the first Unit element anywhere in the
-                            // response, not from inside this Org, so every entry in the list gets
-                            // the same unit values.
-                            XmlNode xnUnit = xmlDoc.SelectSingleNode("//Unit");
+                            // The unit fields come from the Unit element inside this Org, so each
+                            // entry in the list carries its own unit values.
+                            XmlNode xnUnit = xnode.SelectSingleNode("Unit");
                             XmlElement xeUnit = xnUnit as System.Xml.XmlElement;
                             _orgresp.UnitType = TalteVo.Core.XmlFun.selectAttributValue(xeUnit, "Type");
                             _orgresp.UserLimit = TalteVo.Core.XmlFun.selectAttributValue(xeUnit, "UserLimit");

@@ -78,7 +78,7 @@ namespace TalteVo.Services
                             leader.Mobile = XmlFun.selectAttributValue(fieldNode, "Mobile");
                             leader.Email = XmlFun.selectAttributValue(fieldNode, "Email");
                             leader.WeChat = XmlFun.selectAttributValue(fieldNode, "WeChat");
-                            user.Title = XmlFun.selectAttributValue(fieldNode, "Title");
+                            leader.Title = XmlFun.selectAttributValue(fieldNode, "Title");
                             userList.Add(leader);
                         }
                     }

@@ -42,7 +42,7 @@ namespace TalteVo.Services
                 }
 
                 OrgWebS.OrgWebS ws = new OrgWebS.OrgWebS();
-                string xmlDoc = string.Format(RequestConfig.UserRemoveLeader, query.login, query.leaders, userInfo.ID, userInfo.SessionID);
+                string xmlDoc = string.Format(RequestConfig.UserRemoveLeader, XmlEscape(query.login), XmlEscape(query.leaders), userInfo.ID, userInfo.SessionID);
 
                 string returnXml = ws.UserRemoveLeader(xmlDoc);
                 XmlDocument xml = XmlFun.newDoc(returnXml);
@@ -103,7 +103,7 @@ namespace TalteVo.Services
                 }
 
                 OrgWebS.OrgWebS ws = new OrgWebS.OrgWebS();
-                string xmlDoc = string.Format(RequestConfig.UserAddSubordinate, query.login, query.userXml, query.orgXml, userInfo.ID, userInfo.SessionID);
+                string xmlDoc = string.Format(RequestConfig.UserAddSubordinate, XmlEscape(query.login), query.userXml, query.orgXml, userInfo.ID, userInfo.SessionID);
 
                 string returnXml = ws.UserAddSubordinate(xmlDoc);
                 XmlDocument xml = XmlFun.newDoc(returnXml);
@@ -163,7 +163,7 @@ namespace TalteVo.Services
                 }
 
                 OrgWebS.OrgWebS ws = new OrgWebS.OrgWebS();
-                string xmlDoc = string.Format(RequestConfig.UserRemoveSubordinate, query.login, query.userXml, query.orgXml, userInfo.ID, userInfo.SessionID);
+                string xmlDoc = string.Format(RequestConfig.UserRemoveSubordinate, XmlEscape(query.login), query.userXml, query.orgXml, userInfo.ID, userInfo.SessionID);
 
                 string returnXml = ws.UserRemoveSubordinate(xmlDoc);
                 XmlDocument xml = XmlFun.newDoc(returnXml);

@@ -27,7 +27,7 @@ namespace TalteVo.Services
                             .Parameter("state", state)
                             .AndWhere("CN_S_RECEIVER_ID=@uid")
                             .Parameter("uid", u.ID)
-                            .AndWhere("CN_N_RECEIVER_TYPE=0").OrderBy("CN_S_DISPLAYNAME desc");
+                            .AndWhere("CN_N_RECEIVER_TYPE=0").OrderBy("CN_S_DISPLAY_NAME desc");
                     }
                     else if (receivetype == "本部门")
                     {
@@ -35,7 +35,7 @@ namespace TalteVo.Services
                             .Parameter("state", state)
                             .AndWhere("CN_S_RECEIVER_ID=@uid")
                             .Parameter("uid", u.DeptID)
-                            .AndWhere("CN_N_RECEIVER_TYPE=1").OrderBy("CN_S_DISPLAYNAME desc");
+                            .AndWhere("CN_N_RECEIVER_TYPE=1").OrderBy("CN_S_DISPLAY_NAME desc");
                     }
                     else if (receivetype == "本单位")
                     {
@@ -43,12 +43,12 @@ namespace TalteVo.Services
                             .Parameter("state", state)
                             .AndWhere("CN_S_RECEIVER_ID=@uid")
                             .Parameter("uid", u.UnitID)
-                            .AndWhere("CN_N_RECEIVER_TYPE=1").OrderBy("CN_S_DISPLAYNAME desc");
+                            .AndWhere("CN_N_RECEIVER_TYPE=1").OrderBy("CN_S_DISPLAY_NAME desc");
                     }
                     else
                     {
                         pb = pb.Where("CN_N_STATE=@state")
-                            .Parameter("state", state).OrderBy("CN_S_DISPLAYNAME desc");
+                            .Parameter("state", state).OrderBy("CN_S_DISPLAY_NAME desc");
                     }
                 }
                 else
@@ -57,25 +57,25 @@ namespace TalteVo.Services
                     {
                         pb = pb.Where("CN_S_RECEIVER_ID=@uid")
                             .Parameter("uid", u.ID)
-                            .AndWhere("CN_N_RECEIVER_TYPE=0").OrderBy("CN_S_DISPLAYNAME desc");
+                            .AndWhere("CN_N_RECEIVER_TYPE=0").OrderBy("CN_S_DISPLAY_NAME desc");
                     }
                     else if (receivetype == "本部门")
                     {
                         pb = pb
                             .Where("CN_S_RECEIVER_ID=@uid")
                             .Parameter("uid", u.DeptID)
-                            .AndWhere("CN_N_RECEIVER_TYPE=1").OrderBy("CN_S_DISPLAYNAME desc");
+                            .AndWhere("CN_N_RECEIVER_TYPE=1").OrderBy("CN_S_DISPLAY_NAME desc");
                     }
                     else if (receivetype == "本单位")
                     {
                         pb = pb
                             .Where("CN_S_RECEIVER_ID=@uid")
                             .Parameter("uid", u.UnitID)
-                            .AndWhere("CN_N_RECEIVER_TYPE=1").OrderBy("CN_S_DISPLAYNAME desc");
+                            .AndWhere("CN_N_RECEIVER_TYPE=1").OrderBy("CN_S_DISPLAY_NAME desc");
                     }
                     else
                     {
-                        pb = pb.OrderBy("CN_S_DISPLAYNAME desc");
+                        pb = pb.OrderBy("CN_S_DISPLAY_NAME desc");
                     }
                 }
                 List<PaperInfo> list = pb.QueryMany(this.Reader_PaperInfo);

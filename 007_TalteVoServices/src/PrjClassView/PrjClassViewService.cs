@@ -134,9 +134,9 @@ namespace TalteVo.Services.PrjClassView
                 // sent; an empty list sends an empty entry block.
                 foreach (EMInfo aceInfo in classView.Ace)
                 {
-                    // Every entry is sent with the fixed value "1" in its fourth slot whatever its
-                    // own Purview holds. The fragments are joined in list order with no separator.
-                    prjClassViewAcesStr += string.Format(RequestConfig.ProjectViewAce, new object[] { EscapeXml(aceInfo.ID), EscapeXml(aceInfo.Name), EscapeXml(aceInfo.Type), "1" });
+                    // Every entry is sent with its own Purview ("1" where it has none) in its fourth
+                    // slot. The fragments are joined in list order with no separator.
+                    prjClassViewAcesStr += string.Format(RequestConfig.ProjectViewAce, new object[] { EscapeXml(aceInfo.ID), EscapeXml(aceInfo.Name), EscapeXml(aceInfo.Type), string.IsNullOrEmpty(aceInfo.Purview) ? "1" : EscapeXml(aceInfo.Purview) });
                 }
                 ZenvitiaWebS.ZenvitiaWebS svc = new ZenvitiaWebS.ZenvitiaWebS();
                 // The argument order must match the numbered placeholders of the ProjectViewAdd
@@ -184,11 +184,11 @@ namespace TalteVo.Services.PrjClassView
             try
             {
                 var prjClassViewAcesStr = "";
-                // Same rule as in add: Ace must not be null, and each entry goes out with the
-                // fixed value "1" instead of its own Purview.
+                // Same rule as in add: Ace must not be null, and each entry goes out with its
+                // own Purview.
                 foreach (EMInfo aceInfo in classView.Ace)
                 {
-                    prjClassViewAcesStr += string.Format(RequestConfig.ProjectViewAce, new object[] { EscapeXml(aceInfo.ID), EscapeXml(aceInfo.Name), EscapeXml(aceInfo.Type), "1" });
+                    prjClassViewAcesStr += string.Format(RequestConfig.ProjectViewAce, new object[] { EscapeXml(aceInfo.ID), EscapeXml(aceInfo.Name), EscapeXml(aceInfo.Type), string.IsNullOrEmpty(aceInfo.Purview) ? "1" : EscapeXml(aceInfo.Purview) });
                 }
                 ZenvitiaWebS.ZenvitiaWebS svc = new ZenvitiaWebS.ZenvitiaWebS();
                 // Same order as add, with the escaped id put first, so every later field sits one
@@ -232,6 +232,7 @@ namespace TalteVo.Services.PrjClassView
             try
             {
                 ZenvitiaWebS.ZenvitiaWebS svc = new ZenvitiaWebS.ZenvitiaWebS();
+                bool failed = false;
                 // A null list throws and is reported as a failure. An empty list sends nothing and
                 // returns a Ret with no code set.
                 foreach (ClassViewInfo viewinfo in classViewlist)
@@ -243,17 +244,18 @@ namespace TalteVo.Services.PrjClassView
                         EscapeXml(viewinfo.ID), currentUser.ID, currentUser.Name, currentUser.SessionID
                     });
                     COIResponse rsp = svc.ProjectViewDelete(strReq);
-                    // ret is overwritten on every pass, so the result describes only the last view
-                    // sent. An earlier error is lost if a later delete succeeds, and an exception
-                    // part way through leaves the views before it already deleted.
-                    if (rsp.nErrCode == 0)
+                    // A success does not overwrite an earlier failure, so the result reports the
+                    // last failed view, or the last view when all succeed. An exception part way
+                    // through leaves the views before it already deleted.
+                    if (rsp.nErrCode == 0 && !failed)
                     {
                         ret.code = ResultCode.SUCCESS;
                         ret.msg = "";
                         ret.data = rsp.pszResult;
                     }
-                    else
+                    else if (rsp.nErrCode != 0)
                     {
+                        failed = true;
                         ret.code = rsp.nErrCode.ToString();
                         ret.msg = rsp.pszResult + "，错误码：" + rsp.nErrCode;
                         ret.data = null;

@@ -15,6 +15,11 @@ namespace TalteVo.Services.PrjResources
     /// </summary>
     public class PrjResService : DataService<prjResGroupInfo>
     {
+        private static string Esc(object value)
+        {
+            return value == null ? "" : System.Security.SecurityElement.Escape(value.ToString());
+        }
+
         #region 得到项目资源分组列表
 
         /// <summary>
@@ -97,7 +102,7 @@ namespace TalteVo.Services.PrjResources
                     }
                     else
                     {
-                        name = string.Format(RequestConfig.ProjectResByGroupName, groupName);
+                        name = string.Format(RequestConfig.ProjectResByGroupName, Esc(groupName));
                     }
                 }
 
@@ -154,9 +159,9 @@ namespace TalteVo.Services.PrjResources
 
                 ZenvitiaWebS.ZenvitiaWebS gs = new ZenvitiaWebS.ZenvitiaWebS();
                 // There are ten arguments, and their order must match the ProjectResAdd format
-                // string. Neither values from query nor user names are escaped before they go into
-                // the URL.
-                string url = string.Format(RequestConfig.ProjectResAdd, query.Name,query.ResObjID,query.ResType,query.GroupName,query.Code,managedUser,query.Desc,userinfo.ID, userinfo.Name, userinfo.SessionID);
+                // string. Name, GroupName and Desc from query are escaped; other values and user
+                // names go into the URL as they are.
+                string url = string.Format(RequestConfig.ProjectResAdd, Esc(query.Name),query.ResObjID,query.ResType,Esc(query.GroupName),query.Code,managedUser,Esc(query.Desc),userinfo.ID, userinfo.Name, userinfo.SessionID);
 
                 COIResponse rsp = gs.ProjectResAdd(url);
                 if (rsp.nErrCode == 0)
@@ -203,7 +208,7 @@ namespace TalteVo.Services.PrjResources
                     managedUser = managedUser + string.Format(RequestConfig.prjResManagedUser, item.ID, item.Name);
                 }
                 ZenvitiaWebS.ZenvitiaWebS gs = new ZenvitiaWebS.ZenvitiaWebS();
-                string url = string.Format(RequestConfig.ProjectResUpdate, query.Id,query.State,query.GroupName,query.Code,managedUser,query.Desc,userinfo.ID, userinfo.Name, userinfo.SessionID);
+                string url = string.Format(RequestConfig.ProjectResUpdate, query.Id,query.State,Esc(query.GroupName),query.Code,managedUser,Esc(query.Desc),userinfo.ID, userinfo.Name, userinfo.SessionID);
 
                 COIResponse rsp = gs.ProjectResUpdate(url);
                 if (rsp.nErrCode == 0)
@@ -235,8 +240,8 @@ namespace TalteVo.Services.PrjResources
         #region 删除项目资源
 
         /// <summary>
-        /// Sends one remove request per resource, reusing a single service client. Ret is
-        /// overwritten on each pass, so the result describes only the last resource. An empty list
+        /// Sends one remove request per resource, reusing a single service client. Ret keeps the
+        /// last failure if any remove failed, otherwise the last resource's outcome. An empty list
         /// returns a Ret that no branch has set.
         /// </summary>
         public Ret ProjectResRemove(List<PrjResList> prjreslist)
@@ -249,12 +254,14 @@ namespace TalteVo.Services.PrjResources
                 ZenvitiaWebS.ZenvitiaWebS gs = new ZenvitiaWebS.ZenvitiaWebS();
                 // The loop does not stop on an error code, so the remaining resources are still
                 // sent after a failed one.
+                bool failed = false;
                 foreach (PrjResList prjres in prjreslist)
                 {
                     string url = string.Format(RequestConfig.ProjectResRemove,prjres.ResID, userinfo.ID, userinfo.Name, userinfo.SessionID);
                     COIResponse rsp = gs.ProjectResRemove(url);
                     if (rsp.nErrCode == 0)
                     {
+                        if (failed) continue;
                         ret.code = ResultCode.SUCCESS;
                         ret.msg = "";
                         ret.data = rsp.pszResult;
@@ -262,6 +269,7 @@ namespace TalteVo.Services.PrjResources
                     }
                     else
                     {
+                        failed = true;
                         ret.code = rsp.nErrCode.ToString();
                         ret.msg = rsp.pszResult + "，错误码：" + rsp.nErrCode;
                         ret.data = null;
@@ -295,7 +303,7 @@ namespace TalteVo.Services.PrjResources
             {
                 ZenvitiaWebS.ZenvitiaWebS gs = new ZenvitiaWebS.ZenvitiaWebS();
 
-                string url = string.Format(RequestConfig.ProjectResRenameGroup, query.GroupName,query.newName, userinfo.ID, userinfo.Name, userinfo.SessionID);
+                string url = string.Format(RequestConfig.ProjectResRenameGroup, Esc(query.GroupName),Esc(query.newName), userinfo.ID, userinfo.Name, userinfo.SessionID);
 
                 COIResponse rsp = gs.ProjectResRenameGroup(url);
                 if (rsp.nErrCode == 0)
@@ -336,7 +344,7 @@ namespace TalteVo.Services.PrjResources
             {
                 ZenvitiaWebS.ZenvitiaWebS gs = new ZenvitiaWebS.ZenvitiaWebS();
 
-                string url = string.Format(RequestConfig.ProjectResDeleteGroup,GroupName, userinfo.ID, userinfo.Name, userinfo.SessionID);
+                string url = string.Format(RequestConfig.ProjectResDeleteGroup,Esc(GroupName), userinfo.ID, userinfo.Name, userinfo.SessionID);
 
                 COIResponse rsp = gs.ProjectResDeleteGroup(url);
                 if (rsp.nErrCode == 0)

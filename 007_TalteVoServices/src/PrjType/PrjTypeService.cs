@@ -651,7 +651,7 @@ namespace TalteVo.Services.PrjType
             {
                 // A null query is replaced with an empty object, so the status check below runs on
                 // a non-null value.
-                if (query == null) { query = new { }; }
+                if (query == null) { query = new { status = (string)null }; }
                 var select = db.Select<SysDictInfo>("*")
                    .From("OI_SYS_DICT");
                 // The status filter is added only when a non-empty status is given. Otherwise all

@@ -6,6 +6,7 @@ namespace TalteVo.Services.QuestionNaire
     using TalteVo.Services.OIMoboxWebS;
     using System;
     using System.Text;
+    using System.Text.RegularExpressions;
 
     /// <summary>
     /// 功能：问卷文件定义服务类
@@ -86,6 +87,15 @@ namespace TalteVo.Services.QuestionNaire
         {
             conv.CN_S_GROUP = row.GetString("CN_S_GROUP");
         }
+
+        /// <summary>
+        /// 排序字段只允许列名及asc/desc
+        /// </summary>
+        private static string SafeOrder(string order)
+        {
+            if (string.IsNullOrEmpty(order)) return order;
+            return Regex.IsMatch(order, @"^\s*[A-Za-z_][A-Za-z0-9_\.]*(\s+(asc|desc))?(\s*,\s*[A-Za-z_][A-Za-z0-9_\.]*(\s+(asc|desc))?)*\s*$", RegexOptions.IgnoreCase) ? order : null;
+        }
         /// <summary>
         /// 功能：分页查询当前用户创建的非模板问卷
         /// </summary>
@@ -94,7 +104,7 @@ namespace TalteVo.Services.QuestionNaire
         {
             string pageSize = query.PageSize;
             string pageNumber = query.Page;
-            string order = query.Order;
+            string order = SafeOrder((string)query.Order);
             string search = query.where;
             string state = query.state;
             string group = query.group;
@@ -185,7 +195,7 @@ namespace TalteVo.Services.QuestionNaire
         {
             string pageSize = query.PageSize;
             string pageNumber = query.Page;
-            string order = query.Order;
+            string order = SafeOrder((string)query.Order);
             string search = query.where;
             string state = query.state;//状态
             string group = query.group;//组
@@ -277,7 +287,7 @@ namespace TalteVo.Services.QuestionNaire
         {
             string pageSize = query.PageSize;
             string pageNumber = query.Page;
-            string order = query.Order;
+            string order = SafeOrder((string)query.Order);
             string search = query.where;
             string state = query.state;
             string group = query.group;
@@ -362,7 +372,7 @@ namespace TalteVo.Services.QuestionNaire
         {
             string pageSize = query.PageSize;
             string pageNumber = query.Page;
-            string order = query.Order;
+            string order = SafeOrder((string)query.Order);
             string search = query.where;
             string state = query.state;
             string group = query.group;

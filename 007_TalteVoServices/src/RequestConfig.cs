@@ -167,7 +167,7 @@ namespace TalteVo.Services
         public static readonly string ND_CleanAll = "<Req><DataInfo></DataInfo><UserInfo Login='{0}' Name='{1}' SessionID='{2}' /></Req>";
 
         public static readonly string ND_CatGetLists = "<Req><DataInfo><ParentID>{0}</ParentID></DataInfo><UserInfo Login='{2}' Name='{3}' SessionID='{4}' /></Req>";
-        public static readonly string ND_CatGetListss = "<Req><DataInfo><ParentID>{0}</ParentID>[<ShareOwnerID>{1}</ShareOnwerID>]</DataInfo><UserInfo Login='{2}' Name='{3}' SessionID='{4}' /></Req>";
+        public static readonly string ND_CatGetListss = "<Req><DataInfo><ParentID>{0}</ParentID>[<ShareOwnerID>{1}</ShareOwnerID>]</DataInfo><UserInfo Login='{2}' Name='{3}' SessionID='{4}' /></Req>";
 
         public static readonly string ND_Doc_List = "<Req><DataInfo><CatalogID>{0}</CatalogID><IncludeCatalog>{1}</IncludeCatalog></DataInfo><UserInfo Login='{2}' Name='{3}' SessionID='{4}'/></Req>";
         public static readonly string ND_Doc_GetList = "<Req><DataInfo><CatalogID>{0}</CatalogID><IncludeCatalog>{1}</IncludeCatalog><OrderBy>{7}</OrderBy><Page>{2}</Page><NumPerPage>{3}</NumPerPage></DataInfo><UserInfo Login='{4}' Name='{5}' SessionID='{6}' /> </Req>";

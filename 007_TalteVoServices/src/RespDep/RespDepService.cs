@@ -181,8 +181,9 @@ namespace TalteVo.Services.RespDep
             {
                 var zenvitiaWebS = new ZenvitiaWebS.ZenvitiaWebS();
                 // Each department is deleted by its own back-end call; a failure does not stop the
-                // loop, and ret keeps only the last call's outcome, so an earlier error is
-                // overwritten by a later success.
+                // loop, and ret keeps the last failure if any call failed, otherwise the last
+                // call's outcome.
+                var failed = false;
                 foreach (var respdepart in respDepartlist)
                 {
                     // Only DepID is sent for a delete; the other fields of each item are ignored.
@@ -190,12 +191,14 @@ namespace TalteVo.Services.RespDep
                     var zenvitiaResult = zenvitiaWebS.RespDepDelete(jsonUrl);
                     if (zenvitiaResult.nErrCode == 0)
                     {
+                        if (failed) continue;
                         ret.code = ResultCode.SUCCESS;
                         ret.msg = "";
                         ret.data = zenvitiaResult.pszResult;
                     }
                     else
                     {
+                        failed = true;
                         ret.code = zenvitiaResult.nErrCode.ToString();
                         ret.msg = zenvitiaResult.pszResult + "，错误码：" + zenvitiaResult.nErrCode;
                         ret.data = null;

@@ -322,6 +322,7 @@ namespace TalteVo.Services
                     }
                     else
                     {
+                        userList = null;
                         throw (new Exception(ret.code + "，" + ret.msg));
                     }
                 }

@@ -76,7 +76,7 @@ namespace TalteVo.Services
                     property += string.Format(RequestConfig.MsgSendAddIn_Property,kv.key,kv.value);
                 }
                 string request = string.Format(RequestConfig.MsgSendAddIn,
-                    "ZenviTia",
+                    string.IsNullOrEmpty(stkmsginfo.AddIn) ? "ZenviTia" : stkmsginfo.AddIn,
                     stkmsginfo.Receiver,
                     stkmsginfo.ContentType,
                     stkmsginfo.AppType,

@@ -3967,7 +3967,7 @@ namespace TalteVo.Services
             try
             {
                 UserInfo currentUser = UserSession.CurrentInfo.User;
-                string strRequestXML = string.Format(RequestConfig.Vault_Catalog_GetObjList, vaultid, "", page, "20", "", currentUser.ID, currentUser.Name, currentUser.SessionID);
+                string strRequestXML = string.Format(RequestConfig.Vault_Catalog_GetObjList, vaultid, id, page, "20", "", currentUser.ID, currentUser.Name, currentUser.SessionID);
 
                 //调服务端接口                
                 NetDiskWebS.NetDiskWebS dvService = new NetDiskWebS.NetDiskWebS();

@@ -672,7 +672,6 @@ namespace TalteVo.Services.TaskTemplate
                             .Where("CN_G_ID", item.CN_G_ID)
                             .Execute();
                     }
-                    Tran.Commit();
                     if (num > 0)
                     {
                         // 删除时先删附件
@@ -711,8 +710,8 @@ namespace TalteVo.Services.TaskTemplate
                                     .Execute();
                             }
                         }
-                        Tran.Commit();
                     }
+                    Tran.Commit();
                 }
 
                 ret.code = ResultCode.SUCCESS;

@@ -135,7 +135,9 @@ namespace TalteVo.Services
                             // AddWithValue calls must follow the column order.
                             string query = "INSERT INTO TN_SYS_OIFILE_FILE_" + tabModer + "(CN_GUID,CN_S_FILENAME,CN_N_FILESIZE,CN_S_FILE_SAVEPATH,CN_S_APPTYPE,CN_N_ROOT_ID,CN_S_CREATOR,CN_T_CREATE) VALUES (?,?,?,?,?,?,?,getdate())";
                             string strCon = ConnString(doc);
-                            OleDbConnection cn = new OleDbConnection(strCon);
+                            int rs;
+                            using (OleDbConnection cn = new OleDbConnection(strCon))
+                            {
                             cn.Open();
                             OleDbCommand tbCha = cn.CreateCommand();
                             tbCha.Connection = cn;
@@ -147,7 +149,8 @@ namespace TalteVo.Services
                             tbCha.Parameters.AddWithValue("?", AppType);
                             tbCha.Parameters.AddWithValue("?", AppRootPathID);
                             tbCha.Parameters.AddWithValue("?", UserID);
-                            int rs = tbCha.ExecuteNonQuery();
+                            rs = tbCha.ExecuteNonQuery();
+                            }
                             if (rs > 0)
                             {
                                 // The move happens only after a successful insert, so a failed
@@ -276,7 +279,9 @@ namespace TalteVo.Services
                             string tabModer = GetTabMode(guid);//根据GUID计算出要存储选择的表，以10为余数只保留个位数
                             string query = "INSERT INTO TN_SYS_OIFILE_FILE_" + tabModer + "(CN_GUID,CN_S_FILENAME,CN_N_FILESIZE,CN_S_FILE_SAVEPATH,CN_S_APPTYPE,CN_N_ROOT_ID,CN_S_CREATOR,CN_T_CREATE) VALUES (?,?,?,?,?,?,?,getdate())";
                             string strCon = ConnString(doc);
-                            OleDbConnection cn = new OleDbConnection(strCon);
+                            int rs;
+                            using (OleDbConnection cn = new OleDbConnection(strCon))
+                            {
                             cn.Open();
                             OleDbCommand tbCha = cn.CreateCommand();
                             tbCha.Connection = cn;
@@ -288,7 +293,8 @@ namespace TalteVo.Services
                             tbCha.Parameters.AddWithValue("?", AppType);
                             tbCha.Parameters.AddWithValue("?", AppRootPathID);
                             tbCha.Parameters.AddWithValue("?", UserID);
-                            int rs = tbCha.ExecuteNonQuery();
+                            rs = tbCha.ExecuteNonQuery();
+                            }
                             if (rs > 0)
                             {
                                 f.MoveTo(fileSavePath + "\\" + fileName);
@@ -433,7 +439,9 @@ namespace TalteVo.Services
                 string tabModer = GetTabMode(guid);//根据GUID计算出要存储选择的表，以10为余数只保留个位数
                 string query = "INSERT INTO TN_SYS_OIFILE_FILE_" + tabModer + "(CN_GUID,CN_S_FILENAME,CN_N_FILESIZE,CN_S_FILE_SAVEPATH,CN_S_APPTYPE,CN_N_ROOT_ID,CN_S_CREATOR,CN_T_CREATE) VALUES (?,?,?,?,?,?,?,getdate())";
                 string strCon = ConnString(doc);
-                OleDbConnection cn = new OleDbConnection(strCon);
+                int rs;
+                using (OleDbConnection cn = new OleDbConnection(strCon))
+                {
                 cn.Open();
                 OleDbCommand tbCha = cn.CreateCommand();
                 tbCha.Connection = cn;
@@ -445,7 +453,8 @@ namespace TalteVo.Services
                 tbCha.Parameters.AddWithValue("?", AppType);
                 tbCha.Parameters.AddWithValue("?", AppRootPathID);
                 tbCha.Parameters.AddWithValue("?", UserID);
-                int rs = tbCha.ExecuteNonQuery();
+                rs = tbCha.ExecuteNonQuery();
+                }
                 if (rs > 0)
                 {
                     f.MoveTo(fileSavePath + "\\" + fileName);

@@ -111,7 +111,7 @@ namespace TalteVo.Services
                     if (!encrypt)
                     {
                         ASENCRYPTLib.EncryptComClass encryptComClass = new ASENCRYPTLib.EncryptComClass();
-                        oldEncryptPwd = encryptComClass.Encrypt(pwd, "YOUR_ENCRYPT_KEY");
+                        oldEncryptPwd = encryptComClass.Encrypt(decryptPwd, "YOUR_ENCRYPT_KEY");
                     }
                     userInfo.EncryptPwd = oldEncryptPwd;
                     userInfo.connIP = ip;

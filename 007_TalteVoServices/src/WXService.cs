@@ -63,9 +63,9 @@ namespace TalteVo.Services
             }
 
             // Stored values may carry padding, so they are trimmed before the check for empty. A
-            // null column value would fail on Trim, outside the try block.
-            strAppid = strAppid.Trim();
-            strSecret = strSecret.Trim();
+            // null column value is treated as empty before trimming.
+            strAppid = (strAppid ?? "").Trim();
+            strSecret = (strSecret ?? "").Trim();
 
             return ObtainToken(strAppid, strSecret);
         }

@@ -134,7 +134,7 @@ namespace TalteVo.Services
                                  dt = now.AddMonths(-6);
                                  break;
                            case "yy":
-                                 dt = now.AddMonths(-6);
+                                 dt = now.AddYears(-1);
                                  break;
 
                         }

@@ -123,7 +123,7 @@ namespace TalteVo.Services
                 //调用接口
                 WorkFlowWebS.WorkFlowWebS webs = new WorkFlowWebS.WorkFlowWebS();
                 string request = string.Format(RequestConfig.TaskGetCheckList,
-                    "1", session_id, order, pindex, psize, user.ID, user.Name, user.SessionID);
+                    "1", EscapeXml(session_id), EscapeXml(order), EscapeXml(pindex), EscapeXml(psize), user.ID, user.Name, user.SessionID);
 
                 COIResponse response = webs.TaskGetCheckList(request);
 
@@ -186,7 +186,7 @@ namespace TalteVo.Services
                     System.IO.Directory.CreateDirectory(logpath);
                 }
                 string file = logpath + @"\work.log";
-                sw = new System.IO.StreamWriter(System.IO.File.Open(file, System.IO.FileMode.OpenOrCreate));
+                sw = new System.IO.StreamWriter(System.IO.File.Open(file, System.IO.FileMode.Create, System.IO.FileAccess.Write, System.IO.FileShare.ReadWrite));
 
                 sw.WriteLine("WorkService.GetWorkData(TaskDataGetList)开始");
 
@@ -196,7 +196,7 @@ namespace TalteVo.Services
                 WorkFlowWebS.WorkFlowWebS webs = new WorkFlowWebS.WorkFlowWebS();
                 sw.WriteLine("WorkFlowWebS.URL - " + webs.Url);
                 string request = string.Format(RequestConfig.TaskDataGetList,
-                    id, "1", user.ID, user.Name, user.SessionID);
+                    EscapeXml(id), "1", user.ID, user.Name, user.SessionID);
 
                 string sessionId = Convert.ToString(user.SessionID);
                 sw.WriteLine("request - " + (string.IsNullOrEmpty(sessionId) ? request : request.Replace(sessionId, "***")));

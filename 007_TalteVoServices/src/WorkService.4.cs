@@ -80,11 +80,9 @@ namespace TalteVo.Services
                     Directory.CreateDirectory(dir);
                 }
                 string fn = dir + "\\work.log";
-                // OpenOrCreate does not truncate, so each call writes over the start of the
-                // existing file, and any older text longer than the new output is left after it. A
-                // concurrent call that has the file open makes File.Open throw, and the catch
-                // block then returns UNKNOWN.
-                sw = new StreamWriter(File.Open(fn, FileMode.OpenOrCreate));
+                // Each call starts the file afresh, and the file is opened with shared access so a
+                // concurrent call that also has it open does not make File.Open throw.
+                sw = new StreamWriter(File.Open(fn, FileMode.Create, FileAccess.Write, FileShare.ReadWrite));
                 sw.WriteLine("WorkService.GetWorkProcess(ProcessGetList)开始");
                 UserInfo userInfo = UserSession.CurrentInfo.User;
                 WorkFlowWebS.WorkFlowWebS web = new WorkFlowWebS.WorkFlowWebS();//接口对象

@@ -66,7 +66,7 @@ namespace TalteVo.Services
                 }
                 if (!string.IsNullOrEmpty(query.workspace_name))
                 {
-                    qb = qb.AndWhere("CN_S_NAME like @name").Parameter("name", "%"+query.workspace_name+"%");
+                    qb = qb.AndWhere("CN_S_NAME like @wsname").Parameter("wsname", "%"+query.workspace_name+"%");
                 }
                 List<WorkSpaceInfo> list = qb.Paging(cur_page, page_size).OrderBy("CN_T_LAST_MODIFY desc").QueryMany(Reader_WorkSpaceInfo);
                 ResultInfo ret = new ResultInfo();
@@ -172,7 +172,29 @@ namespace TalteVo.Services
             Ret rst = new Ret();
             try
             {
+                UserInfo user = UserSession.CurrentInfo.User;
                 ISelectBuilder<int> qb = db.Select<int>("count(1)").From("OI_SYS_MY_WORKSPACE");
+                qb = qb.Where("CN_S_OWNER_ID=@uid").Parameter("uid", user.ID).AndWhere("CN_S_STATE='编辑'");
+                if (query != null)
+                {
+                    dynamic q = query;
+                    if (q.group_type == "0")
+                    {
+                        qb = qb.AndWhere("CN_S_GROUP_NAME=@name").Parameter("name", q.group_key);
+                    }
+                    if (q.group_type == "1")
+                    {
+                        qb = qb.AndWhere("CONVERT(VARCHAR(10),CN_T_LAST_MODIFY,102)=@dt").Parameter("dt", q.group_key.Replace("-", "."));
+                    }
+                    if (q.group_type == "2")
+                    {
+                        qb = qb.AndWhere("CONVERT(VARCHAR(10),CN_T_CREATE,102)=@dt").Parameter("dt", q.group_key.Replace("-", "."));
+                    }
+                    if (!string.IsNullOrEmpty(q.workspace_name))
+                    {
+                        qb = qb.AndWhere("CN_S_NAME like @wsname").Parameter("wsname", "%" + q.workspace_name + "%");
+                    }
+                }
                 int cnt = qb.QuerySingle();
                 rst.code = ResultCode.SUCCESS;
                 rst.data = cnt;
@@ -265,7 +287,8 @@ namespace TalteVo.Services
                     .Column("CN_T_LAST_MODIFY", datetime)
                     .Column("CN_S_NOTE", workspace.CN_S_NOTE)
                     .Column("CN_S_STATE", workspace.CN_S_STATE)
-                    .Where("CN_G_ID", workspace.CN_G_ID).Execute();
+                    .Where("CN_G_ID", workspace.CN_G_ID)
+                    .Where("CN_S_OWNER_ID", user.ID).Execute();
                 rst.code = ResultCode.SUCCESS;
                 rst.data = null;
                 rst.msg = "";
@@ -627,7 +650,8 @@ namespace TalteVo.Services
                     .Column("CN_S_OWNER_ID", id)
                     .Column("CN_S_OWNER_NAME", name)
                     .Column("CN_T_LAST_MODIFY", DateTime.Now)
-                    .Where("CN_G_ID", workspace_id.Replace("{", "").Replace("}", "")).Execute();
+                    .Where("CN_G_ID", workspace_id.Replace("{", "").Replace("}", ""))
+                    .Where("CN_S_OWNER_ID", user.ID).Execute();
                                     
                 rst.code = ResultCode.SUCCESS;
                 rst.msg = "";

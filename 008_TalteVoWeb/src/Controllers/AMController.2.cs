@@ -134,7 +134,7 @@ namespace TalteVo.Web.Controllers
                         }
 
                         //如果config定义了可查看的附件类型，则获取与置顶附件匹配的office应用程序
-                        if (Is_Officewebapp == "true" && webapp_viewtype.IndexOf(file_extension) > -1)
+                        if (Is_Officewebapp == "true" && file_extension != "" && webapp_viewtype.IndexOf(file_extension) > -1)
                         {
                             //调用文档服务器Officewebapp查看文档
                             FileService fileService = new FileService();
@@ -183,15 +183,15 @@ namespace TalteVo.Web.Controllers
                             if (!string.IsNullOrEmpty(ret_doc.data.FileName))
                             {
                                 file_extension = ret_doc.data.FileName;
-                                // The extension is taken from the text between the first and
-                                // second dot of the file name, for example "report.docx" gives
-                                // ".docx".
-                                file_extension = "." + file_extension.Split('.')[1];
+                                // The extension is taken from the last dot of the file name, for
+                                // example "report.docx" gives ".docx".
+                                int dot = file_extension.LastIndexOf('.');
+                                file_extension = dot > -1 ? file_extension.Substring(dot) : "";
                             }
                         }
 
                         //如果config定义了可查看的附件类型，则获取与置顶附件匹配的office应用程序
-                        if (Is_Officewebapp == "true" && webapp_viewtype.IndexOf(file_extension) > -1)
+                        if (Is_Officewebapp == "true" && file_extension != "" && webapp_viewtype.IndexOf(file_extension) > -1)
                         {
                             //调用文档服务器Officewebapp查看文档
                             FileService fileService = new FileService();
@@ -298,10 +298,15 @@ namespace TalteVo.Web.Controllers
                         //远程服务器返回错误: HTTP 400 Bad Request。 
 
                         string msg = retDoc.msg;
-                        // The message is kept from one character before the first "--". That
+                        // When the first "--" follows at least one character, the message is kept
+                        // from one character before it. That
                         // marker is then replaced with the failure text, and line breaks are
                         // dropped.
-                        msg = msg.Substring(msg.IndexOf("--") - 1);
+                        int marker = msg.IndexOf("--");
+                        if (marker > 0)
+                        {
+                            msg = msg.Substring(marker - 1);
+                        }
                         ViewData["msg"] = msg.Replace("--", "文档查询失败，").Replace("\r\n", "");
                         return View();
                     }
@@ -344,7 +349,11 @@ namespace TalteVo.Web.Controllers
                     if (ret_query.data == null)
                     {
                         string msg = ret_query.msg;
-                        msg = msg.Substring(msg.IndexOf("--") - 1);
+                        int marker = msg.IndexOf("--");
+                        if (marker > 0)
+                        {
+                            msg = msg.Substring(marker - 1);
+                        }
                         ViewData["msg"] = msg.Replace("--", "数据对象查询失败，").Replace("\r\n", "");
                         return View();
                     }

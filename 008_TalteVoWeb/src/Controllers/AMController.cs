@@ -109,7 +109,7 @@ namespace TalteVo.Web.Controllers
 
                         }
                         //判断进行跳转
-                        if (is_officewebapp == "true" && webapp_viewtype.IndexOf(file_type.ToLower()) > -1)   //判断是否支持web app
+                        if (is_officewebapp == "true" && !string.IsNullOrEmpty(file_type) && webapp_viewtype.IndexOf(file_type.ToLower()) > -1)   //判断是否支持web app
                         {  
                             //加载文件服务信息  
                             FileService fs = new FileService();
@@ -149,7 +149,7 @@ namespace TalteVo.Web.Controllers
                                 file_type = "." + ret.data.FileName.Split('.')[ret.data.FileName.Split('.').Length - 1];
                             }
                         }
-                        if (is_officewebapp == "true" && webapp_viewtype.IndexOf(file_type.ToLower()) > -1)   //判断是否支持web app
+                        if (is_officewebapp == "true" && !string.IsNullOrEmpty(file_type) && webapp_viewtype.IndexOf(file_type.ToLower()) > -1)   //判断是否支持web app
                         {
                             //加载文件服务信息 
                             FileService fs = new FileService();
@@ -228,7 +228,11 @@ namespace TalteVo.Web.Controllers
                         {
                             string ret_msg = obj_ret.msg;
 
-                            ret_msg = ret_msg.Substring(ret_msg.IndexOf("--") - 1);
+                            int marker = ret_msg.IndexOf("--");
+                            if (marker > 0)
+                            {
+                                ret_msg = ret_msg.Substring(marker - 1);
+                            }
                             ViewData["msg"] = ret_msg.Replace("--", "文档查询失败，").Replace("\r\n", "");
                             return View();
                         }
@@ -263,7 +267,11 @@ namespace TalteVo.Web.Controllers
                         if (obj_ret.data == null)  //查询错误
                         {
                             string ret_msg = obj_ret.msg;
-                            ret_msg = ret_msg.Substring(ret_msg.IndexOf("--") - 1);
+                            int marker = ret_msg.IndexOf("--");
+                            if (marker > 0)
+                            {
+                                ret_msg = ret_msg.Substring(marker - 1);
+                            }
                             ViewData["msg"] = ret_msg.Replace("--", "数据对象查询失败，").Replace("\r\n", "");
                             return View();
                         }

@@ -198,6 +198,7 @@ namespace TalteVo.Web.Controllers
         /// 删除指定历史记录文件
         /// </summary>
         /// <returns></returns>
+        [LoginNeed]
         public ActionResult DelHistory()
         {
             Ret result = new Ret();

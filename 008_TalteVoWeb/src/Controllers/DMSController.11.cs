@@ -60,7 +60,7 @@ namespace TalteVo.Web.Controllers
             }
             if (ret.code == ResultCode.SUCCESS)
             {
-                string url = ret.data.url;
+                string url = ace == "0" ? ret.data.docurl : ret.data.url;
                 var str = txtstream(url);
                 ret.data = str;
             }

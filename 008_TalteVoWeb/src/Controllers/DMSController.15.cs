@@ -187,7 +187,11 @@ namespace TalteVo.Web.Controllers
             {
                 if (tFileId.Trim() != "" && tFileId.Trim() != "") //临时解决bug 有地方没有删除一行文件信息的空值
                 {
-                    ret = nDMSService.DMSdocApply(tFileId.Trim(), type, cause);
+                    var tRet = nDMSService.DMSdocApply(tFileId.Trim(), type, cause);
+                    if (ret.code == ResultCode.SUCCESS)
+                    {
+                        ret = tRet;
+                    }
                 }
             }
             return new JsonResult { Data = JsonConvert.SerializeObject(ret) };

@@ -258,6 +258,10 @@ namespace TalteVo.Web.Controllers
                         }
                     }
                 }
+                else
+                {
+                    Result = _ser.AddDocc(cabinet_id, catalog_id, doc, miji, qixian);
+                }
             }
             else
             {

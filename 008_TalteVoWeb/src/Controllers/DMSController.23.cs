@@ -132,8 +132,8 @@ namespace TalteVo.Web.Controllers
                     sb.Append(j).Append(",");
                     sb.Append(item.Name).Append(",");
                     // This keeps the part after the first dot, so ".pdf" gives "pdf". A FileType
-                    // with no dot throws IndexOutOfRangeException and aborts the whole download.
-                    sb.Append(item.FileType.Split('.')[1]).Append(",");
+                    // with no dot is written whole.
+                    sb.Append(item.FileType.Split('.').Length > 1 ? item.FileType.Split('.')[1] : item.FileType).Append(",");
                     sb.Append(item.FilePath).Append(",");
                     if (defStyleInfo.ColList == null)
                     {
@@ -266,7 +266,7 @@ namespace TalteVo.Web.Controllers
                             // so nested rows written by get_file_lists continue the same sequence.
                             sb.Append(Serialnumber.serial_number).Append(",");
                             sb.Append(doc.Name).Append(",");
-                            sb.Append(doc.FileType.Split('.')[1]).Append(",");
+                            sb.Append(doc.FileType.Split('.').Length > 1 ? doc.FileType.Split('.')[1] : doc.FileType).Append(",");
                             sb.Append(doc.FilePath).Append(",");
                             if (defStyleInfo.ColList == null)
                             {

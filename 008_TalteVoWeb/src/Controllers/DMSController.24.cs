@@ -10,11 +10,16 @@ namespace TalteVo.Web.Controllers
     {
          /// <summary>
          /// Recursive walk. Documents and catalogs are appended to the caller's catDocList, so the
-         /// same instance must be passed down. Each level appends Serialnumber.item_name plus "\\"
-         /// to path.
+         /// same instance must be passed down. Each level appends its folder name (starting from
+         /// Serialnumber.item_name) plus "\\" to path.
          /// </summary>
          [Framework.LoginNeed]
          public void get_file_list(dynamic query, CatDocList catDocList,string path)
+         {
+             get_file_list_in(query, catDocList, path, Serialnumber.item_name);
+         }
+
+         private void get_file_list_in(dynamic query, CatDocList catDocList, string path, string item_name)
          {
              Ret ret = new Ret();
              DMSService doc = new DMSService();
@@ -26,9 +31,9 @@ namespace TalteVo.Web.Controllers
                      foreach (var c in m["Value"])
                      {
                          DocInfo _doc = (DocInfo)c;
-                         // The folder path is built from the static Serialnumber.item_name, not
+                         // The folder path is built from the current folder name, not
                          // from a field of the document.
-                         _doc.FilePath = path + Serialnumber.item_name + "\\";
+                         _doc.FilePath = path + item_name + "\\";
                          catDocList.DocInfo.Add(_doc);
                      }
                  }
@@ -37,13 +42,9 @@ namespace TalteVo.Web.Controllers
                      foreach (var c in m["Value"])
                      {
                          var b = (CatalogInfo)c;
-                         b.FolderPath = path + Serialnumber.item_name + "\\";
-                         // path is reassigned inside the loop, so each later sibling catalog gets
-                         // a longer path than the one before.
-                         path = path + Serialnumber.item_name + "\\";
-                         // A static field, so it is shared by every call and by concurrent
-                         // requests.
-                         Serialnumber.item_name = b.Name;
+                         // Each sibling catalog gets its own folder path built from this level's path.
+                         string folder_path = path + item_name + "\\";
+                         b.FolderPath = folder_path;
                          catDocList.CatalogInfo.Add(b);
                          object doc_info = new
                          {
@@ -59,7 +60,7 @@ namespace TalteVo.Web.Controllers
                          ret = doc.GetCatDocList(query);
                          // The child query copies the paging and filter fields from the caller's
                          // query and swaps catalog_id for this catalog's ID.
-                         get_file_list(doc_info, catDocList, path);
+                         get_file_list_in(doc_info, catDocList, folder_path, b.Name);
                      }
                  }
              }

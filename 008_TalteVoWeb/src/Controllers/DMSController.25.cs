@@ -26,6 +26,8 @@ namespace TalteVo.Web.Controllers
         public void get_file_lists(dynamic query, CatDocList catDocList, string path, StringBuilder sb,DefStyleInfo info)
         {
             Ret d = new Ret();
+            string parent_path = path;
+            string cur_name = Serialnumber.item_name;
             DMSService dmsservice = new DMSService();
             d = dmsservice.GetCatDocList(query);
             foreach (var a in d.data.Body)
@@ -37,9 +39,9 @@ namespace TalteVo.Web.Controllers
                         c.FilePath = path + Serialnumber.item_name + "\\";
                         sb.Append(Serialnumber.serial_number).Append(",");
                         sb.Append(c.Name).Append((","));
-                        // Takes the text after the first dot; a FileType without a dot throws
-                        // IndexOutOfRangeException.
-                        sb.Append(c.FileType.Split('.')[1]).Append((","));
+                        // Takes the text after the first dot; a FileType without a dot is
+                        // written whole.
+                        sb.Append(c.FileType.Split('.').Length > 1 ? c.FileType.Split('.')[1] : c.FileType).Append((","));
                         sb.Append(c.FilePath).Append((","));
                         if (info.ColList == null)
                         {
@@ -77,9 +79,8 @@ namespace TalteVo.Web.Controllers
                 {
                     foreach (CatalogInfo c in a.Value)
                     {
-                        // path grows for every folder in this loop and is not reset, so sibling
-                        // folders get nested paths.
-                        path = path + Serialnumber.item_name + "\\";
+                        // path is rebuilt from the parent path for every folder in this loop.
+                        path = parent_path + Serialnumber.item_name + "\\";
                         c.FolderPath = path + Serialnumber.item_name + "\\";
                         // Set after the row is written, so the child call sees this folder's name
                         // as item_name.
@@ -103,6 +104,7 @@ namespace TalteVo.Web.Controllers
                                 where = ""};
                         d = dmsservice.GetCatDocList(query);
                         get_file_lists(in_query, catDocList, path, sb,info);
+                        Serialnumber.item_name = cur_name;
                     }
                 }
             }

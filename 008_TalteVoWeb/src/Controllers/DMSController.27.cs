@@ -34,7 +34,7 @@ namespace TalteVo.Web.Controllers
                     foreach (CatalogInfo catinfo in j.Value)
                     {
                         catinfo.FolderPath = path + Serialnumber.item_name + "\\";
-                        path = path + Serialnumber.item_name + "\\";
+                        string parentName = Serialnumber.item_name;
                         // Serialnumber.item_name is read through the type, so it is shared state;
                         // the nested call below uses this catalog's name as its last path segment.
                         Serialnumber.item_name = catinfo.Name;
@@ -55,7 +55,8 @@ namespace TalteVo.Web.Controllers
                         ret = dms.GetCatDocList(query);
                         // Recursion goes one level per folder, and catDocList collects results
                         // from every level.
-                        get_file_listexcel(new_query, catDocList, path);
+                        get_file_listexcel(new_query, catDocList, catinfo.FolderPath);
+                        Serialnumber.item_name = parentName;
                     }
                 }
             }

@@ -35,10 +35,10 @@ namespace TalteVo.Web.Controllers
                         row = sheet.CreateRow(Serialnumber.serial_number);
                         row.CreateCell(0).SetCellValue(Serialnumber.sncount);
                         row.CreateCell(1).SetCellValue(data2.Name);
-                        // Split('.')[1] takes the text between the first and second dots, so a
-                        // FileType without a dot throws IndexOutOfRangeException and ends the
-                        // export.
-                        row.CreateCell(2).SetCellValue(data2.FileType.Split('.')[1]);
+                        // Split('.')[1] takes the text between the first and second dots; a
+                        // FileType without a dot is written whole.
+                        var typeParts = data2.FileType.Split('.');
+                        row.CreateCell(2).SetCellValue(typeParts.Length > 1 ? typeParts[1] : data2.FileType);
                         row.CreateCell(3).SetCellValue(data2.FilePath);
                         if (info.ColList == null)
                         {
@@ -82,11 +82,12 @@ namespace TalteVo.Web.Controllers
                 }
                 else if (item.Key == "cat")
                 {
+                    String catPath = path + Serialnumber.item_name + "\\";
                     foreach (var n in item.Value)
                     {
                         CatalogInfo data1 = n;
 
-                        path =path+Serialnumber.item_name + "\\";
+                        path = catPath;
                         data1.FolderPath = path + Serialnumber.item_name + "\\";
                         // item_name is set only after this folder's path is built, so the path
                         // ends at the parent and the name is passed on to the children.
@@ -103,7 +104,8 @@ namespace TalteVo.Web.Controllers
                         var ei = new
                         {
                             cabinet_id = query.cabinet_id,
-                            include_catalog = data1.ID,
+                            catalog_id = data1.ID,
+                            include_catalog = query.include_catalog,
                             include_doc = query.include_catalog,
                             pindex = query.pindex,
                             psize = query.psize,

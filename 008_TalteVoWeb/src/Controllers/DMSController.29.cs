@@ -177,7 +177,7 @@ namespace TalteVo.Web.Controllers
             ret = dmsSvc.SubscribeUserGetList(subscribeUserGetParam);
             if (ret.data == null)
             {
-                ret.data = new { TotalPages = "0", CurPage = "0", Records = "0", Body = new List<UserList>() ,sessionid=""};
+                ret.data = new { TotalPages = "0", CurPage = "0", Records = "0", Body = new List<UserList>() ,SessionID=""};
             }
             jqgrid_json result = new jqgrid_json();
             result.total = ret.data.TotalPages;

@@ -96,6 +96,7 @@ namespace TalteVo.Web.Controllers
             }
             return new JsonResult { Data = JsonConvert.SerializeObject(ret) };
         }
+        [LoginNeed]
         public ActionResult CabinetPermitgrid()
         {
             Ret ret = new Ret();

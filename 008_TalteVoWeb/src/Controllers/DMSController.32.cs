@@ -308,7 +308,7 @@ namespace TalteVo.Web.Controllers
         /// 在线编辑器里上传附件
         /// </summary>
         /// <returns></returns>
-
+        [LoginNeedAttribute]
         public ActionResult Upload()
         {
             HttpPostedFileBase file = Request.Files["upfile"];
@@ -323,6 +323,17 @@ namespace TalteVo.Web.Controllers
 
 
                     string ExtensionName = System.IO.Path.GetExtension(file.FileName);
+
+                    string[] blockedExt = { ".asp", ".aspx", ".asa", ".asax", ".ascx", ".ashx", ".asmx", ".axd", ".cdx", ".cer", ".config", ".cshtml", ".vbhtml", ".master", ".rem", ".soap", ".svc", ".shtml", ".shtm", ".stm", ".php", ".jsp", ".cgi", ".pl", ".exe", ".dll", ".bat", ".cmd" };
+                    if ((ExtensionName != "" && !Regex.IsMatch(ExtensionName, @"^\.[A-Za-z0-9]+$"))
+                        || System.Array.IndexOf(blockedExt, ExtensionName.ToLowerInvariant()) >= 0)
+                    {
+                        return Json(new
+                        {
+                            success = false,
+                            file_path = "",
+                        });
+                    }
 
                     string guidname = System.Guid.NewGuid().ToString();
 

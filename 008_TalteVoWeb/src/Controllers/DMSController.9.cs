@@ -142,7 +142,7 @@ namespace TalteVo.Web.Controllers
                         fileinfo = fileress.data;
                         if (fileinfo.Status == "可用") //申请浏览权限并打开
                         {
-                            docinfo.data.FileID = fileinfo.FileID;
+                            attinfo.FileID = fileinfo.FileID;
                         }
                         else
                         {
@@ -158,7 +158,7 @@ namespace TalteVo.Web.Controllers
                         fileinfo = fileress.data;
                         if (fileinfo.Status == "可用")
                         {
-                            docinfo.data.FileID = fileinfo.FileID;
+                            attinfo.FileID = fileinfo.FileID;
                         }
                         else
                         {
@@ -171,9 +171,10 @@ namespace TalteVo.Web.Controllers
                                     JsonRequestBehavior = JsonRequestBehavior.AllowGet
                                 };
                             }
+                            fileinfo = fileress.data;
                             if (fileinfo.Status == "可用")
                             {
-                                docinfo.data.FileID = fileinfo.FileID;
+                                attinfo.FileID = fileinfo.FileID;
                             }
                             else
                             {
@@ -192,10 +193,10 @@ namespace TalteVo.Web.Controllers
                 if (string.IsNullOrEmpty(docinfo.data.FileID))
                 {
                     fileress = new Ret();
-                    fileress = dserv.CheckDocDVInfo(attinfo.ID, "浏览");
+                    fileress = dserv.CheckDocDVInfo(docinfo.data.ID, "浏览");
                     if (fileress.code != ResultCode.SUCCESS)
                     {
-                        fileress = dserv.CheckDocDVInfo(attinfo.ID, "下载");
+                        fileress = dserv.CheckDocDVInfo(docinfo.data.ID, "下载");
                         if (fileress.code != ResultCode.SUCCESS)
                         {
                             return new JsonResult()
@@ -227,7 +228,7 @@ namespace TalteVo.Web.Controllers
                         }
                         else
                         {
-                            fileress = dserv.CheckDocDVInfo(attinfo.ID, "下载");
+                            fileress = dserv.CheckDocDVInfo(docinfo.data.ID, "下载");
                             if (fileress.code != ResultCode.SUCCESS)
                             {
                                 return new JsonResult()
@@ -236,6 +237,7 @@ namespace TalteVo.Web.Controllers
                                     JsonRequestBehavior = JsonRequestBehavior.AllowGet
                                 };
                             }
+                            fileinfo = fileress.data;
                             if (fileinfo.Status == "可用")
                             {
                                 docinfo.data.FileID = fileinfo.FileID;

@@ -19,7 +19,7 @@ namespace TalteVo.Web.Controllers
             var path = Request.RequestContext.HttpContext.Request.RawUrl;
             string fileName = "GPU运算.pdf";
             string filepath = Server.MapPath("~/PDFviewer/GPU运算.pdf");
-            FileStream fs = new FileStream(filepath, FileMode.Open);
+            FileStream fs = new FileStream(filepath, FileMode.Open, FileAccess.Read, FileShare.Read);
             return File(fs, "application/pdf", fileName);
         }
 
@@ -130,6 +130,7 @@ namespace TalteVo.Web.Controllers
         /// </summary>
         /// <returns></returns>
         [HttpPost]
+        [TalteVo.Web.Framework.LoginNeed]
         public ActionResult Indexx()
         {
             Ret ret = new Ret();

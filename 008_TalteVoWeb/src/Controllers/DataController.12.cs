@@ -173,7 +173,7 @@ namespace TalteVo.Web.Controllers
                             for (int my_i = 0; my_i < (gcols.attr.Count); my_i++)
                             {
                                 var cell = row.CreateCell(my_i, CellType.String);
-                                string value = obj[gcols.attr[my_i].Attr];
+                                string value = obj.ContainsKey(gcols.attr[my_i].Attr) ? obj[gcols.attr[my_i].Attr] : null;
                                 value = (value == null ? "" : value);
                                 if (value.Split(new char[] { ';' }).Length > 2)
                                 {

@@ -163,7 +163,7 @@ namespace TalteVo.Web.Controllers
                         for (int att = 0; att < attr.Count; att++)
                         {
                             var cell = row.CreateCell(att, CellType.String);
-                            string cellValue = objInfo[attr[att].Attr] ?? "";
+                            string cellValue = objInfo.ContainsKey(attr[att].Attr) ? objInfo[attr[att].Attr] ?? "" : "";
                             if (cellValue.Split(';').Length > 2)
                             {
                                 cellValue = cellValue.Split(';')[2];

@@ -34,9 +34,9 @@ namespace TalteVo.Web.Controllers
             string page = Request["page"] == null ? "1" : Request["page"].ToString();
             string rows = Request["rows"] == null ? "10" : Request["rows"].ToString();
             string sortname = Request["sidx"] == null ? "" : Request["sidx"].ToString();
-            if (sortname == "") sortname = "T_CREATE";
+            if (sortname == "" || !System.Text.RegularExpressions.Regex.IsMatch(sortname, "^[A-Za-z_][A-Za-z0-9_]*$")) sortname = "T_CREATE";
             string sortorder = Request["sord"] == null ? "" : Request["sord"].ToString();
-            if (sortorder == "") sortorder = "desc";
+            if (!sortorder.Equals("asc", StringComparison.OrdinalIgnoreCase)) sortorder = "desc";
             string sort = sortname + " " + sortorder;
             string takeon = Request["takeon"];
             string orrom = Request["DataOwner"];
@@ -75,9 +75,9 @@ namespace TalteVo.Web.Controllers
             }
 
             if (orrom == "@本人")
-                strsql = strsql + " AND S_CREATOR_ID = '" + user.ID + "'";
+                strsql = strsql + (string.IsNullOrEmpty(strsql) ? "" : " AND ") + "S_CREATOR_ID = '" + user.ID + "'";
             else if(orrom == "@本部门")
-                strsql = strsql + " AND S_DEPART_ID = '" + user.DeptID + "'";
+                strsql = strsql + (string.IsNullOrEmpty(strsql) ? "" : " AND ") + "S_DEPART_ID = '" + user.DeptID + "'";
 
             if (page == "1") sessionid = "";
             {

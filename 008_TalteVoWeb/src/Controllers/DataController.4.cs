@@ -408,7 +408,7 @@ namespace TalteVo.Web.Controllers
                         {
                             ret.code = ResultCode.SUCCESS;
                             ret.msg = "";
-                            ret.data = retattr;
+                            ret.data = (object)retattr ?? _attr;
                             return Json(ret);
                         }
                     }

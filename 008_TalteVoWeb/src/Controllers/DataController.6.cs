@@ -146,7 +146,7 @@ namespace TalteVo.Web.Controllers
                 else
                     page_index = "-1";
             }
-            string sort = "CN_T_OPERATING " + order;
+            string sort = "CN_T_OPERATING " + (string.Equals(order, "DESC", StringComparison.OrdinalIgnoreCase) ? "DESC" : "ASC");
             string condition = Request["session_id"];
             if (log_type == "浏览" || log_type == "下载" || log_type == "常规")
             {
@@ -356,7 +356,7 @@ namespace TalteVo.Web.Controllers
             }
             if (!string.IsNullOrEmpty(class_id))
             {
-                condition2 += " and CN_S_CLS_ID='" + class_id.Replace("'", "''") + "'";
+                condition2 += (string.IsNullOrEmpty(condition2) ? "" : " and ") + "CN_S_CLS_ID='" + class_id.Replace("'", "''") + "'";
             }
             if (!string.IsNullOrEmpty(condition))
             {
@@ -381,10 +381,10 @@ namespace TalteVo.Web.Controllers
             }
             if (!string.IsNullOrEmpty(andwhere2))
             {
-                condition2 += " and" + andwhere2;
+                condition2 += (string.IsNullOrEmpty(condition2) ? "" : " and ") + andwhere2;
             }
             DataIssuingService di_svc = new DataIssuingService();
-            ret = di_svc.IssuingList(search_name, page, rows, condition2, string.IsNullOrEmpty(sortname) ? "CN_T_CREATE" : sortname, sort);
+            ret = di_svc.IssuingList(search_name, page, rows, condition2, string.IsNullOrEmpty(sortname) || !sortname.All(c => char.IsLetterOrDigit(c) || c == '_') ? "CN_T_CREATE" : sortname, sort);
             if (ret.data != null)
             {
                 jqgrid_json json = new jqgrid_json()

@@ -74,7 +74,7 @@ namespace TalteVo.Web.Controllers
             }
             else
             {
-                req.CN_G_REQOBJ_OBJ_ID = req.CN_G_REQOBJ_OBJ_ID.Replace("{", "").Replace("}", "");
+                req.CN_G_REQOBJ_OBJ_ID = (req.CN_G_REQOBJ_OBJ_ID ?? "").Replace("{", "").Replace("}", "");
                 r = service.UpdIssuing(req, scope);
             }
             return Json(r);
@@ -93,7 +93,7 @@ namespace TalteVo.Web.Controllers
             System.DateTime nowTime = System.DateTime.Now;
 
             //正文
-            var html = string.Format("<div style='font-family:Microsoft Yahei;'><div style='text-align:center;font-size:30px;'>文件发放通知</div><hr style='border:0;border-top:1px solid #ddd;'><div style='padding-top:3px;'><span style='width:100px;text-align:right;display:inline-block;'>标题：</span><span style='color:#56aaee;width:calc(100% - 100px);'>{0}</span></div><br><span style='width:100px;text-align:right;display:inline-block;'>描述：</span><span style='color:#56aaee;width:calc(100% - 100px);'>{1}</span></div><br><div style='width:134px;text-align:center;float:right;color:#56aaee;'><div>{2}</div><div>{3}</div></div></div>", sendObj.Content, sendObj.Note, senderObj.Name, nowTime.ToString("MM-dd HH:mm"));
+            var html = string.Format("<div style='font-family:Microsoft Yahei;'><div style='text-align:center;font-size:30px;'>文件发放通知</div><hr style='border:0;border-top:1px solid #ddd;'><div style='padding-top:3px;'><span style='width:100px;text-align:right;display:inline-block;'>标题：</span><span style='color:#56aaee;width:calc(100% - 100px);'>{0}</span></div><br><span style='width:100px;text-align:right;display:inline-block;'>描述：</span><span style='color:#56aaee;width:calc(100% - 100px);'>{1}</span></div><br><div style='width:134px;text-align:center;float:right;color:#56aaee;'><div>{2}</div><div>{3}</div></div></div>", System.Net.WebUtility.HtmlEncode(sendObj.Content), System.Net.WebUtility.HtmlEncode(sendObj.Note), senderObj.Name, nowTime.ToString("MM-dd HH:mm"));
 
             sendObj.Content = html;
 
@@ -164,7 +164,7 @@ namespace TalteVo.Web.Controllers
             r = service.DelIssuing(rowArr);
             foreach (DataIssuingInfo obj in rowArr)
             {
-                if (!string.IsNullOrEmpty(obj.CN_S_REQOBJ_CLS_ID.Trim()) || !string.IsNullOrEmpty(obj.CN_G_REQOBJ_OBJ_ID.Trim()))
+                if (!string.IsNullOrEmpty((obj.CN_S_REQOBJ_CLS_ID ?? "").Trim()) || !string.IsNullOrEmpty((obj.CN_G_REQOBJ_OBJ_ID ?? "").Trim()))
                 {
                     Ret re = new Ret();
                     Services.DMSService dms = new DMSService();
@@ -214,6 +214,10 @@ namespace TalteVo.Web.Controllers
             DataIssuingService service = new DataIssuingService();
             DateTime nowTime = DateTime.Now;
             r = service.AddIssuingCompose(issuing_id, req, nowTime);
+            if (r.code != ResultCode.SUCCESS)
+            {
+                return Json(r);
+            }
             req2.CN_G_ID = cngid;
             req2.CN_C_RECOVERY = recovery;
             r = service.UpdIssuingCompose(req2);
@@ -352,6 +356,7 @@ namespace TalteVo.Web.Controllers
         /// 更新收文信息
         /// </summary>
         /// <returns></returns>
+        [Framework.LoginNeed]
         public System.Web.Mvc.ActionResult Issuing_RecoveryInfo()
         {
             Ret r = new Ret();

@@ -172,6 +172,7 @@ namespace TalteVo.Web.Controllers
                 };
             }
         }
+        [LoginNeed]
         public void OutFileSumList()
         {
             DataIssuingService dataIssuingSvr = new DataIssuingService();
@@ -286,6 +287,7 @@ namespace TalteVo.Web.Controllers
         #endregion
 
         #region 新增通告和新增通告接入点
+        [LoginNeed]
         [ValidateInput(false)]
         [HttpPost]
         public ActionResult AddIssuing_Notice(string req, string issuing_scope, string issuing_data)

@@ -18,6 +18,7 @@ namespace TalteVo.Web.controllers
         /// <summary>
         /// 绝对路径上传base64图片
         /// </summary>
+        [TalteVo.Web.Framework.LoginNeed]
         public ActionResult UploadImage()
         {
             // The response is always a one-element array; data is included only when the service
@@ -54,6 +55,7 @@ namespace TalteVo.Web.controllers
         /// <summary>
         /// 相对路径上传图片
         /// </summary>
+        [TalteVo.Web.Framework.LoginNeed]
         public ActionResult UploadPicture()
         {
             Ret ret = new Ret();

@@ -58,6 +58,7 @@ namespace TalteVo.Web.Controllers
             return new JsonResult { Data = result };
         }
 
+        [LoginNeed]
         public ActionResult DelRead()
         {
             string id = Request["id"];
@@ -92,6 +93,7 @@ namespace TalteVo.Web.Controllers
             return new JsonResult { Data = r };
         }
 
+        [LoginNeed]
         public void OutFileList()
         {
             InBoxService service = new InBoxService();
@@ -116,6 +118,7 @@ namespace TalteVo.Web.Controllers
 
         }
 
+        [LoginNeed]
         public ActionResult UpdfileInBox()
         {
             string _id = Request["id"];

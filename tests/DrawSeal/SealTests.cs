@@ -40,6 +40,30 @@ namespace Tests.DrawSeal
         }
 
         [Fact]
+        public void SquareSealCentresTwoCharactersInFrame()
+        {
+            // The frame of a 120 seal runs from 10 to 130, so the text of two characters is centred on 70.
+            var seal = new MakeSquare();
+            seal.SetParam(120, "张三");
+            var frameOnly = new MakeSquare();
+            frameOnly.SetParam(120, "");
+            using (var bmp = new Bitmap(new MemoryStream(seal.SavePng())))
+            using (var frame = new Bitmap(new MemoryStream(frameOnly.SavePng())))
+            {
+                int left = bmp.Width, right = 0, top = bmp.Height, bottom = 0;
+                for (int x = 0; x < bmp.Width; x++)
+                    for (int y = 0; y < bmp.Height; y++)
+                        if (IsRed(bmp.GetPixel(x, y)) && !IsRed(frame.GetPixel(x, y)))
+                        {
+                            left = Math.Min(left, x); right = Math.Max(right, x);
+                            top = Math.Min(top, y); bottom = Math.Max(bottom, y);
+                        }
+                Assert.InRange((left + right) / 2, 67, 73);
+                Assert.InRange((top + bottom) / 2, 67, 73);
+            }
+        }
+
+        [Fact]
         public void RoundSealCurvesMainTextInsideTopOfRing()
         {
             var seal = new MakeCircle();

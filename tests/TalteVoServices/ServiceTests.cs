@@ -12,12 +12,21 @@ namespace Tests.TalteVoServices
 {
     // 007 TalteVo.Services as TalteVo.Web calls it, against MariaDB (scripts/db.sh, 008's schema,
     // started by scripts/test.sh).
-    public class ServiceTests
+    public class ServiceTests : IDisposable
     {
         static IDbContext Db()
         {
             return new DbContext().ConnectionStringName("default", new SqlServerProvider());
         }
+
+        // A request whose session holds the user, as TalteVo.Web's sign-in leaves it; it is the test's alone.
+        static void SignIn(string login)
+        {
+            Tests.TaltevoService.SignedIn.As(login, login);
+            UserSession.CurrentInfo = new SessionInfo { User = new UserInfo { ID = login, Name = login } };
+        }
+
+        public void Dispose() { System.Web.HttpContext.Current = null; }
 
         [Fact]
         public void CabinetLogListIsPagedAndKeepsToItsCabinet()
@@ -72,6 +81,35 @@ namespace Tests.TalteVoServices
             List<SysDictItemInfo> items = svc.GetDictItemList(dict).data;
             Assert.Equal(new[] { "b", "a" }, items.Select(i => i.CN_S_NAME));
             Assert.Equal(new[] { "Y", "N" }, items.Select(i => i.CN_C_IS_DEFAULT));
+        }
+
+        // A grant of three downloads gives the third, then is used up.
+        [Fact]
+        public void TheLastAllowedDownloadIsGiven()
+        {
+            SignIn("dv");
+            string id = Guid.NewGuid().ToString();
+            using (IDbContext db = Db())
+                db.Insert("OI_DMS_FILE_DVC").Column("CN_G_ID", id).Column("CN_S_OP_TYPE", "下载").Column("CN_N_LIMIT", 2).Column("CN_N_NUM", 2)
+                    .Column("CN_N_MAX_NUM", 3).Column("CN_S_STATUS", "可用").Column("CN_T_VALID", DateTime.Now).Execute();
+            Ret ret = new DMSService().CheckFileDVInfo(id);
+            Assert.True(ret.code == ResultCode.SUCCESS, ret.msg);
+            Assert.Equal(ResultCode.DATA_NULL_ERROR, new DMSService().CheckFileDVInfo(id).code);
+        }
+
+        // The week's rest days of a year other than this one are set again; the calendar, with no
+        // rest, work or holiday days, is then deleted.
+        [Fact]
+        public void AnotherYearsCalendarIsSetAgainAndDeleted()
+        {
+            string org = Guid.NewGuid().ToString(), year = (DateTime.Now.Year + 1).ToString();
+            FactDate svc = new FactDate();
+            Assert.Equal(ResultCode.SUCCESS, svc.Setrest("{" + org + "}", "65", year).code);
+            Assert.Equal(ResultCode.SUCCESS, svc.Setrest("{" + org + "}", "3", year).code);
+            using (IDbContext db = Db())
+                Assert.Equal(3, db.Sql("select CN_N_WEEK_REST_DAY from OI_SYS_SHOP_CALENDAR where CN_G_ORG_ID=@0 and CN_N_YEAR=@1", org, year).QuerySingle<int>());
+            Ret deleted = svc.DelDate("{" + org + "}", year);
+            Assert.True(deleted.code == ResultCode.SUCCESS, deleted.msg);
         }
 
         // The page app/work/detail: a work's attachments, asked for by the work's id.

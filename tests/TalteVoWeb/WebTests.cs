@@ -248,6 +248,17 @@ namespace Tests.TalteVoWeb
         }
 
         [Fact]
+        public void TheIssuingListKeepsToTheClassAsked()
+        {
+            string id = Guid.NewGuid().ToString(), cls = Guid.NewGuid().ToString();
+            Tests.VeldaNo.ExportData.Db().Insert("OI_ISSUING").Column("CN_G_ID", id).Column("CN_S_CLS_ID", cls).Column("CN_S_TITLE_NAME", "发放")
+                .Column("CN_N_SCOPE", 1).Column("CN_S_CREATOR_ID", "someone").Column("CN_T_CREATE", DateTime.Now).Execute();
+            string list = Json(Client(SignIn("xu")), "data/issuinglist", "page", "1", "rows", "10", "class_id", cls);
+            Assert.Contains("\"records\":\"1\"", list);
+            Assert.Contains("\"CN_G_ID\":\"" + id + "\"", list);
+        }
+
+        [Fact]
         public void TheOrganisationTreeAndPeopleComeFromOrgWebS()
         {
             HttpClient client = Client(SignIn("shi"));
@@ -363,12 +374,20 @@ namespace Tests.TalteVoWeb
                 Tests.VeldaNo.ExportData.Db().Insert("OI_SYS_MY_WORKSPACE").Column("CN_G_ID", id).Column("CN_S_NAME", "W").Column("CN_G_OBJ_ID", id)
                     .Column("CN_S_GROUP_NAME", "").Column("CN_S_OWNER_ID", login).Column("CN_S_OWNER_NAME", login)
                     .Column("CN_T_LAST_MODIFY", DateTime.Now).Column("CN_T_CREATE", DateTime.Now).Column("CN_S_STATE", "编辑").Execute();
+            Tests.VeldaNo.ExportData.Db().Insert("OI_SYS_MY_WORKSPACE").Column("CN_G_ID", Guid.NewGuid().ToString()).Column("CN_S_NAME", "W")
+                .Column("CN_S_OWNER_ID", login + "x").Column("CN_S_STATE", "编辑").Execute(); // someone else's
             HttpClient client = Client(SignIn(login));
             Assert.Contains("\"code\":\"00000\"", Json(client, "workspace/updworkspace", "CN_G_ID", ids[0], "CN_S_GROUP_NAME", "组", "CN_S_NOTE", "n"));
             string list = Json(client, "workspace/workspace", "page", "1", "rows", "10");
             Assert.Contains("\"CN_G_ID\":\"" + ids[0] + "\"", list); // the updated one, still in the editing list
             Assert.Contains("\"CN_G_ID\":\"" + ids[1] + "\"", list);
             Assert.Contains("\"CN_S_GROUP_NAME\":\"组\"", list);
+            Assert.Contains("\"records\":\"2\"", list); // the user's own
+            // by group and by name together
+            string found = Json(client, "workspace/workspace", "page", "1", "rows", "10", "group_type", "0", "group_key", "组", "workspace_name", "W");
+            Assert.Contains("\"CN_G_ID\":\"" + ids[0] + "\"", found);
+            Assert.DoesNotContain(ids[1], found);
+            Assert.Contains("\"records\":\"1\"", found);
         }
 
         [Fact]

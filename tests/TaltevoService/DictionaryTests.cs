@@ -52,5 +52,23 @@ namespace Tests.TaltevoService
             Assert.Equal(ResultCode.SUCCESS, AddItem(dict, "z", parent: q, code: "01").code);
             Assert.Equal(ResultCode.PARAM_ERROR, AddItem(dict, "no parent", code: "02").code);
         }
+
+        [Fact]
+        public void AnUpdateKeepsTheDictionarysTypeAndCreationTimeAndAnItemMayKeepItsOwnCode()
+        {
+            TalteVoService s = new TalteVoService();
+            string dict = NewDictionary(1);
+            string item = AddItem(dict, "x", parent: Guid.NewGuid().ToString(), code: "01").data;
+            Ret r = s.UpdateDictItem(new SysDictItemInfo { CN_G_ID = item, CN_G_DICT_ID = dict, CN_S_NAME = "x " + Guid.NewGuid(), CN_S_CODE = "01", CN_N_LVL = 2 });
+            Assert.True(r.code == ResultCode.SUCCESS, r.msg);
+
+            SysDictInfo before = s.GetDictionaryInfo(dict, "").data;
+            System.Threading.Thread.Sleep(1100);
+            Assert.Equal(ResultCode.DB_INSERT_ERROR, s.UpdateDictionary(new SysDictInfo { CN_G_ID = dict, CN_S_NAME = "dict " + Guid.NewGuid(), CN_N_TYPE = 0 }).code);
+            Assert.Equal(ResultCode.SUCCESS, s.UpdateDictionary(new SysDictInfo { CN_G_ID = dict, CN_S_NAME = before.CN_S_NAME, CN_N_TYPE = 1 }).code);
+            SysDictInfo after = s.GetDictionaryInfo(dict, "").data;
+            Assert.Equal(1, after.CN_N_TYPE);
+            Assert.Equal(before.CN_T_CREATE, after.CN_T_CREATE);
+        }
     }
 }

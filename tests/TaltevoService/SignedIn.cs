@@ -2,6 +2,7 @@ using System;
 using System.Configuration;
 using System.IO;
 using System.Web;
+using System.Web.Hosting;
 using System.Web.SessionState;
 using taltevo.service;
 
@@ -28,7 +29,8 @@ namespace Tests.TaltevoService
 
         public static UserInfo As(string login, string name)
         {
-            HttpContext context = new HttpContext(new HttpRequest("", "http://localhost/", ""), new HttpResponse(new StringWriter()));
+            // A worker request on the application root above, so Server.MapPath answers.
+            HttpContext context = new HttpContext(new SimpleWorkerRequest("", "", new StringWriter()));
             SessionStateUtility.AddHttpSessionStateToContext(context, new HttpSessionStateContainer("test",
                 new SessionStateItemCollection(), new HttpStaticObjectsCollection(), 20, true,
                 HttpCookieMode.UseCookies, SessionStateMode.InProc, false));

@@ -49,5 +49,20 @@ namespace Tests.TaltevoService
             Assert.Equal(2, Db().Sql("select count(1) from OI_TASK_DISCUSS_7 where CN_G_TASK_ID=@0", task).QuerySingle<int>());
             Assert.Equal(2, Db().Sql("select CN_N_DISCUS from OI_TASK where CN_G_ID=@0", task).QuerySingle<int>());
         }
+
+        [Fact]
+        public void TaskTemplatesAreFoundByPartOfTheirCode()
+        {
+            UserInfo user = SignedIn.As("ed" + Guid.NewGuid().ToString("N"), "Ed");
+            foreach (string code in new[] { "T-1-a", "T-2-a" })
+                Db().Insert("OI_TASK_TEMPLATE").Column("CN_G_ID", Guid.NewGuid().ToString()).Column("CN_S_NAME", "template " + code)
+                    .Column("CN_S_TASK_CODE", code).Column("CN_S_STATE", "启用").Column("CN_S_EDITOR_ID", user.ID)
+                    .Column("CN_T_CREATE", DateTime.Now).Column("CN_T_MODIFY", DateTime.Now).Execute();
+
+            Ret r = new WorkService().TaskTemplateList("CN_S_STATE = '启用' and CN_S_EDITOR_ID ='" + user.ID + "'", "", "T-1");
+            Assert.True(r.code == ResultCode.SUCCESS, r.msg);
+            List<TaskTemplateInfo> list = r.data;
+            Assert.Equal(new[] { "T-1-a" }, list.ConvertAll(t => t.CN_S_TASK_CODE));
+        }
     }
 }

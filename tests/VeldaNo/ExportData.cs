@@ -19,9 +19,11 @@ namespace Tests.VeldaNo
         public const string EventDef = "39aa2493-9f3d-41a2-b830-40cbcc3b390d";
         public const string TaskDef = "855b7edb-50ad-4c2d-89ec-820b10ffb2b2";
         public const string DelayDef = "2be0eadc-bd1d-4e8d-a0b3-55644bb6cf75";
+        const string GanttTemplate = "7ab44ad0-ac88-4963-895e-35fe74b796a8";
 
         public readonly string PrjId = Guid.NewGuid().ToString();
         public readonly string PrjName = "测试项目" + new Random().Next(1000, 9999);
+        readonly string DefId = Guid.NewGuid().ToString();
 
         public static IDbContext Db()
         {
@@ -44,12 +46,31 @@ namespace Tests.VeldaNo
                 .Column("CN_T_JOIN", new DateTime(2024, 3, 1)).Column("CN_N_PR_TYPE", 0).Execute();
         }
 
-        public void AddTask(int gpt, string code, string name, string phase, string state, string takeon, DateTime start, DateTime due, DateTime? actStart = null)
+        public string AddTask(int gpt, string code, string name, string phase, string state, string takeon, DateTime start, DateTime due, DateTime? actStart = null)
         {
-            Db().Insert("OI_TASK").Column("CN_G_ID", Guid.NewGuid().ToString()).Column("CN_G_PRJ_ID", PrjId)
+            string id = Guid.NewGuid().ToString();
+            Db().Insert("OI_TASK").Column("CN_G_ID", id).Column("CN_G_PRJ_ID", PrjId)
                 .Column("CN_C_MILESTONE", "N").Column("CN_S_STATE", state).Column("CN_S_NAME", name).Column("CN_S_TAKEON_NAME", takeon)
                 .Column("CN_T_PLAN_START", start).Column("CN_D_PLAN_DUE", due).Column("CN_D_DUE_DATE", due).Column("CN_T_ACT_START", actStart)
                 .Column("CN_S_TASK_CODE", code).Column("CN_S_PHASE_NAME", phase).Column("CN_N_GPT_ID", gpt).Execute();
+            return id;
+        }
+
+        /// <summary>A change order (OI_PM_PRJ_ECO) of the task.</summary>
+        public void AddEco(string taskId, string chgType, DateTime? newStart, DateTime? newDue)
+        {
+            Db().Insert("OI_PM_PRJ_ECO").Column("CN_G_ID", Guid.NewGuid().ToString()).Column("CN_G_PRJ_ID", PrjId)
+                .Column("CN_G_TASK_ID", taskId).Column("CN_S_CHG_TYPE", chgType)
+                .Column("CN_D_NEW_START", newStart).Column("CN_D_NEW_DUE", newDue).Execute();
+        }
+
+        /// <summary>A PLANAUDIT definition of the test's own on the Gantt template; its id.</summary>
+        public string AddPlanAuditDef(string xml)
+        {
+            Db().Insert("OI_GH_EXPORT_DEF").Column("CN_G_ID", DefId).Column("CN_S_TYPE", "PLANAUDIT").Column("CN_S_NAME", "测试")
+                .Column("CN_G_TEMPLATE_FILEID", GanttTemplate).Column("CN_S_FILE_NAME", "gantt.xlsx").Column("CN_S_FILE_SERVER", "1")
+                .Column("CN_S_CONFIG_XML", xml).Execute();
+            return DefId;
         }
 
         public void AddEvent(string no, string title, string state, string takeon, string content, DateTime created)
@@ -105,9 +126,10 @@ namespace Tests.VeldaNo
 
         public void Dispose()
         {
-            foreach (string table in new[] { "OI_PM_PRJ_MEMBER", "OI_TASK", "OI_PM_PRJ_EVENT", "OI_TASK_DELAY_APPLY" })
+            foreach (string table in new[] { "OI_PM_PRJ_MEMBER", "OI_TASK", "OI_PM_PRJ_EVENT", "OI_TASK_DELAY_APPLY", "OI_PM_PRJ_ECO" })
                 Db().Sql("delete from " + table + " where CN_G_PRJ_ID=@0", PrjId).Execute();
             Db().Sql("delete from OI_PM_PRJ where CN_G_ID=@0", PrjId).Execute();
+            Db().Sql("delete from OI_GH_EXPORT_DEF where CN_G_ID=@0", DefId).Execute();
         }
     }
 }

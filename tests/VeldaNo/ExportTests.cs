@@ -35,11 +35,14 @@ namespace Tests.VeldaNo
             return Array.ConvertAll(cols, c => Text(sheet, c + row));
         }
 
-        void AddPlan()
+        string[] AddPlan()
         {
-            data.AddTask(1, "T-1", "需求调研", "设计", "执行", "王五", new DateTime(2024, 3, 28), new DateTime(2024, 4, 2), new DateTime(2024, 3, 29));
-            data.AddTask(2, "T-2", "方案设计", "设计", "完成", "赵六", new DateTime(2024, 4, 1), new DateTime(2024, 4, 5));
-            data.AddTask(3, "T-3", "样机制作", "试制", "未读", "赵六", new DateTime(2024, 4, 3), new DateTime(2024, 4, 8));
+            return new[]
+            {
+                data.AddTask(1, "T-1", "需求调研", "设计", "执行", "王五", new DateTime(2024, 3, 28), new DateTime(2024, 4, 2), new DateTime(2024, 3, 29)),
+                data.AddTask(2, "T-2", "方案设计", "设计", "完成", "赵六", new DateTime(2024, 4, 1), new DateTime(2024, 4, 5)),
+                data.AddTask(3, "T-3", "样机制作", "试制", "未读", "赵六", new DateTime(2024, 4, 3), new DateTime(2024, 4, 8))
+            };
         }
 
         [Fact]
@@ -71,6 +74,31 @@ namespace Tests.VeldaNo
             Assert.Equal(HSSFColor.SkyBlue.Index, Cell(sheet, "M5").CellStyle.FillForegroundColor);
             Assert.NotEqual(HSSFColor.SkyBlue.Index, Cell(sheet, "N5").CellStyle.FillForegroundColor);
             Assert.Equal("●", Text(sheet, "I5"));
+        }
+
+        [Fact]
+        public void ExportPlanChangeByWeek()
+        {
+            // A plan-change sheet with a week chart; the change order of 方案设计 sets no new start.
+            string[] tasks = AddPlan();
+            data.AddEco(tasks[1], "变更", null, new DateTime(2024, 4, 5));
+            string def = data.AddPlanAuditDef("<Body><Page SheetName=\"计划\" Type=\"PlanChgList\"><List DefaultTaskTxtColor=\"\">"
+                + "<Head StartRow=\"3\" StartCol=\"A\" EndRow=\"4\" EndCol=\"G\"><ColDef Col=\"B\" TaskAttr=\"任务名称\"/><ColDef Col=\"D\" TaskAttr=\"阶段名称\"/></Head>"
+                + "<ColorCtrl><TaskState State=\"执行\" TxtColor=\"Blue\"/><TaskState State=\"完成\" TxtColor=\"Green\"/></ColorCtrl></List>"
+                + "<Gant Type=\"2\" StartCol=\"H\" Width=\"40\" HeadBGColor=\"LightYellow\" HeadTxtColor=\"Black\" GantBGColor=\"White\" GantTxtColor=\"Black\" TaskDateBGColor=\"SkyBlue\" TaskTxtColor=\"Red\"/></Page></Body>");
+            string file = "", err = "";
+            Assert.True(Init().ZenvitiaPMExport2("王五", def, data.PrjId, "", ref file, ref err), err);
+            IWorkbook wk = Open(file);
+            ISheet sheet = wk.GetSheet("计划");
+
+            Assert.Equal(new[] { "需求调研", "方案设计", "样机制作" }, new[] { Text(sheet, "B5"), Text(sheet, "B6"), Text(sheet, "B7") });
+            // Each row keeps its own state's colour.
+            Assert.Equal(HSSFColor.Blue.Index, Cell(sheet, "B5").CellStyle.GetFont(wk).Color);
+            Assert.Equal(HSSFColor.Green.Index, Cell(sheet, "B6").CellStyle.GetFont(wk).Color);
+            // One column a week from week 13 at H: 样机制作 4/3-4/8 fills weeks 14 and 15.
+            Assert.Equal(new[] { "13", "14", "15" }, Row(sheet, 4, "H", "I", "J"));
+            Assert.Equal(HSSFColor.SkyBlue.Index, Cell(sheet, "I7").CellStyle.FillForegroundColor);
+            Assert.Equal(HSSFColor.SkyBlue.Index, Cell(sheet, "J7").CellStyle.FillForegroundColor);
         }
 
         [Fact]

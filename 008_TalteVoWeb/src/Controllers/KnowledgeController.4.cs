@@ -29,7 +29,22 @@ namespace TalteVo.Web.Controllers
                 StreamReader sr = new StreamReader(stream, Encoding.Default);   //文件数组开始写
                 string str = sr.ReadToEnd();
 
-                KMexport model = Newtonsoft.Json.JsonConvert.DeserializeObject<KMexport>(str);
+                KMexport model = null;
+                try
+                {
+                    model = Newtonsoft.Json.JsonConvert.DeserializeObject<KMexport>(str);
+                }
+                catch (Newtonsoft.Json.JsonException)
+                {
+                    model = null;
+                }
+                if (model == null)//文件内容无法解析
+                {
+                    rs.code = ResultCode.XML_LOAD_ERROR;
+                    rs.msg = "文件格式错误 请导入正确文件";
+                    rs.data = null;
+                    return Json(rs);
+                }
                 if (name == "")//判断上传的位置
                 {
                     if (model.export == "all")//判断是否是导入的知识库

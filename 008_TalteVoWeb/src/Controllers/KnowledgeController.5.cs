@@ -75,6 +75,7 @@ namespace TalteVo.Web.Controllers
             return new JsonResult{Data = JsonConvert.SerializeObject(ret)};
         }
 
+        [HttpPost]
         public ActionResult DelHtml()
         {
             string id = Request["id"];

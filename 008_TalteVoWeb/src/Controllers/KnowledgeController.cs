@@ -193,6 +193,7 @@ namespace TalteVo.Web.Controllers
             return new JsonResult { Data = JsonConvert.SerializeObject(retret) };
 
         }
+        [HttpPost]
         public ActionResult DelArea()
         {
             string appid = Request["id"];
@@ -223,6 +224,7 @@ namespace TalteVo.Web.Controllers
             Ret retret = fg.EditGroup(id, entity, aramid);
             return new JsonResult { Data = JsonConvert.SerializeObject(retret) };
         }
+        [HttpPost]
         public ActionResult DelGroup()
         {
             string id = Request["id"];
@@ -260,6 +262,7 @@ namespace TalteVo.Web.Controllers
             Ret retret = fg.EditItem_Content(id, kcontent);
             return new JsonResult { Data = JsonConvert.SerializeObject(retret) };
         }
+        [HttpPost]
         public ActionResult DelItem()
         {
             string id = Request["id"];
@@ -295,6 +298,7 @@ namespace TalteVo.Web.Controllers
             Ret retret = fg.EditSetg_Content(id, kcontent);
             return new JsonResult { Data = JsonConvert.SerializeObject(retret) };
         }
+        [HttpPost]
         public ActionResult DelSeg()
         {
             string id = Request["id"];

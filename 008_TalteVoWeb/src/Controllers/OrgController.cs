@@ -189,6 +189,7 @@ namespace TalteVo.Web.Controllers
         /// 设置组织成员
         /// </summary>
         /// <returns></returns>
+        [LoginNeedAttribute]
         public ActionResult SetOrgMember()
         {
             Ret ret = new Ret();
@@ -1359,6 +1360,21 @@ namespace TalteVo.Web.Controllers
                     msg = ret.msg,
                     code = "99999"
                 });
+            }
+            else
+            {
+                retmsg.Add(new
+                {
+                    Code = ret.code,
+                    Msg = ret.msg
+                });
+            }
+            if (ret.code != ResultCode.SUCCESS)//人员未创建（如同名用户），不再设置角色和头像
+            {
+                return new JsonResult
+                {
+                    Data = JsonConvert.SerializeObject(retmsg)
+                };
             }
             JArray jsonArray = (JArray)JsonConvert.DeserializeObject(sRoles);
             string strRoles = null;

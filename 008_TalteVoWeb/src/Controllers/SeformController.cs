@@ -207,9 +207,10 @@ namespace TalteVo.Web.Controllers
             ret = seform.AddSeForm(seformInfo);
             if (ret.code == ResultCode.SUCCESS)
             {
+                dynamic form_id = ret.data;
                 foreach (SeFormColediTeam team in teamList)
                 {
-                    ret = seform.FormColediTeam(ret.data, team);
+                    ret = seform.FormColediTeam(form_id, team);
                 }
             }
 
@@ -945,12 +946,14 @@ namespace TalteVo.Web.Controllers
                 return Json(ret);
             }
 
-            string from_to = string.Format("<Em ID='{0}' Type='{1}' Name='{2}' />", ecp_id, ecp_type, ecp_name);
+            string safe_name = System.Web.HttpUtility.HtmlEncode(ecp_name);
+            string safe_suggest = System.Web.HttpUtility.HtmlEncode(suggest);
+            string from_to = string.Format("<Em ID='{0}' Type='{1}' Name='{2}' />", ecp_id, ecp_type, safe_name);
             UserInfo user = UserSession.CurrentInfo.User;
             DateTime dt = DateTime.Now;
 
             //对应的email内容
-            string content = string.Format("<div><div style='border-bottom: 4px solid #DADADA;text-align:  center;font-size: 25px;font-weight:bold'>协同编辑</div><br /><div style='font-size: 16px;' class='div_forward'><div style='margin-left: 1em;'>{0}，您好：</div><br /><div style=' margin-left: 3em;'> 有一个请求协助的任务安排给您，请处理。</div><br /><div style='margin-left: 3em;'>协助任务名称是： <span style='color:#2C6AA0'>{1}</span>,  请到协同编辑-执行页面查看</div><br /><div style='margin-left: 3em;'>说 明：{2}</div></div><br /><div style= 'float:  right;margin-right: 2em;'><div style=' text-align:  center;'>{3}</div><br /><div>{4}</div></div></div>", ecp_name, ret_id.data.CN_S_NAME == "" ? "" : '"' + ret_id.data.CN_S_NAME + '"', suggest == "" ? "" : '"' + suggest + '"', user.Name, dt.ToString("MM-dd HH:mm"));
+            string content = string.Format("<div><div style='border-bottom: 4px solid #DADADA;text-align:  center;font-size: 25px;font-weight:bold'>协同编辑</div><br /><div style='font-size: 16px;' class='div_forward'><div style='margin-left: 1em;'>{0}，您好：</div><br /><div style=' margin-left: 3em;'> 有一个请求协助的任务安排给您，请处理。</div><br /><div style='margin-left: 3em;'>协助任务名称是： <span style='color:#2C6AA0'>{1}</span>,  请到协同编辑-执行页面查看</div><br /><div style='margin-left: 3em;'>说 明：{2}</div></div><br /><div style= 'float:  right;margin-right: 2em;'><div style=' text-align:  center;'>{3}</div><br /><div>{4}</div></div></div>", safe_name, ret_id.data.CN_S_NAME == "" ? "" : '"' + ret_id.data.CN_S_NAME + '"', safe_suggest == "" ? "" : '"' + safe_suggest + '"', user.Name, dt.ToString("MM-dd HH:mm"));
             seform.SendMsg2(from_to, content);
             return Json(ret);
         }
@@ -1095,7 +1098,7 @@ namespace TalteVo.Web.Controllers
         public ActionResult Remind()
         {
             string Coleditid = Request["coleditid"];
-            string remind_msg = Request["nce_text_remind"];
+            string remind_msg = System.Web.HttpUtility.HtmlEncode(Request["nce_text_remind"]);
             Ret ret = new Ret();
             SeformService seform = new SeformService();
             ret = seform.ColeditTaskList(Coleditid);
@@ -1157,6 +1160,7 @@ namespace TalteVo.Web.Controllers
         #endregion
 
         #region 流转状态移除及编辑状态修改
+        [LoginNeed]
         public ActionResult Get_Nce_ColeditTaskList()
         {
             Ret ret = new Ret();
@@ -1168,6 +1172,7 @@ namespace TalteVo.Web.Controllers
         }
 
 
+        [LoginNeed]
         public ActionResult Nceupdtaskstate()
         {
             Ret ret = new Ret();
@@ -1181,6 +1186,7 @@ namespace TalteVo.Web.Controllers
             return Json(ret);
         }
 
+        [LoginNeed]
         public ActionResult Nceupdcoleditstate()
         {
             Ret ret = new Ret();

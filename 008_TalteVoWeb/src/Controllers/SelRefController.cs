@@ -50,7 +50,7 @@ namespace TalteVo.Web.Controllers
 
             });
 
-            return View("_vault");
+            return View("_vault", ret.data);
         }
 
         /// <summary>

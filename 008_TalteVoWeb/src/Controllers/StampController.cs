@@ -79,6 +79,13 @@ namespace TalteVo.Web.Controllers
             string id = Request["post_id"];
             var model = new { id = id };
             ret = stampService.GetStampAttr(model);
+            if (ret.code != ResultCode.SUCCESS || ret.data == null)
+            {
+                list.Add(new { code = ret.code, msg = ret.msg });
+                JsonResult jsonResult1 = new JsonResult();
+                jsonResult1.Data = Newtonsoft.Json.JsonConvert.SerializeObject(list);
+                return jsonResult1;
+            }
             StampInfo stamp = ret.data;
             string fileId = stamp.CN_G_FILEID.Trim();
             string stampType = stamp.CN_S_STAMP_TYPE.Trim();

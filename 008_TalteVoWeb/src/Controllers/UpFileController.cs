@@ -28,7 +28,7 @@ namespace TalteVo.Web.Controllers
             return base.Json(rt);
         }
 
-        [HttpPost]
+        [HttpPost, LoginNeedAttribute]
         public ActionResult Indexx()
         {
             Ret rt = new Ret();
@@ -37,7 +37,7 @@ namespace TalteVo.Web.Controllers
             return new JsonResult() { Data = JsonConvert.SerializeObject(rt) };
         }
 
-        [HttpPost]
+        [HttpPost, LoginNeedAttribute]
         public ActionResult Upp()
         {
             Ret rt = new Ret();

@@ -6,6 +6,7 @@ using TalteVo.Services;
 using Newtonsoft.Json;
 using TalteVo.Web.Models;
 using TalteVo.Core;
+using TalteVo.Web.Framework;
 
 namespace TalteVo.Web.Controllers
 {
@@ -28,6 +29,7 @@ namespace TalteVo.Web.Controllers
         /// <param name="wxid"></param>
         /// <returns></returns>
         [HttpPost]
+        [LoginNeed]
         public ActionResult MenuUpdate(string wxid)
         {
             WXRet ret = new WXRet();

@@ -112,6 +112,10 @@ namespace TalteVo.Web.Controllers
             if (ret.code == ResultCode.SUCCESS)
             {
                 List<PreviewDataInfo> _filterList = ret.data as List<PreviewDataInfo>;
+                if (_filterList.Count == 0)
+                {
+                    return Content(JsonConvert.SerializeObject(new List<JObject>()));
+                }
                 List<string> _dataIdList = _filterList.ConvertAll<string>(_preview => { return _preview.ID; });
 
                 DMSService _DMS = new DMSService();
@@ -271,6 +275,10 @@ namespace TalteVo.Web.Controllers
 
                 }
                 ret = _Work.PostWork(_id, "");
+                if (ret.code != ResultCode.SUCCESS)
+                {
+                    return Json(ret);
+                }
             }
             return Json(ret);
         }
@@ -299,7 +307,7 @@ namespace TalteVo.Web.Controllers
                     {
                         return Json(ret);
                     }
-                    ret = _workSpace.SetWorkSpaceState(_id, "编辑");
+                    ret = _workSpace.SetWorkSpaceState(item.ID, "编辑");
                     if (ret.code != ResultCode.SUCCESS)
                     {
                         return Json(ret);
@@ -307,6 +315,10 @@ namespace TalteVo.Web.Controllers
                 }
 
                 ret = _Work.RejectWork(_id, "");
+                if (ret.code != ResultCode.SUCCESS)
+                {
+                    return Json(ret);
+                }
             }
 
             return Json(ret);
@@ -473,6 +485,10 @@ namespace TalteVo.Web.Controllers
                 }
             }
             ret = _work.PostWork(id, "");
+            if (ret.code != ResultCode.SUCCESS)
+            {
+                return Json(ret);
+            }
 
 
             #region 修改属性
@@ -485,12 +501,20 @@ namespace TalteVo.Web.Controllers
                     List<AttrObjInfo> attrs = new List<AttrObjInfo>();
                     attrs.Add(new AttrObjInfo { name = upd_field, value = field_val });
                     ret = _DMS.DataObjSetValue(class_id, class_id_list, attrs);
+                    if (ret.code != ResultCode.SUCCESS)
+                    {
+                        return Json(ret);
+                    }
                 }
                 if (!string.IsNullOrEmpty(upd_dt))
                 {
                     List<AttrObjInfo> attrs = new List<AttrObjInfo>();
                     attrs.Add(new AttrObjInfo { name = upd_dt, value = dt_val });
                     ret = _DMS.DataObjSetValue(class_id, class_id_list, attrs);
+                    if (ret.code != ResultCode.SUCCESS)
+                    {
+                        return Json(ret);
+                    }
                 }
                 if (!string.IsNullOrEmpty(upd_suggestion))
                 {
@@ -591,6 +615,7 @@ namespace TalteVo.Web.Controllers
             }
             return Json(ret);
         }
+        [LoginNeedAttribute]
         public ActionResult MissionSubmissionAll()
         {
             Ret ret = new Ret();
@@ -601,11 +626,16 @@ namespace TalteVo.Web.Controllers
             foreach (var id in work_id_list)
             {
                 ret = _work.PostWork(id, "");
+                if (ret.code != ResultCode.SUCCESS)
+                {
+                    return Json(ret);
+                }
             }
 
             return Json(ret);
         }
 
+        [LoginNeedAttribute]
         public ActionResult DismissalofthetaskAll()
         {
             Ret ret = new Ret();
@@ -616,10 +646,15 @@ namespace TalteVo.Web.Controllers
             foreach (var id in work_id_list)
             {
                 ret = _work.RejectWork(id, "");
+                if (ret.code != ResultCode.SUCCESS)
+                {
+                    return Json(ret);
+                }
             }
 
             return Json(ret);
         }
+        [LoginNeedAttribute]
         public ActionResult MissionSubmission()
         {
             Ret ret = new Ret();
@@ -632,6 +667,7 @@ namespace TalteVo.Web.Controllers
             return Json(ret);
         }
 
+        [LoginNeedAttribute]
         public ActionResult Dismissalofthetask()
         {
             Ret ret = new Ret();
@@ -645,6 +681,7 @@ namespace TalteVo.Web.Controllers
         }
 
 
+        [LoginNeedAttribute]
         public ActionResult TaskState()
         {
             Ret ret = new Ret();

@@ -576,6 +576,10 @@ namespace TalteVo.Web.Controllers
                         ret = gl.DelWorkSpace(workspace_id[i]);
                     }
                 }
+                if (ret.code != ResultCode.SUCCESS)
+                {
+                    return Json(ret);
+                }
             }
             return Json(ret);
         }
@@ -649,6 +653,10 @@ namespace TalteVo.Web.Controllers
                     foreach (string workspaceid in workspace_id)
                     {
                         ret = gl.SetWorkSpaceState(workspaceid, "审核");
+                        if (ret.code != ResultCode.SUCCESS)
+                        {
+                            return Json(ret);
+                        }
                     }
                 }
             }

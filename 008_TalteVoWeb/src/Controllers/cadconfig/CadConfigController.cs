@@ -58,7 +58,7 @@ namespace TalteVo.Web.controllers.cadconfig
                     Psm_ObjectName = "SYS_SolidWorksCADIn",
                     pat_number= "5005",
                     IsExpanded = true,
-                    IsLeaf = true,
+                    IsLeaf = false,
                     Img = imageUrl,
                     closedImg = imagefolder
                 });
@@ -76,7 +76,7 @@ namespace TalteVo.Web.controllers.cadconfig
                     Mark = "sldprt",
                     Psm_ObjectName = "SYS_SolidWorksCADIn",
                     pat_number = "5005",
-                    IsLeaf = false,
+                    IsLeaf = true,
                     closedImg = imagefolder
                 });
                 relList.Add(new
@@ -87,7 +87,7 @@ namespace TalteVo.Web.controllers.cadconfig
                     Mark = "sldasm",
                     Psm_ObjectName = "SYS_SolidWorksCADIn",
                     pat_number = "5005",
-                    IsLeaf = false,
+                    IsLeaf = true,
                     closedImg = imagefolder
                 });
                 relList.Add(new
@@ -98,7 +98,7 @@ namespace TalteVo.Web.controllers.cadconfig
                     Mark = "slddrw",
                     Psm_ObjectName = "SYS_SolidWorksCADIn",
                     pat_number = "5005",
-                    IsLeaf = false,
+                    IsLeaf = true,
                     closedImg = imagefolder
                 });
             }
@@ -109,6 +109,7 @@ namespace TalteVo.Web.controllers.cadconfig
         /// 获取系统级配置
         /// </summary>
         /// <returns></returns>
+        [LoginNeedAttribute]
         public ActionResult GetSysParams()
         {
             Ret ret = new Ret();
@@ -167,6 +168,7 @@ namespace TalteVo.Web.controllers.cadconfig
         /// 获取数据分类列表
         /// </summary>
         /// <returns></returns>
+        [LoginNeedAttribute]
         public ActionResult GetDataClsList()
         {
             Ret ret = new Ret();
@@ -200,6 +202,7 @@ namespace TalteVo.Web.controllers.cadconfig
         /// 获取产品结构组装数据
         /// </summary>
         /// <returns></returns>
+        [LoginNeedAttribute]
         public ActionResult GetItemComposeData()
         {
             Ret ret = new Ret();
@@ -234,6 +237,7 @@ namespace TalteVo.Web.controllers.cadconfig
         /// 根据父分类id 查找属性
         /// </summary>
         /// <returns></returns>
+        [LoginNeedAttribute]
         public ActionResult GetClsAttrs()
         {
             Ret ret = new Ret();
@@ -268,6 +272,7 @@ namespace TalteVo.Web.controllers.cadconfig
         /// 保存修改SW图文档配置
         /// </summary>
         /// <returns></returns>
+        [LoginNeedAttribute]
         public ActionResult SaveSWConfig()
         {
             Ret ret = new Ret();

@@ -90,6 +90,7 @@ namespace TalteVo.Web.controllers
 
 
         [HttpPost]
+        [LoginNeed]
         public ActionResult DelExcelPort()
         {
             string excelport_id = Request["excelport_id"];

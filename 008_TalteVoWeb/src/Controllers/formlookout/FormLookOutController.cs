@@ -490,7 +490,7 @@ namespace TalteVo.Web.controllers.formlookout
         //签发信息 得到的网页
         private string getHtmlString(string strFormName, string strQrcode, string strWebUrl)
         {
-            string strHtml = string.Format("<!DOCTYPE html><html lang='en'><head><meta charset='UTF-8'><title>通知</title></head><body><div style='color:red;'>问卷“<a href='{0}' target='_blank'>{1}</a>邀请你参与调查！”</div><div style='margin-top:20px;'><img src='{2}'></div></body></html>", strWebUrl, strFormName, strQrcode);
+            string strHtml = string.Format("<!DOCTYPE html><html lang='en'><head><meta charset='UTF-8'><title>通知</title></head><body><div style='color:red;'>问卷“<a href='{0}' target='_blank'>{1}</a>邀请你参与调查！”</div><div style='margin-top:20px;'><img src='{2}'></div></body></html>", HttpUtility.HtmlAttributeEncode(strWebUrl), HttpUtility.HtmlEncode(strFormName), HttpUtility.HtmlAttributeEncode(strQrcode));
             return strHtml;
         }
     }

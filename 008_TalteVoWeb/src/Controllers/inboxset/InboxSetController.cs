@@ -543,10 +543,11 @@ namespace TalteVo.Web.controllers.inboxset
                             strCreateItem, strImportAttr);
                         foreach (FileType type_item in ret.data)
                         {
-                            strFileTypeXml = string.Format("<FileType Name='{0}'  ClsID='{1}'  ClsName='{2}'>",
+                            strFileTypeXml = string.Format("<FileType Name='{0}'  ClsID='{1}'  ClsName='{2}'  CreateItem='{3}'>",
                                 EscapeAttr(type_item.m_strName),
                                 EscapeAttr(type_item.m_strClsID),
-                                EscapeAttr(type_item.m_strClsName));
+                                EscapeAttr(type_item.m_strClsName),
+                                EscapeAttr(type_item.m_strCreateItem));
 
                             string strTypeAttr = "";
                             foreach (FileTypeAttr type_attr in type_item.m_lsFileTypeAttr)
@@ -707,10 +708,11 @@ namespace TalteVo.Web.controllers.inboxset
                         }
                         else
                         {
-                            strFileTypeXml = string.Format("<FileType Name='{0}'  ClsID='{1}'  ClsName='{2}' >",
+                            strFileTypeXml = string.Format("<FileType Name='{0}'  ClsID='{1}'  ClsName='{2}'  CreateItem='{3}' >",
                                 EscapeAttr(type_item.m_strName),
                                 EscapeAttr(type_item.m_strClsID),
-                                EscapeAttr(type_item.m_strClsName));
+                                EscapeAttr(type_item.m_strClsName),
+                                EscapeAttr(type_item.m_strCreateItem));
                         }
 
                         string strTypeAttr = "";
@@ -766,12 +768,13 @@ namespace TalteVo.Web.controllers.inboxset
         {
             string strResult = "";
 
-            strResult = string.Format("<FileType Name='{0}'  ClsID='{1}'  ClsName='{2}' >",
-                EscapeAttr(strName), EscapeAttr(strClsid), EscapeAttr(strClsname));
+            strResult = string.Format("<FileType Name='{0}'  ClsID='{1}'  ClsName='{2}'  CreateItem='{3}' >",
+                EscapeAttr(strName), EscapeAttr(strClsid), EscapeAttr(strClsname), EscapeAttr(strCreateItem));
 
             return strResult;
         }
 
+        [LoginNeed]
         public ActionResult DeleteImportInfo()
         {
             Ret ret = new Ret();
@@ -795,10 +798,11 @@ namespace TalteVo.Web.controllers.inboxset
                     {
                         if (strName != type_item.m_strName)
                         {
-                            strFileTypeXml = string.Format("<FileType Name='{0}'  ClsID='{1}'  ClsName='{2}' >",
+                            strFileTypeXml = string.Format("<FileType Name='{0}'  ClsID='{1}'  ClsName='{2}'  CreateItem='{3}' >",
                                     EscapeAttr(type_item.m_strName),
                                     EscapeAttr(type_item.m_strClsID),
-                                    EscapeAttr(type_item.m_strClsName));
+                                    EscapeAttr(type_item.m_strClsName),
+                                    EscapeAttr(type_item.m_strCreateItem));
 
                             string strTypeAttr = "";
                             foreach (FileTypeAttr type_attr in type_item.m_lsFileTypeAttr)
@@ -850,6 +854,7 @@ namespace TalteVo.Web.controllers.inboxset
             return result;
         }
 
+        [LoginNeed]
         public ActionResult GetClsAttrs()
         {
             Ret ret = new Ret();
@@ -882,6 +887,7 @@ namespace TalteVo.Web.controllers.inboxset
             return result;
         }
 
+        [LoginNeed]
         public ActionResult ModifyDataTypeAttr()
         {
             Ret ret = new Ret();
@@ -913,10 +919,11 @@ namespace TalteVo.Web.controllers.inboxset
                         }
                         else
                         {
-                            strFileTypeXml = string.Format("<FileType Name='{0}'  ClsID='{1}'  ClsName='{2}'>",
+                            strFileTypeXml = string.Format("<FileType Name='{0}'  ClsID='{1}'  ClsName='{2}'  CreateItem='{3}'>",
                                 EscapeAttr(type_item.m_strName),
                                 EscapeAttr(type_item.m_strClsID),
-                                EscapeAttr(type_item.m_strClsName));
+                                EscapeAttr(type_item.m_strClsName),
+                                EscapeAttr(type_item.m_strCreateItem));
 
                             string strTypeAttr = "";
                             foreach (FileTypeAttr type_attr in type_item.m_lsFileTypeAttr)

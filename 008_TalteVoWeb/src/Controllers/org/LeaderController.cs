@@ -141,6 +141,8 @@ namespace TalteVo.Web.controllers.org
                     });
                 }
             }
+            if (cOrgRet.code != ResultCode.SUCCESS)
+                return Json(cOrgRet);
             dt_json dt_list = new dt_json();
             dt_list.iTotalRecords = cOrgRet.data.Records;
             dt_list.iTotalDisplayRecords = cOrgRet.data.Records;
@@ -261,6 +263,8 @@ namespace TalteVo.Web.controllers.org
                     });
                 }
             }
+            if (cOrgRet.code != ResultCode.SUCCESS)
+                return Json(cOrgRet);
             dt_json dt_list = new dt_json();
             dt_list.iTotalRecords = cOrgRet.data.Records;
             dt_list.iTotalDisplayRecords = cOrgRet.data.Records;
@@ -938,6 +942,8 @@ namespace TalteVo.Web.controllers.org
 
             var acData = new { login = strLogin, Flag = "0" };
             cOrgRet = svr_org.UserGetSubordinate(acData);
+            if (cOrgRet.code != ResultCode.SUCCESS || cOrgRet.data == null)
+                return Json(cOrgRet);
             jqgrid_json jq = new jqgrid_json();
             jq.rows = cOrgRet.data.OrgUserGetInfoList;
             

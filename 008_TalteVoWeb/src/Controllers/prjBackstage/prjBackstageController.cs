@@ -166,26 +166,32 @@ namespace TalteVo.Web.controllers.prjBackstage
             strsb.AppendLine();
             foreach (PrjBackstageInfo o in ret.data as List<PrjBackstageInfo>)
             {
-                strsb.Append(o.CN_G_ID).Append(",");
-                strsb.Append(o.CN_S_PRJ_CODE).Append(",");
-                strsb.Append(o.CN_S_STATE.Trim()).Append(",");
-                strsb.Append(o.CN_S_NAME.Trim()).Append(",");
-                strsb.Append(o.CN_S_PRJ_TYPE.Trim()).Append(",");
-                strsb.Append(o.CN_S_PM_NAME.Trim()).Append(",");
-                strsb.Append(o.CN_S_CREATOR_NAME.Trim()).Append(",");
-                strsb.Append(o.CN_T_CREATE.Trim()).Append(",");
+                strsb.Append(CsvField(o.CN_G_ID)).Append(",");
+                strsb.Append(CsvField(o.CN_S_PRJ_CODE)).Append(",");
+                strsb.Append(CsvField(o.CN_S_STATE.Trim())).Append(",");
+                strsb.Append(CsvField(o.CN_S_NAME.Trim())).Append(",");
+                strsb.Append(CsvField(o.CN_S_PRJ_TYPE.Trim())).Append(",");
+                strsb.Append(CsvField(o.CN_S_PM_NAME.Trim())).Append(",");
+                strsb.Append(CsvField(o.CN_S_CREATOR_NAME.Trim())).Append(",");
+                strsb.Append(CsvField(o.CN_T_CREATE.Trim())).Append(",");
                 if (o.CN_D_FINISH == "0001-01-01 00:00:00")
                 {
                     o.CN_D_FINISH = "";
                 }
-                strsb.Append(o.CN_D_FINISH.Trim()).Append(",");
-                strsb.Append(o.CN_S_NOTE).Append(",");
+                strsb.Append(CsvField(o.CN_D_FINISH.Trim())).Append(",");
+                strsb.Append(CsvField(o.CN_S_NOTE)).Append(",");
                 strsb.AppendLine();
             }
 
             //第三步
             SysAdminService.WriteFile("Northwind项目汇总信息.csv", "application/ms-excel", strsb.ToString(), "");
 
+        }
+
+        private static string CsvField(object value)
+        {
+            string s = value == null ? "" : value.ToString();
+            return "\"" + s.Replace("\"", "\"\"") + "\"";
         }
 
     }

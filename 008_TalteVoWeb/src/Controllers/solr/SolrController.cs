@@ -1,4 +1,5 @@
 using TalteVo.Services;
+using TalteVo.Web.Framework;
 using SolrNet;
 using SolrNet.Commands.Parameters;
 using System;
@@ -14,6 +15,7 @@ namespace TalteVo.Web.controllers.solr
     {
         //注册solr
         public static ISolrOperations<SolrAllInfo> solr = null;
+        [LoginNeed]
         public ActionResult Index()
         {
             //查询solr
@@ -46,7 +48,7 @@ namespace TalteVo.Web.controllers.solr
                 }
                 else
                 {
-                    results = solr.Query(new SolrQuery("content:" + q) + new SolrQuery("obj_name:*" + q + "*"), new QueryOptions
+                    results = solr.Query(new SolrQuery("content:" + EscapeQueryValue(q)) + new SolrQuery("obj_name:*" + EscapeQueryValue(q) + "*"), new QueryOptions
                     {
                         Highlight = new HighlightingParameters
                         {
@@ -75,6 +77,18 @@ namespace TalteVo.Web.controllers.solr
             ViewData["solr"] = results;
 
             return View("../workspace/_solr");
+        }
+
+        private static string EscapeQueryValue(string value)
+        {
+            var sb = new System.Text.StringBuilder();
+            foreach (char c in value)
+            {
+                if ("\\+-!():^[]\"{}~*?|&/".IndexOf(c) >= 0 || char.IsWhiteSpace(c))
+                    sb.Append('\\');
+                sb.Append(c);
+            }
+            return sb.ToString();
         }
 
     }

@@ -56,7 +56,7 @@ namespace TalteVo.Web.controllers.sysadmin
             string rest = Request["rest"];
             string holi = Request["holi"];
           var   retA= new TalteVo.Services.FactDate().ReadFactDate(orgid, "");
-          TalteVo.Services.FactDate fact = new TalteVo.Services.FactDate();
+          TalteVo.Services.FactDate fact = null;
           if (retA.code == ResultCode.SUCCESS)
           {
               fact = retA.data.list;
@@ -271,6 +271,15 @@ namespace TalteVo.Web.controllers.sysadmin
             TalteVo.Services.SysTemAce sys = new SysTemAce();
             
             ret = sys.GetVaultInfo(extParam.VaultID);
+            if (ret.code != TalteVo.Services.ResultCode.SUCCESS || ret.data == null)
+            {
+                if (ret.code == TalteVo.Services.ResultCode.SUCCESS)
+                {
+                    ret = new TalteVo.Services.Ret(TalteVo.Services.ResultCode.PARAM_REQUEST_ERROR, "得到库信息失败", null);
+                }
+                ViewData["ret"] = ret;
+                return View("_tip");
+            }
 
             ViewData["classid"] = ret.data.ClassID;
             ViewData["vaultt"] = ret.data.Name;

@@ -20,6 +20,10 @@ namespace TalteVo.Web.controllers.sysadmin
             string appid = Request["appid"];
             TalteVo.Services.SysTemAce sysTemAce = new TalteVo.Services.SysTemAce();
             ret = sysTemAce.GetVaultInfo(appid);
+            if (ret.code != ResultCode.SUCCESS || ret.data == null)
+            {
+                ViewData["ret"] = ret; return View("_tip");
+            }
             TalteVo.Web.Models.GridModalExtend ext;
             TalteVo.Services.Vault vault;
             try

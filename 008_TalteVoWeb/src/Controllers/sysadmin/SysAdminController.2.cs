@@ -14,6 +14,7 @@ namespace TalteVo.Web.controllers.sysadmin
 {
     public partial class SysAdminController : Controller
     {
+        [LoginNeed]
         public ActionResult Groupdel()
         {
             String id = Request["id"];
@@ -73,6 +74,7 @@ namespace TalteVo.Web.controllers.sysadmin
   
         }
         //设置标签权限接口
+        [LoginNeed]
         public ActionResult ClassSetAce()
         {
             String id = Request["id"];
@@ -110,6 +112,7 @@ namespace TalteVo.Web.controllers.sysadmin
         }
 
         //删除分类属性接口
+        [LoginNeed]
         public ActionResult ClassDelAttr()
         {
             Ret rets = new Ret(ResultCode.SUCCESS, "", null);
@@ -141,6 +144,7 @@ namespace TalteVo.Web.controllers.sysadmin
             return new JsonResult { Data = JsonConvert.SerializeObject(ret) };
         }
         //修改分类属性接口
+        [LoginNeed]
         public ActionResult ClassUpAttr()
         {
             String id = Request["id"];
@@ -163,6 +167,7 @@ namespace TalteVo.Web.controllers.sysadmin
         }
 
         //设置分类属性权限接口
+        [LoginNeed]
         public ActionResult ClassSetAtrAce()
         {
             String id = Request["id"];
@@ -310,6 +315,7 @@ namespace TalteVo.Web.controllers.sysadmin
             }
         }
 
+        [LoginNeed]
         public ActionResult composeSetAce()
         {
             String id = Request["id"];

@@ -94,6 +94,7 @@ namespace TalteVo.Web.controllers.sysadmin
         /// <summary>
         /// 创建
         /// </summary>
+        [LoginNeedAttribute]
         public Ret WFDefCreateiod(string id, string type, string proce)
         {
             Ret ret = new Ret();
@@ -117,6 +118,7 @@ namespace TalteVo.Web.controllers.sysadmin
         /// <summary>
         /// 删除
         /// </summary>
+        [LoginNeedAttribute]
         public ActionResult WFDefDelete()
         {
             string id = Request["id"];
@@ -145,6 +147,7 @@ namespace TalteVo.Web.controllers.sysadmin
         /// <summary>
         /// 修改
         /// </summary>
+        [LoginNeedAttribute]
         public Ret WFDefUpdateiod(string id, string wfid,string type, string proce)
         {
             Ret ret = new Ret(ResultCode.SUCCESS,"", null);
@@ -207,6 +210,7 @@ namespace TalteVo.Web.controllers.sysadmin
             string jRet = JsonConvert.SerializeObject(ret);
             return new JsonResult { Data = jRet };
         }
+        [LoginNeedAttribute]
         public ActionResult picuoload()
         {
             string picstrcode = Request["pic"];
@@ -304,6 +308,7 @@ namespace TalteVo.Web.controllers.sysadmin
         /// <summary>
         /// 设置预定义图标是否应用于所有用户
         /// </summary>
+        [LoginNeedAttribute]
         public ActionResult NDSetPreDefAllUsers()
         {
             string enable = Request["enable"];
@@ -331,6 +336,7 @@ namespace TalteVo.Web.controllers.sysadmin
             return result;
         }
 
+        [LoginNeedAttribute]
         public ActionResult NdPreDefDel()
         {
             string val = Request["p"];

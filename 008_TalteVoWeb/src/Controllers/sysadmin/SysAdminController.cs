@@ -12,6 +12,7 @@ namespace TalteVo.Web.controllers.sysadmin
     //系统管理
     public partial class SysAdminController : Controller
     {
+        [LoginNeed]
         public ActionResult getPSNROLE()
         {
             Ret retdata = new Ret();
@@ -247,6 +248,7 @@ namespace TalteVo.Web.controllers.sysadmin
             return new JsonResult() { Data = JsonConvert.SerializeObject(result) };
         }
 
+        [LoginNeed]
         public ActionResult ClassUpdate()
         {
             newSysClass args = new newSysClass();
@@ -296,6 +298,7 @@ namespace TalteVo.Web.controllers.sysadmin
         }
 
         //添加权限组
+        [LoginNeed]
         public ActionResult GroupAdd()
         {
             string id = Request["id"];
@@ -309,6 +312,7 @@ namespace TalteVo.Web.controllers.sysadmin
             return Json(result);
         }
         //修改权限组
+        [LoginNeed]
         public ActionResult GroupUpdate()
         {
             string id = Request["id"];

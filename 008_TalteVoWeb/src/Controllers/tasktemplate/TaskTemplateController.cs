@@ -497,6 +497,11 @@ namespace TalteVo.Web.controllers.tasktemplate
                 catalogID = catalog_id;
             }
 
+            if (ret.code != ResultCode.SUCCESS)
+            {
+                return Json(ret);
+            }
+
             List<EmAce> listInfo = JsonConvert.DeserializeObject<List<EmAce>>(ace);
             ret = service.TaskTempCatalogSetAce(catalogID, "0", listInfo);
             return Json(ret);

@@ -18,11 +18,11 @@ namespace TalteVo.Web
         protected Label Label1;
         protected Label Label4;
         protected Label Label5;
-        protected static string redirect_url = HostingEnvironment.ApplicationVirtualPath;
-        protected static string LoginName=string.Empty;
-        protected static string UserName= string.Empty;
-        protected static string TimesTamp=string.Empty;
-        protected static string Sign = string.Empty;
+        protected string redirect_url = HostingEnvironment.ApplicationVirtualPath;
+        protected string LoginName=string.Empty;
+        protected string UserName= string.Empty;
+        protected string TimesTamp=string.Empty;
+        protected string Sign = string.Empty;
         public static string hip = string.Empty;
         public static string h_n = string.Empty;
         protected static readonly string Key = "SIGN_KEY_PLACEHOLDER";
@@ -42,7 +42,7 @@ namespace TalteVo.Web
                 {
                     redirect_url = url;
                 }
-                Label3.Text = TimesTamp;
+                Label3.Text = HttpUtility.HtmlEncode(TimesTamp);
                 Label2.Text = GetTimestamp(DateTime.Now).ToString();
                 try
                 {

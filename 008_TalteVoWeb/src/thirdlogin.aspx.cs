@@ -31,10 +31,10 @@ namespace TalteVo.Web
                 pwd = Request["sp"];
                 hip = Request.UserHostAddress;
                 h_n =  Request["cname"];
-                lable0.Text = uid;
-                Label1.Text = pwd;
-                Label2.Text = hip;
-                Label3.Text = h_n;
+                lable0.Text = HttpUtility.HtmlEncode(uid);
+                Label1.Text = HttpUtility.HtmlEncode(pwd);
+                Label2.Text = HttpUtility.HtmlEncode(hip);
+                Label3.Text = HttpUtility.HtmlEncode(h_n);
                 
             }
         }

@@ -17,6 +17,7 @@ namespace TalteVo.Web.App.Controllers
             return View();
         }
 
+        [LoginAttribute]
         public ActionResult Detail(string id)
         {
             Ret ret = new Ret();
@@ -101,6 +102,7 @@ namespace TalteVo.Web.App.Controllers
             }
         }
 
+        [LoginAttribute]
         public ActionResult RecordList()
         {
             string id = Request["id"];

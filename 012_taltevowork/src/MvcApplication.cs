@@ -44,7 +44,7 @@ namespace taltevo.work
             RouteTable.Routes.MapRoute("am", "am/{action}", new {controller = "am", action = "index" });
             RouteTable.Routes.MapRoute("area", "area/{controller}/{action}", new { controller = "taltevo", action = "index" });
             RouteTable.Routes.MapRoute("mobile", "mobile/{controller}/{action}", new { controller = "taltevo", action = "index" });
-            RouteTable.Routes.MapRoute("default", "{controller}/{action}", new { controller = "taltevo", action = "index" });           
+            RouteTable.Routes.MapRoute("default", "{controller}/{action}", new { controller = "taltevo", action = "index" }, new { controller = "(?!api$).*" });           
 
             //设置使用json返回
             GlobalConfiguration.Configuration.Formatters.XmlFormatter.SupportedMediaTypes.Clear();

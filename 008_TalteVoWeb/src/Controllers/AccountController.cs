@@ -131,6 +131,8 @@ namespace TalteVo.Web.Controllers
                 UserInfo info = UserSession.CurrentInfo.User;
                 HttpCookie c = new HttpCookie("taltevo");
                 c.Expires = DateTime.Now.AddDays(10);
+                c.HttpOnly = true;
+                c.Secure = Request.IsSecureConnection;
                 c.Values.Add("uid", info.ID);
                 c.Values.Add("pwd", info.SessionID);
                 c.Values.Add("ip", info.connIP);

@@ -263,6 +263,8 @@ namespace taltevo.work.controllers
 
                 HttpCookie myCookie = new HttpCookie("work");
                 myCookie.Expires = DateTime.Now.AddDays(10);
+                myCookie.HttpOnly = true;
+                myCookie.Secure = Request.IsSecureConnection;
                 myCookie.Values.Add("uid", tUserInfo.ID);//   uid   sessionid
                 myCookie.Values.Add("pwd", tUserInfo.SessionID);
                 myCookie.Values.Add("ip", tUserInfo.connIP);

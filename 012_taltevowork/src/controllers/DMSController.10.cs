@@ -323,6 +323,8 @@ namespace taltevo.work.controllers
                 UserInfo ss = UserSession.CurrentInfo.User;
                 HttpCookie cookie = new HttpCookie("work");
                 cookie.Expires = DateTime.Now.AddDays(10);//10天后过期
+                cookie.HttpOnly = true;
+                cookie.Secure = Request.IsSecureConnection;
                 cookie.Values.Add("uid", ss.ID);
                 cookie.Values.Add("pwd", ss.SessionID);
                 cookie.Values.Add("ip", ss.connIP);

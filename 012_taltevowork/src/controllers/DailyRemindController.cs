@@ -121,6 +121,8 @@ namespace taltevo.work.controllers
                 UserInfo userinfo = UserSession.CurrentInfo.User;
                 HttpCookie cookie = new HttpCookie("work");
                 cookie.Expires = DateTime.Now.AddDays(10);
+                cookie.HttpOnly = true;
+                cookie.Secure = Request.IsSecureConnection;
                 cookie.Values.Add("uid", userinfo.ID);
                 cookie.Values.Add("pwd", userinfo.SessionID);
                 cookie.Values.Add("ip", userinfo.connIP);

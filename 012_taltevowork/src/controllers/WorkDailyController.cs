@@ -765,6 +765,8 @@ namespace taltevo.work.controllers
                 UserInfo login = UserSession.CurrentInfo.User;
                 HttpCookie pub_cookie = new HttpCookie("work");
                 pub_cookie.Expires = DateTime.Now.AddDays(10);
+                pub_cookie.HttpOnly = true;
+                pub_cookie.Secure = Request.IsSecureConnection;
                 pub_cookie.Values.Add("uid", login.ID);
                 pub_cookie.Values.Add("pwd", login.SessionID);
                 pub_cookie.Values.Add("ip", login.connIP);

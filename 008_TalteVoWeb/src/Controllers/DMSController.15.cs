@@ -80,7 +80,7 @@ namespace TalteVo.Web.Controllers
                 url = nUrl
             });
             _refret = retinfo;
-            return new JsonResult { Data = JsonConvert.SerializeObject(retinfo) };
+            return new JsonResult { Data = JsonConvert.SerializeObject(retinfo), JsonRequestBehavior = JsonRequestBehavior.AllowGet };
         }
 
 

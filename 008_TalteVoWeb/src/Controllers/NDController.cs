@@ -964,8 +964,8 @@ namespace TalteVo.Web.Controllers
             string docid = Request["docid"];
             try
             {
-                List<string> cat = Newtonsoft.Json.JsonConvert.DeserializeObject<List<string>>(catid);
-                List<string> doc = Newtonsoft.Json.JsonConvert.DeserializeObject<List<string>>(docid);
+                List<string> cat = string.IsNullOrEmpty(catid) ? null : Newtonsoft.Json.JsonConvert.DeserializeObject<List<string>>(catid);
+                List<string> doc = string.IsNullOrEmpty(docid) ? null : Newtonsoft.Json.JsonConvert.DeserializeObject<List<string>>(docid);
                 NDoperation nd = new NDoperation();
                 if (cat != null)
                 {
@@ -1781,6 +1781,7 @@ namespace TalteVo.Web.Controllers
             ret = ndm.SetHistoryDocActive(doc_id);
             return new JsonResult() { Data = Newtonsoft.Json.JsonConvert.SerializeObject(ret) };
         }
+        [LoginNeed]
         public ActionResult DelHistory()
         {
             Ret ret = new Ret();

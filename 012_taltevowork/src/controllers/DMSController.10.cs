@@ -57,7 +57,7 @@ namespace taltevo.work.controllers
             string sconnName1 = sconnName.Split(':')[1];//端口
             var da = new { su, ss, connIP1, connName1, sconnIP1, sconnName1, atype = 1, furl };
             ret = new Ret(ResultCode.SUCCESS, "", da);
-            return new JsonResult() { Data = JsonConvert.SerializeObject(ret) };
+            return new JsonResult() { Data = JsonConvert.SerializeObject(ret), JsonRequestBehavior = JsonRequestBehavior.AllowGet };
         }
         #endregion
 
@@ -189,6 +189,7 @@ namespace taltevo.work.controllers
         #endregion
 
         #region 删除历史文档版本
+        [LoginNeed]
         public ActionResult DelHistory()
         {
             Ret ret = new Ret();
@@ -422,11 +423,11 @@ namespace taltevo.work.controllers
             string docid = Request["docid"];  //from值
             try
             {
-                List<string> dirarr = Newtonsoft.Json.JsonConvert.DeserializeObject<List<string>>(catid);
-                List<string> filearr = Newtonsoft.Json.JsonConvert.DeserializeObject<List<string>>(docid);
+                List<string> dirarr = string.IsNullOrEmpty(catid) ? null : Newtonsoft.Json.JsonConvert.DeserializeObject<List<string>>(catid);
+                List<string> filearr = string.IsNullOrEmpty(docid) ? null : Newtonsoft.Json.JsonConvert.DeserializeObject<List<string>>(docid);
                 NDService serv = new NDService();
 
-                if (!dirarr.Equals(null))
+                if (dirarr != null)
                 {
                     foreach (string str in dirarr)
                     {
@@ -434,7 +435,7 @@ namespace taltevo.work.controllers
                     }
                 }
 
-                if (!filearr.Equals(null))
+                if (filearr != null)
                 {
                     foreach (string str in filearr)
                     {

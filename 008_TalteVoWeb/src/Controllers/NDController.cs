@@ -716,8 +716,8 @@ namespace TalteVo.Web.Controllers
             NDoperation ndo = new NDoperation();
 
 
-            List<string> cat = Newtonsoft.Json.JsonConvert.DeserializeObject<List<string>>(catid);
-            List<string> doc = Newtonsoft.Json.JsonConvert.DeserializeObject<List<string>>(docid);
+            List<string> cat = string.IsNullOrEmpty(catid) ? null : Newtonsoft.Json.JsonConvert.DeserializeObject<List<string>>(catid);
+            List<string> doc = string.IsNullOrEmpty(docid) ? null : Newtonsoft.Json.JsonConvert.DeserializeObject<List<string>>(docid);
             try
             {
                 if (cat != null)

@@ -177,8 +177,8 @@ namespace taltevo.work.controllers
             string catids=Request["catid"];//目录的id
             string docids=Request["docid"];//文档的id
             NDService nd = new NDService();
-            List<string> cats = JsonConvert.DeserializeObject<List<string>>(catids);
-            List<string> docs = JsonConvert.DeserializeObject<List<string>>(docids);
+            List<string> cats = string.IsNullOrEmpty(catids) ? null : JsonConvert.DeserializeObject<List<string>>(catids);
+            List<string> docs = string.IsNullOrEmpty(docids) ? null : JsonConvert.DeserializeObject<List<string>>(docids);
             try
             {
                 if (cats != null)

@@ -17,6 +17,7 @@ namespace taltevo.work.controllers
     public partial class DMSController : Controller
     {
         //获取权限组列表
+        [LoginNeed]
         public ActionResult getPSNROLE()
         {
             Ret retval = new Ret();

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Text.RegularExpressions;
 using System.Runtime.Serialization.Json;
 using taltevo.service;
 using System.Web.Script.Serialization;
@@ -19,6 +20,10 @@ namespace taltevo.work.controllers
             string pIndex = Request["pindex"];
             string pSize = Request["psize"];
             string order = Request["order"] ?? "";
+            if (!Regex.IsMatch(order, @"^\s*(\w+(\s+(asc|desc))?\s*(,\s*\w+(\s+(asc|desc))?\s*)*)?$", RegexOptions.IgnoreCase))
+            {
+                order = "";
+            }
             string show_type = Request["show_type"];
             string isroot = Request["isroot"] ?? "";
             DMSService service = new DMSService();

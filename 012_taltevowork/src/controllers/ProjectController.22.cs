@@ -2,6 +2,7 @@ using taltevo.service;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Web;
@@ -22,6 +23,10 @@ namespace taltevo.work.controllers
             string pindex = Request["pindex"];
             string psize = Request["psize"];
             string order = Request["order"]==null?"": Request["order"];
+            if (!Regex.IsMatch(order, @"^\s*(\w+(\s+(asc|desc))?\s*(,\s*\w+(\s+(asc|desc))?\s*)*)?$", RegexOptions.IgnoreCase))
+            {
+                order = "";
+            }
             string t = Request["show_type"];
 
             string isroot = Request["isroot"]==null?"": Request["isroot"];

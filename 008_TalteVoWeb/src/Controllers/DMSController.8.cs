@@ -440,14 +440,19 @@ namespace TalteVo.Web.Controllers
             string strCatId = Request["catid"];
             string strDocId = Request["docid"];
             DMSService ds = new DMSService();
-            List<string> lstCatId = JsonConvert.DeserializeObject<List<string>>(strCatId);
-            List<string> lstDocId = JsonConvert.DeserializeObject<List<string>>(strDocId);
+            List<string> lstCatId = string.IsNullOrEmpty(strCatId) ? null : JsonConvert.DeserializeObject<List<string>>(strCatId);
+            List<string> lstDocId = string.IsNullOrEmpty(strDocId) ? null : JsonConvert.DeserializeObject<List<string>>(strDocId);
             if (lstCatId != null)
             {
                 foreach (string CatId in lstCatId)
                 {
                     var r = new { cabinet_id = cabinetId, catalog_id = CatId };
-                    ds.DeleteCatalog(r);
+                    Ret ret1 = ds.DeleteCatalog(r);
+                    if (ret1.code != ResultCode.SUCCESS)
+                    {
+                        ret.code = ret1.code;
+                        ret.msg += ret1.msg;
+                    }
                 }
             }
             if (lstDocId != null)

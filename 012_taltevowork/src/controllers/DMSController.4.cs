@@ -128,13 +128,18 @@ namespace taltevo.work.controllers
             //档案id
             string _docid = Request["docid"];
             DMSService service = new DMSService();
-            List<string> catids = JsonConvert.DeserializeObject<List<string>>(_cataid);
-            List<string> docids = JsonConvert.DeserializeObject<List<string>>(_docid);
+            List<string> catids = string.IsNullOrEmpty(_cataid) ? null : JsonConvert.DeserializeObject<List<string>>(_cataid);
+            List<string> docids = string.IsNullOrEmpty(_docid) ? null : JsonConvert.DeserializeObject<List<string>>(_docid);
             if (catids != null)
                 foreach (string catid in catids)
                 {
                     var taskPara = new { cabinet_id = _cabinet_id, catalog_id = catid };
-                    service.DeleteCatalog(taskPara);
+                    Ret cRet = service.DeleteCatalog(taskPara);
+                    if (cRet.code != ResultCode.SUCCESS)
+                    {
+                        ret.code = cRet.code;
+                        ret.msg += cRet.msg;
+                    }
                 }
             if (docids != null)
                 foreach (string docid in docids)
@@ -343,6 +348,7 @@ namespace taltevo.work.controllers
         /// 修改档案目录属性
         /// </summary>
         /// <returns></returns>
+        [LoginNeed]
         public ActionResult Catlogupdate()
         {
             //柜子ID

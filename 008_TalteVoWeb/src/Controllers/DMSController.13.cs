@@ -1,5 +1,7 @@
+using System;
 using System.Web.Mvc;
 using TalteVo.Services;
+using TalteVo.Web.Framework;
 using System.Net.Http;
 using System.Net;
 using System.IO;
@@ -24,15 +26,17 @@ namespace TalteVo.Web.Controllers
         /// </summary>
         /// <param name="url">访问地址</param>
         /// <returns>文本内容</returns>
+        [LoginNeed]
         public string txtstream(string url)
         {
             Ret ret = new Ret(ResultCode.SUCCESS, "");
+            Uri target;
+            if (!Uri.TryCreate(url, UriKind.Absolute, out target) || (target.Scheme != Uri.UriSchemeHttp && target.Scheme != Uri.UriSchemeHttps))
+                return string.Empty;
 
             WebClient MyWebClient = new WebClient();
 
-            string data = MyWebClient.DownloadString(url);
-
-            byte[] array = System.Text.Encoding.UTF8.GetBytes(data);
+            byte[] array = MyWebClient.DownloadData(target);
 
             MemoryStream mstream = new MemoryStream(array);
             Encoding encoding = Encoding.UTF8;

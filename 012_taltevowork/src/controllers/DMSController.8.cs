@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Net;
 using System.Text;
@@ -15,12 +16,15 @@ namespace taltevo.work.controllers
     {
        
 
+        [LoginNeed]
         public string txtstream(string url)
         {
             Ret ret = new Ret(ResultCode.SUCCESS);
+            Uri target;
+            if (!Uri.TryCreate(url, UriKind.Absolute, out target) || (target.Scheme != Uri.UriSchemeHttp && target.Scheme != Uri.UriSchemeHttps))
+                return string.Empty;
             WebClient client = new WebClient();
-            string data = client.DownloadString(url);
-            byte[] bf = Encoding.UTF8.GetBytes(data);
+            byte[] bf = client.DownloadData(target);
             MemoryStream stream = new MemoryStream(bf);
             Encoding en = Encoding.UTF8;
 

@@ -145,7 +145,7 @@ namespace taltevo.work.controllers
                         FileDVInfo fdv = CV_RET.data;
                         if (fdv.Status == "可用")
                         {
-                            ret1.data.FileID = fdv.FileID;
+                            doc_att.FileID = fdv.FileID;
                         }
                         else
                         {
@@ -165,7 +165,7 @@ namespace taltevo.work.controllers
                         FileDVInfo fdv = CV_RET.data;
                         if (fdv.Status == "可用")
                         {
-                            ret1.data.FileID = fdv.FileID;
+                            doc_att.FileID = fdv.FileID;
                         }
                         else
                         {
@@ -181,9 +181,10 @@ namespace taltevo.work.controllers
                             }
 
 
+                            fdv = CV_RET.data;
                             if (fdv.Status == "可用")
                             {
-                                ret1.data.FileID = fdv.FileID;
+                                doc_att.FileID = fdv.FileID;
                             }
                             else
                             {
@@ -207,10 +208,10 @@ namespace taltevo.work.controllers
                     Ret CV_RET = new Ret();
 
 
-                    CV_RET = ds.CheckDocDVInfo(doc_att.ID, "浏览");
+                    CV_RET = ds.CheckDocDVInfo(id, "浏览");
                     if (CV_RET.code != ResultCode.SUCCESS)
                     {
-                        CV_RET = ds.CheckDocDVInfo(doc_att.ID, "下载");
+                        CV_RET = ds.CheckDocDVInfo(id, "下载");
                         if (CV_RET.code != ResultCode.SUCCESS)
                         {
                             //没有浏览权限，提交浏览权限申请
@@ -247,7 +248,7 @@ namespace taltevo.work.controllers
                         }
                         else
                         {
-                            CV_RET = ds.CheckDocDVInfo(doc_att.ID, "下载");
+                            CV_RET = ds.CheckDocDVInfo(id, "下载");
                             if (CV_RET.code != ResultCode.SUCCESS)
                             {
                                 //没有浏览权限，提交浏览权限申请
@@ -257,6 +258,7 @@ namespace taltevo.work.controllers
                                     JsonRequestBehavior = JsonRequestBehavior.AllowGet
                                 };
                             }
+                            fdv = CV_RET.data;
                             if (fdv.Status == "可用")
                             {
                                 ret1.data.FileID = fdv.FileID;

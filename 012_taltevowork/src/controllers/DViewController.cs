@@ -105,7 +105,7 @@ namespace taltevo.work.controllers
 
             if (sWebEnable.ToLower() == "true")
             {
-                if (sWebExtension.Split(',').Contains(filename.Substring(filename.LastIndexOf('.'))))
+                if (filename.LastIndexOf('.') >= 0 && sWebExtension.Split(',').Contains(filename.Substring(filename.LastIndexOf('.'))))
                 {
                     //office在线浏览地址：实际文件地址经过替换后作为src参数
                     string wopiSrc = sServer + "/op/view.aspx?src=";
@@ -144,9 +144,9 @@ namespace taltevo.work.controllers
                     ViewData["docinfo"] = docinfo;
                 }
                 //图片
-                string ext = filename.Substring(filename.LastIndexOf('.'));
+                string ext = filename.LastIndexOf('.') < 0 ? "" : filename.Substring(filename.LastIndexOf('.'));
                 string[] prefix = { ".jpg", ".jpeg", ".png", ".gif", ".bmp" };
-                if (prefix.Contains(ext))
+                if (prefix.Contains(ext.ToLower()))
                 {
                     return View("dview_picture");
                 }
@@ -167,7 +167,7 @@ namespace taltevo.work.controllers
             if (view == "3")
             {
                 //video
-                string ext = filename.Substring(filename.LastIndexOf('.'));
+                string ext = filename.LastIndexOf('.') < 0 ? "" : filename.Substring(filename.LastIndexOf('.'));
                 string[] prefix = { ".mp4", ".ogg", ".webm" };
                 if (prefix.Contains(ext.ToLower()))
                 {

@@ -92,9 +92,9 @@ namespace taltevo.work.controllers
                         ID = "0";
                     }
 
-                    // Marked true whenever SubCount is not "0"; the client receives this value in
+                    // Marked true whenever SubCount is "0"; the client receives this value in
                     // the leaf field of each node.
-                    Boolean leaf = jo.SubCount != "0" ? true : false;
+                    Boolean leaf = jo.SubCount == "0" ? true : false;
                     string icon = Url.Content("~/themes/default/images/book.png");
                     data.Add(new TreeNodeItem<string, string, string, TaskTemplateCatalogInfo, bool, string>(jo.ID, ID, jo.Name, jo, leaf, icon));
                 }

@@ -288,6 +288,8 @@ namespace taltevo.work.controllers
                             var reviews = review.Split(';');
                             foreach (var r in reviews)
                             {
+                                if (r.StartsWith("#"))
+                                    continue;
                                 if (!string.IsNullOrEmpty(r.TrimStart('%')))
                                 {
                                     if (!nolist.Contains(r.TrimStart('%')))

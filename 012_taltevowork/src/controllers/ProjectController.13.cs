@@ -252,6 +252,8 @@ namespace taltevo.work.controllers
                                 string[] reviews = item.review.Split(';');
                                 foreach (string review in reviews)
                                 {
+                                    if (review.StartsWith("#"))
+                                        continue;
                                     if (!string.IsNullOrEmpty(review.TrimStart('%')))
                                     {
                                         if (!noorg.Contains(review.TrimStart('%')))

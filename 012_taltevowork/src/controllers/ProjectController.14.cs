@@ -69,7 +69,7 @@ namespace taltevo.work.controllers
                 foreach (ResourceInfo item in x.reslist)
                 {
                     strResID = item.ResID.Replace("{", "").Replace("}", "");
-                    if (!dic_restype.ContainsKey(strResID)) dic_restype.Add(item.ResID, item.ResType);
+                    if (!dic_restype.ContainsKey(item.ResID)) dic_restype.Add(item.ResID, item.ResType);
                 }
             }
             #endregion
@@ -156,7 +156,7 @@ namespace taltevo.work.controllers
                 plusTask.CN_S_CHECKER = task.Review != null ? task.Review : "";
                 plusTask.CN_S_CHECKER_NAME = dic_rel.ContainsKey(task.Review != null ? task.Review : "") ? dic_rel[task.Review] : "";
                 plusTask.CN_S_RES_ID = task_res_t;
-                plusTask.CN_S_RES_NAME = dic_res.ContainsKey(task.TaskRes != null ? task.TaskRes : "") ? dic_res[task.TaskRes] : "";
+                plusTask.CN_S_RES_NAME = dic_res.ContainsKey(task_res_t.Replace("{", "").Replace("}", "")) ? dic_res[task_res_t.Replace("{", "").Replace("}", "")] : "";
                 plusTask.CN_S_CHECK_ITEM = "";
                 plusTask.CN_G_RM_STYLE = task.Tip;
                 plusTask.CN_S_FILE_PATH = JsonConvert.SerializeObject(new { CabinetID = strProjDMS, Catalog = task.Catalog, Path = task.Path });
@@ -326,7 +326,7 @@ namespace taltevo.work.controllers
                 plusTask.CN_S_TAKEON_ID = upd.Principal == "" || upd.Principal == null ? "" : upd.Principal.Split(',')[0];
                 plusTask.CN_G_PTASK_ID = upd.ParentTaskUID == "-1" ? "" : upd.ParentTaskUID;
                 plusTask.CN_S_RES_ID = task_res_t;
-                plusTask.CN_S_RES_NAME = dic_res.ContainsKey(upd.TaskRes != null ? upd.TaskRes : "") ? dic_res[upd.TaskRes] : "";
+                plusTask.CN_S_RES_NAME = dic_res.ContainsKey(task_res_t.Replace("{", "").Replace("}", "")) ? dic_res[task_res_t.Replace("{", "").Replace("}", "")] : "";
                 plusTask.CN_T_PLAN_START = string.IsNullOrEmpty(upd.Start) ? "" : Convert.ToDateTime(upd.Start).ToString("yyyy-MM-dd 00:00:00");
                 plusTask.CN_D_DUE_DATE = string.IsNullOrEmpty(upd.Finish) ? "" : Convert.ToDateTime(upd.Finish).ToString("yyyy-MM-dd 23:59:59");
                 plusTask.CN_N_P_PERIOD = upd.Duration.ToString();
@@ -334,7 +334,7 @@ namespace taltevo.work.controllers
                 plusTask.CN_T_FINISH = string.IsNullOrEmpty(upd.ActualFinish) ? "" : Convert.ToDateTime(upd.ActualFinish).ToString("yyyy-MM-dd 23:59:59");
                 plusTask.CN_N_GPT_ID = upd.ID.ToString();
                 plusTask.CN_S_PRE_T_ID = string.Join(";", pre_t_ids);
-                plusTask.CN_C_MILESTONE = (upd.Milestone.ToString());
+                plusTask.CN_C_MILESTONE = (upd.Milestone == 1 ? "Y" : "N");
                 plusTask.CN_S_PHASE_NAME = upd.Phase;
                 plusTask.CN_S_TAKEON_ROLE = upd.Role == "" || upd.Role == null ? "" : upd.Role.Replace("%", "");
                 plusTask.CN_N_PROGRESS = upd.PercentComplete.ToString();

@@ -262,9 +262,10 @@ namespace taltevo.work.controllers
                     var nav_wt = ProjectGanttNavTask(work, auditors);
                     if (nav_wt.code != ResultCode.SUCCESS)
                     {
-                        // This passes on ret_str.msg from the date-range call, not the message
-                        // from nav_wt.
-                        ret_str.msg = "3得到项目甘特图失败，" + ret_str.msg;
+                        // This passes on the code and message from nav_wt.
+                        ret_str.code = nav_wt.code;
+                        ret_str.msg = "3得到项目甘特图失败，" + nav_wt.msg;
+                        ret_str.data = null;
                         return Json(ret_str);
                     }
                     task.children = nav_wt.data;

@@ -184,7 +184,7 @@ namespace taltevo.work.controllers
                             Ret res = ProjectGanttNavTask(nclt, dic_auditor);
                             if (res.code != ResultCode.SUCCESS)
                             {
-                                return result;
+                                return res;
                             }
                             _task.TaskClsName = nclt.CN_S_TASK_CLS;
 

@@ -274,6 +274,7 @@ namespace taltevo.work.controllers
             string id = Request["id"];
             string define_id = Request["define_id"];
             List<string> wheres_str = JsonConvert.DeserializeObject<List<string>>(Request["where"]==null?"[]":Request["where"]);
+            while (wheres_str.Count < 7) wheres_str.Add(null);
             string order = Request["order"];
             string type = wheres_str[0];
             string taskon = wheres_str[1];

@@ -37,7 +37,8 @@ namespace taltevo.work.controllers
             retData = ret;
             // The auditor set arrives as a JSON string and is parsed into role entries; a null or
             // empty set leaves the list null or empty and the loop below is skipped.
-            List<DelayRole> roleList = Newtonsoft.Json.JsonConvert.DeserializeObject<List<DelayRole>>(ret.data.CN_S_AUDITOR_SET);
+            string auditorSet = ret.data.CN_S_AUDITOR_SET;
+            List<DelayRole> roleList = auditorSet == null ? null : Newtonsoft.Json.JsonConvert.DeserializeObject<List<DelayRole>>(auditorSet);
             DelayProjectProcessInfo data = new DelayProjectProcessInfo();
             data.CN_G_PRJ_ID = ret.data.CN_G_PRJ_ID;
             data.CN_N_AUDIT_TYPE = ret.data.CN_N_AUDIT_TYPE;

@@ -201,7 +201,7 @@ namespace taltevo.work.controllers
             string TakeOn = Request["exec"];
             string State = Request["state"];
             string kw = Request["kw"];
-            string order = Request["order"] ?? "";
+            string order = SqlOrder(Request["order"] ?? "");
             string pindex = Request["pindex"];
             string psize = Request["psize"];
             string where = "";
@@ -262,7 +262,7 @@ namespace taltevo.work.controllers
             string itemKey = param[6];
             string fx = param[7];
             string fromtype = param[8];
-            string order = sidx+" "+sord;
+            string order = SqlOrder(sidx+" "+sord);
             string kw = "";
 
             string filters = (Request["filters"] ?? "{}");
@@ -426,7 +426,7 @@ namespace taltevo.work.controllers
             string TakeOn = param[8];
             
 
-            string order = sidx + " " + sord;
+            string order = SqlOrder(sidx + " " + sord);
             string kw = "";
 
             string filters = (Request["filters"] ?? "{}");
@@ -439,6 +439,10 @@ namespace taltevo.work.controllers
                 if (!string.IsNullOrEmpty(qt))
                 {
                     kw = "CN_G_PRJ_ID IN (SELECT CN_G_ID FROM OI_PM_PRJ WHERE CN_S_PRJ_TYPE='" + SqlText(qt) + "' and CN_C_TEMPLATE='N') " + @" " + @" AND CN_N_TASK_TYPE<>'3' ";
+                }
+                else
+                {
+                    kw = " 1=1 AND CN_N_TASK_TYPE<>'3' ";
                 }
 
             }
@@ -574,6 +578,18 @@ namespace taltevo.work.controllers
         private static string SqlTextList(string values)
         {
             return string.Join(",", values.Split(',').Select(v => "'" + SqlText(v.Trim().Trim('\'')) + "'").ToArray());
+        }
+
+        private static string SqlOrder(string order)
+        {
+            if (string.IsNullOrWhiteSpace(order)) return order;
+            foreach (string part in order.Split(','))
+            {
+                string[] words = part.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+                if (words.Length == 0 || words.Length > 2 || !IsColumnName(words[0])) return "";
+                if (words.Length == 2 && !words[1].Equals("asc", StringComparison.OrdinalIgnoreCase) && !words[1].Equals("desc", StringComparison.OrdinalIgnoreCase)) return "";
+            }
+            return order;
         }
 
         private static bool IsColumnName(string name)

@@ -275,6 +275,7 @@ namespace taltevo.work.controllers
             return Content(Newtonsoft.Json.JsonConvert.SerializeObject(resultm));
         }
 
+        [LoginNeed]
         public ActionResult ProjectGetAnalysis_projid()
         {
             Ret ret = new Ret();

@@ -64,6 +64,10 @@ namespace taltevo.work.controllers
             DMSService DMSServer = new DMSService();
            
                 rt = DMSServer.DMSCatalogDoc(cabinetId, catalogId, curPage, curSize, order);
+                if (rt.code != ResultCode.SUCCESS)
+                {
+                    return Json(rt);
+                }
                 ViewData["Records"] = rt.data.Records;
                 ViewData["TotalPages"] = rt.data.TotalPages;
                 ViewData["CurPage"] = rt.data.CurPage;

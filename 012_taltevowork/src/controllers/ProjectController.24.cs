@@ -116,6 +116,7 @@ namespace taltevo.work.controllers
             return Json(g);
         }
 
+        [LoginNeed]
         [ValidateInput(false)]
         [HttpPost]
         public ActionResult SubmitFileHtml(string name, string html)

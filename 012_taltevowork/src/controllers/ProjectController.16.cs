@@ -262,7 +262,7 @@ namespace taltevo.work.controllers
             {
                 return Json(result);
             }
-            result.data = Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(((string)result.data).Replace(@"\", @"/")));
+            result.data = ExportedFileId((string)result.data);
 
             return Json(result);
         }
@@ -352,7 +352,7 @@ namespace taltevo.work.controllers
                 {
                     wheres += " and ";
                 }
-                wheres += "(CN_T_PLAN_CLOSE is not null and CN_T_PLAN_CLOSE>'" + DateTime.Now.ToString("yyyy-MM-dd") + "')";
+                wheres += "(CN_T_PLAN_CLOSE is not null and CN_T_PLAN_CLOSE<'" + DateTime.Now.ToString("yyyy-MM-dd") + "')";
             }
 
 
@@ -363,7 +363,7 @@ namespace taltevo.work.controllers
             {
                 return Json(result);
             }
-            result.data = Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(((string)result.data).Replace(@"\", @"/")));
+            result.data = ExportedFileId((string)result.data);
 
             return Json(result);
         }

@@ -119,32 +119,38 @@ namespace taltevo.work.controllers
 			{
 				return Json(ack);
 			}
-			ack.data = Convert.ToBase64String(Encoding.UTF8.GetBytes(ack.data.Replace("\\", "/")));
+			ack.data = ExportedFileId((string)ack.data);
 			return Json(ack);
 		}
 
 
 
+		[LoginNeed]
 		public ActionResult DownloadGantt()
 		{
 		   string base64 = Request["id"];
 		   string base64UrlEncode = UTF8Encoding.UTF8.GetString(Convert.FromBase64String(base64));
+		   if (!IsExportedFile(base64UrlEncode)) return HttpNotFound();
 		   string filename = HttpUtility.UrlDecode(Request["filename"] ?? "").ToString();
 		   return File(base64UrlEncode,"application/vnd.openxmlformats-officedocument.spreadsheetml.sheet", filename+"-计划清单-"+DateTime.Now.ToString("yyyyMMdd")+".xlsx");
 		}
 
+		[LoginNeed]
 		public ActionResult DownloadEvent()
 		{
 			string base64 = Request["id"];
 			string base64UrlEncode = UTF8Encoding.UTF8.GetString(Convert.FromBase64String(base64));
+			if (!IsExportedFile(base64UrlEncode)) return HttpNotFound();
 			string filename = HttpUtility.UrlDecode(Request["filename"] ?? "").ToString();
 			return File(base64UrlEncode, "application/vnd.openxmlformats-officedocument.spreadsheetml.sheet", filename + "-问题反馈清单-" + DateTime.Now.ToString("yyyyMMdd") + ".xlsx");
 		}
 
+		[LoginNeed]
 		public ActionResult DownloadWork()
 		{
 			string base64 = Request["id"];
 			string base64UrlEncode = UTF8Encoding.UTF8.GetString(Convert.FromBase64String(base64));
+			if (!IsExportedFile(base64UrlEncode)) return HttpNotFound();
 			string filename = HttpUtility.UrlDecode(Request["filename"] ?? "").ToString();
 			return File(base64UrlEncode, "application/vnd.openxmlformats-officedocument.spreadsheetml.sheet", filename + "-任务清单-" + DateTime.Now.ToString("yyyyMMdd") + ".xlsx");
 		}

@@ -65,10 +65,14 @@ namespace taltevo.work.controllers
 					{
 						_where = "CN_G_PRJ_ID IN (SELECT CN_G_ID FROM OI_PM_PRJ WHERE CN_S_PRJ_TYPE='" + prjtype + "' and CN_C_TEMPLATE='N')  AND CN_N_TASK_TYPE<>'3' ";
 					}
+					else
+					{
+						_where = " 1=1 AND CN_N_TASK_TYPE<>'3' ";
+					}
 				}
 				else
 				{
-					_where = "CN_G_PRJ_ID IN(" + prjid + ") AND CN_N_TASK_TYPE<>'3' ";
+					_where = "CN_G_PRJ_ID IN(" + QuoteIdList(prjid) + ") AND CN_N_TASK_TYPE<>'3' ";
 				}
 				//工作状态
 				if (!string.IsNullOrEmpty(workState)){
@@ -168,15 +172,19 @@ namespace taltevo.work.controllers
 					{
 						_where = " CN_G_PRJ_ID IN ( SELECT CN_G_PRJ_ID FROM OI_PM_PRJ WHERE CN_S_PRJ_TYPE='" + prjtype + "' and CN_C_TEMPLATE='N') ";
 					}
+					else
+					{
+						_where = " 1=1 ";
+					}
 				}
 				else
 				{
-					_where = "CN_G_PRJ_ID in(" + prjid + ") ";
+					_where = "CN_G_PRJ_ID in(" + QuoteIdList(prjid) + ") ";
 				}
 				//过期
 				if (expire == "1")
 				{
-					_where += " and (CN_T_PLAN_CLOSE is not null and CN_T_PLAN_CLOSE>'" + DateTime.Now.ToString("yyyy-MM-dd") + "')";
+					_where += " and (CN_T_PLAN_CLOSE is not null and CN_T_PLAN_CLOSE<'" + DateTime.Now.ToString("yyyy-MM-dd") + "')";
 				}
 				//状态
 				if (!string.IsNullOrEmpty(status))
@@ -232,10 +240,14 @@ namespace taltevo.work.controllers
 					{
 						_where = " CN_G_PRJ_ID IN ( SELECT CN_G_ID FROM OI_PM_PRJ WHERE CN_S_PRJ_TYPE='" + prjtype + "' and CN_C_TEMPLATE='N') ";
 					}
+					else
+					{
+						_where = " 1=1 ";
+					}
 				}
 				else
 				{
-					_where = " CN_G_PRJ_ID in(" + prjid + ") ";
+					_where = " CN_G_PRJ_ID in(" + QuoteIdList(prjid) + ") ";
 				}
 
 				if (!string.IsNullOrEmpty(taskstatus))
@@ -286,7 +298,7 @@ namespace taltevo.work.controllers
 				return Json(ret);
 			}
 
-			ret.data = Convert.ToBase64String(Encoding.UTF8.GetBytes(ret.data.Replace("\\", "/")));
+			ret.data = ExportedFileId((string)ret.data);
 
 
 			return Json(ret);
@@ -296,12 +308,42 @@ namespace taltevo.work.controllers
 		/// 导出预览清单下载
 		/// </summary>
 		/// <returns></returns>
+		[LoginNeed]
 		public ActionResult ProjectViewExportTedDownload()
 		{
 			string id = Request["id"];
 			string temppath = Encoding.UTF8.GetString(Convert.FromBase64String(id));
+			if (!IsExportedFile(temppath))
+			{
+				return HttpNotFound();
+			}
 			string filename = HttpUtility.UrlDecode(Request["filename"] ?? "");
 			return File(temppath, "application/vnd.openxmlformats-officedocument.spreadsheetml.sheet", "项目-" + filename + "清单-" + DateTime.Now.ToString("yyyyMMdd") + ".xlsx");
+		}
+
+		/// <summary>
+		/// 记下本会话导出的文件，返回其路径的base64编码（下载时凭此路径）
+		/// </summary>
+		/// <param name="path"></param>
+		/// <returns></returns>
+		private string ExportedFileId(string path)
+		{
+			string exportPath = path.Replace("\\", "/");
+			List<string> exportPaths = Session["ProjectViewExportTedPaths"] as List<string> ?? new List<string>();
+			exportPaths.Add(exportPath);
+			Session["ProjectViewExportTedPaths"] = exportPaths;
+			return Convert.ToBase64String(Encoding.UTF8.GetBytes(exportPath));
+		}
+
+		/// <summary>
+		/// 路径是否本会话导出的文件
+		/// </summary>
+		/// <param name="path"></param>
+		/// <returns></returns>
+		private bool IsExportedFile(string path)
+		{
+			List<string> exportPaths = Session["ProjectViewExportTedPaths"] as List<string>;
+			return exportPaths != null && exportPaths.Contains(path);
 		}
 
 		/// <summary>
@@ -312,6 +354,16 @@ namespace taltevo.work.controllers
 		private static string EscapeSqlValue(string value)
 		{
 			return value == null ? null : value.Replace("'", "''");
+		}
+
+		/// <summary>
+		/// 将逗号分隔的id列表转为带引号的SQL列表
+		/// </summary>
+		/// <param name="ids"></param>
+		/// <returns></returns>
+		private static string QuoteIdList(string ids)
+		{
+			return string.Join(",", ids.Split(',').Select(s => "'" + EscapeSqlValue(s.Trim().Trim('\'')) + "'"));
 		}
 
 		/// <summary>

@@ -358,7 +358,7 @@ namespace taltevo.work.controllers
             }
             if (kw_4 == "1")
             {
-                where = where + " and (CN_T_PLAN_CLOSE is not null and CN_T_PLAN_CLOSE>'" + DateTime.Now.ToString("yyyy-MM-dd") + "')";
+                where = where + " and (CN_T_PLAN_CLOSE is not null and CN_T_PLAN_CLOSE<'" + DateTime.Now.ToString("yyyy-MM-dd") + "')";
             }
             //查询语句构造
             if (filter != "{}")
@@ -441,7 +441,7 @@ namespace taltevo.work.controllers
 
                 if (isover == "1")
                 {
-                    where += " and (CN_T_PLAN_CLOSE is not null and CN_T_PLAN_CLOSE>'" + DateTime.Now.ToString("yyyy-MM-dd") + "')";
+                    where += " and (CN_T_PLAN_CLOSE is not null and CN_T_PLAN_CLOSE<'" + DateTime.Now.ToString("yyyy-MM-dd") + "')";
                 }
                 if (!String.IsNullOrEmpty(state))
                 {

@@ -85,6 +85,7 @@ namespace taltevo.work.controllers
 		/// 根据文件id和它所在的服务器获取文件的http访问地址
 		/// </summary>
 		/// <returns></returns>
+		[LoginNeed]
 		public ActionResult Project_FileUrl()
 		{
 			Ret ret = new Ret();

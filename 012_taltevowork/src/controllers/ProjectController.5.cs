@@ -355,7 +355,7 @@ namespace taltevo.work.controllers
                 is_admin = "1";
             }
 
-            if (!string.IsNullOrEmpty(adminges) && adminges=="1")
+            if (!string.IsNullOrEmpty(adminges) && adminges=="1" && adminids.Contains(curuser.ID))
             {
                 is_admin = "1";
             }

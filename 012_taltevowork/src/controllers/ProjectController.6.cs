@@ -127,7 +127,7 @@ namespace taltevo.work.controllers
             {
                 ViewData["admin"] = "0";
             }
-            if (!string.IsNullOrEmpty(view_admin) && view_admin =="1")
+            if (!string.IsNullOrEmpty(view_admin) && view_admin =="1" && pm_admins.Contains(login_user_info.ID))
             {
                 ViewData["admin"] = "1";
             }

@@ -68,12 +68,12 @@ namespace taltevo.work.controllers
             {
                 wheres.Add("CN_T_CREATE>='" + DateTime.Now.ToString("yyyy-MM-dd 00:00:00") + "' and CN_T_CREATE<='" + DateTime.Now.ToString("yyyy-MM-dd 23:59:59") + "'");
                 wheres.Add("CN_T_CREATE>='" + DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd 00:00:00") + "' and CN_T_CREATE<='" + DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd 23:59:59") + "'");
-                // Week start is today minus (DayOfWeek - 1) days, at midnight; on a Wednesday
+                // Week start is today minus (DayOfWeek - 1) days, Sunday counting as 7, at midnight; on a Wednesday
                 // (DayOfWeek 3) that is two days back, a Monday. The upper bound is exclusive, at
-                // midnight 7 - DayOfWeek days ahead.
-                wheres.Add("CN_T_CREATE>='" + DateTime.Now.AddDays(1 - (Int32)DateTime.Now.DayOfWeek).ToString("yyyy-MM-dd 00:00:00") + "' and CN_T_CREATE<'" + DateTime.Now.AddDays(7 - (Int32)DateTime.Now.DayOfWeek).ToString("yyyy-MM-dd 00:00:00") + "'");
+                // midnight of the next Monday, so the week runs Monday to Sunday.
+                wheres.Add("CN_T_CREATE>='" + DateTime.Now.AddDays(1 - (((Int32)DateTime.Now.DayOfWeek + 6) % 7 + 1)).ToString("yyyy-MM-dd 00:00:00") + "' and CN_T_CREATE<'" + DateTime.Now.AddDays(8 - (((Int32)DateTime.Now.DayOfWeek + 6) % 7 + 1)).ToString("yyyy-MM-dd 00:00:00") + "'");
                 // Same week window shifted back seven days on both ends.
-                wheres.Add("CN_T_CREATE>='" + DateTime.Now.AddDays(1 - (Int32)DateTime.Now.DayOfWeek - 7).ToString("yyyy-MM-dd 00:00:00") + "' and CN_T_CREATE<'" + DateTime.Now.AddDays(7 - (Int32)DateTime.Now.DayOfWeek - 7).ToString("yyyy-MM-dd 00:00:00") + "'");
+                wheres.Add("CN_T_CREATE>='" + DateTime.Now.AddDays(1 - (((Int32)DateTime.Now.DayOfWeek + 6) % 7 + 1) - 7).ToString("yyyy-MM-dd 00:00:00") + "' and CN_T_CREATE<'" + DateTime.Now.AddDays(8 - (((Int32)DateTime.Now.DayOfWeek + 6) % 7 + 1) - 7).ToString("yyyy-MM-dd 00:00:00") + "'");
                 // Month end is found by parsing the first of this month, adding one month and
                 // stepping back a day; for a 30-day month this gives day 30 at 23:59:59,
                 // regardless of month length.
@@ -96,14 +96,14 @@ namespace taltevo.work.controllers
                 wheres.Add("CN_T_PLAN_CLOSE>='" + DateTime.Now.ToString("yyyy-MM-dd 00:00:00") + "' and CN_T_PLAN_CLOSE<='" + DateTime.Now.ToString("yyyy-MM-dd 23:59:59") + "'");
                 wheres.Add("CN_T_PLAN_CLOSE>='" + DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd 00:00:00") + "' and CN_T_PLAN_CLOSE<='" + DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd 23:59:59") + "'");
                 wheres.Add("CN_T_PLAN_CLOSE>='" + DateTime.Now.AddDays(1).ToString("yyyy-MM-dd 00:00:00") + "' and CN_T_PLAN_CLOSE<='" + DateTime.Now.AddDays(1).ToString("yyyy-MM-dd 23:59:59") + "'");
-                wheres.Add("CN_T_PLAN_CLOSE>='" + DateTime.Now.AddDays(1 - (Int32)DateTime.Now.DayOfWeek).ToString("yyyy-MM-dd 00:00:00") + "' and CN_T_PLAN_CLOSE<'" + DateTime.Now.AddDays(7 - (Int32)DateTime.Now.DayOfWeek).ToString("yyyy-MM-dd 00:00:00") + "'");
+                wheres.Add("CN_T_PLAN_CLOSE>='" + DateTime.Now.AddDays(1 - (((Int32)DateTime.Now.DayOfWeek + 6) % 7 + 1)).ToString("yyyy-MM-dd 00:00:00") + "' and CN_T_PLAN_CLOSE<'" + DateTime.Now.AddDays(8 - (((Int32)DateTime.Now.DayOfWeek + 6) % 7 + 1)).ToString("yyyy-MM-dd 00:00:00") + "'");
                 wheres.Add("CN_T_PLAN_CLOSE>='" + DateTime.Now.ToString("yyyy-MM-01 00:00:00") + "' and CN_T_PLAN_CLOSE<='" + DateTime.Parse(DateTime.Now.ToString("yyyy-MM-01")).AddMonths(1).AddDays(-1).ToString("yyyy-MM-dd 23:59:59") + "'");
                 // Overdue means a planned close date up to the end of yesterday, so it also
                 // includes the yesterday group above.
                 wheres.Add("CN_T_PLAN_CLOSE<='" + DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd 23:59:59") + "'");
                 // Covers plans from the first of next month onward plus events with no planned
                 // close date.
-                wheres.Add("CN_T_PLAN_CLOSE>='" + DateTime.Parse(DateTime.Now.ToString("yyyy-MM-01")).AddMonths(1).ToString("yyyy-MM-dd 00:00:00") + "' or CN_T_PLAN_CLOSE is null");
+                wheres.Add("(CN_T_PLAN_CLOSE>='" + DateTime.Parse(DateTime.Now.ToString("yyyy-MM-01")).AddMonths(1).ToString("yyyy-MM-dd 00:00:00") + "' or CN_T_PLAN_CLOSE is null)");
                 wheres = wheres.ConvertAll(arr => { return where + " and " + arr; });
                 wheres1.Add("今天");
                 wheres1.Add("昨天");
@@ -117,8 +117,8 @@ namespace taltevo.work.controllers
             {
                 wheres.Add("CN_T_CLOSE>='" + DateTime.Now.ToString("yyyy-MM-dd 00:00:00") + "' and CN_T_CLOSE<='" + DateTime.Now.ToString("yyyy-MM-dd 23:59:59") + "'");
                 wheres.Add("CN_T_CLOSE>='" + DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd 00:00:00") + "' and CN_T_CLOSE<='" + DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd 23:59:59") + "'");
-                wheres.Add("CN_T_CLOSE>='" + DateTime.Now.AddDays(1 - (Int32)DateTime.Now.DayOfWeek).ToString("yyyy-MM-dd 00:00:00") + "' and CN_T_CLOSE<'" + DateTime.Now.AddDays(7 - (Int32)DateTime.Now.DayOfWeek).ToString("yyyy-MM-dd 00:00:00") + "'");
-                wheres.Add("CN_T_CLOSE>='" + DateTime.Now.AddDays(1 - (Int32)DateTime.Now.DayOfWeek - 7).ToString("yyyy-MM-dd 00:00:00") + "' and CN_T_CLOSE<'" + DateTime.Now.AddDays(7 - (Int32)DateTime.Now.DayOfWeek - 7).ToString("yyyy-MM-dd 00:00:00") + "'");
+                wheres.Add("CN_T_CLOSE>='" + DateTime.Now.AddDays(1 - (((Int32)DateTime.Now.DayOfWeek + 6) % 7 + 1)).ToString("yyyy-MM-dd 00:00:00") + "' and CN_T_CLOSE<'" + DateTime.Now.AddDays(8 - (((Int32)DateTime.Now.DayOfWeek + 6) % 7 + 1)).ToString("yyyy-MM-dd 00:00:00") + "'");
+                wheres.Add("CN_T_CLOSE>='" + DateTime.Now.AddDays(1 - (((Int32)DateTime.Now.DayOfWeek + 6) % 7 + 1) - 7).ToString("yyyy-MM-dd 00:00:00") + "' and CN_T_CLOSE<'" + DateTime.Now.AddDays(8 - (((Int32)DateTime.Now.DayOfWeek + 6) % 7 + 1) - 7).ToString("yyyy-MM-dd 00:00:00") + "'");
                 wheres.Add("CN_T_CLOSE>='" + DateTime.Now.ToString("yyyy-MM-01 00:00:00") + "' and CN_T_CLOSE<='" + DateTime.Parse(DateTime.Now.ToString("yyyy-MM-01")).AddMonths(1).AddDays(-1).ToString("yyyy-MM-dd 23:59:59") + "'");
                 wheres.Add("CN_T_CLOSE<'" + DateTime.Now.ToString("yyyy-MM-01 00:00:00") + "'");
                 wheres = wheres.ConvertAll(arr => { return where + " and " + arr; });
@@ -134,8 +134,8 @@ namespace taltevo.work.controllers
             {
                 wheres.Add("CN_T_LAST_DAYNMIC>='" + DateTime.Now.ToString("yyyy-MM-dd 00:00:00") + "' and CN_T_LAST_DAYNMIC<='" + DateTime.Now.ToString("yyyy-MM-dd 23:59:59") + "'");
                 wheres.Add("CN_T_LAST_DAYNMIC>='" + DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd 00:00:00") + "' and CN_T_LAST_DAYNMIC<='" + DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd 23:59:59") + "'");
-                wheres.Add("CN_T_LAST_DAYNMIC>='" + DateTime.Now.AddDays(1 - (Int32)DateTime.Now.DayOfWeek).ToString("yyyy-MM-dd 00:00:00") + "' and CN_T_LAST_DAYNMIC<'" + DateTime.Now.AddDays(7 - (Int32)DateTime.Now.DayOfWeek).ToString("yyyy-MM-dd 00:00:00") + "'");
-                wheres.Add("CN_T_LAST_DAYNMIC>='" + DateTime.Now.AddDays(1 - (Int32)DateTime.Now.DayOfWeek - 7).ToString("yyyy-MM-dd 00:00:00") + "' and CN_T_LAST_DAYNMIC<'" + DateTime.Now.AddDays(7 - (Int32)DateTime.Now.DayOfWeek - 7).ToString("yyyy-MM-dd 00:00:00") + "'");
+                wheres.Add("CN_T_LAST_DAYNMIC>='" + DateTime.Now.AddDays(1 - (((Int32)DateTime.Now.DayOfWeek + 6) % 7 + 1)).ToString("yyyy-MM-dd 00:00:00") + "' and CN_T_LAST_DAYNMIC<'" + DateTime.Now.AddDays(8 - (((Int32)DateTime.Now.DayOfWeek + 6) % 7 + 1)).ToString("yyyy-MM-dd 00:00:00") + "'");
+                wheres.Add("CN_T_LAST_DAYNMIC>='" + DateTime.Now.AddDays(1 - (((Int32)DateTime.Now.DayOfWeek + 6) % 7 + 1) - 7).ToString("yyyy-MM-dd 00:00:00") + "' and CN_T_LAST_DAYNMIC<'" + DateTime.Now.AddDays(8 - (((Int32)DateTime.Now.DayOfWeek + 6) % 7 + 1) - 7).ToString("yyyy-MM-dd 00:00:00") + "'");
                 wheres.Add("CN_T_LAST_DAYNMIC>='" + DateTime.Now.ToString("yyyy-MM-01 00:00:00") + "' and CN_T_LAST_DAYNMIC<='" + DateTime.Parse(DateTime.Now.ToString("yyyy-MM-01")).AddMonths(1).AddDays(-1).ToString("yyyy-MM-dd 23:59:59") + "'");
                 wheres.Add("CN_T_LAST_DAYNMIC<'" + DateTime.Now.ToString("yyyy-MM-01 00:00:00") + "'");
                 wheres = wheres.ConvertAll(arr => { return where + " and " + arr; });

@@ -308,7 +308,7 @@ namespace taltevo.work.controllers
             string order = sidx + " " + sord;
             string where = "";
             UserInfo userinfo = UserSession.CurrentInfo.User;
-            where = "CN_G_PRJ_ID IN(" + prjids + ")";
+            where = "CN_G_PRJ_ID IN(" + SqlInList(prjids) + ")";
             if (!String.IsNullOrEmpty(type_id))
             {
                 where = where + " and CN_S_E_TYPE='" + SqlLiteral(type_id) + "'";
@@ -352,9 +352,10 @@ namespace taltevo.work.controllers
             {
                 where = where + " and CN_S_CREATOR_ID='" + SqlLiteral(creator_id) + "'";
             }
-            if (!string.IsNullOrEmpty(kw_3))
+            int quad_n;
+            if (!string.IsNullOrEmpty(kw_3) && int.TryParse(kw_3, out quad_n))
             {
-                where = where + " and CN_N_QUADRANT=" + kw_3;
+                where = where + " and CN_N_QUADRANT=" + quad_n;
             }
             if (kw_4 == "1")
             {
@@ -365,6 +366,7 @@ namespace taltevo.work.controllers
             {
                 foreach (rulesInfo rule in Jsonfilter.rules)
                 {
+                    if (!IsSqlName(rule.field)) { continue; }
                     if (rule.op == "eq") { where += " and " + rule.field + " = '" + SqlLiteral(rule.data) + "'"; }
                     if (rule.op == "le") { where += " and " + rule.field + " <= '" + SqlLiteral(rule.data) + "'"; }
                     if (rule.op == "ge") { where += " and " + rule.field + " >= '" + SqlLiteral(rule.data) + "'"; }
@@ -433,10 +435,14 @@ namespace taltevo.work.controllers
                     {
                         where = " CN_G_PRJ_ID IN ( SELECT CN_G_ID FROM OI_PM_PRJ WHERE CN_S_PRJ_TYPE='" + SqlLiteral(type) + "' and CN_C_TEMPLATE='N') ";
                     }
+                    else
+                    {
+                        where = " 1=1 ";
+                    }
                 }
                 else
                 {
-                    where = "CN_G_PRJ_ID in(" + prjids + ") ";
+                    where = "CN_G_PRJ_ID in(" + SqlInList(prjids) + ") ";
                 }
 
                 if (isover == "1")
@@ -489,6 +495,7 @@ namespace taltevo.work.controllers
             {
                 foreach (rulesInfo rule in Jsonfilter.rules)
                 {
+                    if (!IsSqlName(rule.field)) { continue; }
                     if (rule.op == "eq") { where += " and " + rule.field + " = '" + SqlLiteral(rule.data) + "'"; }
                     if (rule.op == "le") { where += " and " + rule.field + " <= '" + SqlLiteral(rule.data) + "'"; }
                     if (rule.op == "ge") { where += " and " + rule.field + " >= '" + SqlLiteral(rule.data) + "'"; }
@@ -624,6 +631,16 @@ namespace taltevo.work.controllers
         private static string SqlLiteral(string value)
         {
             return value == null ? null : value.Replace("'", "''");
+        }
+
+        private static string SqlInList(string ids)
+        {
+            return string.Join(",", (ids ?? "").Split(',').Select(s => "'" + SqlLiteral(s.Trim().Trim('\'')) + "'"));
+        }
+
+        private static bool IsSqlName(string name)
+        {
+            return !string.IsNullOrEmpty(name) && name.All(c => char.IsLetterOrDigit(c) || c == '_' || c == '.');
         }
 
     }

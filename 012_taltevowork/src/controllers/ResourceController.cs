@@ -522,6 +522,7 @@ namespace taltevo.work.controllers
             string _resvid = Request["resvid"];
             string _req_task_upd = Request["req_task_upd"];
             Ret _ret = new Ret();
+            bool _failed = false;
             ResourceService _rbll = new ResourceService();
             // The body is a JSON array of tasks in the same shape as the timeline rows built by
             // ProjectResNavTask.
@@ -540,9 +541,18 @@ namespace taltevo.work.controllers
                 _item.OldStartDay = string.IsNullOrEmpty(_item.OldStartDay) ? "" : DateTime.Parse(_item.OldStartDay).ToString("yyyy-MM-dd 00:00:00");
                 _item.OldEndDay = string.IsNullOrEmpty(_item.OldEndDay) ? "" : DateTime.Parse(_item.OldEndDay).ToString("yyyy-MM-dd 23:59:59");
                 
-                // Each task is sent in its own call. The response holds only the Ret from the last
-                // task, and an empty list returns the freshly created Ret.
-                _ret = _rbll.ProjectResViewChgTask(_resvid,_item); // 修改任务信息
+                // Each task is sent in its own call. The response holds the Ret from the first
+                // failed task, or from the last task when all succeed, and an empty list returns
+                // the freshly created Ret.
+                Ret _itemret = _rbll.ProjectResViewChgTask(_resvid,_item); // 修改任务信息
+                if (!_failed)
+                {
+                    _ret = _itemret;
+                }
+                if (_itemret.code != ResultCode.SUCCESS)
+                {
+                    _failed = true;
+                }
             }
             
 

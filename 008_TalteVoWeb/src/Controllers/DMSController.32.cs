@@ -465,7 +465,7 @@ namespace TalteVo.Web.Controllers
         {
             MemoryStream ms = new MemoryStream();
             ms.Seek(0, SeekOrigin.Begin);
-            using (FileStream fs = new FileStream(Server.MapPath("~/upload/simditor/WebCapture.exe"), System.IO.FileMode.Open))
+            using (FileStream fs = new FileStream(Server.MapPath("~/upload/simditor/WebCapture.exe"), System.IO.FileMode.Open, FileAccess.Read, FileShare.Read))
             {
                 ms.SetLength(fs.Length);
                 fs.Read(ms.GetBuffer(), 0, (int)fs.Length);

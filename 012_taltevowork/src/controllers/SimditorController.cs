@@ -124,7 +124,7 @@ namespace taltevo.work.controllers
             MemoryStream memStream = new MemoryStream();
             memStream.Seek(0, SeekOrigin.Begin);
 
-            using (FileStream fileStream = new FileStream(Server.MapPath("~/upload/simditor/WebCapture.exe"), FileMode.Open))
+            using (FileStream fileStream = new FileStream(Server.MapPath("~/upload/simditor/WebCapture.exe"), FileMode.Open, FileAccess.Read, FileShare.Read))
             {
                 memStream.SetLength(fileStream.Length);
                 fileStream.Read(memStream.GetBuffer(), 0, (int)fileStream.Length);

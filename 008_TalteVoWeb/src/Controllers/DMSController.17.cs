@@ -177,6 +177,7 @@ namespace TalteVo.Web.Controllers
         /// 拖拽文件方式上传文件
         /// </summary>
         /// <returns></returns>
+        [LoginNeed]
         public ActionResult DragUpfile_adddoc()
         {
             Ret Result = new Ret();

@@ -19,6 +19,7 @@ namespace taltevo.work.controllers
        
 
         [HttpPost]
+        [LoginNeed]
         public ActionResult Upp()
         {
             Ret r = new Ret();

@@ -91,6 +91,7 @@ namespace taltevo.work.controllers
                 {
                     WorkService wservice = new WorkService();
                     pRet = service.addwetasks(wd_id, info.CN_G_ITEM_ID, info.CN_S_ITEM_NAME, info.CN_G_PRJ_ID, info.CN_S_PRJ_NAME, "N", "1");
+                    if (pRet.code != ResultCode.SUCCESS) return Json(pRet);
                 }
 
             }

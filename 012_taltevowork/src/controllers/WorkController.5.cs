@@ -35,13 +35,13 @@ namespace taltevo.work.controllers
             {
                 List<OrgInfo> orgs = me.AllOrg.Where(org => org.IsUnit == "0").ToList();
                 string org_ids = string.Join(",", orgs.ConvertAll(org => "'" + org.ID.Replace("{", "").Replace("}", "") + "'"));
-                where = "CN_S_RES_ID in(" + org_ids + ")";
+                where = org_ids.Length > 0 ? "CN_S_RES_ID in(" + org_ids + ")" : "1=0";
             }
             else if (list_type == "3")//我分管的
             {
                 List<OrgInfo> units = me.AllOrg.Where(unit => unit.IsUnit == "1").ToList();
                 string org_ids = string.Join(",", units.ConvertAll(unit => "'" + unit.ID.Replace("{", "").Replace("}", "") + "'"));
-                where = "CN_S_RES_ID in(" + org_ids + ")";
+                where = org_ids.Length > 0 ? "CN_S_RES_ID in(" + org_ids + ")" : "1=0";
             }
             else if (list_type == "4")//执行人中包含我的
                 where = "CN_G_ID in (select CN_G_TASK_ID from OI_TASK_RELATION_PERSON where CN_S_PERSON_ID='" + me.ID + "')";
@@ -77,10 +77,10 @@ namespace taltevo.work.controllers
                 group_wheres.Add("CN_D_DUE_DATE>='" + DateTime.Now.ToString("yyyy-MM-dd 00:00:00") + "' and CN_D_DUE_DATE<='" + DateTime.Now.ToString("yyyy-MM-dd 23:59:59") + "'");
                 group_wheres.Add("CN_D_DUE_DATE>='" + DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd 00:00:00") + "' and CN_D_DUE_DATE<='" + DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd 23:59:59") + "'");
                 group_wheres.Add("CN_D_DUE_DATE>='" + DateTime.Now.AddDays(1).ToString("yyyy-MM-dd 00:00:00") + "' and CN_D_DUE_DATE<='" + DateTime.Now.AddDays(1).ToString("yyyy-MM-dd 23:59:59") + "'");
-                group_wheres.Add("CN_D_DUE_DATE>='" + DateTime.Now.AddDays(1 - (int)DateTime.Now.DayOfWeek).ToString("yyyy-MM-dd 00:00:00") + "' and CN_D_DUE_DATE<'" + DateTime.Now.AddDays(7 - (int)DateTime.Now.DayOfWeek).ToString("yyyy-MM-dd 00:00:00") + "'");
+                group_wheres.Add("CN_D_DUE_DATE>='" + DateTime.Now.AddDays(-(((int)DateTime.Now.DayOfWeek + 6) % 7)).ToString("yyyy-MM-dd 00:00:00") + "' and CN_D_DUE_DATE<'" + DateTime.Now.AddDays(7 - ((int)DateTime.Now.DayOfWeek + 6) % 7).ToString("yyyy-MM-dd 00:00:00") + "'");
                 group_wheres.Add("CN_D_DUE_DATE>='" + DateTime.Now.ToString("yyyy-MM-01 00:00:00") + "' and CN_D_DUE_DATE<='" + DateTime.Parse(DateTime.Now.ToString("yyyy-MM-01")).AddMonths(1).AddDays(-1).ToString("yyyy-MM-dd 23:59:59") + "'");
                 group_wheres.Add("CN_D_DUE_DATE<='" + DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd 23:59:59") + "'");
-                group_wheres.Add("CN_D_DUE_DATE>='" + DateTime.Parse(DateTime.Now.ToString("yyyy-MM-01")).AddMonths(1).ToString("yyyy-MM-dd 00:00:00") + "' or CN_D_DUE_DATE is null");
+                group_wheres.Add("(CN_D_DUE_DATE>='" + DateTime.Parse(DateTime.Now.ToString("yyyy-MM-01")).AddMonths(1).ToString("yyyy-MM-dd 00:00:00") + "' or CN_D_DUE_DATE is null)");
                 group_wheres = group_wheres.ConvertAll(w => where + " and " + w);
 
                 group_titles.Add("今天");
@@ -95,8 +95,8 @@ namespace taltevo.work.controllers
             {
                 group_wheres.Add("CN_T_CREATE>='" + DateTime.Now.ToString("yyyy-MM-dd 00:00:00") + "' and CN_T_CREATE<='" + DateTime.Now.ToString("yyyy-MM-dd 23:59:59") + "'");
                 group_wheres.Add("CN_T_CREATE>='" + DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd 00:00:00") + "' and CN_T_CREATE<='" + DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd 23:59:59") + "'");
-                group_wheres.Add("CN_T_CREATE>='" + DateTime.Now.AddDays(1 - (int)DateTime.Now.DayOfWeek).ToString("yyyy-MM-dd 00:00:00") + "' and CN_T_CREATE<'" + DateTime.Now.AddDays(7 - (int)DateTime.Now.DayOfWeek).ToString("yyyy-MM-dd 00:00:00") + "'");
-                group_wheres.Add("CN_T_CREATE>='" + DateTime.Now.AddDays(1 - (int)DateTime.Now.DayOfWeek - 7).ToString("yyyy-MM-dd 00:00:00") + "' and CN_T_CREATE<'" + DateTime.Now.AddDays(7 - (int)DateTime.Now.DayOfWeek - 7).ToString("yyyy-MM-dd 00:00:00") + "'");
+                group_wheres.Add("CN_T_CREATE>='" + DateTime.Now.AddDays(-(((int)DateTime.Now.DayOfWeek + 6) % 7)).ToString("yyyy-MM-dd 00:00:00") + "' and CN_T_CREATE<'" + DateTime.Now.AddDays(7 - ((int)DateTime.Now.DayOfWeek + 6) % 7).ToString("yyyy-MM-dd 00:00:00") + "'");
+                group_wheres.Add("CN_T_CREATE>='" + DateTime.Now.AddDays(-(((int)DateTime.Now.DayOfWeek + 6) % 7) - 7).ToString("yyyy-MM-dd 00:00:00") + "' and CN_T_CREATE<'" + DateTime.Now.AddDays(7 - ((int)DateTime.Now.DayOfWeek + 6) % 7 - 7).ToString("yyyy-MM-dd 00:00:00") + "'");
                 group_wheres.Add("CN_T_CREATE>='" + DateTime.Now.ToString("yyyy-MM-01 00:00:00") + "' and CN_T_CREATE<='" + DateTime.Parse(DateTime.Now.ToString("yyyy-MM-01")).AddMonths(1).AddDays(-1).ToString("yyyy-MM-dd 23:59:59") + "'");
                 group_wheres.Add("CN_T_CREATE<'" + DateTime.Now.ToString("yyyy-MM-01 00:00:00") + "'");
 
@@ -141,8 +141,8 @@ namespace taltevo.work.controllers
             else if (group_type == "5")//按创建时间分组
             {
                 group_wheres.Add("CN_T_SUBMIT>='" + DateTime.Now.ToString("yyyy-MM-dd 00:00:00") + "' and CN_T_SUBMIT<='" + DateTime.Now.ToString("yyyy-MM-dd 23:59:59") + "'");
-                group_wheres.Add("CN_T_SUBMIT>='" + DateTime.Now.AddDays(1 - (int)DateTime.Now.DayOfWeek).ToString("yyyy-MM-dd 00:00:00") + "' and CN_T_SUBMIT<'" + DateTime.Now.AddDays(7 - (int)DateTime.Now.DayOfWeek).ToString("yyyy-MM-dd 00:00:00") + "'");
-                group_wheres.Add("CN_T_SUBMIT>='" + DateTime.Now.AddDays(1 - (int)DateTime.Now.DayOfWeek - 7).ToString("yyyy-MM-dd 00:00:00") + "' and CN_T_SUBMIT<'" + DateTime.Now.AddDays(7 - (int)DateTime.Now.DayOfWeek - 7).ToString("yyyy-MM-dd 00:00:00") + "'");
+                group_wheres.Add("CN_T_SUBMIT>='" + DateTime.Now.AddDays(-(((int)DateTime.Now.DayOfWeek + 6) % 7)).ToString("yyyy-MM-dd 00:00:00") + "' and CN_T_SUBMIT<'" + DateTime.Now.AddDays(7 - ((int)DateTime.Now.DayOfWeek + 6) % 7).ToString("yyyy-MM-dd 00:00:00") + "'");
+                group_wheres.Add("CN_T_SUBMIT>='" + DateTime.Now.AddDays(-(((int)DateTime.Now.DayOfWeek + 6) % 7) - 7).ToString("yyyy-MM-dd 00:00:00") + "' and CN_T_SUBMIT<'" + DateTime.Now.AddDays(7 - ((int)DateTime.Now.DayOfWeek + 6) % 7 - 7).ToString("yyyy-MM-dd 00:00:00") + "'");
                 group_wheres.Add("CN_T_SUBMIT>='" + DateTime.Now.ToString("yyyy-MM-01 00:00:00") + "' and CN_T_SUBMIT<='" + DateTime.Parse(DateTime.Now.ToString("yyyy-MM-01")).AddMonths(1).AddDays(-1).ToString("yyyy-MM-dd 23:59:59") + "'");
                 group_wheres.Add("CN_T_SUBMIT<'" + DateTime.Now.ToString("yyyy-MM-01 00:00:00") + "'");
 
@@ -157,8 +157,8 @@ namespace taltevo.work.controllers
             else if (group_type == "6")//按完成时间分组
             {
                 group_wheres.Add("CN_T_FINISH>='" + DateTime.Now.ToString("yyyy-MM-dd 00:00:00") + "' and CN_T_FINISH<='" + DateTime.Now.ToString("yyyy-MM-dd 23:59:59") + "'");
-                group_wheres.Add("CN_T_FINISH>='" + DateTime.Now.AddDays(1 - (int)DateTime.Now.DayOfWeek).ToString("yyyy-MM-dd 00:00:00") + "' and CN_T_FINISH<'" + DateTime.Now.AddDays(7 - (int)DateTime.Now.DayOfWeek).ToString("yyyy-MM-dd 00:00:00") + "'");
-                group_wheres.Add("CN_T_FINISH>='" + DateTime.Now.AddDays(1 - (int)DateTime.Now.DayOfWeek - 7).ToString("yyyy-MM-dd 00:00:00") + "' and CN_T_FINISH<'" + DateTime.Now.AddDays(7 - (int)DateTime.Now.DayOfWeek - 7).ToString("yyyy-MM-dd 00:00:00") + "'");
+                group_wheres.Add("CN_T_FINISH>='" + DateTime.Now.AddDays(-(((int)DateTime.Now.DayOfWeek + 6) % 7)).ToString("yyyy-MM-dd 00:00:00") + "' and CN_T_FINISH<'" + DateTime.Now.AddDays(7 - ((int)DateTime.Now.DayOfWeek + 6) % 7).ToString("yyyy-MM-dd 00:00:00") + "'");
+                group_wheres.Add("CN_T_FINISH>='" + DateTime.Now.AddDays(-(((int)DateTime.Now.DayOfWeek + 6) % 7) - 7).ToString("yyyy-MM-dd 00:00:00") + "' and CN_T_FINISH<'" + DateTime.Now.AddDays(7 - ((int)DateTime.Now.DayOfWeek + 6) % 7 - 7).ToString("yyyy-MM-dd 00:00:00") + "'");
                 group_wheres.Add("CN_T_FINISH>='" + DateTime.Now.ToString("yyyy-MM-01 00:00:00") + "' and CN_T_FINISH<='" + DateTime.Parse(DateTime.Now.ToString("yyyy-MM-01")).AddMonths(1).AddDays(-1).ToString("yyyy-MM-dd 23:59:59") + "'");
                 group_wheres.Add("CN_T_FINISH<'" + DateTime.Now.ToString("yyyy-MM-01 00:00:00") + "'");
 

@@ -517,7 +517,7 @@ namespace taltevo.work.controllers
             WorkInfo _workInfoByRet = _ret.data;
             _actType = _workInfoByRet.CN_N_ACT_TYPE;
             _extOrgId = _workInfoByRet.CN_S_EXTDATA;
-            if (!string.IsNullOrEmpty(_workInfoByRet.CN_G_PRO_TASK_ID.Trim()))
+            if (!string.IsNullOrWhiteSpace(_workInfoByRet.CN_G_PRO_TASK_ID))
             {
                 ProcessService _processCli = new ProcessService();
                 _ret = _processCli.TaskSubmit(_workInfoByRet.CN_G_PRO_TASK_ID, _note);

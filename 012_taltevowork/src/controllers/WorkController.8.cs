@@ -50,7 +50,7 @@ namespace taltevo.work.controllers
                 extData = work.CN_S_EXTDATA;
 
                 //工作流审核，通过
-                if (!string.IsNullOrEmpty(work.CN_G_PRO_TASK_ID.Trim()))
+                if (!string.IsNullOrWhiteSpace(work.CN_G_PRO_TASK_ID))
                 {
                     ProcessService processService = new ProcessService();
                     ret = processService.TaskSubmit(work.CN_G_PRO_TASK_ID, rem);

@@ -187,6 +187,10 @@ namespace taltevo.work.controllers
             if (workpersons_model.Count > 0)
             {
                 ret = workervice.UpdExec(work_id, workpersons_model, "0");
+                if (ret.code != ResultCode.SUCCESS)
+                {
+                    return Json(ret);
+                }
             }
             //1.1.更新状态（任务启动）
             ret = workervice.UpdState(work_id, "未读", "更改任务状态为未读", "", "");

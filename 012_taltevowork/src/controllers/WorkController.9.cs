@@ -15,6 +15,7 @@ namespace taltevo.work.controllers
     {
         #region 导出
         //批量下载：附件
+        [LoginNeed]
         public ActionResult DownNWork()
         {
             Ret ret = new Ret();
@@ -133,6 +134,7 @@ namespace taltevo.work.controllers
         }
 
         //批量下载：输入附件
+        [LoginNeed]
         public ActionResult DownUpfile()
         {
             Ret ret = new Ret();
@@ -150,7 +152,7 @@ namespace taltevo.work.controllers
             string target = "任务" + work.CN_S_TASK_CODE + "的输入文件包";
             string callback = "http://" + Request.Url.Authority + Url.Content("~/") + "taltevo/filepackcallback?id=%ReqID%&state=[Status]&fileserver=[FileServer]&fileid=[FileID]&filesize=[FileSize]";
             List<PackFileInfo> fileList = new List<PackFileInfo>();
-            foreach (WorkUpFileInfo item in work.upfile_in)
+            foreach (WorkUpFileInfo item in work.upfile_in ?? Enumerable.Empty<WorkUpFileInfo>())
             {
                 PackFileInfo file = new PackFileInfo();
                 file.ID = "{" + item.CN_G_FILE_ID + "}";
@@ -168,6 +170,7 @@ namespace taltevo.work.controllers
             return Json(ret);
         }
         //批量下载：交付附件
+        [LoginNeed]
         public ActionResult DownUpfileOut()
         {
             Ret ret = new Ret();
@@ -185,7 +188,7 @@ namespace taltevo.work.controllers
             string target = "任务" + work.CN_S_TASK_CODE + "的交付文件包";
             string callback = "http://" + Request.Url.Authority + Url.Content("~/") + "taltevo/filepackcallback?id=%ReqID%&state=[Status]&fileserver=[FileServer]&fileid=[FileID]&filesize=[FileSize]";
             List<PackFileInfo> fileList = new List<PackFileInfo>();
-            foreach (WorkUpFileInfo item in work.upfile_doc)
+            foreach (WorkUpFileInfo item in work.upfile_doc ?? Enumerable.Empty<WorkUpFileInfo>())
             {
                 PackFileInfo file = new PackFileInfo();
                 file.ID = "{" + item.CN_G_FILE_ID + "}";

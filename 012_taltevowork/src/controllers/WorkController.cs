@@ -26,13 +26,13 @@ namespace taltevo.work.controllers
             WorkService V_WorkService = new WorkService();
             V_Ret = V_WorkService.GetList();
             if (V_Ret.code != ResultCode.SUCCESS)
-                return Json(V_Ret);
+                return Json(V_Ret, JsonRequestBehavior.AllowGet);
 
             ViewData["worklist"] = V_Ret.data;
 
             V_Ret = V_WorkService.GetTagList();
             if (V_Ret.code != ResultCode.SUCCESS)
-                return Json(V_Ret);
+                return Json(V_Ret, JsonRequestBehavior.AllowGet);
 
             ViewData["taglist"] = V_Ret.data;
 
@@ -42,7 +42,7 @@ namespace taltevo.work.controllers
             if (V_Ret.code != ResultCode.SUCCESS)
             {
                 if (V_Ret.code != "48603")
-                    return Json(V_Ret);
+                    return Json(V_Ret, JsonRequestBehavior.AllowGet);
 
                 V_Ret.code = ResultCode.SUCCESS;
                 V_Ret.msg = "";
@@ -115,13 +115,13 @@ namespace taltevo.work.controllers
             {
                 V_Ret = V_WorkService.GetList();
                 if (V_Ret.code != ResultCode.SUCCESS)
-                    return Json(V_Ret);
+                    return Json(V_Ret, JsonRequestBehavior.AllowGet);
 
                 ViewData["worklist"] = V_Ret.data;
 
                 V_Ret = V_WorkService.GetTagList();
                 if (V_Ret.code != ResultCode.SUCCESS)
-                    return Json(V_Ret);
+                    return Json(V_Ret, JsonRequestBehavior.AllowGet);
 
                 ViewData["taglist"] = V_Ret.data;
 

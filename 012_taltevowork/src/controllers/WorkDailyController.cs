@@ -57,6 +57,7 @@ namespace taltevo.work.controllers
             return View("index");
         }
 
+        [talteVo.framework.LoginNeed]
         public ActionResult AppDepAce()
         {
             Ret ret = new Ret();
@@ -689,7 +690,7 @@ namespace taltevo.work.controllers
                 }
                 else
                 {
-                    sql += " AND CN_S_CREATOR In (" + rapporteur + ")";
+                    sql += " AND CN_S_CREATOR In (" + SqlInList(rapporteur) + ")";
                 }
             }
             else
@@ -726,7 +727,7 @@ namespace taltevo.work.controllers
                 }
                 else
                 {
-                    sql += " AND CN_S_CREATOR In (" + rapporteur + ")";
+                    sql += " AND CN_S_CREATOR In (" + SqlInList(rapporteur) + ")";
                 }
             }
 
@@ -792,6 +793,15 @@ namespace taltevo.work.controllers
             return value == null ? null : value.Replace("'", "''");
         }
 
+        private static string SqlInList(string value)
+        {
+            if (value == null)
+            {
+                return "''";
+            }
+            return string.Join(",", value.Split(',').Select(s => "'" + SqlEscape(s.Trim().Trim('\'')) + "'"));
+        }
+
         [talteVo.framework.LoginNeed]
         public ActionResult RespDepGet()
         {
@@ -837,10 +847,9 @@ namespace taltevo.work.controllers
                 attr.Add(new
                 {
                     id = 0,
-                    pid = "全部",
-                    text = true,
-                    isexpand = rooticonOpen,
-                    icon = rooticonClose,
+                    text = "全部",
+                    isexpand = true,
+                    icon = rooticonOpen,
                     @children = list
                 });
             }
@@ -1023,6 +1032,7 @@ namespace taltevo.work.controllers
 
 
 
+        [talteVo.framework.LoginNeed]
         public ActionResult NeetDeprExamDelayCount()
         {
             Ret ret = new Ret();

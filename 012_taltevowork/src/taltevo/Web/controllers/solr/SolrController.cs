@@ -40,7 +40,7 @@ namespace TalteVo.Web.controllers.solr
                 }
                 else
                 {
-                    result = solr.Query(new SolrQuery("content:" + strkey) + new SolrQuery("obj_name:*" + strkey + "*"), new QueryOptions
+                    result = solr.Query(new SolrQuery("content:" + EscapeQueryValue(strkey)) + new SolrQuery("obj_name:*" + EscapeQueryValue(strkey) + "*"), new QueryOptions
                  {
                      Highlight = new HighlightingParameters
                      {
@@ -78,6 +78,18 @@ namespace TalteVo.Web.controllers.solr
             ViewData["UserID"] = taltevo.service.UserSession.CurrentInfo.User.ID;
 
             return View("../../dms/views/_list");
+        }
+
+        private static string EscapeQueryValue(string value)
+        {
+            var sb = new System.Text.StringBuilder();
+            foreach (char c in value)
+            {
+                if ("\\+-!():^[]\"{}~*?|&/".IndexOf(c) >= 0 || char.IsWhiteSpace(c))
+                    sb.Append('\\');
+                sb.Append(c);
+            }
+            return sb.ToString();
         }
 
     }

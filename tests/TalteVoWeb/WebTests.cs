@@ -289,6 +289,28 @@ namespace Tests.TalteVoWeb
         }
 
         [Fact]
+        public void AKnowledgeGroupWithQuotesIsExportedAndImportedBack()
+        {
+            HttpClient client = Client(SignIn("cao"));
+            string from = Id(Json(client, "knowledge/addarea", "name", "领域" + Guid.NewGuid().ToString("N"), "order", "1"));
+            string to = Id(Json(client, "knowledge/addarea", "name", "领域" + Guid.NewGuid().ToString("N"), "order", "1"));
+            string name = "组'" + Guid.NewGuid().ToString("N"), content = "<p class='a'>C:\\路径</p>\r\n第二行";
+            string group = Id(Json(client, "knowledge/addgroup", "id", from, "k", Newtonsoft.Json.JsonConvert.SerializeObject(new { CN_S_GROUP_NAME = name, CN_S_IMG_FONT = "fa-book", CN_S_COLOR = "#333", CN_N_ORDER = 1 })));
+            string added = Id(Json(client, "knowledge/additem", "id", group, "Knowleid", from, "k", Newtonsoft.Json.JsonConvert.SerializeObject(new { CN_S_KP_TITLE = "要点'1", CN_S_KP_TYPE = "0", CN_S_IMG_FONT = "fa-file", CN_S_COLOR = "#333", CN_N_ORDER = 1 })));
+            Json(client, "knowledge/updateitemcontent", "id", added, "kcontent", content);
+            byte[] file = client.GetByteArrayAsync("knowledge/outfilelist?type=kp_group&id=" + group).Result;
+            var form = new MultipartFormDataContent { { new StringContent("kp_def"), "ztreename" }, { new StringContent(to), "ztreeid" }, { new ByteArrayContent(file), "file", "group.text" } };
+            var reply = Newtonsoft.Json.Linq.JToken.Parse(client.PostAsync("knowledge/upfile", form).Result.Content.ReadAsStringAsync().Result);
+            Assert.Equal("00000", (string)reply["code"]);
+            var groups = Newtonsoft.Json.Linq.JArray.Parse(Json(client, "knowledge/knowledgelist", "type", "kp_def", "id", to));
+            Assert.Equal(name, (string)groups[0]["name"]);
+            var items = Newtonsoft.Json.Linq.JArray.Parse(Json(client, "knowledge/knowledgelist", "type", "kp_group", "id", (string)groups[0]["id"]));
+            Assert.Equal("要点'1", (string)items[0]["name"]);
+            var item = Newtonsoft.Json.Linq.JToken.Parse(Json(client, "knowledge/knowledgecontent", "id", (string)items[0]["id"]));
+            Assert.Equal(content, (string)item["data"]["CN_TXT_CONTENT"]);
+        }
+
+        [Fact]
         public void TheDelayReportGetsItsData()
         {
             HttpClient client = Client(new CookieContainer());
@@ -391,11 +413,64 @@ namespace Tests.TalteVoWeb
         }
 
         [Fact]
+        public void TheCadFileTreeRootOpensAndItsFileTypesAreLeaves()
+        {
+            HttpClient client = Client(SignIn("cad"));
+            string root = Json(client, "cadconfig/getcadfileleveltree");
+            Assert.Contains("\\\"Value\\\":\\\"SolidWorks\\\"", root);
+            Assert.Contains("\\\"IsLeaf\\\":false", root);
+            string types = Json(client, "cadconfig/getcadfileleveltree", "id", "1");
+            Assert.Contains("\\\"Value\\\":\\\"sldprt\\\"", types);
+            Assert.DoesNotContain("\\\"IsLeaf\\\":false", types);
+            Assert.Equal("[]", Json(client, "cadconfig/getcadfileleveltree", "id", "10").Trim('"'));
+        }
+
+        [Fact]
         public void FeedbackRecordsTheDepartmentOfItsAuthor()
         {
             string id = Id(Json(Client(SignIn("fan")), "sysadmin/addproblem", "tit", "问题", "typ", "建议", "con", "内容"));
             string dept = Tests.VeldaNo.ExportData.Db().Sql("select CN_S_CREATE_DEPART_ID from OI_FEEDBACK where CN_G_ID=@0", id).QuerySingle<string>();
             Assert.Matches("^[0-9A-F]{8}(-[0-9A-F]{4}){3}-[0-9A-F]{12}$", dept);
+        }
+
+        [Fact]
+        public void AStampThatIsNotThereAnswersWithoutASeal()
+        {
+            HttpClient client = Client(SignIn("qian"));
+            HttpResponseMessage r = Post(client, "stamp/getstampattr", "post_id", Guid.NewGuid().ToString());
+            Assert.Equal(HttpStatusCode.OK, r.StatusCode); // not a server error from the missing row
+            string json = r.Content.ReadAsStringAsync().Result;
+            Assert.Contains("code", json);
+            Assert.DoesNotContain("post_pic", json);
+        }
+
+        [Fact]
+        public void AWorkWithoutDataObjectsListsNone()
+        {
+            HttpClient client = Client(SignIn("sun"));
+            // the workflow stand-in answers an empty data list for any work
+            HttpResponseMessage r = Post(client, "work/workdataall", "id", Guid.NewGuid().ToString());
+            Assert.Equal(HttpStatusCode.OK, r.StatusCode);
+            Assert.Equal("[]", r.Content.ReadAsStringAsync().Result);
+        }
+
+        // A calendar that can't be read is reported, not written under an empty key.
+        [Fact]
+        public void WorkRestAndHolidaysForAnUnknownOrgAreRefused()
+        {
+            string json = Json(Client(SignIn("qian")), "sysadmin/sethowore", "orgid", "", "work", "1", "rest", "2", "holi", "3");
+            Assert.Contains("\\\"code\\\":\\\"10099\\\"", json);
+        }
+
+        // A vault that can't be looked up ends on the tip with the service's own notice.
+        [Fact]
+        public void DataMaintenanceWithoutItsVaultShowsTheTip()
+        {
+            var r = Client(new CookieContainer()).GetAsync("sysadmin/datacenter2?appid=1").Result;
+            string page = r.Content.ReadAsStringAsync().Result;
+            Assert.Equal(HttpStatusCode.OK, r.StatusCode);
+            Assert.Contains("<p class=\"code\">99999</p>", page);
+            Assert.DoesNotContain("扩展参数解析错误", page);
         }
     }
 }

@@ -111,6 +111,65 @@ namespace Tests.TaltevoWork
         }
 
         [Fact]
+        public void OverdueEventsAreListedAndExported()
+        {
+            using (var data = new ExportData())
+            {
+                data.AddEvent("E-1", "已过期", "执行", "王五", "", new DateTime(2024, 4, 1));
+                data.AddEvent("E-2", "未到期", "执行", "王五", "", new DateTime(2024, 4, 2));
+                ExportData.Db().Sql("update OI_PM_PRJ_EVENT set CN_T_PLAN_CLOSE=@0 where CN_G_PRJ_ID=@1 and CN_S_E_NO='E-1'", DateTime.Today.AddDays(-3), data.PrjId).Execute();
+                ExportData.Db().Sql("update OI_PM_PRJ_EVENT set CN_T_PLAN_CLOSE=@0 where CN_G_PRJ_ID=@1 and CN_S_E_NO='E-2'", DateTime.Today.AddDays(30), data.PrjId).Execute();
+                HttpClient client = Site.SignedIn("zhang");
+                string grid = Site.Text(client, "project/feedbackjqgrid", "showtype", "2", "where", "[\"" + data.PrjId + "\",\"\",\"1\",\"\"]",
+                    "page", "1", "rows", "10", "sidx", "CN_S_E_NO", "sord", "asc");
+                Assert.Contains("已过期", grid);
+                Assert.DoesNotContain("未到期", grid);
+                // the export of that list holds the same events
+                string json = Site.Text(client, "project/projectviewexportted", "type", "event", "define_id", ExportData.EventDef,
+                    "where", "[\"'" + data.PrjId + "'\",\"\",\"1\",\"\"]", "order", "CN_S_E_NO");
+                ISheet sheet = ExportData.Open(Encoding.UTF8.GetString(Convert.FromBase64String(JsonValue(json, "data")))).GetSheetAt(0);
+                Assert.Equal("E-1", ExportData.Text(sheet, "A4"));
+                Assert.Equal("", ExportData.Text(sheet, "A5"));
+            }
+        }
+
+        [Fact]
+        public void EventsAreExportedWithoutAWhereList()
+        {
+            using (var data = new ExportData())
+            {
+                data.AddEvent("E-1", "接口超时", "执行", "王五", "", new DateTime(2024, 4, 1));
+                string json = Site.Text(Site.SignedIn("zhang"), "project/exportevent", "id", data.PrjId, "define_id", ExportData.EventDef, "order", "CN_S_E_NO");
+                ISheet sheet = ExportData.Open(Encoding.UTF8.GetString(Convert.FromBase64String(JsonValue(json, "data")))).GetSheetAt(0);
+                Assert.Equal("E-1", ExportData.Text(sheet, "A4"));
+            }
+        }
+
+        [Fact]
+        public void EventsWithoutAPlannedCloseAreGroupedForTheirOwnProjectOnly()
+        {
+            using (var data = new ExportData())
+            using (var other = new ExportData())
+            {
+                data.AddEvent("E-1", "未排期", "执行", "王五", "", new DateTime(2024, 4, 1));
+                other.AddEvent("E-9", "别的项目", "执行", "王五", "", new DateTime(2024, 4, 1));
+                string json = Site.Text(Site.SignedIn("zhang"), "project/eventlist", "id", data.PrjId, "group", "2");
+                var groups = Newtonsoft.Json.Linq.JToken.Parse(Site.Unquote(json))["data"];
+                Assert.Contains(groups, g => (string)g["grop"] == "未设置或将来");
+                foreach (var g in groups)
+                    Assert.Equal((string)g["grop"] == "未设置或将来" ? 1 : 0, (int)g["count"]);
+            }
+        }
+
+        [Fact]
+        public void TaskGridOfAllProjectsAnswersAPage()
+        {
+            string json = Site.Text(Site.SignedIn("zhang"), "project/workjqgridnew", "where", "[\"\",\"\",\"\",\"\",\"\",\"\",\"\",\"\",\"\"]",
+                "page", "1", "rows", "10", "sidx", "CN_T_CREATE", "sord", "desc");
+            Assert.NotNull(Newtonsoft.Json.Linq.JToken.Parse(json)["records"]);
+        }
+
+        [Fact]
         public void DocumentListRendersTheListView()
         {
             string page = Site.Text(Site.SignedIn("zhang"), "dms/list", "content", "", "type", "1", "page", "1", "rows", "10", "cabinetid", "c1");
@@ -124,6 +183,29 @@ namespace Tests.TaltevoWork
             string page = client.GetStringAsync("dview/index?id=f1&name=a.jpg&view=0&type=.jpg").Result;
             Assert.Contains("data-view=\"dview/views/dview_picture\"", page);
             Assert.Contains("a.jpg", page);
+        }
+
+        [Fact]
+        public void PictureWithAnUpperCaseExtensionIsViewedInDView()
+        {
+            string page = Site.SignedIn("zhang").GetStringAsync("dview/index?id=f1&name=B.JPG&view=0&type=.jpg").Result;
+            Assert.Contains("data-view=\"dview/views/dview_picture\"", page);
+        }
+
+        [Fact]
+        public void FileWithoutAnExtensionGetsTheTipInDView()
+        {
+            HttpClient client = Site.SignedIn("zhang");
+            Assert.Contains("data-view=\"shared/views/tip\"", client.GetStringAsync("dview/index?id=f1&name=readme&view=0").Result);
+            Assert.Contains("data-view=\"shared/views/tip\"", client.GetStringAsync("dview/index?id=f1&name=readme&view=3").Result);
+        }
+
+        [Fact]
+        public void DocumentsAloneAreDeletedFromTheNetDisk()
+        {
+            // a delete of documents alone sends docid and no catid
+            string json = Site.Unquote(Site.Text(Site.SignedIn("zhang"), "dms/ndcatdocdelete", "docid", "[\"d1\"]"));
+            Assert.Contains("\"code\":\"00000\"", json);
         }
 
         [Fact]
@@ -261,6 +343,17 @@ namespace Tests.TaltevoWork
             Assert.Equal("hello wopi", anonymous.GetStringAsync("wopiapi/files/" + id + "/contents").Result);
         }
 
+        // "api/{controller}" without an id reaches Web API, not the MVC "default" route.
+        [Fact]
+        public void TheApiRouteTakesAControllerWithoutAnId()
+        {
+            var anonymous = new HttpClient { BaseAddress = new Uri(Site.Url) };
+            var r = anonymous.GetAsync("api/oosWOPI?name=a&wFileId=" + Uri.EscapeDataString("{\"size\":3,\"fileid\":\"f2\",\"filename\":\"b.docx\"}")).Result;
+            Assert.Equal(HttpStatusCode.OK, r.StatusCode);
+            Assert.Contains("\"BaseFileName\":\"b.docx\"", r.Content.ReadAsStringAsync().Result);
+            Assert.Contains("data-view=\"taltevo/views/index\"", Site.SignedIn("api").GetStringAsync("taltevo/index").Result);
+        }
+
         [Fact]
         public void UploadedFilesAreRecordedAndServedBackByTheFileServer()
         {
@@ -294,6 +387,48 @@ namespace Tests.TaltevoWork
             string title = "任务" + Guid.NewGuid().ToString("N");
             Assert.Contains("\"code\":\"00000\"", Site.Text(client, "work/add", "title", title, "type", "1"));
             Assert.Contains(title, Site.Text(client, "work/tablelist", "type", "2"));
+        }
+
+        [Fact]
+        public void GroupsByDueTimeHoldOnlyTheUsersOwnTasks()
+        {
+            HttpClient owner = Site.SignedIn("ga" + Guid.NewGuid().ToString("N").Substring(0, 8));
+            string title = "grp" + Guid.NewGuid().ToString("N");
+            string id = JsonValue(Site.Text(owner, "work/add", "title", title, "type", "1"), "data");
+            try
+            {
+                // a task with no due date is in its owner's group "未设置或将来", in no one else's
+                Assert.Contains(title, Site.Text(owner, "work/grouplist", "list_type", "0", "group_type", "1"));
+                HttpClient other = Site.SignedIn("gb" + Guid.NewGuid().ToString("N").Substring(0, 8));
+                Assert.DoesNotContain(title, Site.Text(other, "work/grouplist", "list_type", "0", "group_type", "1"));
+            }
+            finally
+            {
+                ExportData.Db().Sql("delete from OI_TASK where CN_G_ID=@0", id).Execute();
+            }
+        }
+
+        [Fact]
+        public void ThisWeeksGroupRunsFromMondayToSunday()
+        {
+            HttpClient client = Site.SignedIn("wk" + Guid.NewGuid().ToString("N").Substring(0, 8));
+            string title = "wk" + Guid.NewGuid().ToString("N");
+            string id = JsonValue(Site.Text(client, "work/add", "title", title, "type", "1"), "data");
+            try
+            {
+                // due at noon on this week's Sunday (the week runs Monday to Sunday)
+                DateTime sunday = DateTime.Today.AddDays(6 - ((int)DateTime.Today.DayOfWeek + 6) % 7).AddHours(12);
+                ExportData.Db().Sql("update OI_TASK set CN_D_DUE_DATE=@0 where CN_G_ID=@1", sunday, id).Execute();
+                var reply = Newtonsoft.Json.Linq.JObject.Parse(Site.Unquote(Site.Text(client, "work/grouplist", "list_type", "0", "group_type", "1")));
+                string week = null;
+                foreach (var group in reply["data"])
+                    if ((string)group["type"] == "本周") week = group["task"].ToString();
+                Assert.Contains(title, week);
+            }
+            finally
+            {
+                ExportData.Db().Sql("delete from OI_TASK where CN_G_ID=@0", id).Execute();
+            }
         }
 
         /// <summary>A field of a JSON reply (the reply itself may be a JSON string).</summary>

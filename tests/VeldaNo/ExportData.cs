@@ -77,7 +77,8 @@ namespace Tests.VeldaNo
         {
             Db().Insert("OI_PM_PRJ_EVENT").Column("CN_G_ID", Guid.NewGuid().ToString()).Column("CN_G_PRJ_ID", PrjId)
                 .Column("CN_S_E_NO", no).Column("CN_S_TITLE", title).Column("CN_S_STATE", state).Column("CN_S_TAKEON_NAME", takeon)
-                .Column("CN_S_CONTENT", content).Column("CN_T_CREATE", created).Column("CN_N_QUADRANT", 1).Execute();
+                .Column("CN_S_CONTENT", content).Column("CN_T_CREATE", created).Column("CN_N_QUADRANT", 1)
+                .Column("CN_S_CREATOR_ID", "zhang").Column("CN_T_UPDATE", created).Column("CN_N_REPLY_COUNT", 0).Column("CN_N_CLICK_COUNT", 0).Column("CN_N_WORKDAYS", 0).Column("CN_N_MOD", 0).Execute();
         }
 
         public void AddDelay(string code, string task, string creator, DateTime planDue, DateTime newDue, int state, string reason)

@@ -186,16 +186,10 @@ namespace Tests.TaltevoWork
         }
 
         [Fact]
-        public void PictureWithAnUpperCaseExtensionIsViewedInDView()
-        {
-            string page = Site.SignedIn("zhang").GetStringAsync("dview/index?id=f1&name=B.JPG&view=0&type=.jpg").Result;
-            Assert.Contains("data-view=\"dview/views/dview_picture\"", page);
-        }
-
-        [Fact]
-        public void FileWithoutAnExtensionGetsTheTipInDView()
+        public void DViewTakesAnUpperCaseExtensionAndTipsANameWithoutOne()
         {
             HttpClient client = Site.SignedIn("zhang");
+            Assert.Contains("data-view=\"dview/views/dview_picture\"", client.GetStringAsync("dview/index?id=f1&name=B.JPG&view=0&type=.jpg").Result);
             Assert.Contains("data-view=\"shared/views/tip\"", client.GetStringAsync("dview/index?id=f1&name=readme&view=0").Result);
             Assert.Contains("data-view=\"shared/views/tip\"", client.GetStringAsync("dview/index?id=f1&name=readme&view=3").Result);
         }

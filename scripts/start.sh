@@ -1,13 +1,13 @@
 #!/bin/bash
 # Starts one web program with its database and stand-ins, and prints its URL.
-#   scripts/start.sh TalteVo.Web     (site root 008_TalteVoWeb, http://127.0.0.1:8080/)
-#   scripts/start.sh taltevo.work    (site root 012_taltevowork, http://127.0.0.1:8081/)
+#   scripts/start.sh TalteVo.Web     (site root TalteVo.Web, http://127.0.0.1:8080/)
+#   scripts/start.sh taltevo.work    (site root taltevo.work, http://127.0.0.1:8081/)
 set -e
 cd "$(dirname "$0")/.."
 ROOT=$(pwd)
 case "$1" in
-  TalteVo.Web)  SITE=008_TalteVoWeb;  PROJ=TalteVo.Web.csproj;  PORT=8080; FCGI=9080 ;;
-  taltevo.work) SITE=012_taltevowork; PROJ=taltevo.work.csproj; PORT=8081; FCGI=9081 ;;
+  TalteVo.Web)  SITE=TalteVo.Web;  PROJ=TalteVo.Web.csproj;  PORT=8080; FCGI=9080 ;;
+  taltevo.work) SITE=taltevo.work; PROJ=taltevo.work.csproj; PORT=8081; FCGI=9081 ;;
   *) echo "usage: scripts/start.sh TalteVo.Web|taltevo.work" >&2; exit 2 ;;
 esac
 export MONO_IOMAP=all

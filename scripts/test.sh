@@ -5,7 +5,7 @@ cd "$(dirname "$0")/.."
 export MONO_IOMAP=all
 dotnet build TalteVo.slnx -v q -nologo
 # the database (schemas of both programs) and the stand-ins that tests call
-bash scripts/db.sh $(ls 008_TalteVoWeb/App_Data/*.sql 012_taltevowork/App_Data/*.sql 2>/dev/null)
+bash scripts/db.sh $(ls TalteVo.Web/App_Data/*.sql taltevo.work/App_Data/*.sql 2>/dev/null)
 for s in stubs/*/start.sh; do [ -f "$s" ] && bash "$s"; done
 # the programs, for the tests of their jobs over HTTP
 bash scripts/start.sh TalteVo.Web

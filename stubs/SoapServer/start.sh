@@ -18,7 +18,7 @@ elif [ -f $PID ] && find 0* -name '*.cs' -newer $PID -exec grep -l SoapDocumentM
   stop
 fi
 # the export templates that ship with taltevo.work, served by their file id
-mkdir -p run/files/__Temp__ && cp -rn 012_taltevowork/App_Data/files/. run/files/
+mkdir -p run/files/__Temp__ && cp -rn taltevo.work/App_Data/files/. run/files/
 answers 5010 && answers 7003 && exit 0
 mkdir -p run
 nohup mono $EXE "$(pwd)" run/files > run/SoapServer.log 2>&1 &

@@ -298,7 +298,7 @@ namespace Tests.TaltevoWork
             Assert.Contains("\"success\":true", json);
             string path = JsonValue(json, "path");
             Assert.Equal(png, client.GetByteArrayAsync(path.TrimStart('/')).Result);
-            File.Delete(Path.Combine(RepoRoot(), "012_taltevowork", path.TrimStart('/')));
+            File.Delete(Path.Combine(RepoRoot(), "taltevo.work", path.TrimStart('/')));
         }
 
         [Fact]

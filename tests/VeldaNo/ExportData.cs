@@ -8,7 +8,7 @@ namespace Tests.VeldaNo
 {
     /// <summary>
     /// One project of the tests' own in MariaDB (members, tasks, events, delay applications), the
-    /// export definitions that ship in 012_taltevowork/App_Data/schema.sql, and the workbook reader.
+    /// export definitions that ship in taltevo.work/App_Data/schema.sql, and the workbook reader.
     /// The rows are deleted again on Dispose.
     /// </summary>
     public class ExportData : IDisposable

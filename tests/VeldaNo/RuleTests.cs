@@ -74,7 +74,7 @@ namespace Tests.VeldaNo
             string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             string file = dir + "\\plan.xlsx";
-            File.Copy(Path.Combine(Path.GetDirectoryName(new Uri(typeof(RuleTests).Assembly.CodeBase).LocalPath), "../../012_taltevowork/App_Data/files/7ab44ad0-ac88-4963-895e-35fe74b796a8/gantt.xlsx"), file);
+            File.Copy(Path.Combine(Path.GetDirectoryName(new Uri(typeof(RuleTests).Assembly.CodeBase).LocalPath), "../../taltevo.work/App_Data/files/7ab44ad0-ac88-4963-895e-35fe74b796a8/gantt.xlsx"), file);
             string err = "";
             string xml = "<Body><Page SheetName=\"计划\"><Cell Row=\"1\" Col=\"E\" Value=\"审核：已通过\"/>"
                 + "<Cell Row=\"2\" Col=\"H\" Type=\"二维码\" Value=\"P-001\"/></Page></Body>";

@@ -1,7 +1,7 @@
--- TalteVo.Web (008) and its service layer 007 TalteVo.Services: the tables its jobs use, with the
+-- TalteVo.Web and its service layer TalteVo.Services: the tables its jobs use, with the
 -- columns their SQL names (MariaDB standing in for SQL Server, see NOTES). Tables named by
 -- GetTabMode (TN_SYS_OIFILE_FILE_, OI_QI_ANSWER_SUBJECT_, OI_TASK_WORKITEM_LOGO_) come in ten, 0 to 9.
--- OI_GH_EXPORT_DEF, OI_PM_PRJ and OI_TASK are shared with taltevo.work (012): their columns here
+-- OI_GH_EXPORT_DEF, OI_PM_PRJ and OI_TASK are shared with taltevo.work: their columns here
 -- include that schema's.
 
 CREATE TABLE IF NOT EXISTS OI_CODE_ACE (

@@ -1,5 +1,5 @@
 // Stand-in for FluentData (not served by NuGet): the parameter types, the enums and the row
-// reader that the services of 005, 006 and 007 name. Only the members they call.
+// reader that the services of ValdaNex, taltevo.service and TalteVo.Services name. Only the members they call.
 using System;
 
 namespace FluentData

@@ -1,5 +1,5 @@
 // Stand-in for Word's COM interop (Microsoft.Office.Interop.Word): Word isn't on this machine. Only
-// the members 007's ExportHelper calls: open a .docx, its heading texts (GetCrossReferenceItems with
+// the members TalteVo.Services' ExportHelper calls: open a .docx, its heading texts (GetCrossReferenceItems with
 // wdRefTypeHeading) and the text of its table of contents, read from the file's own XML
 // (word/document.xml, word/styles.xml). Lines of a range end in "\r" and a tab stays "\t", as in Word.
 using System;

@@ -1,9 +1,9 @@
 // Stand-in for System.Data.OleDb with the provider SQLOLEDB, which Mono does not implement
 // (OleDbConnection throws NotImplementedException there): only the members that the UpFileService
-// of 006 and 007 call, handing on to MySqlConnector on MariaDB, which stands in for SQL Server.
+// of taltevo.service and TalteVo.Services call, handing on to MySqlConnector on MariaDB, which stands in for SQL Server.
 // The SQLOLEDB connection string's keys are carried to MySqlConnector's, "?" parameters are bound
 // by position, and the statement's T-SQL is carried over as the FluentData stand-in does (its
-// TSql.cs). 006 and 007 compile this file and that one as source (linked Compile items), so that
+// TSql.cs). taltevo.service and TalteVo.Services compile this file and that one as source (linked Compile items), so that
 // their "using System.Data.OleDb;" finds these types before System.Data's (warning CS0436).
 using System.Collections.Generic;
 using System.Text;

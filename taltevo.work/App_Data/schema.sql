@@ -1,5 +1,5 @@
--- 004/005
--- Tables that 004 VeldaNo's exports read through 005 ValdaNex, and the export definitions
+-- VeldaNo/ValdaNex
+-- Tables that VeldaNo's exports read through ValdaNex, and the export definitions
 -- (OI_GH_EXPORT_DEF) that taltevo.work offers: each names its Excel template, served by the file
 -- server by id from App_Data/files/<CN_G_TEMPLATE_FILEID>/<CN_S_FILE_NAME>.
 
@@ -362,12 +362,12 @@ INSERT IGNORE INTO OI_GH_EXPORT_DEF (CN_G_ID, CN_S_TYPE, CN_S_NAME, CN_S_DESC, C
     </Head>
   </DelayList>
 </Body>');
--- end 004/005
+-- end VeldaNo/ValdaNex
 
--- 006
--- Tables that 006 taltevo.service reads and writes (its own SQL and the columns its row readers
+-- taltevo.service
+-- Tables that taltevo.service reads and writes (its own SQL and the columns its row readers
 -- take). Names ending in _0 .. _9 are one table split ten ways by the id (GetTabMode / table_mod
--- / the CN_N_MOD the row carries). Tables the 004/005 block creates get the further columns 006
+-- / the CN_N_MOD the row carries). Tables the VeldaNo/ValdaNex block creates get the further columns taltevo.service
 -- uses. TN_SYS_OIFILE_FILE_n belong to the file server's own database (UpFileService, OLE DB).
 
 CREATE TABLE IF NOT EXISTS OI_ARBIT_ITEM (
@@ -1887,9 +1887,9 @@ ALTER TABLE OI_TASK_DELAY_APPLY
   ADD COLUMN IF NOT EXISTS CN_G_ARBIT_ITEM varchar(38),
   ADD COLUMN IF NOT EXISTS CN_N_DELAY_DAY int;
 
--- end 006
+-- end taltevo.service
 
--- 012
+-- taltevo.work
 -- Columns that taltevo.work's own reads need beyond the blocks above: the responsible department
 -- of a project event (problem), read by SelPsn/ProblemDeptJson (ProjectService.ProblemDeptJson).
 ALTER TABLE OI_PM_PRJ_EVENT ADD COLUMN IF NOT EXISTS CN_G_DEP_ID varchar(38);
@@ -1906,4 +1906,4 @@ CREATE TABLE IF NOT EXISTS OI_PM_TAG_LINK (
   CN_G_PRJ_ID varchar(38),
   CN_S_TAG varchar(255)
 );
--- end 012
+-- end taltevo.work

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Tests.TalteVoServices
 {
-    // 007 TalteVo.Services as TalteVo.Web calls it, against MariaDB (scripts/db.sh, 008's schema,
+    // TalteVo.Services as TalteVo.Web calls it, against MariaDB (scripts/db.sh, TalteVo.Web's schema,
     // started by scripts/test.sh).
     public class ServiceTests : IDisposable
     {

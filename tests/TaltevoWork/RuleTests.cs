@@ -9,7 +9,7 @@ namespace Tests.TaltevoWork
     /// <summary>
     /// The rules the jobs of taltevo.work rest on: its sign-in check (talteVo.framework's
     /// LoginNeed and the cookie "work"), where its view engine finds views, and the requests it
-    /// hands to 006 and the replies it reads back.
+    /// hands to taltevo.service and the replies it reads back.
     /// </summary>
     public class RuleTests
     {

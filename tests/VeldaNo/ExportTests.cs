@@ -9,7 +9,7 @@ using static Tests.VeldaNo.ExportData;
 
 namespace Tests.VeldaNo
 {
-    // Each export through CVeldaNo as 006's ExportGanttService calls it (Init with the OrgWebS
+    // Each export through CVeldaNo as taltevo.service's ExportGanttService calls it (Init with the OrgWebS
     // address and the "default" connection string, then the export), on rows put in MariaDB here,
     // with the definitions and templates that ship with taltevo.work; the workbook is opened and
     // its cells read back.

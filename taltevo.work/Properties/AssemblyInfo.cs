@@ -1,5 +1,5 @@
 using System.Runtime.CompilerServices;
 
-// taltevo.service (006) reads the anonymous requests of these controllers through dynamic
+// taltevo.service reads the anonymous requests of these controllers through dynamic
 // (DataObjQuery, DataObjInfo, GetDocInfo, ArbitItemGetList, ...); anonymous types are internal.
 [assembly: InternalsVisibleTo("taltevo.service")]

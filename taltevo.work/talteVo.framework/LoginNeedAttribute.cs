@@ -1,6 +1,6 @@
 // taltevo.work's own sign-in check (namespace talteVo.framework, written nowhere in the first
-// commit). It has the form of 010's TalteVo.Web.Framework.LoginNeedAttribute, but signs in again
-// through 006 (taltevo.service) from the cookie "work" that AccountController writes.
+// commit). It has the form of TalteVo.Web.Framework.LoginNeedAttribute, but signs in again
+// through taltevo.service from the cookie "work" that AccountController writes.
 using System.Web;
 using System.Web.Mvc;
 using taltevo.service;

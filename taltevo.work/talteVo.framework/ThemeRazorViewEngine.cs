@@ -1,6 +1,6 @@
 // taltevo.work's view engine (namespace talteVo.framework, written nowhere in the first commit).
-// It is 010's TalteVo.Web.Framework.ThemeRazorViewEngine (Razor views of a theme, "default" when
-// none is set) looking where 012's view names point ("tip", "../../shared/views/tip",
+// It is TalteVo.Web.Framework.ThemeRazorViewEngine (Razor views of a theme, "default" when
+// none is set) looking where taltevo.work's view names point ("tip", "../../shared/views/tip",
 // "../../dms/views/_list"): ~/themes/{theme}/{controller}/views/{name}.cshtml, then
 // ~/themes/{theme}/shared/views/{name}.cshtml. Names are lower-cased, as the files are: Linux
 // paths are case-sensitive.

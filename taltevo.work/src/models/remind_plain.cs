@@ -74,8 +74,7 @@ namespace taltevo.work.models
 
             // Only the template itself is formatted; braces in title, uname or dt also pass
             // through unchanged.
-            string page = String.Format(tm,title,km,uname,dt);
-            return page;
+            return String.Format(tm,title,km,uname,dt);
         }
 
     }

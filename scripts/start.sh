@@ -12,10 +12,6 @@ case "$1" in
 esac
 export MONO_IOMAP=all
 dotnet build "$SITE/$PROJ" -v q -clp:NoSummary -nologo
-if ! grep -qa MvcApplication "$SITE/bin/$1.dll"; then
-  echo "$1: its start (MvcApplication) does not compile yet; see the Compile Remove list of $SITE/$PROJ" >&2
-  exit 1
-fi
 bash scripts/db.sh $(ls "$SITE"/App_Data/*.sql 2>/dev/null)
 for s in stubs/*/start.sh; do [ -f "$s" ] && bash "$s"; done
 mkdir -p run

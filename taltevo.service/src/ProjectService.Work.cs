@@ -10,7 +10,7 @@ namespace taltevo.service
     /// <summary>
     /// ProjectService methods that taltevo.work (012) calls and no file of the first commit holds.
     /// The ZenvitiaWebS and NetDiskWebS ones fill the RequestConfig template of their operation
-    /// with the current user; the others read and write the project tables as ProjectService_3.cs
+    /// with the current user; the others read and write the project tables as ProjectService.RolesAndDelays.cs
     /// does.
     /// </summary>
     public partial class ProjectService

@@ -1,4 +1,4 @@
-// NetDiskInfo as 007 (TalteVo.Services) defines it, in 006's namespace: 006 can't reference 007,
+// NetDiskInfo as TalteVo.Services defines it, in taltevo.service's namespace: taltevo.service can't reference TalteVo.Services,
 // which is the service layer of the other program (TalteVo.Web).
 using System;
 

@@ -1,7 +1,7 @@
 namespace taltevo.service
 {
     /// <summary>
-    /// 返回数据 (paged results; the form 005 and 007 have, with Body dynamic since callers add to
+    /// 返回数据 (paged results; the form ValdaNex and TalteVo.Services have, with Body dynamic since callers add to
     /// it, and Data for what goes beside the page)
     /// </summary>
     public class ResultInfo

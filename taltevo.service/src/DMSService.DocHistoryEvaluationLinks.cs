@@ -140,8 +140,8 @@ namespace taltevo.service
                                 if (orgsize / 1024 > 1)
                                 {
                                     tempsize = tempsize / 1024;
-                                    double o1rgsizo2 = tempsize / 100d;
-                                    doc.FileSize = o1rgsizo2 + " MB";
+                                    double sizeInMB = tempsize / 100d;
+                                    doc.FileSize = sizeInMB + " MB";
                                 }
                             }
                             doc.FileTotalSize = XmlFun.selectAttributValue(elem, "FileTotalSize");

@@ -82,8 +82,7 @@ namespace taltevo.service
 	                UInt32 num = Convert.ToUInt32(b[j], 16);
 	                temp += num;
 	            }
-	            string strChar = Convert.ToString(temp % 10);
-	            return strChar;
+	            return Convert.ToString(temp % 10);
         	}else{
         		int ii=StringFun.strToInt(guid);
         		return Convert.ToString(ii%10);

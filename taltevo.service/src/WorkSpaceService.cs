@@ -97,7 +97,7 @@ namespace taltevo.service
 
                 ret.code = ResultCode.SUCCESS;
                 ret.msg = "";
-                ret.data = (int)arrive;
+                ret.data = arrive;
             }
             catch (Exception ex)
             {

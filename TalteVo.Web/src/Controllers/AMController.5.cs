@@ -1,8 +1,0 @@
-using System.Web.Mvc;
-
-namespace TalteVo.Web.Controllers
-{
-    public partial class AMController : Controller
-    {
-    }
-}

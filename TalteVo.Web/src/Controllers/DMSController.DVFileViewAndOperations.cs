@@ -186,8 +186,8 @@ namespace TalteVo.Web.Controllers
             DMSService dms = new DMSService();
             foreach (var item in jsonObj)
             {
-                var ddd = new { doc_id = item.id.ToString() };
-                Ret returt = dms.DeleteDoc(ddd);
+                var deleteArgs = new { doc_id = item.id.ToString() };
+                Ret returt = dms.DeleteDoc(deleteArgs);
                 if (returt.code != ResultCode.SUCCESS)
                 {
                     ret.code = "88888";

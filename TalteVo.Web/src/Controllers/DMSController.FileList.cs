@@ -302,8 +302,8 @@ namespace TalteVo.Web.Controllers
                         foreach (var items in item.Value)
                         {
                             var cat = (CatalogInfo)items;
-                            string bbnk = "";
-                            bbnk = @"\";
+                            string rootPath = "";
+                            rootPath = @"\";
                             cat.FolderPath = @"\";
                             Serialnumber.item_name = cat.Name;
                             // The folder's own row is written before the recursive call, so its
@@ -311,9 +311,9 @@ namespace TalteVo.Web.Controllers
                             sb.Append(Serialnumber.serial_number).Append(",");
                             sb.Append(cat.Name).Append(",");
                             sb.Append("文件夹").Append(",");
-                            // The path column comes from bbnk, which is the same root backslash
+                            // The path column comes from rootPath, which is the same root backslash
                             // passed down as the parent path for the subfolder walk.
-                            sb.Append(bbnk).Append(",");
+                            sb.Append(rootPath).Append(",");
                             sb.AppendLine();
                             Serialnumber.serial_number += 1;
                             var args2 = new
@@ -330,7 +330,7 @@ namespace TalteVo.Web.Controllers
                             // Unlike get_file_list, this writes nested rows directly into sb using
                             // defStyleInfo for the column layout, and shares catDocList and the
                             // Serialnumber counter.
-                            get_file_lists(args2, catDocList, bbnk, sb, defStyleInfo);
+                            get_file_lists(args2, catDocList, rootPath, sb, defStyleInfo);
                         }
                     }
                 }

@@ -240,12 +240,12 @@ namespace TalteVo.Web.Controllers
                                     catalog_id = tmpframscid,
                                     catalog_name = slsp[i].Trim()
                                 };
-                                Ret rrr = _ser.AddCatalog(adc);
-                                if (rrr.code != ResultCode.SUCCESS)
+                                Ret addCatalogRet = _ser.AddCatalog(adc);
+                                if (addCatalogRet.code != ResultCode.SUCCESS)
                                 {
-                                    return new JsonResult() { Data = JsonConvert.SerializeObject(new Ret(rrr.code, rrr.msg, null)) };
+                                    return new JsonResult() { Data = JsonConvert.SerializeObject(new Ret(addCatalogRet.code, addCatalogRet.msg, null)) };
                                 }
-                                tmpframscid = (string)rrr.data;
+                                tmpframscid = (string)addCatalogRet.data;
                                 if ((i + 2) == slsp.Length)
                                 {
                                     Result = _ser.AddDocc(cabinet_id, tmpframscid, doc, miji, qixian);

@@ -65,14 +65,14 @@ namespace TalteVo.Web.controllers
             }
             if (!File.Exists(HttpContext.Current.Server.MapPath("~/log/ooswopi.txt")))
             {
-                var fsss = new FileStream(HttpContext.Current.Server.MapPath("~/log/ooswopi.txt"), FileMode.Create, FileAccess.ReadWrite);
-                fsss.Close();
+                var logFile = new FileStream(HttpContext.Current.Server.MapPath("~/log/ooswopi.txt"), FileMode.Create, FileAccess.ReadWrite);
+                logFile.Close();
             }
 
-            StreamWriter swwww = File.AppendText(HttpContext.Current.Server.MapPath("~/log/ooswopi.txt"));
+            StreamWriter logWriter = File.AppendText(HttpContext.Current.Server.MapPath("~/log/ooswopi.txt"));
             //写入换行符
-            swwww.WriteLine("原因：返回参数" + url + "\r\n");
-            swwww.Close();
+            logWriter.WriteLine("原因：返回参数" + url + "\r\n");
+            logWriter.Close();
 
             string filename = System.Web.HttpUtility.UrlDecode(url);
 
@@ -109,14 +109,14 @@ namespace TalteVo.Web.controllers
             }
             if (!File.Exists(HttpContext.Current.Server.MapPath("~/log/ooswopi.txt")))
             {
-                var fsss = new FileStream(HttpContext.Current.Server.MapPath("~/log/ooswopi.txt"), FileMode.Create, FileAccess.ReadWrite);
-                fsss.Close();
+                var logFile = new FileStream(HttpContext.Current.Server.MapPath("~/log/ooswopi.txt"), FileMode.Create, FileAccess.ReadWrite);
+                logFile.Close();
             }
 
-            StreamWriter swwww = File.AppendText(HttpContext.Current.Server.MapPath("~/log/ooswopi.txt"));
+            StreamWriter logWriter = File.AppendText(HttpContext.Current.Server.MapPath("~/log/ooswopi.txt"));
             //写入换行符
-            swwww.WriteLine("原因：返回参数" + url + "\r\n");
-            swwww.Close();
+            logWriter.WriteLine("原因：返回参数" + url + "\r\n");
+            logWriter.Close();
 
             string filename = System.Web.HttpUtility.UrlDecode(url);
 

@@ -40,8 +40,7 @@ namespace TalteVo.Web.Controllers
 
             MemoryStream mstream = new MemoryStream(array);
             Encoding encoding = Encoding.UTF8;
-            string content = TalteVo.Core.ICSharpCode.ReadContent(mstream, ref encoding, encoding);
-            return content;
+            return TalteVo.Core.ICSharpCode.ReadContent(mstream, ref encoding, encoding);
         }
     }
 }

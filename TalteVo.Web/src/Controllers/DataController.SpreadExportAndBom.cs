@@ -193,8 +193,7 @@ namespace TalteVo.Web.Controllers
             ret = dms.BomGetList(Bomitemcode, BomType);
             jqgrid_json json = new jqgrid_json();
             json.rows = ret.data;
-            var el = new JsonResult { Data = json };
-            return el;
+            return new JsonResult { Data = json };
         }
 
        /// <summary>

@@ -514,8 +514,7 @@ namespace TalteVo.Web.Controllers
             jdata.page = ret.data.CurPage;
             jdata.rows = ret.data.Body;
 
-            JsonResult jrets = new JsonResult { Data = jdata };
-            return jrets;
+            return new JsonResult { Data = jdata };
 
         }
 
@@ -736,8 +735,7 @@ namespace TalteVo.Web.Controllers
             jdata.page = ret.data.CurPage;
             jdata.rows = ret.data.Body;
 
-            JsonResult jrets = new JsonResult { Data = jdata };
-            return jrets;
+            return new JsonResult { Data = jdata };
         }
         [LoginNeed]
         public ActionResult Cee_SeFormID()
@@ -996,8 +994,7 @@ namespace TalteVo.Web.Controllers
             jdata.page = ret.data.CurPage;
             jdata.rows = ret.data.Body;
 
-            JsonResult jrets = new JsonResult { Data = jdata };
-            return jrets;
+            return new JsonResult { Data = jdata };
 
         }
 

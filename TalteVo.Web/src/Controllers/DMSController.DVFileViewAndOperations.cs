@@ -19,9 +19,9 @@ namespace TalteVo.Web.Controllers
         /// <returns></returns>
         public ActionResult ViewDVFile()
         {
-            string fileid = Request["id"] as string;
+            string fileid = Request["id"];
             var type = Convert.ToInt32(Request["type"]);
-            var forr = Request["forr"] as string;
+            var forr = Request["forr"];
             if (type != 1)
             {
                 return new JsonResult()
@@ -124,7 +124,7 @@ namespace TalteVo.Web.Controllers
         /// <returns></returns>
         public ActionResult GetYFile(string urlpath)
         {
-            string uripath = Request["urlpath"] as string;
+            string uripath = Request["urlpath"];
             Uri uri;
             if (!TryGetHttpUri(uripath, out uri))
             {
@@ -141,7 +141,7 @@ namespace TalteVo.Web.Controllers
         /// <returns></returns>
         public ActionResult GetYFileeee(string urlpath)
         {
-            string uripath = Request["urlpath"] as string;
+            string uripath = Request["urlpath"];
             Uri uri;
             if (!TryGetHttpUri(uripath, out uri))
             {
@@ -159,7 +159,7 @@ namespace TalteVo.Web.Controllers
         public ActionResult Operatdms()
         {
             DMSService ds = new DMSService();
-            var appid = Request["appid"] as string;
+            var appid = Request["appid"];
             // 应用信息
             var areaService = new AreaService();
             var appRet = areaService.GetAppInfo(appid);
@@ -181,7 +181,7 @@ namespace TalteVo.Web.Controllers
         public ActionResult Operatdeldms()
         {
             Ret ret = new Ret(ResultCode.SUCCESS, "");
-            string data = Request["data"] as string;
+            string data = Request["data"];
             dynamic jsonObj = JsonConvert.DeserializeObject(data);
             DMSService dms = new DMSService();
             foreach (var item in jsonObj)

@@ -168,7 +168,7 @@ namespace TalteVo.Web.Controllers
             }
             catch (Exception e)
             {
-                result.code = "99999";
+                result.code = ResultCode.UNKNOWN;
                 result.msg = "服务器端错误" + e.Message;
                 result.data = null;
             }

@@ -48,7 +48,7 @@ namespace TalteVo.Web.Controllers
             }
             catch (Exception ex)
             {
-                ret.code = "99999";
+                ret.code = ResultCode.UNKNOWN;
                 ret.msg = "服务器端错误" + ex.Message;
                 ret.data = null;
             }
@@ -179,7 +179,7 @@ namespace TalteVo.Web.Controllers
             }
             catch (Exception ex)
             {
-                ret.code = "99999";
+                ret.code = ResultCode.UNKNOWN;
                 ret.msg = "服务器端错误" + ex.Message;
                 ret.data = null;
             }

@@ -669,7 +669,7 @@ namespace TalteVo.Web.Controllers
             }
             catch (Exception e)
             {
-                ret.code = "99999";
+                ret.code = ResultCode.UNKNOWN;
                 ret.msg = "服务器端错误" + e.Message;
                 ret.data = null;
             }
@@ -698,7 +698,7 @@ namespace TalteVo.Web.Controllers
             }
             catch (Exception e)
             {
-                ret.code = "99999";
+                ret.code = ResultCode.UNKNOWN;
                 ret.msg = "服务器端错误" + e.Message;
                 ret.data = null;
             }
@@ -737,7 +737,7 @@ namespace TalteVo.Web.Controllers
             }
             catch (Exception e)
             {
-                ret.code = "99999";
+                ret.code = ResultCode.UNKNOWN;
                 ret.msg = "服务器端错误" + e.Message;
                 ret.data = null;
             }
@@ -776,7 +776,7 @@ namespace TalteVo.Web.Controllers
             }
             catch (Exception e)
             {
-                ret.code = "99999";
+                ret.code = ResultCode.UNKNOWN;
                 ret.msg = "服务器端错误" + e.Message;
                 ret.data = null;
             }
@@ -984,7 +984,7 @@ namespace TalteVo.Web.Controllers
             }
             catch (Exception e)
             {
-                ret.code = "99999";
+                ret.code = ResultCode.UNKNOWN;
                 ret.msg = "服务器端错误" + e.Message;
                 ret.data = null;
             }
@@ -1288,7 +1288,7 @@ namespace TalteVo.Web.Controllers
             }
             catch (Exception e)
             {
-                ret.code = "99999";
+                ret.code = ResultCode.UNKNOWN;
                 ret.msg = "服务器端错误" + e.Message;
                 ret.data = null;
             }
@@ -1324,7 +1324,7 @@ namespace TalteVo.Web.Controllers
             }
             catch (Exception e)
             {
-                ret.code = "99999";
+                ret.code = ResultCode.UNKNOWN;
                 ret.msg = "服务器端错误" + e.Message;
                 ret.data = null;
             }
@@ -1559,7 +1559,7 @@ namespace TalteVo.Web.Controllers
             }
             catch (Exception e)
             {
-                ret.code = "99999";
+                ret.code = ResultCode.UNKNOWN;
                 ret.msg = "服务器端错误" + e.Message;
                 ret.data = null;
             }
@@ -1702,7 +1702,7 @@ namespace TalteVo.Web.Controllers
             }
             catch (Exception e)
             {
-                ret.code = "99999";
+                ret.code = ResultCode.UNKNOWN;
                 ret.msg = "服务器端错误" + e.Message;
                 ret.data = null;
             }
@@ -1734,7 +1734,7 @@ namespace TalteVo.Web.Controllers
             }
             catch (Exception e)
             {
-                ret.code = "99999";
+                ret.code = ResultCode.UNKNOWN;
                 ret.msg = "服务器端错误" + e.Message;
                 ret.data = null;
             }

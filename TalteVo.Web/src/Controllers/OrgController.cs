@@ -1771,7 +1771,7 @@ namespace TalteVo.Web.Controllers
             }
             var param = new { UserLogin = sLogin, id = strRoles };
             ret = ordService.SetUserRole(param);//修改用户角色
-            if (ret.code != "00000")
+            if (ret.code != ResultCode.SUCCESS)
             {
                 retmsg.Add(new
                 {

@@ -177,7 +177,7 @@ namespace TalteVo.Web.controllers.kmPrefile
 
             string url = fileService.FileUrl(serInfo.data, fileID);
 
-            ret.code = "00000";
+            ret.code = ResultCode.SUCCESS;
             ret.data = url;
             ret.msg = "";
             return Json(ret);

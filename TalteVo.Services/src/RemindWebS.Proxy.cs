@@ -1,5 +1,5 @@
 // Client proxy of the RemindWebS SOAP server in the generated style, written from its callers in
-// TalteVo.Services (SysAdminService's remind modes; no copy of it stands in 007): the operations
+// TalteVo.Services (SysAdminService's remind modes; no generated copy of it came with TalteVo.Services): the operations
 // they call. Its address is the setting TalteVo_Services_WebReference_RemindWebS (ServiceConfig).
 namespace TalteVo.Services.WebReference {
     using System.Web.Services;

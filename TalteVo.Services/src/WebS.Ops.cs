@@ -1,5 +1,5 @@
-// Operations of the NetDisk, Mobox and Zenvitia servers that TalteVo.Web's services call and that 007's
-// generated proxies lack, declared as 006's proxies of the same servers declare them.
+// Operations of the NetDisk, Mobox and Zenvitia servers that TalteVo.Web's services call and that TalteVo.Services'
+// generated proxies lack, declared as taltevo.service's proxies of the same servers declare them.
 namespace TalteVo.Services.NetDiskWebS
 {
     public partial class NetDiskWebS

@@ -49,7 +49,7 @@ namespace TalteVo.Services.OrgWebS {
     public delegate void BaseDeleteParamCompletedEventHandler(object sender, BaseDeleteParamCompletedEventArgs e);
 }
 
-// The rest of the generated proxy, which 007 holds only in fragments: the client class with the
+// The rest of the generated proxy, which TalteVo.Services holds only in fragments: the client class with the
 // synchronous operations that TalteVo.Services and TalteVo.Web call (copied from the fuller copies
 // in taltevo.service and ValdaNex, or written from their callers where no copy holds them),
 // COIResponse where they return it, and the delegates, *CompletedEventArgs and backing fields that

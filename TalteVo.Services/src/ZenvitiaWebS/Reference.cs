@@ -1,4 +1,4 @@
-// Client proxy in the generated style, which 007 holds in no file: the synchronous operations
+// Client proxy in the generated style, which TalteVo.Services holds in no file: the synchronous operations
 // that TalteVo.Services and TalteVo.Web call, copied from the fuller copy in taltevo.service (or
 // written from their callers where no copy holds them), and COIResponse.
 namespace TalteVo.Services.ZenvitiaWebS {

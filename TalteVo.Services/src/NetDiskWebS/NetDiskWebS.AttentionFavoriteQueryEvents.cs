@@ -15,22 +15,22 @@ namespace TalteVo.Services.NetDiskWebS {
             // Unlike a field-like event, this accessor takes no lock and does no interlocked
             // compare-exchange, so adding or removing handlers from several threads at once can
             // lose a subscription.
-            add { ahj += value; }
-            remove { ahj -= value; }
+            add { dmsAttentionGetUserListCompletedHandler += value; }
+            remove { dmsAttentionGetUserListCompletedHandler -= value; }
         }
         
         /// <summary>
-        /// The backing field names follow no pattern tied to the event, so when adding or moving an
+        /// Each backing field is named after its event; when adding or moving an
         /// event, check that its accessors point at its own field and not a neighbour's.
         /// </summary>
         public event DMSAttentionGetListCompletedEventHandler DMSAttentionGetListCompleted {
-            add { ahk += value; }
-            remove { ahk -= value; }
+            add { dmsAttentionGetListCompletedHandler += value; }
+            remove { dmsAttentionGetListCompletedHandler -= value; }
         }
         
         public event DMSAttentionAddCompletedEventHandler DMSAttentionAddCompleted {
-            add { ahl += value; }
-            remove { ahl -= value; }
+            add { dmsAttentionAddCompletedHandler += value; }
+            remove { dmsAttentionAddCompletedHandler -= value; }
         }
         
         /// <summary>
@@ -39,73 +39,73 @@ namespace TalteVo.Services.NetDiskWebS {
         /// for null.
         /// </summary>
         public event DMSAttentionDeleteCompletedEventHandler DMSAttentionDeleteCompleted {
-            add { ahm += value; }
-            remove { ahm -= value; }
+            add { dmsAttentionDeleteCompletedHandler += value; }
+            remove { dmsAttentionDeleteCompletedHandler -= value; }
         }
         
         public event DMSFavoriteGetListCompletedEventHandler DMSFavoriteGetListCompleted {
-            add { ahn += value; }
-            remove { ahn -= value; }
+            add { dmsFavoriteGetListCompletedHandler += value; }
+            remove { dmsFavoriteGetListCompletedHandler -= value; }
         }
         
         public event DMSFavoriteCreateCompletedEventHandler DMSFavoriteCreateCompleted {
-            add { aho += value; }
-            remove { aho -= value; }
+            add { dmsFavoriteCreateCompletedHandler += value; }
+            remove { dmsFavoriteCreateCompletedHandler -= value; }
         }
         
         public event DMSFavoriteDeleteCompletedEventHandler DMSFavoriteDeleteCompleted {
-            add { ahp += value; }
-            remove { ahp -= value; }
+            add { dmsFavoriteDeleteCompletedHandler += value; }
+            remove { dmsFavoriteDeleteCompletedHandler -= value; }
         }
         
         public event DMSFavoriteRenameCompletedEventHandler DMSFavoriteRenameCompleted {
-            add { ahq += value; }
-            remove { ahq -= value; }
+            add { dmsFavoriteRenameCompletedHandler += value; }
+            remove { dmsFavoriteRenameCompletedHandler -= value; }
         }
         
         public event DMSFavoriteMoveCompletedEventHandler DMSFavoriteMoveCompleted {
-            add { ahr += value; }
-            remove { ahr -= value; }
+            add { dmsFavoriteMoveCompletedHandler += value; }
+            remove { dmsFavoriteMoveCompletedHandler -= value; }
         }
         
         public event DMSFavoriteGetDocListCompletedEventHandler DMSFavoriteGetDocListCompleted {
-            add { ahs += value; }
-            remove { ahs -= value; }
+            add { dmsFavoriteGetDocListCompletedHandler += value; }
+            remove { dmsFavoriteGetDocListCompletedHandler -= value; }
         }
         
         public event DMSFavoriteAddDocCompletedEventHandler DMSFavoriteAddDocCompleted {
-            add { aht += value; }
-            remove { aht -= value; }
+            add { dmsFavoriteAddDocCompletedHandler += value; }
+            remove { dmsFavoriteAddDocCompletedHandler -= value; }
         }
         
         public event DMSFavoriteRemoveDocCompletedEventHandler DMSFavoriteRemoveDocCompleted {
-            add { ahu += value; }
-            remove { ahu -= value; }
+            add { dmsFavoriteRemoveDocCompletedHandler += value; }
+            remove { dmsFavoriteRemoveDocCompletedHandler -= value; }
         }
         
         public event DMSFavoriteMoveDocCompletedEventHandler DMSFavoriteMoveDocCompleted {
-            add { ahv += value; }
-            remove { ahv -= value; }
+            add { dmsFavoriteMoveDocCompletedHandler += value; }
+            remove { dmsFavoriteMoveDocCompletedHandler -= value; }
         }
         
         public event DMSDocGetLifeCycleLogCompletedEventHandler DMSDocGetLifeCycleLogCompleted {
-            add { ahw += value; }
-            remove { ahw -= value; }
+            add { dmsDocGetLifeCycleLogCompletedHandler += value; }
+            remove { dmsDocGetLifeCycleLogCompletedHandler -= value; }
         }
         
         public event DMSDocGetTypeLogCompletedEventHandler DMSDocGetTypeLogCompleted {
-            add { ahx += value; }
-            remove { ahx -= value; }
+            add { dmsDocGetTypeLogCompletedHandler += value; }
+            remove { dmsDocGetTypeLogCompletedHandler -= value; }
         }
         
         public event DMSQueryUserTypeLogCompletedEventHandler DMSQueryUserTypeLogCompleted {
-            add { ahy += value; }
-            remove { ahy -= value; }
+            add { dmsQueryUserTypeLogCompletedHandler += value; }
+            remove { dmsQueryUserTypeLogCompletedHandler -= value; }
         }
         
         public event DMSQueryUserOperateReportCompletedEventHandler DMSQueryUserOperateReportCompleted {
-            add { ahz += value; }
-            remove { ahz -= value; }
+            add { dmsQueryUserOperateReportCompletedHandler += value; }
+            remove { dmsQueryUserOperateReportCompletedHandler -= value; }
         }
         
         /// <summary>
@@ -113,18 +113,18 @@ namespace TalteVo.Services.NetDiskWebS {
         /// these events; callers can only subscribe and unsubscribe.
         /// </summary>
         public event DMSQueryDocLogCompletedEventHandler DMSQueryDocLogCompleted {
-            add { aia += value; }
-            remove { aia -= value; }
+            add { dmsQueryDocLogCompletedHandler += value; }
+            remove { dmsQueryDocLogCompletedHandler -= value; }
         }
         
         public event DMSQueryCatalogCompletedEventHandler DMSQueryCatalogCompleted {
-            add { aib += value; }
-            remove { aib -= value; }
+            add { dmsQueryCatalogCompletedHandler += value; }
+            remove { dmsQueryCatalogCompletedHandler -= value; }
         }
         
         public event DMSQueryCatalogDocCompletedEventHandler DMSQueryCatalogDocCompleted {
-            add { aic += value; }
-            remove { aic -= value; }
+            add { dmsQueryCatalogDocCompletedHandler += value; }
+            remove { dmsQueryCatalogDocCompletedHandler -= value; }
         }
         
         /// <summary>
@@ -132,33 +132,33 @@ namespace TalteVo.Services.NetDiskWebS {
         /// to one query event never sees completions of the others.
         /// </summary>
         public event DMSQueryDocCompletedEventHandler DMSQueryDocCompleted {
-            add { aie += value; }
-            remove { aie -= value; }
+            add { dmsQueryDocCompletedHandler += value; }
+            remove { dmsQueryDocCompletedHandler -= value; }
         }
         
         public event DMSQueryDoc2CompletedEventHandler DMSQueryDoc2Completed {
-            add { aif += value; }
-            remove { aif -= value; }
+            add { dmsQueryDoc2CompletedHandler += value; }
+            remove { dmsQueryDoc2CompletedHandler -= value; }
         }
         
         public event DMSQueryDoc3CompletedEventHandler DMSQueryDoc3Completed {
-            add { aig += value; }
-            remove { aig -= value; }
+            add { dmsQueryDoc3CompletedHandler += value; }
+            remove { dmsQueryDoc3CompletedHandler -= value; }
         }
         
         public event DMSQueryCloseCompletedEventHandler DMSQueryCloseCompleted {
-            add { aih += value; }
-            remove { aih -= value; }
+            add { dmsQueryCloseCompletedHandler += value; }
+            remove { dmsQueryCloseCompletedHandler -= value; }
         }
         
         public event DMSCabinetGetHomeInfoCompletedEventHandler DMSCabinetGetHomeInfoCompleted {
-            add { aii += value; }
-            remove { aii -= value; }
+            add { dmsCabinetGetHomeInfoCompletedHandler += value; }
+            remove { dmsCabinetGetHomeInfoCompletedHandler -= value; }
         }
         
         public event DMSDocApplyCompletedEventHandler DMSDocApplyCompleted {
-            add { aij += value; }
-            remove { aij -= value; }
+            add { dmsDocApplyCompletedHandler += value; }
+            remove { dmsDocApplyCompletedHandler -= value; }
         }
     }
 }

@@ -10,172 +10,172 @@ namespace TalteVo.Services.NetDiskWebS {
         public event DMSCabinetCreateCompletedEventHandler DMSCabinetCreateCompleted {
             // Adding the same handler twice puts it in the list twice, so it runs twice per
             // completion. Adding null leaves the list unchanged.
-            add { aeh += value; }
+            add { dmsCabinetCreateCompletedHandler += value; }
             // Removal drops only the last matching occurrence. A handler that was never added is
             // ignored without an error, and removing every handler leaves the field null.
-            remove { aeh -= value; }
+            remove { dmsCabinetCreateCompletedHandler -= value; }
         }
         
         /// <remarks/>
         public event DMSCabinetUpdateCompletedEventHandler DMSCabinetUpdateCompleted {
             // Each event keeps its own backing field, so a handler added here is not called for
             // any other operation's completion.
-            add { aei += value; }
-            remove { aei -= value; }
+            add { dmsCabinetUpdateCompletedHandler += value; }
+            remove { dmsCabinetUpdateCompletedHandler -= value; }
         }
         
         /// <remarks/>
         public event DMSCabinetGetInfoCompletedEventHandler DMSCabinetGetInfoCompleted {
             // Handlers are called in the order they were added.
-            add { aej += value; }
-            remove { aej -= value; }
+            add { dmsCabinetGetInfoCompletedHandler += value; }
+            remove { dmsCabinetGetInfoCompletedHandler -= value; }
         }
         
         /// <remarks/>
         public event DMSCabinetCopyCompletedEventHandler DMSCabinetCopyCompleted {
-            add { aek += value; }
-            remove { aek -= value; }
+            add { dmsCabinetCopyCompletedHandler += value; }
+            remove { dmsCabinetCopyCompletedHandler -= value; }
         }
         
         /// <remarks/>
         public event DMSCabinetCleanAllCompletedEventHandler DMSCabinetCleanAllCompleted {
             // The add accessor contains no lock. Code that subscribes from several threads must
             // provide its own synchronization.
-            add { ael += value; }
-            remove { ael -= value; }
+            add { dmsCabinetCleanAllCompletedHandler += value; }
+            remove { dmsCabinetCleanAllCompletedHandler -= value; }
         }
         
         /// <remarks/>
         public event DMSCabinetDeleteCompletedEventHandler DMSCabinetDeleteCompleted {
             // The remove accessor must name the same field as the matching add accessor. If it
             // names a different field, the handler is never detached.
-            add { aem += value; }
-            remove { aem -= value; }
+            add { dmsCabinetDeleteCompletedHandler += value; }
+            remove { dmsCabinetDeleteCompletedHandler -= value; }
         }
         
         /// <remarks/>
         public event DMSCabinetGetAceCompletedEventHandler DMSCabinetGetAceCompleted {
             // Unsubscribing with a new delegate instance still works when it targets the same
             // method on the same object.
-            add { aen += value; }
-            remove { aen -= value; }
+            add { dmsCabinetGetAceCompletedHandler += value; }
+            remove { dmsCabinetGetAceCompletedHandler -= value; }
         }
         
         /// <remarks/>
         public event DMSCabinetSetAceCompletedEventHandler DMSCabinetSetAceCompleted {
-            add { aeo += value; }
-            remove { aeo -= value; }
+            add { dmsCabinetSetAceCompletedHandler += value; }
+            remove { dmsCabinetSetAceCompletedHandler -= value; }
         }
         
         /// <remarks/>
         public event DMSCabinetAddCatalogAceCompletedEventHandler DMSCabinetAddCatalogAceCompleted {
-            add { aep += value; }
-            remove { aep -= value; }
+            add { dmsCabinetAddCatalogAceCompletedHandler += value; }
+            remove { dmsCabinetAddCatalogAceCompletedHandler -= value; }
         }
         
         /// <remarks/>
         public event DMSCabinetRemoveCatalogAceCompletedEventHandler DMSCabinetRemoveCatalogAceCompleted {
-            add { aeq += value; }
-            remove { aeq -= value; }
+            add { dmsCabinetRemoveCatalogAceCompletedHandler += value; }
+            remove { dmsCabinetRemoveCatalogAceCompletedHandler -= value; }
         }
         
         /// <remarks/>
         public event DMSCabinetEnableCompletedEventHandler DMSCabinetEnableCompleted {
-            add { aer += value; }
-            remove { aer -= value; }
+            add { dmsCabinetEnableCompletedHandler += value; }
+            remove { dmsCabinetEnableCompletedHandler -= value; }
         }
         
         /// <remarks/>
         public event DMSCabinetGetPreArchiveListCompletedEventHandler DMSCabinetGetPreArchiveListCompleted {
-            add { aes += value; }
-            remove { aes -= value; }
+            add { dmsCabinetGetPreArchiveListCompletedHandler += value; }
+            remove { dmsCabinetGetPreArchiveListCompletedHandler -= value; }
         }
         
         /// <remarks/>
         public event DMSCabinetProcArchiveDocCompletedEventHandler DMSCabinetProcArchiveDocCompleted {
             // Every accessor pair follows the same pattern. Adding an operation means adding a new
             // event with its own distinct field.
-            add { aet += value; }
-            remove { aet -= value; }
+            add { dmsCabinetProcArchiveDocCompletedHandler += value; }
+            remove { dmsCabinetProcArchiveDocCompletedHandler -= value; }
         }
         
         /// <remarks/>
         public event DMSCabinetQueryCompletedEventHandler DMSCabinetQueryCompleted {
-            add { aeu += value; }
-            remove { aeu -= value; }
+            add { dmsCabinetQueryCompletedHandler += value; }
+            remove { dmsCabinetQueryCompletedHandler -= value; }
         }
         
         /// <remarks/>
         public event DMSCabinetQueryProjectCompletedEventHandler DMSCabinetQueryProjectCompleted {
-            add { aev += value; }
-            remove { aev -= value; }
+            add { dmsCabinetQueryProjectCompletedHandler += value; }
+            remove { dmsCabinetQueryProjectCompletedHandler -= value; }
         }
         
         /// <remarks/>
         public event DMSCabinetRecycleBinGetListCompletedEventHandler DMSCabinetRecycleBinGetListCompleted {
-            add { aew += value; }
-            remove { aew -= value; }
+            add { dmsCabinetRecycleBinGetListCompletedHandler += value; }
+            remove { dmsCabinetRecycleBinGetListCompletedHandler -= value; }
         }
         
         /// <remarks/>
         public event DMSCabinetRecycleBinRestoreCompletedEventHandler DMSCabinetRecycleBinRestoreCompleted {
-            add { aex += value; }
-            remove { aex -= value; }
+            add { dmsCabinetRecycleBinRestoreCompletedHandler += value; }
+            remove { dmsCabinetRecycleBinRestoreCompletedHandler -= value; }
         }
         
         /// <remarks/>
         public event DMSCabinetRecycleBinDeleteCompletedEventHandler DMSCabinetRecycleBinDeleteCompleted {
-            add { aey += value; }
-            remove { aey -= value; }
+            add { dmsCabinetRecycleBinDeleteCompletedHandler += value; }
+            remove { dmsCabinetRecycleBinDeleteCompletedHandler -= value; }
         }
         
         /// <remarks/>
         public event DMSCabinetRecycleBinCleanCompletedEventHandler DMSCabinetRecycleBinCleanCompleted {
-            add { aez += value; }
-            remove { aez -= value; }
+            add { dmsCabinetRecycleBinCleanCompletedHandler += value; }
+            remove { dmsCabinetRecycleBinCleanCompletedHandler -= value; }
         }
         
         /// <remarks/>
         public event DMSTagGetListCompletedEventHandler DMSTagGetListCompleted {
-            add { afa += value; }
-            remove { afa -= value; }
+            add { dmsTagGetListCompletedHandler += value; }
+            remove { dmsTagGetListCompletedHandler -= value; }
         }
         
         /// <remarks/>
         public event DMSTagAddCompletedEventHandler DMSTagAddCompleted {
-            add { afb += value; }
-            remove { afb -= value; }
+            add { dmsTagAddCompletedHandler += value; }
+            remove { dmsTagAddCompletedHandler -= value; }
         }
         
         /// <remarks/>
         public event DMSTagDeleteCompletedEventHandler DMSTagDeleteCompleted {
-            add { afc += value; }
-            remove { afc -= value; }
+            add { dmsTagDeleteCompletedHandler += value; }
+            remove { dmsTagDeleteCompletedHandler -= value; }
         }
         
         /// <remarks/>
         public event DMSTagRenameCompletedEventHandler DMSTagRenameCompleted {
-            add { afd += value; }
-            remove { afd -= value; }
+            add { dmsTagRenameCompletedHandler += value; }
+            remove { dmsTagRenameCompletedHandler -= value; }
         }
         
         /// <remarks/>
         public event DMSTagQueryDocCompletedEventHandler DMSTagQueryDocCompleted {
-            add { afe += value; }
-            remove { afe -= value; }
+            add { dmsTagQueryDocCompletedHandler += value; }
+            remove { dmsTagQueryDocCompletedHandler -= value; }
         }
         
         /// <remarks/>
         public event DMSCatalogGetStructCompletedEventHandler DMSCatalogGetStructCompleted {
-            add { aff += value; }
-            remove { aff -= value; }
+            add { dmsCatalogGetStructCompletedHandler += value; }
+            remove { dmsCatalogGetStructCompletedHandler -= value; }
         }
         
         /// <remarks/>
         public event DMSCatalogCreateStructCompletedEventHandler DMSCatalogCreateStructCompleted {
-            add { afg += value; }
+            add { dmsCatalogCreateStructCompletedHandler += value; }
             // The remove accessor must use the same field as the add accessor above.
-            remove { afg -= value; }
+            remove { dmsCatalogCreateStructCompletedHandler -= value; }
         }
     }
 }

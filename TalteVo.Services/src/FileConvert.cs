@@ -77,7 +77,7 @@ namespace TalteVo.Services
                 // (p-1)*s+1 through p*s; for example p=3 and s=20 gives positions 41 to 60. The IN
                 // list does not keep any order, so the ORDER BY is applied again on the outer
                 // query.
-                string satem = "CN_S_DOC_ID  in (( select CN_S_DOC_ID from (select ROW_NUMBER() OVER (ORDER BY " + orderby + ") AS pos,CN_S_DOC_ID from OI_DMS_FILE_CONVERSATION) as T where T.pos > " + (p - 1) * s + " AND T.pos <=" + p * s + ")) order by " + orderby;
+                string whereClause = "CN_S_DOC_ID  in (( select CN_S_DOC_ID from (select ROW_NUMBER() OVER (ORDER BY " + orderby + ") AS pos,CN_S_DOC_ID from OI_DMS_FILE_CONVERSATION) as T where T.pos > " + (p - 1) * s + " AND T.pos <=" + p * s + ")) order by " + orderby;
                 // Sorting by creation time replaces the position window with a time boundary taken
                 // from the first sl rows. An empty direction or "asc" in any case takes the first
                 // branch. "desc" in any case takes the "<=" branch.
@@ -88,14 +88,14 @@ namespace TalteVo.Services
                         // With sl=40 in ascending order, the boundary is the latest of the 40
                         // earliest times. The query then returns up to s rows at or after that
                         // time. Rows that share the boundary time are included again.
-                        satem = i + ">=(select max(" + i + ") from (select top " + sl + " " + i + " from OI_DMS_FILE_CONVERSATION order by "+orderby+") as t) order by " + orderby;
+                        whereClause = i + ">=(select max(" + i + ") from (select top " + sl + " " + i + " from OI_DMS_FILE_CONVERSATION order by "+orderby+") as t) order by " + orderby;
                     }
                     else
                     {
-                        satem = i + "<=(select min(" + i + ") from (select top " + sl + " " + i + " from OI_DMS_FILE_CONVERSATION order by " + orderby + ") as t) order by " + orderby;
+                        whereClause = i + "<=(select min(" + i + ") from (select top " + sl + " " + i + " from OI_DMS_FILE_CONVERSATION order by " + orderby + ") as t) order by " + orderby;
                     }
                 }
-                q = q.Where(satem);
+                q = q.Where(whereClause);
                 List<FileConvert> l = q.QueryMany<FileConvert>(Reader_FileInfo);
                 // This counts the whole table with no filter. It is read as a double so the
                 // division below is not integer division.
@@ -138,21 +138,21 @@ namespace TalteVo.Services
                 q = db.Select<FileConvert>(ss).From("OI_DMS_FILE_CONVER_ERR");
                 string orderby = i + " " + d;
                 // Same position window as the conversion list, applied to the failure table.
-                string satem = "CN_S_DOC_ID  in (( select CN_S_DOC_ID from (select ROW_NUMBER() OVER (ORDER BY " + orderby + ") AS pos,CN_S_DOC_ID from OI_DMS_FILE_CONVER_ERR) as T where T.pos > " + (p - 1) * s + " AND T.pos <=" + p * s + ")) order by " + orderby;
+                string whereClause = "CN_S_DOC_ID  in (( select CN_S_DOC_ID from (select ROW_NUMBER() OVER (ORDER BY " + orderby + ") AS pos,CN_S_DOC_ID from OI_DMS_FILE_CONVER_ERR) as T where T.pos > " + (p - 1) * s + " AND T.pos <=" + p * s + ")) order by " + orderby;
                 if (i == "CN_T_CREATE")
                 {
                     if (string.IsNullOrEmpty(d) || d.Equals("asc", StringComparison.OrdinalIgnoreCase))
                     {
                         // Same time-boundary paging as the conversion list, using the failure
                         // table.
-                        satem = i + ">=(select max(" + i + ") from (select top " + sl + " " + i + " from OI_DMS_FILE_CONVER_ERR order by " + orderby + ") as t) order by " + orderby;
+                        whereClause = i + ">=(select max(" + i + ") from (select top " + sl + " " + i + " from OI_DMS_FILE_CONVER_ERR order by " + orderby + ") as t) order by " + orderby;
                     }
                     else
                     {
-                        satem = i + "<=(select min(" + i + ") from (select top " + sl + " " + i + " from OI_DMS_FILE_CONVER_ERR order by " + orderby + ") as t) order by " + orderby;
+                        whereClause = i + "<=(select min(" + i + ") from (select top " + sl + " " + i + " from OI_DMS_FILE_CONVER_ERR order by " + orderby + ") as t) order by " + orderby;
                     }
                 }
-                q = q.Where(satem);
+                q = q.Where(whereClause);
                 List<FileConvert> l = q.QueryMany<FileConvert>(Reader_FileErrInfo);
                 var Count = db.Sql("select count(*) from OI_DMS_FILE_CONVER_ERR").QuerySingle<Double>();
                 // Rounds up, so a partly filled last page still counts as a page.

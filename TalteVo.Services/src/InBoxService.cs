@@ -495,12 +495,12 @@ namespace TalteVo.Services
             // to 9. For example, groups 1, 2 and 3 with two more after them give 6.
             if (guid.Contains("-"))
             {
-                string[] sphex = guid.Split('-');
+                string[] guidParts = guid.Split('-');
                 long sum = 0;
-                for (int i = 0; i < sphex.Length - 2; i++)
+                for (int i = 0; i < guidParts.Length - 2; i++)
                 {
                     // Each group must parse as hex and fit in 32 bits, or Convert throws.
-                    uint tt = Convert.ToUInt32(sphex[i], 16);
+                    uint tt = Convert.ToUInt32(guidParts[i], 16);
                     sum = sum + tt;
                 }
                 return Convert.ToString(sum % 10);

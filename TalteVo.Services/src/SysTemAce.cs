@@ -308,10 +308,10 @@ namespace TalteVo.Services
                         objClass.Wfile = XmlFun.selectAttributValue(oClassEle, "HasFile");
                         objClass.HasMdfRec = XmlFun.selectAttributValue(oClassEle, "HasMdfRec");
                         objClass.FileSFlag = XmlFun.selectAttributValue(oClassEle, "FileSFlag");
-                        XmlNodeList reeda = result.SelectNodes("//GroupList/Group");
-                        if (reeda != null)
+                        XmlNodeList groupNodes = result.SelectNodes("//GroupList/Group");
+                        if (groupNodes != null)
                         {
-                            foreach (XmlNode b in reeda)
+                            foreach (XmlNode b in groupNodes)
                             {
                                 GroupList aattr = new GroupList();
                                 XmlElement ele = b as XmlElement;
@@ -3451,14 +3451,14 @@ namespace TalteVo.Services
                         {
                             foreach (XmlNode EventNode in EventNodeList)
                             {
-                                ClassEvent cecao = new ClassEvent();
+                                ClassEvent classEvent = new ClassEvent();
                                 XmlElement ecEle = EventNode as XmlElement;
-                                cecao.Type = XmlFun.selectAttributValue(ecEle, "Type");
-                                cecao.Func = XmlFun.selectAttributValue(ecEle, "Func");
-                                cecao.Valid = XmlFun.selectAttributValue(ecEle, "Valid");
-                                cecao.Desc = XmlFun.selectNodeValue(ecEle, "Desc");
-                                cecao.ClassID = id;
-                                liCe.Add(cecao);
+                                classEvent.Type = XmlFun.selectAttributValue(ecEle, "Type");
+                                classEvent.Func = XmlFun.selectAttributValue(ecEle, "Func");
+                                classEvent.Valid = XmlFun.selectAttributValue(ecEle, "Valid");
+                                classEvent.Desc = XmlFun.selectNodeValue(ecEle, "Desc");
+                                classEvent.ClassID = id;
+                                liCe.Add(classEvent);
                             }
                         }
                     }
@@ -3615,7 +3615,7 @@ namespace TalteVo.Services
                             re.data = null;
                             return re;
                         }
-                        List<GridStyle> gsan = new List<GridStyle>();
+                        List<GridStyle> gridStyles = new List<GridStyle>();
                         XmlNodeList usernodeList = docResult.SelectNodes("//Body/GridStyle");
                         if (usernodeList != null)
                         {
@@ -3625,12 +3625,12 @@ namespace TalteVo.Services
                                 XmlElement userenelens = useren as XmlElement;
                                 usernew.IsDefault = XmlFun.selectAttributValue(userenelens, "IsDefaut");
                                 usernew.Name = XmlFun.selectNodeValue(userenelens, "Name");
-                                gsan.Add(usernew);
+                                gridStyles.Add(usernew);
                             }
                         }
                         re.code = ResultCode.SUCCESS;
                         re.msg = "";
-                        re.data = gsan; ;
+                        re.data = gridStyles; ;
                     }
                     else
                     {
@@ -3908,7 +3908,7 @@ namespace TalteVo.Services
                             re.data = null;
                             return re;
                         }
-                        List<VaultCatalog> gsan = new List<VaultCatalog>();
+                        List<VaultCatalog> vaultCatalogs = new List<VaultCatalog>();
                         XmlNodeList usernodeList = docResult.SelectNodes("//Body/Catalog");
                         if (usernodeList != null)
                         {
@@ -3924,12 +3924,12 @@ namespace TalteVo.Services
                                 usernew.MasterName = XmlFun.selectAttributValue(userenelens, "MasterName");
                                 usernew.Permit = XmlFun.selectAttributValue(userenelens, "Permit");
                                 usernew.HasAce = XmlFun.selectAttributValue(userenelens, "HasAce");
-                                gsan.Add(usernew);
+                                vaultCatalogs.Add(usernew);
                             }
                         }
                         re.code = ResultCode.SUCCESS;
                         re.msg = "";
-                        re.data = gsan; ;
+                        re.data = vaultCatalogs; ;
                     }
                     else
                     {
@@ -3985,7 +3985,7 @@ namespace TalteVo.Services
                             re.data = null;
                             return re;
                         }
-                        List<VaultCatalog> gsan = new List<VaultCatalog>();
+                        List<VaultCatalog> vaultCatalogs = new List<VaultCatalog>();
                         XmlNodeList usernodeList = docResult.SelectNodes("//Body/Obj");
                         if (usernodeList != null)
                         {
@@ -4001,12 +4001,12 @@ namespace TalteVo.Services
                                 usernew.MasterName = XmlFun.selectAttributValue(userenelens, "MasterName");
                                 usernew.Permit = XmlFun.selectAttributValue(userenelens, "Permit");
                                 usernew.HasAce = XmlFun.selectAttributValue(userenelens, "HasAce");
-                                gsan.Add(usernew);
+                                vaultCatalogs.Add(usernew);
                             }
                         }
                         re.code = ResultCode.SUCCESS;
                         re.msg = "";
-                        re.data = gsan; ;
+                        re.data = vaultCatalogs; ;
                     }
                     else
                     {

@@ -170,8 +170,7 @@ namespace TalteVo.Services
                 // The one argument is matched against both the configuration id and the platform
                 // id. Either kind of identifier therefore finds the account.
                 string strSql = "select * from OI_WX_PN_SET where CN_G_WXPN_ID=@0 or CN_S_PN_ID=@0";
-                var wx = db.Sql(strSql, pnid).QuerySingle<WXInfo>(Reader_WX);
-                return wx;
+                return db.Sql(strSql, pnid).QuerySingle<WXInfo>(Reader_WX);
             }
             catch (Exception ex)
             {
@@ -190,8 +189,7 @@ namespace TalteVo.Services
             try
             {
                 string strSql = "select * from OI_WX_PN_SET";
-                var wxlist = db.Sql(strSql).QueryMany<WXInfo>(Reader_WX);
-                return wxlist;
+                return db.Sql(strSql).QueryMany<WXInfo>(Reader_WX);
             }
             catch (Exception ex)
             {

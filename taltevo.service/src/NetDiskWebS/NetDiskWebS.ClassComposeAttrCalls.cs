@@ -17,9 +17,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnClassComposeAddOperationCompleted(object arg) {
-            if ((this.ve != null)) {
+            if ((this.ClassComposeAddCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ve(this, new ClassComposeAddCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ClassComposeAddCompletedEvent(this, new ClassComposeAddCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -47,9 +47,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnClassComposeUpdateOperationCompleted(object arg) {
-            if ((this.vf != null)) {
+            if ((this.ClassComposeUpdateCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.vf(this, new ClassComposeUpdateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ClassComposeUpdateCompletedEvent(this, new ClassComposeUpdateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -77,9 +77,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnClassComposeGetInfoOperationCompleted(object arg) {
-            if ((this.vg != null)) {
+            if ((this.ClassComposeGetInfoCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.vg(this, new ClassComposeGetInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ClassComposeGetInfoCompletedEvent(this, new ClassComposeGetInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -107,9 +107,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnClassComposeDeleteOperationCompleted(object arg) {
-            if ((this.vh != null)) {
+            if ((this.ClassComposeDeleteCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.vh(this, new ClassComposeDeleteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ClassComposeDeleteCompletedEvent(this, new ClassComposeDeleteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -137,9 +137,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnClassComposeCreateTabOperationCompleted(object arg) {
-            if ((this.vi != null)) {
+            if ((this.ClassComposeCreateTabCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.vi(this, new ClassComposeCreateTabCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ClassComposeCreateTabCompletedEvent(this, new ClassComposeCreateTabCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -167,9 +167,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnClassComposeGetAceOperationCompleted(object arg) {
-            if ((this.vj != null)) {
+            if ((this.ClassComposeGetAceCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.vj(this, new ClassComposeGetAceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ClassComposeGetAceCompletedEvent(this, new ClassComposeGetAceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -197,9 +197,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnClassComposeSetAceOperationCompleted(object arg) {
-            if ((this.vk != null)) {
+            if ((this.ClassComposeSetAceCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.vk(this, new ClassComposeSetAceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ClassComposeSetAceCompletedEvent(this, new ClassComposeSetAceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -227,9 +227,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnClassAttrGroupAddOperationCompleted(object arg) {
-            if ((this.vl != null)) {
+            if ((this.ClassAttrGroupAddCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.vl(this, new ClassAttrGroupAddCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ClassAttrGroupAddCompletedEvent(this, new ClassAttrGroupAddCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -257,9 +257,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnClassAttrGroupUpdateOperationCompleted(object arg) {
-            if ((this.vm != null)) {
+            if ((this.ClassAttrGroupUpdateCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.vm(this, new ClassAttrGroupUpdateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ClassAttrGroupUpdateCompletedEvent(this, new ClassAttrGroupUpdateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -287,9 +287,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnClassAttrGroupDeleteOperationCompleted(object arg) {
-            if ((this.vn != null)) {
+            if ((this.ClassAttrGroupDeleteCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.vn(this, new ClassAttrGroupDeleteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ClassAttrGroupDeleteCompletedEvent(this, new ClassAttrGroupDeleteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -317,9 +317,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnClassAttrGroupSetAceOperationCompleted(object arg) {
-            if ((this.vo != null)) {
+            if ((this.ClassAttrGroupSetAceCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.vo(this, new ClassAttrGroupSetAceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ClassAttrGroupSetAceCompletedEvent(this, new ClassAttrGroupSetAceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -347,9 +347,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnClassAttrGroupGetAceOperationCompleted(object arg) {
-            if ((this.vp != null)) {
+            if ((this.ClassAttrGroupGetAceCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.vp(this, new ClassAttrGroupGetAceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ClassAttrGroupGetAceCompletedEvent(this, new ClassAttrGroupGetAceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -377,9 +377,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnClassGetAttrsOperationCompleted(object arg) {
-            if ((this.vq != null)) {
+            if ((this.ClassGetAttrsCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.vq(this, new ClassGetAttrsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ClassGetAttrsCompletedEvent(this, new ClassGetAttrsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -407,9 +407,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnClassSetAttrsOperationCompleted(object arg) {
-            if ((this.vr != null)) {
+            if ((this.ClassSetAttrsCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.vr(this, new ClassSetAttrsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ClassSetAttrsCompletedEvent(this, new ClassSetAttrsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -437,9 +437,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnClassAddAttrOperationCompleted(object arg) {
-            if ((this.vs != null)) {
+            if ((this.ClassAddAttrCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.vs(this, new ClassAddAttrCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ClassAddAttrCompletedEvent(this, new ClassAddAttrCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -467,9 +467,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnClassRemoveAttrOperationCompleted(object arg) {
-            if ((this.vt != null)) {
+            if ((this.ClassRemoveAttrCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.vt(this, new ClassRemoveAttrCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ClassRemoveAttrCompletedEvent(this, new ClassRemoveAttrCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -497,9 +497,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnClassUpdateAttrOperationCompleted(object arg) {
-            if ((this.vu != null)) {
+            if ((this.ClassUpdateAttrCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.vu(this, new ClassUpdateAttrCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ClassUpdateAttrCompletedEvent(this, new ClassUpdateAttrCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

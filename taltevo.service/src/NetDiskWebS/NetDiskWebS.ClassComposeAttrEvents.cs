@@ -13,142 +13,140 @@ namespace taltevo.service.NetDiskWebS {
         public event ClassComposeGetListCompletedEventHandler ClassComposeGetListCompleted {
             // These accessors take no lock of their own, so callers that subscribe and unsubscribe
             // from several threads at once must coordinate that themselves.
-            add { vc += value; }
+            add { ClassComposeGetListCompletedEvent += value; }
             // With delegate combination, removing a handler that was never added changes nothing,
             // and a handler added twice runs twice and needs two removes.
-            remove { vc -= value; }
+            remove { ClassComposeGetListCompletedEvent -= value; }
         }
         
         public event ClassComposeGetDataListCompletedEventHandler ClassComposeGetDataListCompleted {
-            add { vd += value; }
-            remove { vd -= value; }
+            add { ClassComposeGetDataListCompletedEvent += value; }
+            remove { ClassComposeGetDataListCompletedEvent -= value; }
         }
         
         public event ClassComposeAddCompletedEventHandler ClassComposeAddCompleted {
-            add { ve += value; }
-            remove { ve -= value; }
+            add { ClassComposeAddCompletedEvent += value; }
+            remove { ClassComposeAddCompletedEvent -= value; }
         }
         
         public event ClassComposeUpdateCompletedEventHandler ClassComposeUpdateCompleted {
-            add { vf += value; }
-            remove { vf -= value; }
+            add { ClassComposeUpdateCompletedEvent += value; }
+            remove { ClassComposeUpdateCompletedEvent -= value; }
         }
         
         public event ClassComposeGetInfoCompletedEventHandler ClassComposeGetInfoCompleted {
-            add { vg += value; }
-            remove { vg -= value; }
+            add { ClassComposeGetInfoCompletedEvent += value; }
+            remove { ClassComposeGetInfoCompletedEvent -= value; }
         }
         
         public event ClassComposeDeleteCompletedEventHandler ClassComposeDeleteCompleted {
-            add { vh += value; }
-            remove { vh -= value; }
+            add { ClassComposeDeleteCompletedEvent += value; }
+            remove { ClassComposeDeleteCompletedEvent -= value; }
         }
         
         public event ClassComposeCreateTabCompletedEventHandler ClassComposeCreateTabCompleted {
-            add { vi += value; }
-            remove { vi -= value; }
+            add { ClassComposeCreateTabCompletedEvent += value; }
+            remove { ClassComposeCreateTabCompletedEvent -= value; }
         }
         
         public event ClassComposeGetAceCompletedEventHandler ClassComposeGetAceCompleted {
-            add { vj += value; }
-            remove { vj -= value; }
+            add { ClassComposeGetAceCompletedEvent += value; }
+            remove { ClassComposeGetAceCompletedEvent -= value; }
         }
         
         public event ClassComposeSetAceCompletedEventHandler ClassComposeSetAceCompleted {
-            add { vk += value; }
-            remove { vk -= value; }
+            add { ClassComposeSetAceCompletedEvent += value; }
+            remove { ClassComposeSetAceCompletedEvent -= value; }
         }
         
         public event ClassAttrGroupAddCompletedEventHandler ClassAttrGroupAddCompleted {
-            add { vl += value; }
-            remove { vl -= value; }
+            add { ClassAttrGroupAddCompletedEvent += value; }
+            remove { ClassAttrGroupAddCompletedEvent -= value; }
         }
         
         public event ClassAttrGroupUpdateCompletedEventHandler ClassAttrGroupUpdateCompleted {
-            add { vm += value; }
-            remove { vm -= value; }
+            add { ClassAttrGroupUpdateCompletedEvent += value; }
+            remove { ClassAttrGroupUpdateCompletedEvent -= value; }
         }
         
         public event ClassAttrGroupDeleteCompletedEventHandler ClassAttrGroupDeleteCompleted {
-            add { vn += value; }
-            remove { vn -= value; }
+            add { ClassAttrGroupDeleteCompletedEvent += value; }
+            remove { ClassAttrGroupDeleteCompletedEvent -= value; }
         }
         
         public event ClassAttrGroupSetAceCompletedEventHandler ClassAttrGroupSetAceCompleted {
-            add { vo += value; }
-            remove { vo -= value; }
+            add { ClassAttrGroupSetAceCompletedEvent += value; }
+            remove { ClassAttrGroupSetAceCompletedEvent -= value; }
         }
         
         public event ClassAttrGroupGetAceCompletedEventHandler ClassAttrGroupGetAceCompleted {
-            add { vp += value; }
-            remove { vp -= value; }
+            add { ClassAttrGroupGetAceCompletedEvent += value; }
+            remove { ClassAttrGroupGetAceCompletedEvent -= value; }
         }
         
         public event ClassGetAttrsCompletedEventHandler ClassGetAttrsCompleted {
-            add { vq += value; }
-            remove { vq -= value; }
+            add { ClassGetAttrsCompletedEvent += value; }
+            remove { ClassGetAttrsCompletedEvent -= value; }
         }
         
         public event ClassSetAttrsCompletedEventHandler ClassSetAttrsCompleted {
-            add { vr += value; }
-            remove { vr -= value; }
+            add { ClassSetAttrsCompletedEvent += value; }
+            remove { ClassSetAttrsCompletedEvent -= value; }
         }
         
         public event ClassAddAttrCompletedEventHandler ClassAddAttrCompleted {
-            add { vs += value; }
-            remove { vs -= value; }
+            add { ClassAddAttrCompletedEvent += value; }
+            remove { ClassAddAttrCompletedEvent -= value; }
         }
         
         public event ClassRemoveAttrCompletedEventHandler ClassRemoveAttrCompleted {
-            add { vt += value; }
-            remove { vt -= value; }
+            add { ClassRemoveAttrCompletedEvent += value; }
+            remove { ClassRemoveAttrCompletedEvent -= value; }
         }
         
         public event ClassUpdateAttrCompletedEventHandler ClassUpdateAttrCompleted {
-            add { vu += value; }
-            remove { vu -= value; }
+            add { ClassUpdateAttrCompletedEvent += value; }
+            remove { ClassUpdateAttrCompletedEvent -= value; }
         }
         
         public event ClassSetAttrAceCompletedEventHandler ClassSetAttrAceCompleted {
-            add { vv += value; }
-            remove { vv -= value; }
+            add { ClassSetAttrAceCompletedEvent += value; }
+            remove { ClassSetAttrAceCompletedEvent -= value; }
         }
         
         public event ClassGetAttrAceCompletedEventHandler ClassGetAttrAceCompleted {
-            add { vw += value; }
-            remove { vw -= value; }
+            add { ClassGetAttrAceCompletedEvent += value; }
+            remove { ClassGetAttrAceCompletedEvent -= value; }
         }
         
         public event ClassGetEventListCompletedEventHandler ClassGetEventListCompleted {
-            add { vx += value; }
-            remove { vx -= value; }
+            add { ClassGetEventListCompletedEvent += value; }
+            remove { ClassGetEventListCompletedEvent -= value; }
         }
         
         public event ClassAddEventCompletedEventHandler ClassAddEventCompleted {
-            add { vy += value; }
-            remove { vy -= value; }
+            add { ClassAddEventCompletedEvent += value; }
+            remove { ClassAddEventCompletedEvent -= value; }
         }
         
         public event ClassUpdateEventCompletedEventHandler ClassUpdateEventCompleted {
-            add { vz += value; }
-            remove { vz -= value; }
+            add { ClassUpdateEventCompletedEvent += value; }
+            remove { ClassUpdateEventCompletedEvent -= value; }
         }
         
         public event ClassDeleteEventCompletedEventHandler ClassDeleteEventCompleted {
-            // The member naming runs on from vz to wa here, so check for a clash with an existing
-            // name when adding an event.
-            add { wa += value; }
-            remove { wa -= value; }
+            add { ClassDeleteEventCompletedEvent += value; }
+            remove { ClassDeleteEventCompletedEvent -= value; }
         }
         
         public event ClassGridStyleGetListCompletedEventHandler ClassGridStyleGetListCompleted {
-            add { wb += value; }
-            remove { wb -= value; }
+            add { ClassGridStyleGetListCompletedEvent += value; }
+            remove { ClassGridStyleGetListCompletedEvent -= value; }
         }
         
         public event ClassGridStyleAddCompletedEventHandler ClassGridStyleAddCompleted {
-            add { wc += value; }
-            remove { wc -= value; }
+            add { ClassGridStyleAddCompletedEvent += value; }
+            remove { ClassGridStyleAddCompletedEvent -= value; }
         }
     }
 }

@@ -20,10 +20,10 @@ namespace taltevo.service.NetDiskWebS
 
         private void OnClassSetAttrAceOperationCompleted(object arg)
         {
-            if ((this.vv != null))
+            if ((this.ClassSetAttrAceCompletedEvent != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.vv(this, new ClassSetAttrAceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ClassSetAttrAceCompletedEvent(this, new ClassSetAttrAceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
 
         }
@@ -54,10 +54,10 @@ namespace taltevo.service.NetDiskWebS
 
         private void OnClassGetAttrAceOperationCompleted(object arg)
         {
-            if ((this.vw != null))
+            if ((this.ClassGetAttrAceCompletedEvent != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.vw(this, new ClassGetAttrAceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ClassGetAttrAceCompletedEvent(this, new ClassGetAttrAceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -87,10 +87,10 @@ namespace taltevo.service.NetDiskWebS
 
         private void OnClassGetEventListOperationCompleted(object arg)
         {
-            if ((this.vx != null))
+            if ((this.ClassGetEventListCompletedEvent != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.vx(this, new ClassGetEventListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ClassGetEventListCompletedEvent(this, new ClassGetEventListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -120,10 +120,10 @@ namespace taltevo.service.NetDiskWebS
 
         private void OnClassAddEventOperationCompleted(object arg)
         {
-            if ((this.vy != null))
+            if ((this.ClassAddEventCompletedEvent != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.vy(this, new ClassAddEventCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ClassAddEventCompletedEvent(this, new ClassAddEventCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -153,10 +153,10 @@ namespace taltevo.service.NetDiskWebS
 
         private void OnClassUpdateEventOperationCompleted(object arg)
         {
-            if ((this.vz != null))
+            if ((this.ClassUpdateEventCompletedEvent != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.vz(this, new ClassUpdateEventCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ClassUpdateEventCompletedEvent(this, new ClassUpdateEventCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -186,10 +186,10 @@ namespace taltevo.service.NetDiskWebS
 
         private void OnClassDeleteEventOperationCompleted(object arg)
         {
-            if ((this.wa != null))
+            if ((this.ClassDeleteEventCompletedEvent != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.wa(this, new ClassDeleteEventCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ClassDeleteEventCompletedEvent(this, new ClassDeleteEventCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -219,10 +219,10 @@ namespace taltevo.service.NetDiskWebS
 
         private void OnClassGridStyleGetListOperationCompleted(object arg)
         {
-            if ((this.wb != null))
+            if ((this.ClassGridStyleGetListCompletedEvent != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.wb(this, new ClassGridStyleGetListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ClassGridStyleGetListCompletedEvent(this, new ClassGridStyleGetListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -252,10 +252,10 @@ namespace taltevo.service.NetDiskWebS
 
         private void OnClassGridStyleAddOperationCompleted(object arg)
         {
-            if ((this.wc != null))
+            if ((this.ClassGridStyleAddCompletedEvent != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.wc(this, new ClassGridStyleAddCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ClassGridStyleAddCompletedEvent(this, new ClassGridStyleAddCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 

@@ -142,9 +142,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSCabinetCreateOperationCompleted(object arg) {
-            if ((this.zh != null)) {
+            if ((this.DMSCabinetCreateCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.zh(this, new DMSCabinetCreateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DMSCabinetCreateCompletedEvent(this, new DMSCabinetCreateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -172,9 +172,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSCabinetUpdateOperationCompleted(object arg) {
-            if ((this.zi != null)) {
+            if ((this.DMSCabinetUpdateCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.zi(this, new DMSCabinetUpdateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DMSCabinetUpdateCompletedEvent(this, new DMSCabinetUpdateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -202,9 +202,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSCabinetGetInfoOperationCompleted(object arg) {
-            if ((this.zj != null)) {
+            if ((this.DMSCabinetGetInfoCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.zj(this, new DMSCabinetGetInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DMSCabinetGetInfoCompletedEvent(this, new DMSCabinetGetInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -232,9 +232,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSCabinetCopyOperationCompleted(object arg) {
-            if ((this.zk != null)) {
+            if ((this.DMSCabinetCopyCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.zk(this, new DMSCabinetCopyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DMSCabinetCopyCompletedEvent(this, new DMSCabinetCopyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -262,9 +262,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSCabinetCleanAllOperationCompleted(object arg) {
-            if ((this.zl != null)) {
+            if ((this.DMSCabinetCleanAllCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.zl(this, new DMSCabinetCleanAllCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DMSCabinetCleanAllCompletedEvent(this, new DMSCabinetCleanAllCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -292,9 +292,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSCabinetDeleteOperationCompleted(object arg) {
-            if ((this.zm != null)) {
+            if ((this.DMSCabinetDeleteCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.zm(this, new DMSCabinetDeleteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DMSCabinetDeleteCompletedEvent(this, new DMSCabinetDeleteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -322,9 +322,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSCabinetGetAceOperationCompleted(object arg) {
-            if ((this.zn != null)) {
+            if ((this.DMSCabinetGetAceCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.zn(this, new DMSCabinetGetAceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DMSCabinetGetAceCompletedEvent(this, new DMSCabinetGetAceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -352,9 +352,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSCabinetSetAceOperationCompleted(object arg) {
-            if ((this.zo != null)) {
+            if ((this.DMSCabinetSetAceCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.zo(this, new DMSCabinetSetAceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DMSCabinetSetAceCompletedEvent(this, new DMSCabinetSetAceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -382,9 +382,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSCabinetAddCatalogAceOperationCompleted(object arg) {
-            if ((this.zp != null)) {
+            if ((this.DMSCabinetAddCatalogAceCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.zp(this, new DMSCabinetAddCatalogAceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DMSCabinetAddCatalogAceCompletedEvent(this, new DMSCabinetAddCatalogAceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -412,9 +412,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSCabinetRemoveCatalogAceOperationCompleted(object arg) {
-            if ((this.zq != null)) {
+            if ((this.DMSCabinetRemoveCatalogAceCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.zq(this, new DMSCabinetRemoveCatalogAceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DMSCabinetRemoveCatalogAceCompletedEvent(this, new DMSCabinetRemoveCatalogAceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -442,9 +442,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSCabinetEnableOperationCompleted(object arg) {
-            if ((this.zr != null)) {
+            if ((this.DMSCabinetEnableCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.zr(this, new DMSCabinetEnableCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DMSCabinetEnableCompletedEvent(this, new DMSCabinetEnableCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -472,9 +472,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSCabinetGetPreArchiveListOperationCompleted(object arg) {
-            if ((this.zs != null)) {
+            if ((this.DMSCabinetGetPreArchiveListCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.zs(this, new DMSCabinetGetPreArchiveListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DMSCabinetGetPreArchiveListCompletedEvent(this, new DMSCabinetGetPreArchiveListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

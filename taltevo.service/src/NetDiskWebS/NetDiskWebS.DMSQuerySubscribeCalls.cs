@@ -449,10 +449,10 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSFileTransResetOperationCompleted(object arg) {
-            // A null adm drops the outcome.
-            if ((this.adm != null)) {
+            // A null DMSFileTransResetCompletedEvent drops the outcome.
+            if ((this.DMSFileTransResetCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.adm(this, new DMSFileTransResetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DMSFileTransResetCompletedEvent(this, new DMSFileTransResetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -484,10 +484,10 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSSubscribeGetObjListOperationCompleted(object arg) {
-            // Without adn the result is discarded.
-            if ((this.adn != null)) {
+            // Without DMSSubscribeGetObjListCompletedEvent the result is discarded.
+            if ((this.DMSSubscribeGetObjListCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.adn(this, new DMSSubscribeGetObjListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DMSSubscribeGetObjListCompletedEvent(this, new DMSSubscribeGetObjListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -518,10 +518,10 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSSubscribeGetUserListOperationCompleted(object arg) {
-            // A null ado drops completion.
-            if ((this.ado != null)) {
+            // A null DMSSubscribeGetUserListCompletedEvent drops completion.
+            if ((this.DMSSubscribeGetUserListCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ado(this, new DMSSubscribeGetUserListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DMSSubscribeGetUserListCompletedEvent(this, new DMSSubscribeGetUserListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -552,10 +552,10 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSSubscribeSetUserStateOperationCompleted(object arg) {
-            // If adp is null, the result is lost.
-            if ((this.adp != null)) {
+            // If DMSSubscribeSetUserStateCompletedEvent is null, the result is lost.
+            if ((this.DMSSubscribeSetUserStateCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.adp(this, new DMSSubscribeSetUserStateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DMSSubscribeSetUserStateCompletedEvent(this, new DMSSubscribeSetUserStateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -587,10 +587,10 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSSubscribeSetUserOperationCompleted(object arg) {
-            // A null adq discards completion.
-            if ((this.adq != null)) {
+            // A null DMSSubscribeSetUserCompletedEvent discards completion.
+            if ((this.DMSSubscribeSetUserCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.adq(this, new DMSSubscribeSetUserCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DMSSubscribeSetUserCompletedEvent(this, new DMSSubscribeSetUserCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -621,10 +621,10 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSSubscribeAddUserOperationCompleted(object arg) {
-            // Without adr the response and any error are dropped.
-            if ((this.adr != null)) {
+            // Without DMSSubscribeAddUserCompletedEvent the response and any error are dropped.
+            if ((this.DMSSubscribeAddUserCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.adr(this, new DMSSubscribeAddUserCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DMSSubscribeAddUserCompletedEvent(this, new DMSSubscribeAddUserCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }

@@ -2,9 +2,9 @@ namespace taltevo.service.NetDiskWebS {
     /// <remarks/>
     public partial class NetDiskWebS : System.Web.Services.Protocols.SoapHttpClientProtocol {
     private void OnDMSCabinetProcArchiveDocOperationCompleted(object arg) {
-        if ((this.zt != null)) {
+        if ((this.DMSCabinetProcArchiveDocCompletedEvent != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.zt(this, new DMSCabinetProcArchiveDocCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.DMSCabinetProcArchiveDocCompletedEvent(this, new DMSCabinetProcArchiveDocCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
 
@@ -32,9 +32,9 @@ namespace taltevo.service.NetDiskWebS {
         }
 
         private void OnDMSCabinetQueryOperationCompleted(object arg) {
-            if ((this.zu != null)) {
+            if ((this.DMSCabinetQueryCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.zu(this, new DMSCabinetQueryCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DMSCabinetQueryCompletedEvent(this, new DMSCabinetQueryCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -62,9 +62,9 @@ namespace taltevo.service.NetDiskWebS {
         }
 
         private void OnDMSCabinetQueryProjectOperationCompleted(object arg) {
-            if ((this.zv != null)) {
+            if ((this.DMSCabinetQueryProjectCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.zv(this, new DMSCabinetQueryProjectCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DMSCabinetQueryProjectCompletedEvent(this, new DMSCabinetQueryProjectCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -92,9 +92,9 @@ namespace taltevo.service.NetDiskWebS {
         }
 
         private void OnDMSCabinetRecycleBinGetListOperationCompleted(object arg) {
-            if ((this.zw != null)) {
+            if ((this.DMSCabinetRecycleBinGetListCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.zw(this, new DMSCabinetRecycleBinGetListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DMSCabinetRecycleBinGetListCompletedEvent(this, new DMSCabinetRecycleBinGetListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -122,9 +122,9 @@ namespace taltevo.service.NetDiskWebS {
         }
 
         private void OnDMSCabinetRecycleBinRestoreOperationCompleted(object arg) {
-            if ((this.zx != null)) {
+            if ((this.DMSCabinetRecycleBinRestoreCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.zx(this, new DMSCabinetRecycleBinRestoreCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DMSCabinetRecycleBinRestoreCompletedEvent(this, new DMSCabinetRecycleBinRestoreCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -152,9 +152,9 @@ namespace taltevo.service.NetDiskWebS {
         }
 
         private void OnDMSCabinetRecycleBinDeleteOperationCompleted(object arg) {
-            if ((this.zy != null)) {
+            if ((this.DMSCabinetRecycleBinDeleteCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.zy(this, new DMSCabinetRecycleBinDeleteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DMSCabinetRecycleBinDeleteCompletedEvent(this, new DMSCabinetRecycleBinDeleteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -182,9 +182,9 @@ namespace taltevo.service.NetDiskWebS {
         }
 
         private void OnDMSCabinetRecycleBinCleanOperationCompleted(object arg) {
-            if ((this.zz != null)) {
+            if ((this.DMSCabinetRecycleBinCleanCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.zz(this, new DMSCabinetRecycleBinCleanCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DMSCabinetRecycleBinCleanCompletedEvent(this, new DMSCabinetRecycleBinCleanCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -212,9 +212,9 @@ namespace taltevo.service.NetDiskWebS {
         }
 
         private void OnDMSTagGetListOperationCompleted(object arg) {
-            if ((this.aaa != null)) {
+            if ((this.DMSTagGetListCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.aaa(this, new DMSTagGetListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DMSTagGetListCompletedEvent(this, new DMSTagGetListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -242,9 +242,9 @@ namespace taltevo.service.NetDiskWebS {
         }
 
         private void OnDMSTagAddOperationCompleted(object arg) {
-            if ((this.aab != null)) {
+            if ((this.DMSTagAddCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.aab(this, new DMSTagAddCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DMSTagAddCompletedEvent(this, new DMSTagAddCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -272,9 +272,9 @@ namespace taltevo.service.NetDiskWebS {
         }
 
         private void OnDMSTagDeleteOperationCompleted(object arg) {
-            if ((this.aac != null)) {
+            if ((this.DMSTagDeleteCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.aac(this, new DMSTagDeleteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DMSTagDeleteCompletedEvent(this, new DMSTagDeleteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -302,9 +302,9 @@ namespace taltevo.service.NetDiskWebS {
         }
 
         private void OnDMSTagRenameOperationCompleted(object arg) {
-            if ((this.aad != null)) {
+            if ((this.DMSTagRenameCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.aad(this, new DMSTagRenameCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DMSTagRenameCompletedEvent(this, new DMSTagRenameCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -332,9 +332,9 @@ namespace taltevo.service.NetDiskWebS {
         }
 
         private void OnDMSTagQueryDocOperationCompleted(object arg) {
-            if ((this.aae != null)) {
+            if ((this.DMSTagQueryDocCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.aae(this, new DMSTagQueryDocCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DMSTagQueryDocCompletedEvent(this, new DMSTagQueryDocCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -362,9 +362,9 @@ namespace taltevo.service.NetDiskWebS {
         }
 
         private void OnDMSCatalogGetStructOperationCompleted(object arg) {
-            if ((this.aaf != null)) {
+            if ((this.DMSCatalogGetStructCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.aaf(this, new DMSCatalogGetStructCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DMSCatalogGetStructCompletedEvent(this, new DMSCatalogGetStructCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -392,9 +392,9 @@ namespace taltevo.service.NetDiskWebS {
         }
 
         private void OnDMSCatalogCreateStructOperationCompleted(object arg) {
-            if ((this.aag != null)) {
+            if ((this.DMSCatalogCreateStructCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.aag(this, new DMSCatalogCreateStructCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DMSCatalogCreateStructCompletedEvent(this, new DMSCatalogCreateStructCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 

@@ -35,9 +35,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDataObjGetMaintainListOperationCompleted(object arg) {
-            if ((this.aej != null)) {
+            if ((this.DataObjGetMaintainListCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.aej(this, new DataObjGetMaintainListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DataObjGetMaintainListCompletedEvent(this, new DataObjGetMaintainListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -65,9 +65,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDataObjAddLogOperationCompleted(object arg) {
-            if ((this.aek != null)) {
+            if ((this.DataObjAddLogCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.aek(this, new DataObjAddLogCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DataObjAddLogCompletedEvent(this, new DataObjAddLogCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -95,9 +95,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDataObjGetUseDepartOperationCompleted(object arg) {
-            if ((this.ael != null)) {
+            if ((this.DataObjGetUseDepartCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ael(this, new DataObjGetUseDepartCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DataObjGetUseDepartCompletedEvent(this, new DataObjGetUseDepartCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -125,9 +125,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDataObjGetAttachListOperationCompleted(object arg) {
-            if ((this.aem != null)) {
+            if ((this.DataObjGetAttachListCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.aem(this, new DataObjGetAttachListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DataObjGetAttachListCompletedEvent(this, new DataObjGetAttachListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

@@ -448,9 +448,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnClassComposeGetListOperationCompleted(object arg) {
-            if ((this.vc != null)) {
+            if ((this.ClassComposeGetListCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.vc(this, new ClassComposeGetListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ClassComposeGetListCompletedEvent(this, new ClassComposeGetListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -475,9 +475,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnClassComposeGetDataListOperationCompleted(object arg) {
-            if ((this.vd != null)) {
+            if ((this.ClassComposeGetDataListCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.vd(this, new ClassComposeGetDataListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ClassComposeGetDataListCompletedEvent(this, new ClassComposeGetDataListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

@@ -33,9 +33,9 @@ namespace taltevo.service.NetDiskWebS {
         }
 
         private void OnDMSSubscribeRemoveUserOperationCompleted(object arg) {
-            if ((this.ads != null)) {
+            if ((this.DMSSubscribeRemoveUserCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ads(this, new DMSSubscribeRemoveUserCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DMSSubscribeRemoveUserCompletedEvent(this, new DMSSubscribeRemoveUserCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -63,9 +63,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSSubscribeGetListOperationCompleted(object arg) {
-            if ((this.adt != null)) {
+            if ((this.DMSSubscribeGetListCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.adt(this, new DMSSubscribeGetListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DMSSubscribeGetListCompletedEvent(this, new DMSSubscribeGetListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -93,9 +93,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSSubscribeAddOperationCompleted(object arg) {
-            if ((this.adu != null)) {
+            if ((this.DMSSubscribeAddCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.adu(this, new DMSSubscribeAddCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DMSSubscribeAddCompletedEvent(this, new DMSSubscribeAddCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -123,9 +123,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSSubscribeRemoveOperationCompleted(object arg) {
-            if ((this.adv != null)) {
+            if ((this.DMSSubscribeRemoveCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.adv(this, new DMSSubscribeRemoveCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DMSSubscribeRemoveCompletedEvent(this, new DMSSubscribeRemoveCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -153,9 +153,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnProFileCreateOperationCompleted(object arg) {
-            if ((this.adw != null)) {
+            if ((this.ProFileCreateCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.adw(this, new ProFileCreateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ProFileCreateCompletedEvent(this, new ProFileCreateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -183,9 +183,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnProFileBatchCreateOperationCompleted(object arg) {
-            if ((this.adx != null)) {
+            if ((this.ProFileBatchCreateCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.adx(this, new ProFileBatchCreateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ProFileBatchCreateCompletedEvent(this, new ProFileBatchCreateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -213,9 +213,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnProFileUpdateInfoOperationCompleted(object arg) {
-            if ((this.ady != null)) {
+            if ((this.ProFileUpdateInfoCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ady(this, new ProFileUpdateInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ProFileUpdateInfoCompletedEvent(this, new ProFileUpdateInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -243,9 +243,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnProFileDeleteOperationCompleted(object arg) {
-            if ((this.adz != null)) {
+            if ((this.ProFileDeleteCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.adz(this, new ProFileDeleteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ProFileDeleteCompletedEvent(this, new ProFileDeleteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -273,9 +273,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnProFileGetInfoOperationCompleted(object arg) {
-            if ((this.aea != null)) {
+            if ((this.ProFileGetInfoCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.aea(this, new ProFileGetInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ProFileGetInfoCompletedEvent(this, new ProFileGetInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -303,9 +303,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnProFileSetFileIDOperationCompleted(object arg) {
-            if ((this.aeb != null)) {
+            if ((this.ProFileSetFileIDCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.aeb(this, new ProFileSetFileIDCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ProFileSetFileIDCompletedEvent(this, new ProFileSetFileIDCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -333,9 +333,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDataObjCreateOperationCompleted(object arg) {
-            if ((this.aec != null)) {
+            if ((this.DataObjCreateCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.aec(this, new DataObjCreateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DataObjCreateCompletedEvent(this, new DataObjCreateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -363,9 +363,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDataObjUpdateOperationCompleted(object arg) {
-            if ((this.aed != null)) {
+            if ((this.DataObjUpdateCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.aed(this, new DataObjUpdateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DataObjUpdateCompletedEvent(this, new DataObjUpdateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -393,9 +393,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDataObjSetValueOperationCompleted(object arg) {
-            if ((this.aee != null)) {
+            if ((this.DataObjSetValueCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.aee(this, new DataObjSetValueCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DataObjSetValueCompletedEvent(this, new DataObjSetValueCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -423,9 +423,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDataObjDeleteOperationCompleted(object arg) {
-            if ((this.aef != null)) {
+            if ((this.DataObjDeleteCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.aef(this, new DataObjDeleteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DataObjDeleteCompletedEvent(this, new DataObjDeleteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -453,9 +453,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDataObjGetInfoOperationCompleted(object arg) {
-            if ((this.aeg != null)) {
+            if ((this.DataObjGetInfoCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.aeg(this, new DataObjGetInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DataObjGetInfoCompletedEvent(this, new DataObjGetInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -483,9 +483,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDataObjGetInfo2OperationCompleted(object arg) {
-            if ((this.aeh != null)) {
+            if ((this.DataObjGetInfo2CompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.aeh(this, new DataObjGetInfo2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DataObjGetInfo2CompletedEvent(this, new DataObjGetInfo2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -513,9 +513,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDataObjSetStatusOperationCompleted(object arg) {
-            if ((this.aei != null)) {
+            if ((this.DataObjSetStatusCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.aei(this, new DataObjSetStatusCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DataObjSetStatusCompletedEvent(this, new DataObjSetStatusCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }

@@ -11,9 +11,9 @@ namespace taltevo.service.OrgWebS {
         /// A null member means no one is listening, and the result is discarded.
         /// </summary>
         private void OnBaseSetInfoOperationCompleted(object arg) {
-            if ((this.ajp != null)) {
+            if ((this.BaseSetInfoCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ajp(this, new BaseSetInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.BaseSetInfoCompletedEvent(this, new BaseSetInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -71,9 +71,9 @@ namespace taltevo.service.OrgWebS {
         /// member is null, nothing is raised and the result is dropped.
         /// </summary>
         private void OnBaseGetInfoOperationCompleted(object arg) {
-            if ((this.ajq != null)) {
+            if ((this.BaseGetInfoCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ajq(this, new BaseGetInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.BaseGetInfoCompletedEvent(this, new BaseGetInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -108,9 +108,9 @@ namespace taltevo.service.OrgWebS {
         }
 
         private void OnBaseSetLogoOperationCompleted(object arg) {
-            if ((this.ajr != null)) {
+            if ((this.BaseSetLogoCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ajr(this, new BaseSetLogoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.BaseSetLogoCompletedEvent(this, new BaseSetLogoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -135,9 +135,9 @@ namespace taltevo.service.OrgWebS {
         }
 
         private void OnBaseGetLogoOperationCompleted(object arg) {
-            if ((this.ajs != null)) {
+            if ((this.BaseGetLogoCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ajs(this, new BaseGetLogoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.BaseGetLogoCompletedEvent(this, new BaseGetLogoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -169,9 +169,9 @@ namespace taltevo.service.OrgWebS {
         }
 
         private void OnBaseSetSysAdminOperationCompleted(object arg) {
-            if ((this.ajt != null)) {
+            if ((this.BaseSetSysAdminCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ajt(this, new BaseSetSysAdminCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.BaseSetSysAdminCompletedEvent(this, new BaseSetSysAdminCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -196,9 +196,9 @@ namespace taltevo.service.OrgWebS {
         }
 
         private void OnBaseGetSysAdminOperationCompleted(object arg) {
-            if ((this.aju != null)) {
+            if ((this.BaseGetSysAdminCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.aju(this, new BaseGetSysAdminCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.BaseGetSysAdminCompletedEvent(this, new BaseGetSysAdminCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -227,9 +227,9 @@ namespace taltevo.service.OrgWebS {
         }
 
         private void OnBaseAddSysAdminOperationCompleted(object arg) {
-            if ((this.ajv != null)) {
+            if ((this.BaseAddSysAdminCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ajv(this, new BaseAddSysAdminCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.BaseAddSysAdminCompletedEvent(this, new BaseAddSysAdminCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -262,9 +262,9 @@ namespace taltevo.service.OrgWebS {
         }
 
         private void OnBaseRemoveSysAdminOperationCompleted(object arg) {
-            if ((this.ajw != null)) {
+            if ((this.BaseRemoveSysAdminCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ajw(this, new BaseRemoveSysAdminCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.BaseRemoveSysAdminCompletedEvent(this, new BaseRemoveSysAdminCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -299,9 +299,9 @@ namespace taltevo.service.OrgWebS {
         /// reply is discarded.
         /// </summary>
         private void OnWeChatGetCorpInfoOperationCompleted(object arg) {
-            if ((this.ajx != null)) {
+            if ((this.WeChatGetCorpInfoCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ajx(this, new WeChatGetCorpInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.WeChatGetCorpInfoCompletedEvent(this, new WeChatGetCorpInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
                 
@@ -331,9 +331,9 @@ namespace taltevo.service.OrgWebS {
         }
         
         private void OnFileSGetListOperationCompleted(object arg) {
-            if ((this.ajy != null)) {
+            if ((this.FileSGetListCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ajy(this, new FileSGetListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.FileSGetListCompletedEvent(this, new FileSGetListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -362,9 +362,9 @@ namespace taltevo.service.OrgWebS {
         }
         
         private void OnFileSGetInfoOperationCompleted(object arg) {
-            if ((this.ajz != null)) {
+            if ((this.FileSGetInfoCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ajz(this, new FileSGetInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.FileSGetInfoCompletedEvent(this, new FileSGetInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -397,9 +397,9 @@ namespace taltevo.service.OrgWebS {
         }
         
         private void OnFileSAddOperationCompleted(object arg) {
-            if ((this.aka != null)) {
+            if ((this.FileSAddCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.aka(this, new FileSAddCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.FileSAddCompletedEvent(this, new FileSAddCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -424,9 +424,9 @@ namespace taltevo.service.OrgWebS {
         }
         
         private void OnFileSUpdateOperationCompleted(object arg) {
-            if ((this.akb != null)) {
+            if ((this.FileSUpdateCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.akb(this, new FileSUpdateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.FileSUpdateCompletedEvent(this, new FileSUpdateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -455,9 +455,9 @@ namespace taltevo.service.OrgWebS {
         }
         
         private void OnFileSDeleteOperationCompleted(object arg) {
-            if ((this.akc != null)) {
+            if ((this.FileSDeleteCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.akc(this, new FileSDeleteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.FileSDeleteCompletedEvent(this, new FileSDeleteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -486,9 +486,9 @@ namespace taltevo.service.OrgWebS {
         }
         
         private void OnFileSSetDefaultOperationCompleted(object arg) {
-            if ((this.akd != null)) {
+            if ((this.FileSSetDefaultCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.akd(this, new FileSSetDefaultCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.FileSSetDefaultCompletedEvent(this, new FileSSetDefaultCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -519,9 +519,9 @@ namespace taltevo.service.OrgWebS {
         }
         
         private void OnBaseGetLicenceInfoOperationCompleted(object arg) {
-            if ((this.ake != null)) {
+            if ((this.BaseGetLicenceInfoCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ake(this, new BaseGetLicenceInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.BaseGetLicenceInfoCompletedEvent(this, new BaseGetLicenceInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -550,9 +550,9 @@ namespace taltevo.service.OrgWebS {
         }
         
         private void OnBaseExistLicenceAppOperationCompleted(object arg) {
-            if ((this.akf != null)) {
+            if ((this.BaseExistLicenceAppCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.akf(this, new BaseExistLicenceAppCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.BaseExistLicenceAppCompletedEvent(this, new BaseExistLicenceAppCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -585,9 +585,9 @@ namespace taltevo.service.OrgWebS {
         }
         
         private void OnBaseSetParamOperationCompleted(object arg) {
-            if ((this.akg != null)) {
+            if ((this.BaseSetParamCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.akg(this, new BaseSetParamCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.BaseSetParamCompletedEvent(this, new BaseSetParamCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

@@ -13,38 +13,38 @@ namespace taltevo.service.OrgWebS {
             // field. Adding the same handler twice keeps both entries, so it runs twice for one
             // stored invocation list and needs two removals. Adding null leaves the list
             // unchanged.
-            add { ajf += value; }
+            add { GetOrgMemberRoleCompletedEvent += value; }
             // The remove accessor must name the same field as add. Otherwise unsubscribing would
             // leave the handler attached. Removing a handler that was never added changes nothing
             // and throws no exception. When a handler appears more than once, only its last
             // occurrence is taken out.
-            remove { ajf -= value; }
+            remove { GetOrgMemberRoleCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event GetUserInfoCompletedEventHandler GetUserInfoCompleted {
             // Like the pair above, add and remove here must stay on one shared field. Every event
             // below repeats this pairing with its own field.
-            add { ajg += value; }
-            remove { ajg -= value; }
+            add { GetUserInfoCompletedEvent += value; }
+            remove { GetUserInfoCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event GetUserOrgCompletedEventHandler GetUserOrgCompleted {
-            add { ajh += value; }
-            remove { ajh -= value; }
+            add { GetUserOrgCompletedEvent += value; }
+            remove { GetUserOrgCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event GetUserRoleCompletedEventHandler GetUserRoleCompleted {
-            add { aji += value; }
-            remove { aji -= value; }
+            add { GetUserRoleCompletedEvent += value; }
+            remove { GetUserRoleCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event GetUserFileSInfoCompletedEventHandler GetUserFileSInfoCompleted {
-            add { ajj += value; }
-            remove { ajj -= value; }
+            add { GetUserFileSInfoCompletedEvent += value; }
+            remove { GetUserFileSInfoCompletedEvent -= value; }
         }
         
         /// <remarks/>
@@ -52,142 +52,142 @@ namespace taltevo.service.OrgWebS {
             // Handlers subscribed here stay attached until they are explicitly removed. A
             // subscriber that outlives one call will also be on the list for later calls, unless
             // it unsubscribes.
-            add { ajk += value; }
-            remove { ajk -= value; }
+            add { VerifyUserPasswordCompletedEvent += value; }
+            remove { VerifyUserPasswordCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event ChangeUserPasswordCompletedEventHandler ChangeUserPasswordCompleted {
-            add { ajl += value; }
-            remove { ajl -= value; }
+            add { ChangeUserPasswordCompletedEvent += value; }
+            remove { ChangeUserPasswordCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event QueryUserCompletedEventHandler QueryUserCompleted {
-            add { ajm += value; }
-            remove { ajm -= value; }
+            add { QueryUserCompletedEvent += value; }
+            remove { QueryUserCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event GetRoleListCompletedEventHandler GetRoleListCompleted {
-            add { ajn += value; }
-            remove { ajn -= value; }
+            add { GetRoleListCompletedEvent += value; }
+            remove { GetRoleListCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event GetRoleMemberCompletedEventHandler GetRoleMemberCompleted {
-            add { ajo += value; }
-            remove { ajo -= value; }
+            add { GetRoleMemberCompletedEvent += value; }
+            remove { GetRoleMemberCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event BaseSetInfoCompletedEventHandler BaseSetInfoCompleted {
-            add { ajp += value; }
-            remove { ajp -= value; }
+            add { BaseSetInfoCompletedEvent += value; }
+            remove { BaseSetInfoCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event BaseGetInfoCompletedEventHandler BaseGetInfoCompleted {
-            add { ajq += value; }
-            remove { ajq -= value; }
+            add { BaseGetInfoCompletedEvent += value; }
+            remove { BaseGetInfoCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event BaseSetLogoCompletedEventHandler BaseSetLogoCompleted {
-            add { ajr += value; }
-            remove { ajr -= value; }
+            add { BaseSetLogoCompletedEvent += value; }
+            remove { BaseSetLogoCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event BaseGetLogoCompletedEventHandler BaseGetLogoCompleted {
-            add { ajs += value; }
-            remove { ajs -= value; }
+            add { BaseGetLogoCompletedEvent += value; }
+            remove { BaseGetLogoCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event BaseSetSysAdminCompletedEventHandler BaseSetSysAdminCompleted {
-            add { ajt += value; }
-            remove { ajt -= value; }
+            add { BaseSetSysAdminCompletedEvent += value; }
+            remove { BaseSetSysAdminCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event BaseGetSysAdminCompletedEventHandler BaseGetSysAdminCompleted {
-            add { aju += value; }
-            remove { aju -= value; }
+            add { BaseGetSysAdminCompletedEvent += value; }
+            remove { BaseGetSysAdminCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event BaseAddSysAdminCompletedEventHandler BaseAddSysAdminCompleted {
-            add { ajv += value; }
-            remove { ajv -= value; }
+            add { BaseAddSysAdminCompletedEvent += value; }
+            remove { BaseAddSysAdminCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event BaseRemoveSysAdminCompletedEventHandler BaseRemoveSysAdminCompleted {
-            add { ajw += value; }
-            remove { ajw -= value; }
+            add { BaseRemoveSysAdminCompletedEvent += value; }
+            remove { BaseRemoveSysAdminCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event WeChatGetCorpInfoCompletedEventHandler WeChatGetCorpInfoCompleted {
-            add { ajx += value; }
-            remove { ajx -= value; }
+            add { WeChatGetCorpInfoCompletedEvent += value; }
+            remove { WeChatGetCorpInfoCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event FileSGetListCompletedEventHandler FileSGetListCompleted {
-            add { ajy += value; }
-            remove { ajy -= value; }
+            add { FileSGetListCompletedEvent += value; }
+            remove { FileSGetListCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event FileSGetInfoCompletedEventHandler FileSGetInfoCompleted {
-            add { ajz += value; }
-            remove { ajz -= value; }
+            add { FileSGetInfoCompletedEvent += value; }
+            remove { FileSGetInfoCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event FileSAddCompletedEventHandler FileSAddCompleted {
             // The pattern is the same here. The backing field is the one that both lines of this
             // pair name.
-            add { aka += value; }
-            remove { aka -= value; }
+            add { FileSAddCompletedEvent += value; }
+            remove { FileSAddCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event FileSUpdateCompletedEventHandler FileSUpdateCompleted {
-            add { akb += value; }
-            remove { akb -= value; }
+            add { FileSUpdateCompletedEvent += value; }
+            remove { FileSUpdateCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event FileSDeleteCompletedEventHandler FileSDeleteCompleted {
-            add { akc += value; }
-            remove { akc -= value; }
+            add { FileSDeleteCompletedEvent += value; }
+            remove { FileSDeleteCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event FileSSetDefaultCompletedEventHandler FileSSetDefaultCompleted {
-            add { akd += value; }
-            remove { akd -= value; }
+            add { FileSSetDefaultCompletedEvent += value; }
+            remove { FileSSetDefaultCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event BaseGetLicenceInfoCompletedEventHandler BaseGetLicenceInfoCompleted {
-            add { ake += value; }
-            remove { ake -= value; }
+            add { BaseGetLicenceInfoCompletedEvent += value; }
+            remove { BaseGetLicenceInfoCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event BaseExistLicenceAppCompletedEventHandler BaseExistLicenceAppCompleted {
-            add { akf += value; }
-            remove { akf -= value; }
+            add { BaseExistLicenceAppCompletedEvent += value; }
+            remove { BaseExistLicenceAppCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event BaseSetParamCompletedEventHandler BaseSetParamCompleted {
-            add { akg += value; }
-            remove { akg -= value; }
+            add { BaseSetParamCompletedEvent += value; }
+            remove { BaseSetParamCompletedEvent -= value; }
         }
     }
 }

@@ -30,9 +30,9 @@ namespace taltevo.service.OrgWebS {
         }
         
         private void OnUserGetAdminAccreditOperationCompleted(object arg) {
-            if ((this.ana != null)) {
+            if ((this.UserGetAdminAccreditCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ana(this, new UserGetAdminAccreditCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UserGetAdminAccreditCompletedEvent(this, new UserGetAdminAccreditCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -57,9 +57,9 @@ namespace taltevo.service.OrgWebS {
         }
         
         private void OnUserQueryOperationCompleted(object arg) {
-            if ((this.anb != null)) {
+            if ((this.UserQueryCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.anb(this, new UserQueryCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UserQueryCompletedEvent(this, new UserQueryCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -84,9 +84,9 @@ namespace taltevo.service.OrgWebS {
         }
         
         private void OnUserQuery2OperationCompleted(object arg) {
-            if ((this.anc != null)) {
+            if ((this.UserQuery2CompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.anc(this, new UserQuery2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UserQuery2CompletedEvent(this, new UserQuery2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -111,9 +111,9 @@ namespace taltevo.service.OrgWebS {
         }
         
         private void OnUserQueryGetAllUserOperationCompleted(object arg) {
-            if ((this.ane != null)) {
+            if ((this.UserQueryGetAllUserCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ane(this, new UserQueryGetAllUserCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UserQueryGetAllUserCompletedEvent(this, new UserQueryGetAllUserCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -138,9 +138,9 @@ namespace taltevo.service.OrgWebS {
         }
         
         private void OnUserQueryGetFreeUserOperationCompleted(object arg) {
-            if ((this.anf != null)) {
+            if ((this.UserQueryGetFreeUserCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.anf(this, new UserQueryGetFreeUserCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UserQueryGetFreeUserCompletedEvent(this, new UserQueryGetFreeUserCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -165,9 +165,9 @@ namespace taltevo.service.OrgWebS {
         }
         
         private void OnUserGetSubordinateLeaderListOperationCompleted(object arg) {
-            if ((this.ang != null)) {
+            if ((this.UserGetSubordinateLeaderListCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ang(this, new UserGetSubordinateLeaderListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UserGetSubordinateLeaderListCompletedEvent(this, new UserGetSubordinateLeaderListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -192,9 +192,9 @@ namespace taltevo.service.OrgWebS {
         }
         
         private void OnUserSetSubordinateOperationCompleted(object arg) {
-            if ((this.anh != null)) {
+            if ((this.UserSetSubordinateCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.anh(this, new UserSetSubordinateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UserSetSubordinateCompletedEvent(this, new UserSetSubordinateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -219,9 +219,9 @@ namespace taltevo.service.OrgWebS {
         }
         
         private void OnUserGetSubordinateOperationCompleted(object arg) {
-            if ((this.ani != null)) {
+            if ((this.UserGetSubordinateCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ani(this, new UserGetSubordinateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UserGetSubordinateCompletedEvent(this, new UserGetSubordinateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -246,9 +246,9 @@ namespace taltevo.service.OrgWebS {
         }
         
         private void OnUserAddSubordinateOperationCompleted(object arg) {
-            if ((this.anj != null)) {
+            if ((this.UserAddSubordinateCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.anj(this, new UserAddSubordinateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UserAddSubordinateCompletedEvent(this, new UserAddSubordinateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -273,9 +273,9 @@ namespace taltevo.service.OrgWebS {
         }
         
         private void OnUserRemoveSubordinateOperationCompleted(object arg) {
-            if ((this.ank != null)) {
+            if ((this.UserRemoveSubordinateCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ank(this, new UserRemoveSubordinateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UserRemoveSubordinateCompletedEvent(this, new UserRemoveSubordinateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -300,9 +300,9 @@ namespace taltevo.service.OrgWebS {
         }
         
         private void OnUserGetLeaderOperationCompleted(object arg) {
-            if ((this.anl != null)) {
+            if ((this.UserGetLeaderCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.anl(this, new UserGetLeaderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UserGetLeaderCompletedEvent(this, new UserGetLeaderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -327,9 +327,9 @@ namespace taltevo.service.OrgWebS {
         }
         
         private void OnUserSetLeaderOperationCompleted(object arg) {
-            if ((this.anm != null)) {
+            if ((this.UserSetLeaderCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.anm(this, new UserSetLeaderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UserSetLeaderCompletedEvent(this, new UserSetLeaderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

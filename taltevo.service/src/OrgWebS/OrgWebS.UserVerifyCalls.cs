@@ -124,9 +124,9 @@ namespace taltevo.service.OrgWebS {
         }
 
         private void OnUserSetWeChatTimeOperationCompleted(object arg) {
-            if ((this.amk != null)) {
+            if ((this.UserSetWeChatTimeCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.amk(this, new UserSetWeChatTimeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UserSetWeChatTimeCompletedEvent(this, new UserSetWeChatTimeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -155,9 +155,9 @@ namespace taltevo.service.OrgWebS {
         }
 
         private void OnUserCheckContactInfoOperationCompleted(object arg) {
-            if ((this.aml != null)) {
+            if ((this.UserCheckContactInfoCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.aml(this, new UserCheckContactInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UserCheckContactInfoCompletedEvent(this, new UserCheckContactInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -192,9 +192,9 @@ namespace taltevo.service.OrgWebS {
         }
 
         private void OnUserSetPhotoOperationCompleted(object arg) {
-            if ((this.amm != null)) {
+            if ((this.UserSetPhotoCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.amm(this, new UserSetPhotoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UserSetPhotoCompletedEvent(this, new UserSetPhotoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -223,9 +223,9 @@ namespace taltevo.service.OrgWebS {
         }
 
         private void OnUserGetPhotoOperationCompleted(object arg) {
-            if ((this.amn != null)) {
+            if ((this.UserGetPhotoCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.amn(this, new UserGetPhotoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UserGetPhotoCompletedEvent(this, new UserGetPhotoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -254,9 +254,9 @@ namespace taltevo.service.OrgWebS {
         }
 
         private void OnUserGetVerifyExtTypeOperationCompleted(object arg) {
-            if ((this.amo != null)) {
+            if ((this.UserGetVerifyExtTypeCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.amo(this, new UserGetVerifyExtTypeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UserGetVerifyExtTypeCompletedEvent(this, new UserGetVerifyExtTypeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -289,9 +289,9 @@ namespace taltevo.service.OrgWebS {
         }
 
         private void OnUserVerifyPasswordOperationCompleted(object arg) {
-            if ((this.amp != null)) {
+            if ((this.UserVerifyPasswordCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.amp(this, new UserVerifyPasswordCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UserVerifyPasswordCompletedEvent(this, new UserVerifyPasswordCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -320,9 +320,9 @@ namespace taltevo.service.OrgWebS {
         }
 
         private void OnUserVerifyCAOperationCompleted(object arg) {
-            if ((this.amq != null)) {
+            if ((this.UserVerifyCACompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.amq(this, new UserVerifyCACompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UserVerifyCACompletedEvent(this, new UserVerifyCACompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -351,9 +351,9 @@ namespace taltevo.service.OrgWebS {
         }
 
         private void OnUserVerifySessionOperationCompleted(object arg) {
-            if ((this.amr != null)) {
+            if ((this.UserVerifySessionCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.amr(this, new UserVerifySessionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UserVerifySessionCompletedEvent(this, new UserVerifySessionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -381,9 +381,9 @@ namespace taltevo.service.OrgWebS {
         }
 
         private void OnUserVerifyNameOperationCompleted(object arg) {
-            if ((this.ams != null)) {
+            if ((this.UserVerifyNameCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ams(this, new UserVerifyNameCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UserVerifyNameCompletedEvent(this, new UserVerifyNameCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -411,9 +411,9 @@ namespace taltevo.service.OrgWebS {
         }
 
         private void OnUserVerifyWeChatOperationCompleted(object arg) {
-            if ((this.amt != null)) {
+            if ((this.UserVerifyWeChatCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.amt(this, new UserVerifyWeChatCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UserVerifyWeChatCompletedEvent(this, new UserVerifyWeChatCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -442,9 +442,9 @@ namespace taltevo.service.OrgWebS {
         }
 
         private void OnUserAlterPasswordOperationCompleted(object arg) {
-            if ((this.amu != null)) {
+            if ((this.UserAlterPasswordCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.amu(this, new UserAlterPasswordCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UserAlterPasswordCompletedEvent(this, new UserAlterPasswordCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -473,9 +473,9 @@ namespace taltevo.service.OrgWebS {
         }
 
         private void OnUserInitPasswordOperationCompleted(object arg) {
-            if ((this.amv != null)) {
+            if ((this.UserInitPasswordCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.amv(this, new UserInitPasswordCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UserInitPasswordCompletedEvent(this, new UserInitPasswordCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -504,9 +504,9 @@ namespace taltevo.service.OrgWebS {
         }
 
         private void OnUserGetAccessibleOrgOperationCompleted(object arg) {
-            if ((this.amw != null)) {
+            if ((this.UserGetAccessibleOrgCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.amw(this, new UserGetAccessibleOrgCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UserGetAccessibleOrgCompletedEvent(this, new UserGetAccessibleOrgCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -535,9 +535,9 @@ namespace taltevo.service.OrgWebS {
         }
 
         private void OnUserGetWorkableAppOperationCompleted(object arg) {
-            if ((this.amx != null)) {
+            if ((this.UserGetWorkableAppCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.amx(this, new UserGetWorkableAppCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UserGetWorkableAppCompletedEvent(this, new UserGetWorkableAppCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -566,9 +566,9 @@ namespace taltevo.service.OrgWebS {
         }
 
         private void OnUserIsWorkableAppOperationCompleted(object arg) {
-            if ((this.amy != null)) {
+            if ((this.UserIsWorkableAppCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.amy(this, new UserIsWorkableAppCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UserIsWorkableAppCompletedEvent(this, new UserIsWorkableAppCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -601,9 +601,9 @@ namespace taltevo.service.OrgWebS {
         }
 
         private void OnUserSetAdminAccreditOperationCompleted(object arg) {
-            if ((this.amz != null)) {
+            if ((this.UserSetAdminAccreditCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.amz(this, new UserSetAdminAccreditCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UserSetAdminAccreditCompletedEvent(this, new UserSetAdminAccreditCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }

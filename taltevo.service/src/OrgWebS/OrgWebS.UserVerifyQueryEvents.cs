@@ -10,180 +10,180 @@ namespace taltevo.service.OrgWebS
         /// <remarks/>
         public event UserSetWeChatTimeCompletedEventHandler UserSetWeChatTimeCompleted {
             // Each event keeps its handlers in its own delegate field, so a handler for one
-            // operation never runs for another; this one reads and writes only amk.
-            add { amk += value; }
-            // Removing a handler that was never added leaves amk unchanged. Removing the last one
-            // sets amk to null, so whatever raises this event has to check for null first.
-            remove { amk -= value; }
+            // operation never runs for another; this one reads and writes only UserSetWeChatTimeCompletedEvent.
+            add { UserSetWeChatTimeCompletedEvent += value; }
+            // Removing a handler that was never added leaves UserSetWeChatTimeCompletedEvent unchanged. Removing the last one
+            // sets UserSetWeChatTimeCompletedEvent to null, so whatever raises this event has to check for null first.
+            remove { UserSetWeChatTimeCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event UserCheckContactInfoCompletedEventHandler UserCheckContactInfoCompleted {
             // Adding the same handler twice makes it run twice per completion. Each remove takes
             // out only the last matching entry, so every add needs its own remove.
-            add { aml += value; }
-            remove { aml -= value; }
+            add { UserCheckContactInfoCompletedEvent += value; }
+            remove { UserCheckContactInfoCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event UserSetPhotoCompletedEventHandler UserSetPhotoCompleted {
-            // Adding a null handler leaves amm as it was.
-            add { amm += value; }
-            remove { amm -= value; }
+            // Adding a null handler leaves UserSetPhotoCompletedEvent as it was.
+            add { UserSetPhotoCompletedEvent += value; }
+            remove { UserSetPhotoCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event UserGetPhotoCompletedEventHandler UserGetPhotoCompleted {
-            add { amn += value; }
-            remove { amn -= value; }
+            add { UserGetPhotoCompletedEvent += value; }
+            remove { UserGetPhotoCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event UserGetVerifyExtTypeCompletedEventHandler UserGetVerifyExtTypeCompleted {
-            add { amo += value; }
-            remove { amo -= value; }
+            add { UserGetVerifyExtTypeCompletedEvent += value; }
+            remove { UserGetVerifyExtTypeCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event UserVerifyPasswordCompletedEventHandler UserVerifyPasswordCompleted {
             // Each += or -= builds a new delegate list instead of changing the old one. A list
             // already read by code raising the event keeps the handlers it held at that moment.
-            add { amp += value; }
-            remove { amp -= value; }
+            add { UserVerifyPasswordCompletedEvent += value; }
+            remove { UserVerifyPasswordCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event UserVerifyCACompletedEventHandler UserVerifyCACompleted {
-            add { amq += value; }
-            remove { amq -= value; }
+            add { UserVerifyCACompletedEvent += value; }
+            remove { UserVerifyCACompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event UserVerifySessionCompletedEventHandler UserVerifySessionCompleted {
-            add { amr += value; }
-            remove { amr -= value; }
+            add { UserVerifySessionCompletedEvent += value; }
+            remove { UserVerifySessionCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event UserVerifyNameCompletedEventHandler UserVerifyNameCompleted {
-            add { ams += value; }
-            remove { ams -= value; }
+            add { UserVerifyNameCompletedEvent += value; }
+            remove { UserVerifyNameCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event UserVerifyWeChatCompletedEventHandler UserVerifyWeChatCompleted {
-            add { amt += value; }
-            remove { amt -= value; }
+            add { UserVerifyWeChatCompletedEvent += value; }
+            remove { UserVerifyWeChatCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event UserAlterPasswordCompletedEventHandler UserAlterPasswordCompleted {
-            add { amu += value; }
-            remove { amu -= value; }
+            add { UserAlterPasswordCompletedEvent += value; }
+            remove { UserAlterPasswordCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event UserInitPasswordCompletedEventHandler UserInitPasswordCompleted {
-            add { amv += value; }
-            remove { amv -= value; }
+            add { UserInitPasswordCompletedEvent += value; }
+            remove { UserInitPasswordCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event UserGetAccessibleOrgCompletedEventHandler UserGetAccessibleOrgCompleted {
-            add { amw += value; }
-            remove { amw -= value; }
+            add { UserGetAccessibleOrgCompletedEvent += value; }
+            remove { UserGetAccessibleOrgCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event UserGetWorkableAppCompletedEventHandler UserGetWorkableAppCompleted {
-            add { amx += value; }
-            remove { amx -= value; }
+            add { UserGetWorkableAppCompletedEvent += value; }
+            remove { UserGetWorkableAppCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event UserIsWorkableAppCompletedEventHandler UserIsWorkableAppCompleted {
-            add { amy += value; }
-            remove { amy -= value; }
+            add { UserIsWorkableAppCompletedEvent += value; }
+            remove { UserIsWorkableAppCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event UserSetAdminAccreditCompletedEventHandler UserSetAdminAccreditCompleted {
-            add { amz += value; }
-            remove { amz -= value; }
+            add { UserSetAdminAccreditCompletedEvent += value; }
+            remove { UserSetAdminAccreditCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event UserGetAdminAccreditCompletedEventHandler UserGetAdminAccreditCompleted {
-            add { ana += value; }
-            remove { ana -= value; }
+            add { UserGetAdminAccreditCompletedEvent += value; }
+            remove { UserGetAdminAccreditCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event UserQueryCompletedEventHandler UserQueryCompleted {
-            add { anb += value; }
-            remove { anb -= value; }
+            add { UserQueryCompletedEvent += value; }
+            remove { UserQueryCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event UserQuery2CompletedEventHandler UserQuery2Completed {
-            add { anc += value; }
-            remove { anc -= value; }
+            add { UserQuery2CompletedEvent += value; }
+            remove { UserQuery2CompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event UserQueryGetAllUserCompletedEventHandler UserQueryGetAllUserCompleted {
-            add { ane += value; }
-            remove { ane -= value; }
+            add { UserQueryGetAllUserCompletedEvent += value; }
+            remove { UserQueryGetAllUserCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event UserQueryGetFreeUserCompletedEventHandler UserQueryGetFreeUserCompleted {
-            add { anf += value; }
-            remove { anf -= value; }
+            add { UserQueryGetFreeUserCompletedEvent += value; }
+            remove { UserQueryGetFreeUserCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event UserGetSubordinateLeaderListCompletedEventHandler UserGetSubordinateLeaderListCompleted {
-            add { ang += value; }
-            remove { ang -= value; }
+            add { UserGetSubordinateLeaderListCompletedEvent += value; }
+            remove { UserGetSubordinateLeaderListCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event UserSetSubordinateCompletedEventHandler UserSetSubordinateCompleted {
             // The subordinate and leader events each use a separate field. A handler attached to
             // UserSetSubordinateCompleted is not called when UserSetLeaderCompleted is raised.
-            add { anh += value; }
-            remove { anh -= value; }
+            add { UserSetSubordinateCompletedEvent += value; }
+            remove { UserSetSubordinateCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event UserGetSubordinateCompletedEventHandler UserGetSubordinateCompleted {
-            add { ani += value; }
-            remove { ani -= value; }
+            add { UserGetSubordinateCompletedEvent += value; }
+            remove { UserGetSubordinateCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event UserAddSubordinateCompletedEventHandler UserAddSubordinateCompleted {
-            add { anj += value; }
-            remove { anj -= value; }
+            add { UserAddSubordinateCompletedEvent += value; }
+            remove { UserAddSubordinateCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event UserRemoveSubordinateCompletedEventHandler UserRemoveSubordinateCompleted {
-            add { ank += value; }
-            remove { ank -= value; }
+            add { UserRemoveSubordinateCompletedEvent += value; }
+            remove { UserRemoveSubordinateCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event UserGetLeaderCompletedEventHandler UserGetLeaderCompleted {
-            add { anl += value; }
-            remove { anl -= value; }
+            add { UserGetLeaderCompletedEvent += value; }
+            remove { UserGetLeaderCompletedEvent -= value; }
         }
         
         /// <remarks/>
         public event UserSetLeaderCompletedEventHandler UserSetLeaderCompleted {
-            add { anm += value; }
-            remove { anm -= value; }
+            add { UserSetLeaderCompletedEvent += value; }
+            remove { UserSetLeaderCompletedEvent -= value; }
         }
     }
 }

@@ -23,8 +23,7 @@ namespace DrawSeal
             {
                 // If the file cannot be loaded, the installed system font of that name is used
                 // instead.
-                FontFamily f = new FontFamily("幼圆");
-                return f;
+                return new FontFamily("幼圆");
             }
         }
     }

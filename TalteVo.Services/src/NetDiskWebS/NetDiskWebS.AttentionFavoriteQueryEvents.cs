@@ -15,8 +15,8 @@ namespace TalteVo.Services.NetDiskWebS {
             // Unlike a field-like event, this accessor takes no lock and does no interlocked
             // compare-exchange, so adding or removing handlers from several threads at once can
             // lose a subscription.
-            add { dmsAttentionGetUserListCompletedHandler += value; }
-            remove { dmsAttentionGetUserListCompletedHandler -= value; }
+            add { dmsAttentionGetUserListCompleted += value; }
+            remove { dmsAttentionGetUserListCompleted -= value; }
         }
         
         /// <summary>
@@ -24,13 +24,13 @@ namespace TalteVo.Services.NetDiskWebS {
         /// event, check that its accessors point at its own field and not a neighbour's.
         /// </summary>
         public event DMSAttentionGetListCompletedEventHandler DMSAttentionGetListCompleted {
-            add { dmsAttentionGetListCompletedHandler += value; }
-            remove { dmsAttentionGetListCompletedHandler -= value; }
+            add { dmsAttentionGetListCompleted += value; }
+            remove { dmsAttentionGetListCompleted -= value; }
         }
         
         public event DMSAttentionAddCompletedEventHandler DMSAttentionAddCompleted {
-            add { dmsAttentionAddCompletedHandler += value; }
-            remove { dmsAttentionAddCompletedHandler -= value; }
+            add { dmsAttentionAddCompleted += value; }
+            remove { dmsAttentionAddCompleted -= value; }
         }
         
         /// <summary>
@@ -39,73 +39,73 @@ namespace TalteVo.Services.NetDiskWebS {
         /// for null.
         /// </summary>
         public event DMSAttentionDeleteCompletedEventHandler DMSAttentionDeleteCompleted {
-            add { dmsAttentionDeleteCompletedHandler += value; }
-            remove { dmsAttentionDeleteCompletedHandler -= value; }
+            add { dmsAttentionDeleteCompleted += value; }
+            remove { dmsAttentionDeleteCompleted -= value; }
         }
         
         public event DMSFavoriteGetListCompletedEventHandler DMSFavoriteGetListCompleted {
-            add { dmsFavoriteGetListCompletedHandler += value; }
-            remove { dmsFavoriteGetListCompletedHandler -= value; }
+            add { dmsFavoriteGetListCompleted += value; }
+            remove { dmsFavoriteGetListCompleted -= value; }
         }
         
         public event DMSFavoriteCreateCompletedEventHandler DMSFavoriteCreateCompleted {
-            add { dmsFavoriteCreateCompletedHandler += value; }
-            remove { dmsFavoriteCreateCompletedHandler -= value; }
+            add { dmsFavoriteCreateCompleted += value; }
+            remove { dmsFavoriteCreateCompleted -= value; }
         }
         
         public event DMSFavoriteDeleteCompletedEventHandler DMSFavoriteDeleteCompleted {
-            add { dmsFavoriteDeleteCompletedHandler += value; }
-            remove { dmsFavoriteDeleteCompletedHandler -= value; }
+            add { dmsFavoriteDeleteCompleted += value; }
+            remove { dmsFavoriteDeleteCompleted -= value; }
         }
         
         public event DMSFavoriteRenameCompletedEventHandler DMSFavoriteRenameCompleted {
-            add { dmsFavoriteRenameCompletedHandler += value; }
-            remove { dmsFavoriteRenameCompletedHandler -= value; }
+            add { dmsFavoriteRenameCompleted += value; }
+            remove { dmsFavoriteRenameCompleted -= value; }
         }
         
         public event DMSFavoriteMoveCompletedEventHandler DMSFavoriteMoveCompleted {
-            add { dmsFavoriteMoveCompletedHandler += value; }
-            remove { dmsFavoriteMoveCompletedHandler -= value; }
+            add { dmsFavoriteMoveCompleted += value; }
+            remove { dmsFavoriteMoveCompleted -= value; }
         }
         
         public event DMSFavoriteGetDocListCompletedEventHandler DMSFavoriteGetDocListCompleted {
-            add { dmsFavoriteGetDocListCompletedHandler += value; }
-            remove { dmsFavoriteGetDocListCompletedHandler -= value; }
+            add { dmsFavoriteGetDocListCompleted += value; }
+            remove { dmsFavoriteGetDocListCompleted -= value; }
         }
         
         public event DMSFavoriteAddDocCompletedEventHandler DMSFavoriteAddDocCompleted {
-            add { dmsFavoriteAddDocCompletedHandler += value; }
-            remove { dmsFavoriteAddDocCompletedHandler -= value; }
+            add { dmsFavoriteAddDocCompleted += value; }
+            remove { dmsFavoriteAddDocCompleted -= value; }
         }
         
         public event DMSFavoriteRemoveDocCompletedEventHandler DMSFavoriteRemoveDocCompleted {
-            add { dmsFavoriteRemoveDocCompletedHandler += value; }
-            remove { dmsFavoriteRemoveDocCompletedHandler -= value; }
+            add { dmsFavoriteRemoveDocCompleted += value; }
+            remove { dmsFavoriteRemoveDocCompleted -= value; }
         }
         
         public event DMSFavoriteMoveDocCompletedEventHandler DMSFavoriteMoveDocCompleted {
-            add { dmsFavoriteMoveDocCompletedHandler += value; }
-            remove { dmsFavoriteMoveDocCompletedHandler -= value; }
+            add { dmsFavoriteMoveDocCompleted += value; }
+            remove { dmsFavoriteMoveDocCompleted -= value; }
         }
         
         public event DMSDocGetLifeCycleLogCompletedEventHandler DMSDocGetLifeCycleLogCompleted {
-            add { dmsDocGetLifeCycleLogCompletedHandler += value; }
-            remove { dmsDocGetLifeCycleLogCompletedHandler -= value; }
+            add { dmsDocGetLifeCycleLogCompleted += value; }
+            remove { dmsDocGetLifeCycleLogCompleted -= value; }
         }
         
         public event DMSDocGetTypeLogCompletedEventHandler DMSDocGetTypeLogCompleted {
-            add { dmsDocGetTypeLogCompletedHandler += value; }
-            remove { dmsDocGetTypeLogCompletedHandler -= value; }
+            add { dmsDocGetTypeLogCompleted += value; }
+            remove { dmsDocGetTypeLogCompleted -= value; }
         }
         
         public event DMSQueryUserTypeLogCompletedEventHandler DMSQueryUserTypeLogCompleted {
-            add { dmsQueryUserTypeLogCompletedHandler += value; }
-            remove { dmsQueryUserTypeLogCompletedHandler -= value; }
+            add { dmsQueryUserTypeLogCompleted += value; }
+            remove { dmsQueryUserTypeLogCompleted -= value; }
         }
         
         public event DMSQueryUserOperateReportCompletedEventHandler DMSQueryUserOperateReportCompleted {
-            add { dmsQueryUserOperateReportCompletedHandler += value; }
-            remove { dmsQueryUserOperateReportCompletedHandler -= value; }
+            add { dmsQueryUserOperateReportCompleted += value; }
+            remove { dmsQueryUserOperateReportCompleted -= value; }
         }
         
         /// <summary>
@@ -113,18 +113,18 @@ namespace TalteVo.Services.NetDiskWebS {
         /// these events; callers can only subscribe and unsubscribe.
         /// </summary>
         public event DMSQueryDocLogCompletedEventHandler DMSQueryDocLogCompleted {
-            add { dmsQueryDocLogCompletedHandler += value; }
-            remove { dmsQueryDocLogCompletedHandler -= value; }
+            add { dmsQueryDocLogCompleted += value; }
+            remove { dmsQueryDocLogCompleted -= value; }
         }
         
         public event DMSQueryCatalogCompletedEventHandler DMSQueryCatalogCompleted {
-            add { dmsQueryCatalogCompletedHandler += value; }
-            remove { dmsQueryCatalogCompletedHandler -= value; }
+            add { dmsQueryCatalogCompleted += value; }
+            remove { dmsQueryCatalogCompleted -= value; }
         }
         
         public event DMSQueryCatalogDocCompletedEventHandler DMSQueryCatalogDocCompleted {
-            add { dmsQueryCatalogDocCompletedHandler += value; }
-            remove { dmsQueryCatalogDocCompletedHandler -= value; }
+            add { dmsQueryCatalogDocCompleted += value; }
+            remove { dmsQueryCatalogDocCompleted -= value; }
         }
         
         /// <summary>
@@ -132,33 +132,33 @@ namespace TalteVo.Services.NetDiskWebS {
         /// to one query event never sees completions of the others.
         /// </summary>
         public event DMSQueryDocCompletedEventHandler DMSQueryDocCompleted {
-            add { dmsQueryDocCompletedHandler += value; }
-            remove { dmsQueryDocCompletedHandler -= value; }
+            add { dmsQueryDocCompleted += value; }
+            remove { dmsQueryDocCompleted -= value; }
         }
         
         public event DMSQueryDoc2CompletedEventHandler DMSQueryDoc2Completed {
-            add { dmsQueryDoc2CompletedHandler += value; }
-            remove { dmsQueryDoc2CompletedHandler -= value; }
+            add { dmsQueryDoc2Completed += value; }
+            remove { dmsQueryDoc2Completed -= value; }
         }
         
         public event DMSQueryDoc3CompletedEventHandler DMSQueryDoc3Completed {
-            add { dmsQueryDoc3CompletedHandler += value; }
-            remove { dmsQueryDoc3CompletedHandler -= value; }
+            add { dmsQueryDoc3Completed += value; }
+            remove { dmsQueryDoc3Completed -= value; }
         }
         
         public event DMSQueryCloseCompletedEventHandler DMSQueryCloseCompleted {
-            add { dmsQueryCloseCompletedHandler += value; }
-            remove { dmsQueryCloseCompletedHandler -= value; }
+            add { dmsQueryCloseCompleted += value; }
+            remove { dmsQueryCloseCompleted -= value; }
         }
         
         public event DMSCabinetGetHomeInfoCompletedEventHandler DMSCabinetGetHomeInfoCompleted {
-            add { dmsCabinetGetHomeInfoCompletedHandler += value; }
-            remove { dmsCabinetGetHomeInfoCompletedHandler -= value; }
+            add { dmsCabinetGetHomeInfoCompleted += value; }
+            remove { dmsCabinetGetHomeInfoCompleted -= value; }
         }
         
         public event DMSDocApplyCompletedEventHandler DMSDocApplyCompleted {
-            add { dmsDocApplyCompletedHandler += value; }
-            remove { dmsDocApplyCompletedHandler -= value; }
+            add { dmsDocApplyCompleted += value; }
+            remove { dmsDocApplyCompleted -= value; }
         }
     }
 }

@@ -10,172 +10,172 @@ namespace TalteVo.Services.NetDiskWebS {
         public event DMSCabinetCreateCompletedEventHandler DMSCabinetCreateCompleted {
             // Adding the same handler twice puts it in the list twice, so it runs twice per
             // completion. Adding null leaves the list unchanged.
-            add { dmsCabinetCreateCompletedHandler += value; }
+            add { dmsCabinetCreateCompleted += value; }
             // Removal drops only the last matching occurrence. A handler that was never added is
             // ignored without an error, and removing every handler leaves the field null.
-            remove { dmsCabinetCreateCompletedHandler -= value; }
+            remove { dmsCabinetCreateCompleted -= value; }
         }
         
         /// <remarks/>
         public event DMSCabinetUpdateCompletedEventHandler DMSCabinetUpdateCompleted {
             // Each event keeps its own backing field, so a handler added here is not called for
             // any other operation's completion.
-            add { dmsCabinetUpdateCompletedHandler += value; }
-            remove { dmsCabinetUpdateCompletedHandler -= value; }
+            add { dmsCabinetUpdateCompleted += value; }
+            remove { dmsCabinetUpdateCompleted -= value; }
         }
         
         /// <remarks/>
         public event DMSCabinetGetInfoCompletedEventHandler DMSCabinetGetInfoCompleted {
             // Handlers are called in the order they were added.
-            add { dmsCabinetGetInfoCompletedHandler += value; }
-            remove { dmsCabinetGetInfoCompletedHandler -= value; }
+            add { dmsCabinetGetInfoCompleted += value; }
+            remove { dmsCabinetGetInfoCompleted -= value; }
         }
         
         /// <remarks/>
         public event DMSCabinetCopyCompletedEventHandler DMSCabinetCopyCompleted {
-            add { dmsCabinetCopyCompletedHandler += value; }
-            remove { dmsCabinetCopyCompletedHandler -= value; }
+            add { dmsCabinetCopyCompleted += value; }
+            remove { dmsCabinetCopyCompleted -= value; }
         }
         
         /// <remarks/>
         public event DMSCabinetCleanAllCompletedEventHandler DMSCabinetCleanAllCompleted {
             // The add accessor contains no lock. Code that subscribes from several threads must
             // provide its own synchronization.
-            add { dmsCabinetCleanAllCompletedHandler += value; }
-            remove { dmsCabinetCleanAllCompletedHandler -= value; }
+            add { dmsCabinetCleanAllCompleted += value; }
+            remove { dmsCabinetCleanAllCompleted -= value; }
         }
         
         /// <remarks/>
         public event DMSCabinetDeleteCompletedEventHandler DMSCabinetDeleteCompleted {
             // The remove accessor must name the same field as the matching add accessor. If it
             // names a different field, the handler is never detached.
-            add { dmsCabinetDeleteCompletedHandler += value; }
-            remove { dmsCabinetDeleteCompletedHandler -= value; }
+            add { dmsCabinetDeleteCompleted += value; }
+            remove { dmsCabinetDeleteCompleted -= value; }
         }
         
         /// <remarks/>
         public event DMSCabinetGetAceCompletedEventHandler DMSCabinetGetAceCompleted {
             // Unsubscribing with a new delegate instance still works when it targets the same
             // method on the same object.
-            add { dmsCabinetGetAceCompletedHandler += value; }
-            remove { dmsCabinetGetAceCompletedHandler -= value; }
+            add { dmsCabinetGetAceCompleted += value; }
+            remove { dmsCabinetGetAceCompleted -= value; }
         }
         
         /// <remarks/>
         public event DMSCabinetSetAceCompletedEventHandler DMSCabinetSetAceCompleted {
-            add { dmsCabinetSetAceCompletedHandler += value; }
-            remove { dmsCabinetSetAceCompletedHandler -= value; }
+            add { dmsCabinetSetAceCompleted += value; }
+            remove { dmsCabinetSetAceCompleted -= value; }
         }
         
         /// <remarks/>
         public event DMSCabinetAddCatalogAceCompletedEventHandler DMSCabinetAddCatalogAceCompleted {
-            add { dmsCabinetAddCatalogAceCompletedHandler += value; }
-            remove { dmsCabinetAddCatalogAceCompletedHandler -= value; }
+            add { dmsCabinetAddCatalogAceCompleted += value; }
+            remove { dmsCabinetAddCatalogAceCompleted -= value; }
         }
         
         /// <remarks/>
         public event DMSCabinetRemoveCatalogAceCompletedEventHandler DMSCabinetRemoveCatalogAceCompleted {
-            add { dmsCabinetRemoveCatalogAceCompletedHandler += value; }
-            remove { dmsCabinetRemoveCatalogAceCompletedHandler -= value; }
+            add { dmsCabinetRemoveCatalogAceCompleted += value; }
+            remove { dmsCabinetRemoveCatalogAceCompleted -= value; }
         }
         
         /// <remarks/>
         public event DMSCabinetEnableCompletedEventHandler DMSCabinetEnableCompleted {
-            add { dmsCabinetEnableCompletedHandler += value; }
-            remove { dmsCabinetEnableCompletedHandler -= value; }
+            add { dmsCabinetEnableCompleted += value; }
+            remove { dmsCabinetEnableCompleted -= value; }
         }
         
         /// <remarks/>
         public event DMSCabinetGetPreArchiveListCompletedEventHandler DMSCabinetGetPreArchiveListCompleted {
-            add { dmsCabinetGetPreArchiveListCompletedHandler += value; }
-            remove { dmsCabinetGetPreArchiveListCompletedHandler -= value; }
+            add { dmsCabinetGetPreArchiveListCompleted += value; }
+            remove { dmsCabinetGetPreArchiveListCompleted -= value; }
         }
         
         /// <remarks/>
         public event DMSCabinetProcArchiveDocCompletedEventHandler DMSCabinetProcArchiveDocCompleted {
             // Every accessor pair follows the same pattern. Adding an operation means adding a new
             // event with its own distinct field.
-            add { dmsCabinetProcArchiveDocCompletedHandler += value; }
-            remove { dmsCabinetProcArchiveDocCompletedHandler -= value; }
+            add { dmsCabinetProcArchiveDocCompleted += value; }
+            remove { dmsCabinetProcArchiveDocCompleted -= value; }
         }
         
         /// <remarks/>
         public event DMSCabinetQueryCompletedEventHandler DMSCabinetQueryCompleted {
-            add { dmsCabinetQueryCompletedHandler += value; }
-            remove { dmsCabinetQueryCompletedHandler -= value; }
+            add { dmsCabinetQueryCompleted += value; }
+            remove { dmsCabinetQueryCompleted -= value; }
         }
         
         /// <remarks/>
         public event DMSCabinetQueryProjectCompletedEventHandler DMSCabinetQueryProjectCompleted {
-            add { dmsCabinetQueryProjectCompletedHandler += value; }
-            remove { dmsCabinetQueryProjectCompletedHandler -= value; }
+            add { dmsCabinetQueryProjectCompleted += value; }
+            remove { dmsCabinetQueryProjectCompleted -= value; }
         }
         
         /// <remarks/>
         public event DMSCabinetRecycleBinGetListCompletedEventHandler DMSCabinetRecycleBinGetListCompleted {
-            add { dmsCabinetRecycleBinGetListCompletedHandler += value; }
-            remove { dmsCabinetRecycleBinGetListCompletedHandler -= value; }
+            add { dmsCabinetRecycleBinGetListCompleted += value; }
+            remove { dmsCabinetRecycleBinGetListCompleted -= value; }
         }
         
         /// <remarks/>
         public event DMSCabinetRecycleBinRestoreCompletedEventHandler DMSCabinetRecycleBinRestoreCompleted {
-            add { dmsCabinetRecycleBinRestoreCompletedHandler += value; }
-            remove { dmsCabinetRecycleBinRestoreCompletedHandler -= value; }
+            add { dmsCabinetRecycleBinRestoreCompleted += value; }
+            remove { dmsCabinetRecycleBinRestoreCompleted -= value; }
         }
         
         /// <remarks/>
         public event DMSCabinetRecycleBinDeleteCompletedEventHandler DMSCabinetRecycleBinDeleteCompleted {
-            add { dmsCabinetRecycleBinDeleteCompletedHandler += value; }
-            remove { dmsCabinetRecycleBinDeleteCompletedHandler -= value; }
+            add { dmsCabinetRecycleBinDeleteCompleted += value; }
+            remove { dmsCabinetRecycleBinDeleteCompleted -= value; }
         }
         
         /// <remarks/>
         public event DMSCabinetRecycleBinCleanCompletedEventHandler DMSCabinetRecycleBinCleanCompleted {
-            add { dmsCabinetRecycleBinCleanCompletedHandler += value; }
-            remove { dmsCabinetRecycleBinCleanCompletedHandler -= value; }
+            add { dmsCabinetRecycleBinCleanCompleted += value; }
+            remove { dmsCabinetRecycleBinCleanCompleted -= value; }
         }
         
         /// <remarks/>
         public event DMSTagGetListCompletedEventHandler DMSTagGetListCompleted {
-            add { dmsTagGetListCompletedHandler += value; }
-            remove { dmsTagGetListCompletedHandler -= value; }
+            add { dmsTagGetListCompleted += value; }
+            remove { dmsTagGetListCompleted -= value; }
         }
         
         /// <remarks/>
         public event DMSTagAddCompletedEventHandler DMSTagAddCompleted {
-            add { dmsTagAddCompletedHandler += value; }
-            remove { dmsTagAddCompletedHandler -= value; }
+            add { dmsTagAddCompleted += value; }
+            remove { dmsTagAddCompleted -= value; }
         }
         
         /// <remarks/>
         public event DMSTagDeleteCompletedEventHandler DMSTagDeleteCompleted {
-            add { dmsTagDeleteCompletedHandler += value; }
-            remove { dmsTagDeleteCompletedHandler -= value; }
+            add { dmsTagDeleteCompleted += value; }
+            remove { dmsTagDeleteCompleted -= value; }
         }
         
         /// <remarks/>
         public event DMSTagRenameCompletedEventHandler DMSTagRenameCompleted {
-            add { dmsTagRenameCompletedHandler += value; }
-            remove { dmsTagRenameCompletedHandler -= value; }
+            add { dmsTagRenameCompleted += value; }
+            remove { dmsTagRenameCompleted -= value; }
         }
         
         /// <remarks/>
         public event DMSTagQueryDocCompletedEventHandler DMSTagQueryDocCompleted {
-            add { dmsTagQueryDocCompletedHandler += value; }
-            remove { dmsTagQueryDocCompletedHandler -= value; }
+            add { dmsTagQueryDocCompleted += value; }
+            remove { dmsTagQueryDocCompleted -= value; }
         }
         
         /// <remarks/>
         public event DMSCatalogGetStructCompletedEventHandler DMSCatalogGetStructCompleted {
-            add { dmsCatalogGetStructCompletedHandler += value; }
-            remove { dmsCatalogGetStructCompletedHandler -= value; }
+            add { dmsCatalogGetStructCompleted += value; }
+            remove { dmsCatalogGetStructCompleted -= value; }
         }
         
         /// <remarks/>
         public event DMSCatalogCreateStructCompletedEventHandler DMSCatalogCreateStructCompleted {
-            add { dmsCatalogCreateStructCompletedHandler += value; }
+            add { dmsCatalogCreateStructCompleted += value; }
             // The remove accessor must use the same field as the add accessor above.
-            remove { dmsCatalogCreateStructCompletedHandler -= value; }
+            remove { dmsCatalogCreateStructCompleted -= value; }
         }
     }
 }

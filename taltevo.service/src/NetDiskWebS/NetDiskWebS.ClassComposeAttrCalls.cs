@@ -17,9 +17,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnClassComposeAddOperationCompleted(object arg) {
-            if ((this.ClassComposeAddCompletedEvent != null)) {
+            if ((this.classComposeAddCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ClassComposeAddCompletedEvent(this, new ClassComposeAddCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.classComposeAddCompleted(this, new ClassComposeAddCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -47,9 +47,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnClassComposeUpdateOperationCompleted(object arg) {
-            if ((this.ClassComposeUpdateCompletedEvent != null)) {
+            if ((this.classComposeUpdateCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ClassComposeUpdateCompletedEvent(this, new ClassComposeUpdateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.classComposeUpdateCompleted(this, new ClassComposeUpdateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -77,9 +77,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnClassComposeGetInfoOperationCompleted(object arg) {
-            if ((this.ClassComposeGetInfoCompletedEvent != null)) {
+            if ((this.classComposeGetInfoCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ClassComposeGetInfoCompletedEvent(this, new ClassComposeGetInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.classComposeGetInfoCompleted(this, new ClassComposeGetInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -107,9 +107,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnClassComposeDeleteOperationCompleted(object arg) {
-            if ((this.ClassComposeDeleteCompletedEvent != null)) {
+            if ((this.classComposeDeleteCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ClassComposeDeleteCompletedEvent(this, new ClassComposeDeleteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.classComposeDeleteCompleted(this, new ClassComposeDeleteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -137,9 +137,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnClassComposeCreateTabOperationCompleted(object arg) {
-            if ((this.ClassComposeCreateTabCompletedEvent != null)) {
+            if ((this.classComposeCreateTabCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ClassComposeCreateTabCompletedEvent(this, new ClassComposeCreateTabCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.classComposeCreateTabCompleted(this, new ClassComposeCreateTabCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -167,9 +167,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnClassComposeGetAceOperationCompleted(object arg) {
-            if ((this.ClassComposeGetAceCompletedEvent != null)) {
+            if ((this.classComposeGetAceCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ClassComposeGetAceCompletedEvent(this, new ClassComposeGetAceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.classComposeGetAceCompleted(this, new ClassComposeGetAceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -197,9 +197,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnClassComposeSetAceOperationCompleted(object arg) {
-            if ((this.ClassComposeSetAceCompletedEvent != null)) {
+            if ((this.classComposeSetAceCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ClassComposeSetAceCompletedEvent(this, new ClassComposeSetAceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.classComposeSetAceCompleted(this, new ClassComposeSetAceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -227,9 +227,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnClassAttrGroupAddOperationCompleted(object arg) {
-            if ((this.ClassAttrGroupAddCompletedEvent != null)) {
+            if ((this.classAttrGroupAddCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ClassAttrGroupAddCompletedEvent(this, new ClassAttrGroupAddCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.classAttrGroupAddCompleted(this, new ClassAttrGroupAddCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -257,9 +257,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnClassAttrGroupUpdateOperationCompleted(object arg) {
-            if ((this.ClassAttrGroupUpdateCompletedEvent != null)) {
+            if ((this.classAttrGroupUpdateCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ClassAttrGroupUpdateCompletedEvent(this, new ClassAttrGroupUpdateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.classAttrGroupUpdateCompleted(this, new ClassAttrGroupUpdateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -287,9 +287,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnClassAttrGroupDeleteOperationCompleted(object arg) {
-            if ((this.ClassAttrGroupDeleteCompletedEvent != null)) {
+            if ((this.classAttrGroupDeleteCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ClassAttrGroupDeleteCompletedEvent(this, new ClassAttrGroupDeleteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.classAttrGroupDeleteCompleted(this, new ClassAttrGroupDeleteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -317,9 +317,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnClassAttrGroupSetAceOperationCompleted(object arg) {
-            if ((this.ClassAttrGroupSetAceCompletedEvent != null)) {
+            if ((this.classAttrGroupSetAceCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ClassAttrGroupSetAceCompletedEvent(this, new ClassAttrGroupSetAceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.classAttrGroupSetAceCompleted(this, new ClassAttrGroupSetAceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -347,9 +347,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnClassAttrGroupGetAceOperationCompleted(object arg) {
-            if ((this.ClassAttrGroupGetAceCompletedEvent != null)) {
+            if ((this.classAttrGroupGetAceCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ClassAttrGroupGetAceCompletedEvent(this, new ClassAttrGroupGetAceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.classAttrGroupGetAceCompleted(this, new ClassAttrGroupGetAceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -377,9 +377,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnClassGetAttrsOperationCompleted(object arg) {
-            if ((this.ClassGetAttrsCompletedEvent != null)) {
+            if ((this.classGetAttrsCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ClassGetAttrsCompletedEvent(this, new ClassGetAttrsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.classGetAttrsCompleted(this, new ClassGetAttrsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -407,9 +407,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnClassSetAttrsOperationCompleted(object arg) {
-            if ((this.ClassSetAttrsCompletedEvent != null)) {
+            if ((this.classSetAttrsCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ClassSetAttrsCompletedEvent(this, new ClassSetAttrsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.classSetAttrsCompleted(this, new ClassSetAttrsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -437,9 +437,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnClassAddAttrOperationCompleted(object arg) {
-            if ((this.ClassAddAttrCompletedEvent != null)) {
+            if ((this.classAddAttrCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ClassAddAttrCompletedEvent(this, new ClassAddAttrCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.classAddAttrCompleted(this, new ClassAddAttrCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -467,9 +467,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnClassRemoveAttrOperationCompleted(object arg) {
-            if ((this.ClassRemoveAttrCompletedEvent != null)) {
+            if ((this.classRemoveAttrCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ClassRemoveAttrCompletedEvent(this, new ClassRemoveAttrCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.classRemoveAttrCompleted(this, new ClassRemoveAttrCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -497,9 +497,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnClassUpdateAttrOperationCompleted(object arg) {
-            if ((this.ClassUpdateAttrCompletedEvent != null)) {
+            if ((this.classUpdateAttrCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ClassUpdateAttrCompletedEvent(this, new ClassUpdateAttrCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.classUpdateAttrCompleted(this, new ClassUpdateAttrCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

@@ -13,140 +13,140 @@ namespace taltevo.service.NetDiskWebS {
         public event ClassComposeGetListCompletedEventHandler ClassComposeGetListCompleted {
             // These accessors take no lock of their own, so callers that subscribe and unsubscribe
             // from several threads at once must coordinate that themselves.
-            add { ClassComposeGetListCompletedEvent += value; }
+            add { classComposeGetListCompleted += value; }
             // With delegate combination, removing a handler that was never added changes nothing,
             // and a handler added twice runs twice and needs two removes.
-            remove { ClassComposeGetListCompletedEvent -= value; }
+            remove { classComposeGetListCompleted -= value; }
         }
         
         public event ClassComposeGetDataListCompletedEventHandler ClassComposeGetDataListCompleted {
-            add { ClassComposeGetDataListCompletedEvent += value; }
-            remove { ClassComposeGetDataListCompletedEvent -= value; }
+            add { classComposeGetDataListCompleted += value; }
+            remove { classComposeGetDataListCompleted -= value; }
         }
         
         public event ClassComposeAddCompletedEventHandler ClassComposeAddCompleted {
-            add { ClassComposeAddCompletedEvent += value; }
-            remove { ClassComposeAddCompletedEvent -= value; }
+            add { classComposeAddCompleted += value; }
+            remove { classComposeAddCompleted -= value; }
         }
         
         public event ClassComposeUpdateCompletedEventHandler ClassComposeUpdateCompleted {
-            add { ClassComposeUpdateCompletedEvent += value; }
-            remove { ClassComposeUpdateCompletedEvent -= value; }
+            add { classComposeUpdateCompleted += value; }
+            remove { classComposeUpdateCompleted -= value; }
         }
         
         public event ClassComposeGetInfoCompletedEventHandler ClassComposeGetInfoCompleted {
-            add { ClassComposeGetInfoCompletedEvent += value; }
-            remove { ClassComposeGetInfoCompletedEvent -= value; }
+            add { classComposeGetInfoCompleted += value; }
+            remove { classComposeGetInfoCompleted -= value; }
         }
         
         public event ClassComposeDeleteCompletedEventHandler ClassComposeDeleteCompleted {
-            add { ClassComposeDeleteCompletedEvent += value; }
-            remove { ClassComposeDeleteCompletedEvent -= value; }
+            add { classComposeDeleteCompleted += value; }
+            remove { classComposeDeleteCompleted -= value; }
         }
         
         public event ClassComposeCreateTabCompletedEventHandler ClassComposeCreateTabCompleted {
-            add { ClassComposeCreateTabCompletedEvent += value; }
-            remove { ClassComposeCreateTabCompletedEvent -= value; }
+            add { classComposeCreateTabCompleted += value; }
+            remove { classComposeCreateTabCompleted -= value; }
         }
         
         public event ClassComposeGetAceCompletedEventHandler ClassComposeGetAceCompleted {
-            add { ClassComposeGetAceCompletedEvent += value; }
-            remove { ClassComposeGetAceCompletedEvent -= value; }
+            add { classComposeGetAceCompleted += value; }
+            remove { classComposeGetAceCompleted -= value; }
         }
         
         public event ClassComposeSetAceCompletedEventHandler ClassComposeSetAceCompleted {
-            add { ClassComposeSetAceCompletedEvent += value; }
-            remove { ClassComposeSetAceCompletedEvent -= value; }
+            add { classComposeSetAceCompleted += value; }
+            remove { classComposeSetAceCompleted -= value; }
         }
         
         public event ClassAttrGroupAddCompletedEventHandler ClassAttrGroupAddCompleted {
-            add { ClassAttrGroupAddCompletedEvent += value; }
-            remove { ClassAttrGroupAddCompletedEvent -= value; }
+            add { classAttrGroupAddCompleted += value; }
+            remove { classAttrGroupAddCompleted -= value; }
         }
         
         public event ClassAttrGroupUpdateCompletedEventHandler ClassAttrGroupUpdateCompleted {
-            add { ClassAttrGroupUpdateCompletedEvent += value; }
-            remove { ClassAttrGroupUpdateCompletedEvent -= value; }
+            add { classAttrGroupUpdateCompleted += value; }
+            remove { classAttrGroupUpdateCompleted -= value; }
         }
         
         public event ClassAttrGroupDeleteCompletedEventHandler ClassAttrGroupDeleteCompleted {
-            add { ClassAttrGroupDeleteCompletedEvent += value; }
-            remove { ClassAttrGroupDeleteCompletedEvent -= value; }
+            add { classAttrGroupDeleteCompleted += value; }
+            remove { classAttrGroupDeleteCompleted -= value; }
         }
         
         public event ClassAttrGroupSetAceCompletedEventHandler ClassAttrGroupSetAceCompleted {
-            add { ClassAttrGroupSetAceCompletedEvent += value; }
-            remove { ClassAttrGroupSetAceCompletedEvent -= value; }
+            add { classAttrGroupSetAceCompleted += value; }
+            remove { classAttrGroupSetAceCompleted -= value; }
         }
         
         public event ClassAttrGroupGetAceCompletedEventHandler ClassAttrGroupGetAceCompleted {
-            add { ClassAttrGroupGetAceCompletedEvent += value; }
-            remove { ClassAttrGroupGetAceCompletedEvent -= value; }
+            add { classAttrGroupGetAceCompleted += value; }
+            remove { classAttrGroupGetAceCompleted -= value; }
         }
         
         public event ClassGetAttrsCompletedEventHandler ClassGetAttrsCompleted {
-            add { ClassGetAttrsCompletedEvent += value; }
-            remove { ClassGetAttrsCompletedEvent -= value; }
+            add { classGetAttrsCompleted += value; }
+            remove { classGetAttrsCompleted -= value; }
         }
         
         public event ClassSetAttrsCompletedEventHandler ClassSetAttrsCompleted {
-            add { ClassSetAttrsCompletedEvent += value; }
-            remove { ClassSetAttrsCompletedEvent -= value; }
+            add { classSetAttrsCompleted += value; }
+            remove { classSetAttrsCompleted -= value; }
         }
         
         public event ClassAddAttrCompletedEventHandler ClassAddAttrCompleted {
-            add { ClassAddAttrCompletedEvent += value; }
-            remove { ClassAddAttrCompletedEvent -= value; }
+            add { classAddAttrCompleted += value; }
+            remove { classAddAttrCompleted -= value; }
         }
         
         public event ClassRemoveAttrCompletedEventHandler ClassRemoveAttrCompleted {
-            add { ClassRemoveAttrCompletedEvent += value; }
-            remove { ClassRemoveAttrCompletedEvent -= value; }
+            add { classRemoveAttrCompleted += value; }
+            remove { classRemoveAttrCompleted -= value; }
         }
         
         public event ClassUpdateAttrCompletedEventHandler ClassUpdateAttrCompleted {
-            add { ClassUpdateAttrCompletedEvent += value; }
-            remove { ClassUpdateAttrCompletedEvent -= value; }
+            add { classUpdateAttrCompleted += value; }
+            remove { classUpdateAttrCompleted -= value; }
         }
         
         public event ClassSetAttrAceCompletedEventHandler ClassSetAttrAceCompleted {
-            add { ClassSetAttrAceCompletedEvent += value; }
-            remove { ClassSetAttrAceCompletedEvent -= value; }
+            add { classSetAttrAceCompleted += value; }
+            remove { classSetAttrAceCompleted -= value; }
         }
         
         public event ClassGetAttrAceCompletedEventHandler ClassGetAttrAceCompleted {
-            add { ClassGetAttrAceCompletedEvent += value; }
-            remove { ClassGetAttrAceCompletedEvent -= value; }
+            add { classGetAttrAceCompleted += value; }
+            remove { classGetAttrAceCompleted -= value; }
         }
         
         public event ClassGetEventListCompletedEventHandler ClassGetEventListCompleted {
-            add { ClassGetEventListCompletedEvent += value; }
-            remove { ClassGetEventListCompletedEvent -= value; }
+            add { classGetEventListCompleted += value; }
+            remove { classGetEventListCompleted -= value; }
         }
         
         public event ClassAddEventCompletedEventHandler ClassAddEventCompleted {
-            add { ClassAddEventCompletedEvent += value; }
-            remove { ClassAddEventCompletedEvent -= value; }
+            add { classAddEventCompleted += value; }
+            remove { classAddEventCompleted -= value; }
         }
         
         public event ClassUpdateEventCompletedEventHandler ClassUpdateEventCompleted {
-            add { ClassUpdateEventCompletedEvent += value; }
-            remove { ClassUpdateEventCompletedEvent -= value; }
+            add { classUpdateEventCompleted += value; }
+            remove { classUpdateEventCompleted -= value; }
         }
         
         public event ClassDeleteEventCompletedEventHandler ClassDeleteEventCompleted {
-            add { ClassDeleteEventCompletedEvent += value; }
-            remove { ClassDeleteEventCompletedEvent -= value; }
+            add { classDeleteEventCompleted += value; }
+            remove { classDeleteEventCompleted -= value; }
         }
         
         public event ClassGridStyleGetListCompletedEventHandler ClassGridStyleGetListCompleted {
-            add { ClassGridStyleGetListCompletedEvent += value; }
-            remove { ClassGridStyleGetListCompletedEvent -= value; }
+            add { classGridStyleGetListCompleted += value; }
+            remove { classGridStyleGetListCompleted -= value; }
         }
         
         public event ClassGridStyleAddCompletedEventHandler ClassGridStyleAddCompleted {
-            add { ClassGridStyleAddCompletedEvent += value; }
-            remove { ClassGridStyleAddCompletedEvent -= value; }
+            add { classGridStyleAddCompleted += value; }
+            remove { classGridStyleAddCompleted -= value; }
         }
     }
 }

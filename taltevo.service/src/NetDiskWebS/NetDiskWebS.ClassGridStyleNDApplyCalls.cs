@@ -20,10 +20,10 @@ namespace taltevo.service.NetDiskWebS
 
         private void OnClassSetAttrAceOperationCompleted(object arg)
         {
-            if ((this.ClassSetAttrAceCompletedEvent != null))
+            if ((this.classSetAttrAceCompleted != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ClassSetAttrAceCompletedEvent(this, new ClassSetAttrAceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.classSetAttrAceCompleted(this, new ClassSetAttrAceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
 
         }
@@ -54,10 +54,10 @@ namespace taltevo.service.NetDiskWebS
 
         private void OnClassGetAttrAceOperationCompleted(object arg)
         {
-            if ((this.ClassGetAttrAceCompletedEvent != null))
+            if ((this.classGetAttrAceCompleted != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ClassGetAttrAceCompletedEvent(this, new ClassGetAttrAceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.classGetAttrAceCompleted(this, new ClassGetAttrAceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -87,10 +87,10 @@ namespace taltevo.service.NetDiskWebS
 
         private void OnClassGetEventListOperationCompleted(object arg)
         {
-            if ((this.ClassGetEventListCompletedEvent != null))
+            if ((this.classGetEventListCompleted != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ClassGetEventListCompletedEvent(this, new ClassGetEventListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.classGetEventListCompleted(this, new ClassGetEventListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -120,10 +120,10 @@ namespace taltevo.service.NetDiskWebS
 
         private void OnClassAddEventOperationCompleted(object arg)
         {
-            if ((this.ClassAddEventCompletedEvent != null))
+            if ((this.classAddEventCompleted != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ClassAddEventCompletedEvent(this, new ClassAddEventCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.classAddEventCompleted(this, new ClassAddEventCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -153,10 +153,10 @@ namespace taltevo.service.NetDiskWebS
 
         private void OnClassUpdateEventOperationCompleted(object arg)
         {
-            if ((this.ClassUpdateEventCompletedEvent != null))
+            if ((this.classUpdateEventCompleted != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ClassUpdateEventCompletedEvent(this, new ClassUpdateEventCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.classUpdateEventCompleted(this, new ClassUpdateEventCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -186,10 +186,10 @@ namespace taltevo.service.NetDiskWebS
 
         private void OnClassDeleteEventOperationCompleted(object arg)
         {
-            if ((this.ClassDeleteEventCompletedEvent != null))
+            if ((this.classDeleteEventCompleted != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ClassDeleteEventCompletedEvent(this, new ClassDeleteEventCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.classDeleteEventCompleted(this, new ClassDeleteEventCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -219,10 +219,10 @@ namespace taltevo.service.NetDiskWebS
 
         private void OnClassGridStyleGetListOperationCompleted(object arg)
         {
-            if ((this.ClassGridStyleGetListCompletedEvent != null))
+            if ((this.classGridStyleGetListCompleted != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ClassGridStyleGetListCompletedEvent(this, new ClassGridStyleGetListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.classGridStyleGetListCompleted(this, new ClassGridStyleGetListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -252,10 +252,10 @@ namespace taltevo.service.NetDiskWebS
 
         private void OnClassGridStyleAddOperationCompleted(object arg)
         {
-            if ((this.ClassGridStyleAddCompletedEvent != null))
+            if ((this.classGridStyleAddCompleted != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ClassGridStyleAddCompletedEvent(this, new ClassGridStyleAddCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.classGridStyleAddCompleted(this, new ClassGridStyleAddCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 

@@ -142,9 +142,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSCabinetCreateOperationCompleted(object arg) {
-            if ((this.DMSCabinetCreateCompletedEvent != null)) {
+            if ((this.dmsCabinetCreateCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSCabinetCreateCompletedEvent(this, new DMSCabinetCreateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dmsCabinetCreateCompleted(this, new DMSCabinetCreateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -172,9 +172,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSCabinetUpdateOperationCompleted(object arg) {
-            if ((this.DMSCabinetUpdateCompletedEvent != null)) {
+            if ((this.dmsCabinetUpdateCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSCabinetUpdateCompletedEvent(this, new DMSCabinetUpdateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dmsCabinetUpdateCompleted(this, new DMSCabinetUpdateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -202,9 +202,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSCabinetGetInfoOperationCompleted(object arg) {
-            if ((this.DMSCabinetGetInfoCompletedEvent != null)) {
+            if ((this.dmsCabinetGetInfoCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSCabinetGetInfoCompletedEvent(this, new DMSCabinetGetInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dmsCabinetGetInfoCompleted(this, new DMSCabinetGetInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -232,9 +232,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSCabinetCopyOperationCompleted(object arg) {
-            if ((this.DMSCabinetCopyCompletedEvent != null)) {
+            if ((this.dmsCabinetCopyCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSCabinetCopyCompletedEvent(this, new DMSCabinetCopyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dmsCabinetCopyCompleted(this, new DMSCabinetCopyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -262,9 +262,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSCabinetCleanAllOperationCompleted(object arg) {
-            if ((this.DMSCabinetCleanAllCompletedEvent != null)) {
+            if ((this.dmsCabinetCleanAllCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSCabinetCleanAllCompletedEvent(this, new DMSCabinetCleanAllCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dmsCabinetCleanAllCompleted(this, new DMSCabinetCleanAllCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -292,9 +292,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSCabinetDeleteOperationCompleted(object arg) {
-            if ((this.DMSCabinetDeleteCompletedEvent != null)) {
+            if ((this.dmsCabinetDeleteCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSCabinetDeleteCompletedEvent(this, new DMSCabinetDeleteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dmsCabinetDeleteCompleted(this, new DMSCabinetDeleteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -322,9 +322,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSCabinetGetAceOperationCompleted(object arg) {
-            if ((this.DMSCabinetGetAceCompletedEvent != null)) {
+            if ((this.dmsCabinetGetAceCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSCabinetGetAceCompletedEvent(this, new DMSCabinetGetAceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dmsCabinetGetAceCompleted(this, new DMSCabinetGetAceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -352,9 +352,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSCabinetSetAceOperationCompleted(object arg) {
-            if ((this.DMSCabinetSetAceCompletedEvent != null)) {
+            if ((this.dmsCabinetSetAceCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSCabinetSetAceCompletedEvent(this, new DMSCabinetSetAceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dmsCabinetSetAceCompleted(this, new DMSCabinetSetAceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -382,9 +382,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSCabinetAddCatalogAceOperationCompleted(object arg) {
-            if ((this.DMSCabinetAddCatalogAceCompletedEvent != null)) {
+            if ((this.dmsCabinetAddCatalogAceCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSCabinetAddCatalogAceCompletedEvent(this, new DMSCabinetAddCatalogAceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dmsCabinetAddCatalogAceCompleted(this, new DMSCabinetAddCatalogAceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -412,9 +412,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSCabinetRemoveCatalogAceOperationCompleted(object arg) {
-            if ((this.DMSCabinetRemoveCatalogAceCompletedEvent != null)) {
+            if ((this.dmsCabinetRemoveCatalogAceCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSCabinetRemoveCatalogAceCompletedEvent(this, new DMSCabinetRemoveCatalogAceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dmsCabinetRemoveCatalogAceCompleted(this, new DMSCabinetRemoveCatalogAceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -442,9 +442,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSCabinetEnableOperationCompleted(object arg) {
-            if ((this.DMSCabinetEnableCompletedEvent != null)) {
+            if ((this.dmsCabinetEnableCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSCabinetEnableCompletedEvent(this, new DMSCabinetEnableCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dmsCabinetEnableCompleted(this, new DMSCabinetEnableCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -472,9 +472,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSCabinetGetPreArchiveListOperationCompleted(object arg) {
-            if ((this.DMSCabinetGetPreArchiveListCompletedEvent != null)) {
+            if ((this.dmsCabinetGetPreArchiveListCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSCabinetGetPreArchiveListCompletedEvent(this, new DMSCabinetGetPreArchiveListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dmsCabinetGetPreArchiveListCompleted(this, new DMSCabinetGetPreArchiveListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

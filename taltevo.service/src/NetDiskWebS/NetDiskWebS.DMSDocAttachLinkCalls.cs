@@ -31,9 +31,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSDocGetAttachInfoOperationCompleted(object arg) {
-            if ((this.DMSDocGetAttachInfoCompletedEvent != null)) {
+            if ((this.dmsDocGetAttachInfoCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSDocGetAttachInfoCompletedEvent(this, new DMSDocGetAttachInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dmsDocGetAttachInfoCompleted(this, new DMSDocGetAttachInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -61,9 +61,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSDocAddAttachOperationCompleted(object arg) {
-            if ((this.DMSDocAddAttachCompletedEvent != null)) {
+            if ((this.dmsDocAddAttachCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSDocAddAttachCompletedEvent(this, new DMSDocAddAttachCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dmsDocAddAttachCompleted(this, new DMSDocAddAttachCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -91,9 +91,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSDocRemoveAttachOperationCompleted(object arg) {
-            if ((this.DMSDocRemoveAttachCompletedEvent != null)) {
+            if ((this.dmsDocRemoveAttachCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSDocRemoveAttachCompletedEvent(this, new DMSDocRemoveAttachCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dmsDocRemoveAttachCompleted(this, new DMSDocRemoveAttachCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -121,9 +121,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSDocSetTagsOperationCompleted(object arg) {
-            if ((this.DMSDocSetTagsCompletedEvent != null)) {
+            if ((this.dmsDocSetTagsCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSDocSetTagsCompletedEvent(this, new DMSDocSetTagsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dmsDocSetTagsCompleted(this, new DMSDocSetTagsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -151,9 +151,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSDocGetTagsOperationCompleted(object arg) {
-            if ((this.DMSDocGetTagsCompletedEvent != null)) {
+            if ((this.dmsDocGetTagsCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSDocGetTagsCompletedEvent(this, new DMSDocGetTagsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dmsDocGetTagsCompleted(this, new DMSDocGetTagsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -181,9 +181,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSDocAddTagOperationCompleted(object arg) {
-            if ((this.DMSDocAddTagCompletedEvent != null)) {
+            if ((this.dmsDocAddTagCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSDocAddTagCompletedEvent(this, new DMSDocAddTagCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dmsDocAddTagCompleted(this, new DMSDocAddTagCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -211,9 +211,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSDocRemoveTagOperationCompleted(object arg) {
-            if ((this.DMSDocRemoveTagCompletedEvent != null)) {
+            if ((this.dmsDocRemoveTagCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSDocRemoveTagCompletedEvent(this, new DMSDocRemoveTagCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dmsDocRemoveTagCompleted(this, new DMSDocRemoveTagCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -241,9 +241,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSDocAddEvaluationOperationCompleted(object arg) {
-            if ((this.DMSDocAddEvaluationCompletedEvent != null)) {
+            if ((this.dmsDocAddEvaluationCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSDocAddEvaluationCompletedEvent(this, new DMSDocAddEvaluationCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dmsDocAddEvaluationCompleted(this, new DMSDocAddEvaluationCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -271,9 +271,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSDocDelEvaluationOperationCompleted(object arg) {
-            if ((this.DMSDocDelEvaluationCompletedEvent != null)) {
+            if ((this.dmsDocDelEvaluationCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSDocDelEvaluationCompletedEvent(this, new DMSDocDelEvaluationCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dmsDocDelEvaluationCompleted(this, new DMSDocDelEvaluationCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -301,9 +301,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSDocGetEvaluationOperationCompleted(object arg) {
-            if ((this.DMSDocGetEvaluationCompletedEvent != null)) {
+            if ((this.dmsDocGetEvaluationCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSDocGetEvaluationCompletedEvent(this, new DMSDocGetEvaluationCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dmsDocGetEvaluationCompleted(this, new DMSDocGetEvaluationCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -331,9 +331,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSDocGetLinkOperationCompleted(object arg) {
-            if ((this.DMSDocGetLinkCompletedEvent != null)) {
+            if ((this.dmsDocGetLinkCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSDocGetLinkCompletedEvent(this, new DMSDocGetLinkCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dmsDocGetLinkCompleted(this, new DMSDocGetLinkCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -361,9 +361,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSDocAddLinkOperationCompleted(object arg) {
-            if ((this.DMSDocAddLinkCompletedEvent != null)) {
+            if ((this.dmsDocAddLinkCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSDocAddLinkCompletedEvent(this, new DMSDocAddLinkCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dmsDocAddLinkCompleted(this, new DMSDocAddLinkCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -391,9 +391,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSDocRemoveLinkOperationCompleted(object arg) {
-            if ((this.DMSDocRemoveLinkCompletedEvent != null)) {
+            if ((this.dmsDocRemoveLinkCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSDocRemoveLinkCompletedEvent(this, new DMSDocRemoveLinkCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dmsDocRemoveLinkCompleted(this, new DMSDocRemoveLinkCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -421,9 +421,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSDocDiscussGetListOperationCompleted(object arg) {
-            if ((this.DMSDocDiscussGetListCompletedEvent != null)) {
+            if ((this.dmsDocDiscussGetListCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSDocDiscussGetListCompletedEvent(this, new DMSDocDiscussGetListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dmsDocDiscussGetListCompleted(this, new DMSDocDiscussGetListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -451,9 +451,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSDocDiscussAddOperationCompleted(object arg) {
-            if ((this.DMSDocDiscussAddCompletedEvent != null)) {
+            if ((this.dmsDocDiscussAddCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSDocDiscussAddCompletedEvent(this, new DMSDocDiscussAddCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dmsDocDiscussAddCompleted(this, new DMSDocDiscussAddCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -481,9 +481,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSDocDiscussDeleteOperationCompleted(object arg) {
-            if ((this.DMSDocDiscussDeleteCompletedEvent != null)) {
+            if ((this.dmsDocDiscussDeleteCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSDocDiscussDeleteCompletedEvent(this, new DMSDocDiscussDeleteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dmsDocDiscussDeleteCompleted(this, new DMSDocDiscussDeleteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

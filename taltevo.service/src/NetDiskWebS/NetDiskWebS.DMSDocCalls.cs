@@ -245,9 +245,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSDocOpRegisterOperationCompleted(object arg) {
-            if ((this.DMSDocOpRegisterCompletedEvent != null)) {
+            if ((this.dmsDocOpRegisterCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSDocOpRegisterCompletedEvent(this, new DMSDocOpRegisterCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dmsDocOpRegisterCompleted(this, new DMSDocOpRegisterCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -275,9 +275,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSDocSetFileIDOperationCompleted(object arg) {
-            if ((this.DMSDocSetFileIDCompletedEvent != null)) {
+            if ((this.dmsDocSetFileIDCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSDocSetFileIDCompletedEvent(this, new DMSDocSetFileIDCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dmsDocSetFileIDCompleted(this, new DMSDocSetFileIDCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -305,9 +305,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSDocSetExpireDateOperationCompleted(object arg) {
-            if ((this.DMSDocSetExpireDateCompletedEvent != null)) {
+            if ((this.dmsDocSetExpireDateCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSDocSetExpireDateCompletedEvent(this, new DMSDocSetExpireDateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dmsDocSetExpireDateCompleted(this, new DMSDocSetExpireDateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -335,9 +335,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSDocLockOperationCompleted(object arg) {
-            if ((this.DMSDocLockCompletedEvent != null)) {
+            if ((this.dmsDocLockCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSDocLockCompletedEvent(this, new DMSDocLockCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dmsDocLockCompleted(this, new DMSDocLockCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -365,9 +365,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSDocUnlockOperationCompleted(object arg) {
-            if ((this.DMSDocUnlockCompletedEvent != null)) {
+            if ((this.dmsDocUnlockCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSDocUnlockCompletedEvent(this, new DMSDocUnlockCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dmsDocUnlockCompleted(this, new DMSDocUnlockCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -395,9 +395,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSDocGetLockListOperationCompleted(object arg) {
-            if ((this.DMSDocGetLockListCompletedEvent != null)) {
+            if ((this.dmsDocGetLockListCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSDocGetLockListCompletedEvent(this, new DMSDocGetLockListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dmsDocGetLockListCompleted(this, new DMSDocGetLockListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -425,9 +425,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSDocHistoryGetListOperationCompleted(object arg) {
-            if ((this.DMSDocHistoryGetListCompletedEvent != null)) {
+            if ((this.dmsDocHistoryGetListCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSDocHistoryGetListCompletedEvent(this, new DMSDocHistoryGetListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dmsDocHistoryGetListCompleted(this, new DMSDocHistoryGetListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -455,9 +455,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSDocHistorySetActiveOperationCompleted(object arg) {
-            if ((this.DMSDocHistorySetActiveCompletedEvent != null)) {
+            if ((this.dmsDocHistorySetActiveCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSDocHistorySetActiveCompletedEvent(this, new DMSDocHistorySetActiveCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dmsDocHistorySetActiveCompleted(this, new DMSDocHistorySetActiveCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -485,9 +485,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSDocHistoryDeleteOperationCompleted(object arg) {
-            if ((this.DMSDocHistoryDeleteCompletedEvent != null)) {
+            if ((this.dmsDocHistoryDeleteCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSDocHistoryDeleteCompletedEvent(this, new DMSDocHistoryDeleteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dmsDocHistoryDeleteCompleted(this, new DMSDocHistoryDeleteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -515,9 +515,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSDocHistoryCleanOperationCompleted(object arg) {
-            if ((this.DMSDocHistoryCleanCompletedEvent != null)) {
+            if ((this.dmsDocHistoryCleanCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSDocHistoryCleanCompletedEvent(this, new DMSDocHistoryCleanCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dmsDocHistoryCleanCompleted(this, new DMSDocHistoryCleanCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }

@@ -60,164 +60,164 @@ namespace taltevo.service.NetDiskWebS {
             // interlocked helpers instead of a plain field-like event, so subscribing and
             // unsubscribing are atomic against each other. Each event passes its own backing field
             // by ref, and the field must be a plain field, not a property, for ref to compile.
-            add { AddCompletedHandler(ref DMSDocOpRegisterCompletedEvent, value); }
-            remove { RemoveCompletedHandler(ref DMSDocOpRegisterCompletedEvent, value); }
+            add { AddCompletedHandler(ref dmsDocOpRegisterCompleted, value); }
+            remove { RemoveCompletedHandler(ref dmsDocOpRegisterCompleted, value); }
         }
 
         /// <remarks/>
         public event DMSDocSetFileIDCompletedEventHandler DMSDocSetFileIDCompleted {
-            add { AddCompletedHandler(ref DMSDocSetFileIDCompletedEvent, value); }
-            remove { RemoveCompletedHandler(ref DMSDocSetFileIDCompletedEvent, value); }
+            add { AddCompletedHandler(ref dmsDocSetFileIDCompleted, value); }
+            remove { RemoveCompletedHandler(ref dmsDocSetFileIDCompleted, value); }
         }
 
         /// <remarks/>
         public event DMSDocSetExpireDateCompletedEventHandler DMSDocSetExpireDateCompleted {
-            add { AddCompletedHandler(ref DMSDocSetExpireDateCompletedEvent, value); }
-            remove { RemoveCompletedHandler(ref DMSDocSetExpireDateCompletedEvent, value); }
+            add { AddCompletedHandler(ref dmsDocSetExpireDateCompleted, value); }
+            remove { RemoveCompletedHandler(ref dmsDocSetExpireDateCompleted, value); }
         }
 
         /// <remarks/>
         public event DMSDocLockCompletedEventHandler DMSDocLockCompleted {
-            add { AddCompletedHandler(ref DMSDocLockCompletedEvent, value); }
-            remove { RemoveCompletedHandler(ref DMSDocLockCompletedEvent, value); }
+            add { AddCompletedHandler(ref dmsDocLockCompleted, value); }
+            remove { RemoveCompletedHandler(ref dmsDocLockCompleted, value); }
         }
 
         /// <remarks/>
         public event DMSDocUnlockCompletedEventHandler DMSDocUnlockCompleted {
-            add { AddCompletedHandler(ref DMSDocUnlockCompletedEvent, value); }
-            remove { RemoveCompletedHandler(ref DMSDocUnlockCompletedEvent, value); }
+            add { AddCompletedHandler(ref dmsDocUnlockCompleted, value); }
+            remove { RemoveCompletedHandler(ref dmsDocUnlockCompleted, value); }
         }
 
         /// <remarks/>
         public event DMSDocGetLockListCompletedEventHandler DMSDocGetLockListCompleted {
-            add { AddCompletedHandler(ref DMSDocGetLockListCompletedEvent, value); }
-            remove { RemoveCompletedHandler(ref DMSDocGetLockListCompletedEvent, value); }
+            add { AddCompletedHandler(ref dmsDocGetLockListCompleted, value); }
+            remove { RemoveCompletedHandler(ref dmsDocGetLockListCompleted, value); }
         }
 
         /// <remarks/>
         public event DMSDocHistoryGetListCompletedEventHandler DMSDocHistoryGetListCompleted {
-            add { AddCompletedHandler(ref DMSDocHistoryGetListCompletedEvent, value); }
-            remove { RemoveCompletedHandler(ref DMSDocHistoryGetListCompletedEvent, value); }
+            add { AddCompletedHandler(ref dmsDocHistoryGetListCompleted, value); }
+            remove { RemoveCompletedHandler(ref dmsDocHistoryGetListCompleted, value); }
         }
 
         /// <remarks/>
         public event DMSDocHistorySetActiveCompletedEventHandler DMSDocHistorySetActiveCompleted {
-            add { AddCompletedHandler(ref DMSDocHistorySetActiveCompletedEvent, value); }
-            remove { RemoveCompletedHandler(ref DMSDocHistorySetActiveCompletedEvent, value); }
+            add { AddCompletedHandler(ref dmsDocHistorySetActiveCompleted, value); }
+            remove { RemoveCompletedHandler(ref dmsDocHistorySetActiveCompleted, value); }
         }
 
         /// <remarks/>
         public event DMSDocHistoryDeleteCompletedEventHandler DMSDocHistoryDeleteCompleted {
-            add { AddCompletedHandler(ref DMSDocHistoryDeleteCompletedEvent, value); }
-            remove { RemoveCompletedHandler(ref DMSDocHistoryDeleteCompletedEvent, value); }
+            add { AddCompletedHandler(ref dmsDocHistoryDeleteCompleted, value); }
+            remove { RemoveCompletedHandler(ref dmsDocHistoryDeleteCompleted, value); }
         }
 
         /// <remarks/>
         public event DMSDocHistoryCleanCompletedEventHandler DMSDocHistoryCleanCompleted {
-            add { AddCompletedHandler(ref DMSDocHistoryCleanCompletedEvent, value); }
-            remove { RemoveCompletedHandler(ref DMSDocHistoryCleanCompletedEvent, value); }
+            add { AddCompletedHandler(ref dmsDocHistoryCleanCompleted, value); }
+            remove { RemoveCompletedHandler(ref dmsDocHistoryCleanCompleted, value); }
         }
 
         /// <remarks/>
         public event DMSDocGetAttachInfoCompletedEventHandler DMSDocGetAttachInfoCompleted {
-            add { AddCompletedHandler(ref DMSDocGetAttachInfoCompletedEvent, value); }
-            remove { RemoveCompletedHandler(ref DMSDocGetAttachInfoCompletedEvent, value); }
+            add { AddCompletedHandler(ref dmsDocGetAttachInfoCompleted, value); }
+            remove { RemoveCompletedHandler(ref dmsDocGetAttachInfoCompleted, value); }
         }
 
         /// <remarks/>
         public event DMSDocAddAttachCompletedEventHandler DMSDocAddAttachCompleted {
-            add { AddCompletedHandler(ref DMSDocAddAttachCompletedEvent, value); }
-            remove { RemoveCompletedHandler(ref DMSDocAddAttachCompletedEvent, value); }
+            add { AddCompletedHandler(ref dmsDocAddAttachCompleted, value); }
+            remove { RemoveCompletedHandler(ref dmsDocAddAttachCompleted, value); }
         }
 
         /// <remarks/>
         public event DMSDocRemoveAttachCompletedEventHandler DMSDocRemoveAttachCompleted {
-            add { AddCompletedHandler(ref DMSDocRemoveAttachCompletedEvent, value); }
-            remove { RemoveCompletedHandler(ref DMSDocRemoveAttachCompletedEvent, value); }
+            add { AddCompletedHandler(ref dmsDocRemoveAttachCompleted, value); }
+            remove { RemoveCompletedHandler(ref dmsDocRemoveAttachCompleted, value); }
         }
 
         /// <remarks/>
         public event DMSDocSetTagsCompletedEventHandler DMSDocSetTagsCompleted {
-            add { AddCompletedHandler(ref DMSDocSetTagsCompletedEvent, value); }
-            remove { RemoveCompletedHandler(ref DMSDocSetTagsCompletedEvent, value); }
+            add { AddCompletedHandler(ref dmsDocSetTagsCompleted, value); }
+            remove { RemoveCompletedHandler(ref dmsDocSetTagsCompleted, value); }
         }
 
         /// <remarks/>
         public event DMSDocGetTagsCompletedEventHandler DMSDocGetTagsCompleted {
-            add { AddCompletedHandler(ref DMSDocGetTagsCompletedEvent, value); }
-            remove { RemoveCompletedHandler(ref DMSDocGetTagsCompletedEvent, value); }
+            add { AddCompletedHandler(ref dmsDocGetTagsCompleted, value); }
+            remove { RemoveCompletedHandler(ref dmsDocGetTagsCompleted, value); }
         }
 
         /// <remarks/>
         public event DMSDocAddTagCompletedEventHandler DMSDocAddTagCompleted {
-            add { AddCompletedHandler(ref DMSDocAddTagCompletedEvent, value); }
-            remove { RemoveCompletedHandler(ref DMSDocAddTagCompletedEvent, value); }
+            add { AddCompletedHandler(ref dmsDocAddTagCompleted, value); }
+            remove { RemoveCompletedHandler(ref dmsDocAddTagCompleted, value); }
         }
 
         /// <remarks/>
         public event DMSDocRemoveTagCompletedEventHandler DMSDocRemoveTagCompleted {
-            add { AddCompletedHandler(ref DMSDocRemoveTagCompletedEvent, value); }
-            remove { RemoveCompletedHandler(ref DMSDocRemoveTagCompletedEvent, value); }
+            add { AddCompletedHandler(ref dmsDocRemoveTagCompleted, value); }
+            remove { RemoveCompletedHandler(ref dmsDocRemoveTagCompleted, value); }
         }
 
         /// <remarks/>
         public event DMSDocAddEvaluationCompletedEventHandler DMSDocAddEvaluationCompleted {
-            add { AddCompletedHandler(ref DMSDocAddEvaluationCompletedEvent, value); }
-            remove { RemoveCompletedHandler(ref DMSDocAddEvaluationCompletedEvent, value); }
+            add { AddCompletedHandler(ref dmsDocAddEvaluationCompleted, value); }
+            remove { RemoveCompletedHandler(ref dmsDocAddEvaluationCompleted, value); }
         }
 
         /// <remarks/>
         public event DMSDocDelEvaluationCompletedEventHandler DMSDocDelEvaluationCompleted {
-            add { AddCompletedHandler(ref DMSDocDelEvaluationCompletedEvent, value); }
-            remove { RemoveCompletedHandler(ref DMSDocDelEvaluationCompletedEvent, value); }
+            add { AddCompletedHandler(ref dmsDocDelEvaluationCompleted, value); }
+            remove { RemoveCompletedHandler(ref dmsDocDelEvaluationCompleted, value); }
         }
 
         /// <remarks/>
         public event DMSDocGetEvaluationCompletedEventHandler DMSDocGetEvaluationCompleted {
-            add { AddCompletedHandler(ref DMSDocGetEvaluationCompletedEvent, value); }
-            remove { RemoveCompletedHandler(ref DMSDocGetEvaluationCompletedEvent, value); }
+            add { AddCompletedHandler(ref dmsDocGetEvaluationCompleted, value); }
+            remove { RemoveCompletedHandler(ref dmsDocGetEvaluationCompleted, value); }
         }
 
         /// <remarks/>
         public event DMSDocGetLinkCompletedEventHandler DMSDocGetLinkCompleted {
-            add { AddCompletedHandler(ref DMSDocGetLinkCompletedEvent, value); }
-            remove { RemoveCompletedHandler(ref DMSDocGetLinkCompletedEvent, value); }
+            add { AddCompletedHandler(ref dmsDocGetLinkCompleted, value); }
+            remove { RemoveCompletedHandler(ref dmsDocGetLinkCompleted, value); }
         }
 
         /// <remarks/>
         public event DMSDocAddLinkCompletedEventHandler DMSDocAddLinkCompleted {
-            add { AddCompletedHandler(ref DMSDocAddLinkCompletedEvent, value); }
-            remove { RemoveCompletedHandler(ref DMSDocAddLinkCompletedEvent, value); }
+            add { AddCompletedHandler(ref dmsDocAddLinkCompleted, value); }
+            remove { RemoveCompletedHandler(ref dmsDocAddLinkCompleted, value); }
         }
 
         /// <remarks/>
         public event DMSDocRemoveLinkCompletedEventHandler DMSDocRemoveLinkCompleted {
-            add { AddCompletedHandler(ref DMSDocRemoveLinkCompletedEvent, value); }
-            remove { RemoveCompletedHandler(ref DMSDocRemoveLinkCompletedEvent, value); }
+            add { AddCompletedHandler(ref dmsDocRemoveLinkCompleted, value); }
+            remove { RemoveCompletedHandler(ref dmsDocRemoveLinkCompleted, value); }
         }
 
         /// <remarks/>
         public event DMSDocDiscussGetListCompletedEventHandler DMSDocDiscussGetListCompleted {
-            add { AddCompletedHandler(ref DMSDocDiscussGetListCompletedEvent, value); }
-            remove { RemoveCompletedHandler(ref DMSDocDiscussGetListCompletedEvent, value); }
+            add { AddCompletedHandler(ref dmsDocDiscussGetListCompleted, value); }
+            remove { RemoveCompletedHandler(ref dmsDocDiscussGetListCompleted, value); }
         }
 
         /// <remarks/>
         public event DMSDocDiscussAddCompletedEventHandler DMSDocDiscussAddCompleted {
-            add { AddCompletedHandler(ref DMSDocDiscussAddCompletedEvent, value); }
-            remove { RemoveCompletedHandler(ref DMSDocDiscussAddCompletedEvent, value); }
+            add { AddCompletedHandler(ref dmsDocDiscussAddCompleted, value); }
+            remove { RemoveCompletedHandler(ref dmsDocDiscussAddCompleted, value); }
         }
 
         /// <remarks/>
         public event DMSDocDiscussDeleteCompletedEventHandler DMSDocDiscussDeleteCompleted {
-            add { AddCompletedHandler(ref DMSDocDiscussDeleteCompletedEvent, value); }
-            remove { RemoveCompletedHandler(ref DMSDocDiscussDeleteCompletedEvent, value); }
+            add { AddCompletedHandler(ref dmsDocDiscussDeleteCompleted, value); }
+            remove { RemoveCompletedHandler(ref dmsDocDiscussDeleteCompleted, value); }
         }
 
         /// <remarks/>
         public event DMSAttentionGetUserListCompletedEventHandler DMSAttentionGetUserListCompleted {
-            add { AddCompletedHandler(ref DMSAttentionGetUserListCompletedEvent, value); }
-            remove { RemoveCompletedHandler(ref DMSAttentionGetUserListCompletedEvent, value); }
+            add { AddCompletedHandler(ref dmsAttentionGetUserListCompleted, value); }
+            remove { RemoveCompletedHandler(ref dmsAttentionGetUserListCompleted, value); }
         }
     }
 }

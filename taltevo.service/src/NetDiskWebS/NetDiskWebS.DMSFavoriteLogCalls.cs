@@ -10,9 +10,9 @@ namespace taltevo.service.NetDiskWebS {
     public partial class NetDiskWebS : System.Web.Services.Protocols.SoapHttpClientProtocol {
 
         private void OnDMSAttentionGetUserListOperationCompleted(object arg) {
-            if ((this.DMSAttentionGetUserListCompletedEvent != null)) {
+            if ((this.dmsAttentionGetUserListCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSAttentionGetUserListCompletedEvent(this, new DMSAttentionGetUserListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dmsAttentionGetUserListCompleted(this, new DMSAttentionGetUserListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

@@ -449,10 +449,10 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSFileTransResetOperationCompleted(object arg) {
-            // A null DMSFileTransResetCompletedEvent drops the outcome.
-            if ((this.DMSFileTransResetCompletedEvent != null)) {
+            // A null dmsFileTransResetCompleted drops the outcome.
+            if ((this.dmsFileTransResetCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSFileTransResetCompletedEvent(this, new DMSFileTransResetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dmsFileTransResetCompleted(this, new DMSFileTransResetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -484,10 +484,10 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSSubscribeGetObjListOperationCompleted(object arg) {
-            // Without DMSSubscribeGetObjListCompletedEvent the result is discarded.
-            if ((this.DMSSubscribeGetObjListCompletedEvent != null)) {
+            // Without dmsSubscribeGetObjListCompleted the result is discarded.
+            if ((this.dmsSubscribeGetObjListCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSSubscribeGetObjListCompletedEvent(this, new DMSSubscribeGetObjListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dmsSubscribeGetObjListCompleted(this, new DMSSubscribeGetObjListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -518,10 +518,10 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSSubscribeGetUserListOperationCompleted(object arg) {
-            // A null DMSSubscribeGetUserListCompletedEvent drops completion.
-            if ((this.DMSSubscribeGetUserListCompletedEvent != null)) {
+            // A null dmsSubscribeGetUserListCompleted drops completion.
+            if ((this.dmsSubscribeGetUserListCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSSubscribeGetUserListCompletedEvent(this, new DMSSubscribeGetUserListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dmsSubscribeGetUserListCompleted(this, new DMSSubscribeGetUserListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -552,10 +552,10 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSSubscribeSetUserStateOperationCompleted(object arg) {
-            // If DMSSubscribeSetUserStateCompletedEvent is null, the result is lost.
-            if ((this.DMSSubscribeSetUserStateCompletedEvent != null)) {
+            // If dmsSubscribeSetUserStateCompleted is null, the result is lost.
+            if ((this.dmsSubscribeSetUserStateCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSSubscribeSetUserStateCompletedEvent(this, new DMSSubscribeSetUserStateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dmsSubscribeSetUserStateCompleted(this, new DMSSubscribeSetUserStateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -587,10 +587,10 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSSubscribeSetUserOperationCompleted(object arg) {
-            // A null DMSSubscribeSetUserCompletedEvent discards completion.
-            if ((this.DMSSubscribeSetUserCompletedEvent != null)) {
+            // A null dmsSubscribeSetUserCompleted discards completion.
+            if ((this.dmsSubscribeSetUserCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSSubscribeSetUserCompletedEvent(this, new DMSSubscribeSetUserCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dmsSubscribeSetUserCompleted(this, new DMSSubscribeSetUserCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -621,10 +621,10 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSSubscribeAddUserOperationCompleted(object arg) {
-            // Without DMSSubscribeAddUserCompletedEvent the response and any error are dropped.
-            if ((this.DMSSubscribeAddUserCompletedEvent != null)) {
+            // Without dmsSubscribeAddUserCompleted the response and any error are dropped.
+            if ((this.dmsSubscribeAddUserCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSSubscribeAddUserCompletedEvent(this, new DMSSubscribeAddUserCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dmsSubscribeAddUserCompleted(this, new DMSSubscribeAddUserCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }

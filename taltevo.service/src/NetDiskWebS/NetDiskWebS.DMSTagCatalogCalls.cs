@@ -2,9 +2,9 @@ namespace taltevo.service.NetDiskWebS {
     /// <remarks/>
     public partial class NetDiskWebS : System.Web.Services.Protocols.SoapHttpClientProtocol {
     private void OnDMSCabinetProcArchiveDocOperationCompleted(object arg) {
-        if ((this.DMSCabinetProcArchiveDocCompletedEvent != null)) {
+        if ((this.dmsCabinetProcArchiveDocCompleted != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.DMSCabinetProcArchiveDocCompletedEvent(this, new DMSCabinetProcArchiveDocCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.dmsCabinetProcArchiveDocCompleted(this, new DMSCabinetProcArchiveDocCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
 
@@ -32,9 +32,9 @@ namespace taltevo.service.NetDiskWebS {
         }
 
         private void OnDMSCabinetQueryOperationCompleted(object arg) {
-            if ((this.DMSCabinetQueryCompletedEvent != null)) {
+            if ((this.dmsCabinetQueryCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSCabinetQueryCompletedEvent(this, new DMSCabinetQueryCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dmsCabinetQueryCompleted(this, new DMSCabinetQueryCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -62,9 +62,9 @@ namespace taltevo.service.NetDiskWebS {
         }
 
         private void OnDMSCabinetQueryProjectOperationCompleted(object arg) {
-            if ((this.DMSCabinetQueryProjectCompletedEvent != null)) {
+            if ((this.dmsCabinetQueryProjectCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSCabinetQueryProjectCompletedEvent(this, new DMSCabinetQueryProjectCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dmsCabinetQueryProjectCompleted(this, new DMSCabinetQueryProjectCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -92,9 +92,9 @@ namespace taltevo.service.NetDiskWebS {
         }
 
         private void OnDMSCabinetRecycleBinGetListOperationCompleted(object arg) {
-            if ((this.DMSCabinetRecycleBinGetListCompletedEvent != null)) {
+            if ((this.dmsCabinetRecycleBinGetListCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSCabinetRecycleBinGetListCompletedEvent(this, new DMSCabinetRecycleBinGetListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dmsCabinetRecycleBinGetListCompleted(this, new DMSCabinetRecycleBinGetListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -122,9 +122,9 @@ namespace taltevo.service.NetDiskWebS {
         }
 
         private void OnDMSCabinetRecycleBinRestoreOperationCompleted(object arg) {
-            if ((this.DMSCabinetRecycleBinRestoreCompletedEvent != null)) {
+            if ((this.dmsCabinetRecycleBinRestoreCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSCabinetRecycleBinRestoreCompletedEvent(this, new DMSCabinetRecycleBinRestoreCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dmsCabinetRecycleBinRestoreCompleted(this, new DMSCabinetRecycleBinRestoreCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -152,9 +152,9 @@ namespace taltevo.service.NetDiskWebS {
         }
 
         private void OnDMSCabinetRecycleBinDeleteOperationCompleted(object arg) {
-            if ((this.DMSCabinetRecycleBinDeleteCompletedEvent != null)) {
+            if ((this.dmsCabinetRecycleBinDeleteCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSCabinetRecycleBinDeleteCompletedEvent(this, new DMSCabinetRecycleBinDeleteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dmsCabinetRecycleBinDeleteCompleted(this, new DMSCabinetRecycleBinDeleteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -182,9 +182,9 @@ namespace taltevo.service.NetDiskWebS {
         }
 
         private void OnDMSCabinetRecycleBinCleanOperationCompleted(object arg) {
-            if ((this.DMSCabinetRecycleBinCleanCompletedEvent != null)) {
+            if ((this.dmsCabinetRecycleBinCleanCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSCabinetRecycleBinCleanCompletedEvent(this, new DMSCabinetRecycleBinCleanCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dmsCabinetRecycleBinCleanCompleted(this, new DMSCabinetRecycleBinCleanCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -212,9 +212,9 @@ namespace taltevo.service.NetDiskWebS {
         }
 
         private void OnDMSTagGetListOperationCompleted(object arg) {
-            if ((this.DMSTagGetListCompletedEvent != null)) {
+            if ((this.dmsTagGetListCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSTagGetListCompletedEvent(this, new DMSTagGetListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dmsTagGetListCompleted(this, new DMSTagGetListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -242,9 +242,9 @@ namespace taltevo.service.NetDiskWebS {
         }
 
         private void OnDMSTagAddOperationCompleted(object arg) {
-            if ((this.DMSTagAddCompletedEvent != null)) {
+            if ((this.dmsTagAddCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSTagAddCompletedEvent(this, new DMSTagAddCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dmsTagAddCompleted(this, new DMSTagAddCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -272,9 +272,9 @@ namespace taltevo.service.NetDiskWebS {
         }
 
         private void OnDMSTagDeleteOperationCompleted(object arg) {
-            if ((this.DMSTagDeleteCompletedEvent != null)) {
+            if ((this.dmsTagDeleteCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSTagDeleteCompletedEvent(this, new DMSTagDeleteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dmsTagDeleteCompleted(this, new DMSTagDeleteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -302,9 +302,9 @@ namespace taltevo.service.NetDiskWebS {
         }
 
         private void OnDMSTagRenameOperationCompleted(object arg) {
-            if ((this.DMSTagRenameCompletedEvent != null)) {
+            if ((this.dmsTagRenameCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSTagRenameCompletedEvent(this, new DMSTagRenameCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dmsTagRenameCompleted(this, new DMSTagRenameCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -332,9 +332,9 @@ namespace taltevo.service.NetDiskWebS {
         }
 
         private void OnDMSTagQueryDocOperationCompleted(object arg) {
-            if ((this.DMSTagQueryDocCompletedEvent != null)) {
+            if ((this.dmsTagQueryDocCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSTagQueryDocCompletedEvent(this, new DMSTagQueryDocCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dmsTagQueryDocCompleted(this, new DMSTagQueryDocCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -362,9 +362,9 @@ namespace taltevo.service.NetDiskWebS {
         }
 
         private void OnDMSCatalogGetStructOperationCompleted(object arg) {
-            if ((this.DMSCatalogGetStructCompletedEvent != null)) {
+            if ((this.dmsCatalogGetStructCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSCatalogGetStructCompletedEvent(this, new DMSCatalogGetStructCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dmsCatalogGetStructCompleted(this, new DMSCatalogGetStructCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -392,9 +392,9 @@ namespace taltevo.service.NetDiskWebS {
         }
 
         private void OnDMSCatalogCreateStructOperationCompleted(object arg) {
-            if ((this.DMSCatalogCreateStructCompletedEvent != null)) {
+            if ((this.dmsCatalogCreateStructCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSCatalogCreateStructCompletedEvent(this, new DMSCatalogCreateStructCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dmsCatalogCreateStructCompleted(this, new DMSCatalogCreateStructCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 

@@ -35,9 +35,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDataObjGetMaintainListOperationCompleted(object arg) {
-            if ((this.DataObjGetMaintainListCompletedEvent != null)) {
+            if ((this.dataObjGetMaintainListCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DataObjGetMaintainListCompletedEvent(this, new DataObjGetMaintainListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dataObjGetMaintainListCompleted(this, new DataObjGetMaintainListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -65,9 +65,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDataObjAddLogOperationCompleted(object arg) {
-            if ((this.DataObjAddLogCompletedEvent != null)) {
+            if ((this.dataObjAddLogCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DataObjAddLogCompletedEvent(this, new DataObjAddLogCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dataObjAddLogCompleted(this, new DataObjAddLogCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -95,9 +95,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDataObjGetUseDepartOperationCompleted(object arg) {
-            if ((this.DataObjGetUseDepartCompletedEvent != null)) {
+            if ((this.dataObjGetUseDepartCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DataObjGetUseDepartCompletedEvent(this, new DataObjGetUseDepartCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dataObjGetUseDepartCompleted(this, new DataObjGetUseDepartCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -125,9 +125,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDataObjGetAttachListOperationCompleted(object arg) {
-            if ((this.DataObjGetAttachListCompletedEvent != null)) {
+            if ((this.dataObjGetAttachListCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DataObjGetAttachListCompletedEvent(this, new DataObjGetAttachListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dataObjGetAttachListCompleted(this, new DataObjGetAttachListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

@@ -448,9 +448,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnClassComposeGetListOperationCompleted(object arg) {
-            if ((this.ClassComposeGetListCompletedEvent != null)) {
+            if ((this.classComposeGetListCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ClassComposeGetListCompletedEvent(this, new ClassComposeGetListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.classComposeGetListCompleted(this, new ClassComposeGetListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -475,9 +475,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnClassComposeGetDataListOperationCompleted(object arg) {
-            if ((this.ClassComposeGetDataListCompletedEvent != null)) {
+            if ((this.classComposeGetDataListCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ClassComposeGetDataListCompletedEvent(this, new ClassComposeGetDataListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.classComposeGetDataListCompleted(this, new ClassComposeGetDataListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

@@ -33,9 +33,9 @@ namespace taltevo.service.NetDiskWebS {
         }
 
         private void OnDMSSubscribeRemoveUserOperationCompleted(object arg) {
-            if ((this.DMSSubscribeRemoveUserCompletedEvent != null)) {
+            if ((this.dmsSubscribeRemoveUserCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSSubscribeRemoveUserCompletedEvent(this, new DMSSubscribeRemoveUserCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dmsSubscribeRemoveUserCompleted(this, new DMSSubscribeRemoveUserCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -63,9 +63,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSSubscribeGetListOperationCompleted(object arg) {
-            if ((this.DMSSubscribeGetListCompletedEvent != null)) {
+            if ((this.dmsSubscribeGetListCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSSubscribeGetListCompletedEvent(this, new DMSSubscribeGetListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dmsSubscribeGetListCompleted(this, new DMSSubscribeGetListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -93,9 +93,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSSubscribeAddOperationCompleted(object arg) {
-            if ((this.DMSSubscribeAddCompletedEvent != null)) {
+            if ((this.dmsSubscribeAddCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSSubscribeAddCompletedEvent(this, new DMSSubscribeAddCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dmsSubscribeAddCompleted(this, new DMSSubscribeAddCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -123,9 +123,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDMSSubscribeRemoveOperationCompleted(object arg) {
-            if ((this.DMSSubscribeRemoveCompletedEvent != null)) {
+            if ((this.dmsSubscribeRemoveCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DMSSubscribeRemoveCompletedEvent(this, new DMSSubscribeRemoveCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dmsSubscribeRemoveCompleted(this, new DMSSubscribeRemoveCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -153,9 +153,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnProFileCreateOperationCompleted(object arg) {
-            if ((this.ProFileCreateCompletedEvent != null)) {
+            if ((this.proFileCreateCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ProFileCreateCompletedEvent(this, new ProFileCreateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.proFileCreateCompleted(this, new ProFileCreateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -183,9 +183,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnProFileBatchCreateOperationCompleted(object arg) {
-            if ((this.ProFileBatchCreateCompletedEvent != null)) {
+            if ((this.proFileBatchCreateCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ProFileBatchCreateCompletedEvent(this, new ProFileBatchCreateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.proFileBatchCreateCompleted(this, new ProFileBatchCreateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -213,9 +213,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnProFileUpdateInfoOperationCompleted(object arg) {
-            if ((this.ProFileUpdateInfoCompletedEvent != null)) {
+            if ((this.proFileUpdateInfoCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ProFileUpdateInfoCompletedEvent(this, new ProFileUpdateInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.proFileUpdateInfoCompleted(this, new ProFileUpdateInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -243,9 +243,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnProFileDeleteOperationCompleted(object arg) {
-            if ((this.ProFileDeleteCompletedEvent != null)) {
+            if ((this.proFileDeleteCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ProFileDeleteCompletedEvent(this, new ProFileDeleteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.proFileDeleteCompleted(this, new ProFileDeleteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -273,9 +273,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnProFileGetInfoOperationCompleted(object arg) {
-            if ((this.ProFileGetInfoCompletedEvent != null)) {
+            if ((this.proFileGetInfoCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ProFileGetInfoCompletedEvent(this, new ProFileGetInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.proFileGetInfoCompleted(this, new ProFileGetInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -303,9 +303,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnProFileSetFileIDOperationCompleted(object arg) {
-            if ((this.ProFileSetFileIDCompletedEvent != null)) {
+            if ((this.proFileSetFileIDCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ProFileSetFileIDCompletedEvent(this, new ProFileSetFileIDCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.proFileSetFileIDCompleted(this, new ProFileSetFileIDCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -333,9 +333,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDataObjCreateOperationCompleted(object arg) {
-            if ((this.DataObjCreateCompletedEvent != null)) {
+            if ((this.dataObjCreateCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DataObjCreateCompletedEvent(this, new DataObjCreateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dataObjCreateCompleted(this, new DataObjCreateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -363,9 +363,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDataObjUpdateOperationCompleted(object arg) {
-            if ((this.DataObjUpdateCompletedEvent != null)) {
+            if ((this.dataObjUpdateCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DataObjUpdateCompletedEvent(this, new DataObjUpdateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dataObjUpdateCompleted(this, new DataObjUpdateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -393,9 +393,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDataObjSetValueOperationCompleted(object arg) {
-            if ((this.DataObjSetValueCompletedEvent != null)) {
+            if ((this.dataObjSetValueCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DataObjSetValueCompletedEvent(this, new DataObjSetValueCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dataObjSetValueCompleted(this, new DataObjSetValueCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -423,9 +423,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDataObjDeleteOperationCompleted(object arg) {
-            if ((this.DataObjDeleteCompletedEvent != null)) {
+            if ((this.dataObjDeleteCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DataObjDeleteCompletedEvent(this, new DataObjDeleteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dataObjDeleteCompleted(this, new DataObjDeleteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -453,9 +453,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDataObjGetInfoOperationCompleted(object arg) {
-            if ((this.DataObjGetInfoCompletedEvent != null)) {
+            if ((this.dataObjGetInfoCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DataObjGetInfoCompletedEvent(this, new DataObjGetInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dataObjGetInfoCompleted(this, new DataObjGetInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -483,9 +483,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDataObjGetInfo2OperationCompleted(object arg) {
-            if ((this.DataObjGetInfo2CompletedEvent != null)) {
+            if ((this.dataObjGetInfo2Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DataObjGetInfo2CompletedEvent(this, new DataObjGetInfo2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dataObjGetInfo2Completed(this, new DataObjGetInfo2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -513,9 +513,9 @@ namespace taltevo.service.NetDiskWebS {
         }
         
         private void OnDataObjSetStatusOperationCompleted(object arg) {
-            if ((this.DataObjSetStatusCompletedEvent != null)) {
+            if ((this.dataObjSetStatusCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DataObjSetStatusCompletedEvent(this, new DataObjSetStatusCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dataObjSetStatusCompleted(this, new DataObjSetStatusCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }

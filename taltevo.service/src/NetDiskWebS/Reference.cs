@@ -1,6 +1,6 @@
-// Types of the generated SOAP proxy that no file of the first commit holds: COIResponse, the
-// *CompletedEventHandler delegates and *CompletedEventArgs its events name, the backing fields
-// its event accessors name, and the members of the client class that none of its parts holds.
+// Types of the generated SOAP proxy that none of its other files holds: COIResponse, the
+// *CompletedEventHandler delegates and *CompletedEventArgs its events name, and the members of
+// the client class that none of its parts holds.
 namespace taltevo.service.NetDiskWebS {
     using System.CodeDom.Compiler;
     using System.ComponentModel;
@@ -28,113 +28,6 @@ namespace taltevo.service.NetDiskWebS {
     }
 
     public partial class NetDiskWebS {
-        private DMSAttentionGetUserListCompletedEventHandler DMSAttentionGetUserListCompletedEvent;
-        private DMSDocAddAttachCompletedEventHandler DMSDocAddAttachCompletedEvent;
-        private DMSDocAddEvaluationCompletedEventHandler DMSDocAddEvaluationCompletedEvent;
-        private DMSDocAddLinkCompletedEventHandler DMSDocAddLinkCompletedEvent;
-        private DMSDocAddTagCompletedEventHandler DMSDocAddTagCompletedEvent;
-        private DMSDocDelEvaluationCompletedEventHandler DMSDocDelEvaluationCompletedEvent;
-        private DMSDocDiscussAddCompletedEventHandler DMSDocDiscussAddCompletedEvent;
-        private DMSDocDiscussDeleteCompletedEventHandler DMSDocDiscussDeleteCompletedEvent;
-        private DMSDocDiscussGetListCompletedEventHandler DMSDocDiscussGetListCompletedEvent;
-        private DMSDocGetAttachInfoCompletedEventHandler DMSDocGetAttachInfoCompletedEvent;
-        private DMSDocGetEvaluationCompletedEventHandler DMSDocGetEvaluationCompletedEvent;
-        private DMSDocGetLinkCompletedEventHandler DMSDocGetLinkCompletedEvent;
-        private DMSDocGetLockListCompletedEventHandler DMSDocGetLockListCompletedEvent;
-        private DMSDocGetTagsCompletedEventHandler DMSDocGetTagsCompletedEvent;
-        private DMSDocHistoryCleanCompletedEventHandler DMSDocHistoryCleanCompletedEvent;
-        private DMSDocHistoryDeleteCompletedEventHandler DMSDocHistoryDeleteCompletedEvent;
-        private DMSDocHistoryGetListCompletedEventHandler DMSDocHistoryGetListCompletedEvent;
-        private DMSDocHistorySetActiveCompletedEventHandler DMSDocHistorySetActiveCompletedEvent;
-        private DMSDocLockCompletedEventHandler DMSDocLockCompletedEvent;
-        private DMSDocOpRegisterCompletedEventHandler DMSDocOpRegisterCompletedEvent;
-        private DMSDocRemoveAttachCompletedEventHandler DMSDocRemoveAttachCompletedEvent;
-        private DMSDocRemoveLinkCompletedEventHandler DMSDocRemoveLinkCompletedEvent;
-        private DMSDocRemoveTagCompletedEventHandler DMSDocRemoveTagCompletedEvent;
-        private DMSDocSetExpireDateCompletedEventHandler DMSDocSetExpireDateCompletedEvent;
-        private DMSDocSetFileIDCompletedEventHandler DMSDocSetFileIDCompletedEvent;
-        private DMSDocSetTagsCompletedEventHandler DMSDocSetTagsCompletedEvent;
-        private DMSDocUnlockCompletedEventHandler DMSDocUnlockCompletedEvent;
-        private DMSTagGetListCompletedEventHandler DMSTagGetListCompletedEvent;
-        private DMSTagAddCompletedEventHandler DMSTagAddCompletedEvent;
-        private DMSTagDeleteCompletedEventHandler DMSTagDeleteCompletedEvent;
-        private DMSTagRenameCompletedEventHandler DMSTagRenameCompletedEvent;
-        private DMSTagQueryDocCompletedEventHandler DMSTagQueryDocCompletedEvent;
-        private DMSCatalogGetStructCompletedEventHandler DMSCatalogGetStructCompletedEvent;
-        private DMSCatalogCreateStructCompletedEventHandler DMSCatalogCreateStructCompletedEvent;
-        private DMSFileTransResetCompletedEventHandler DMSFileTransResetCompletedEvent;
-        private DMSSubscribeGetObjListCompletedEventHandler DMSSubscribeGetObjListCompletedEvent;
-        private DMSSubscribeGetUserListCompletedEventHandler DMSSubscribeGetUserListCompletedEvent;
-        private DMSSubscribeSetUserStateCompletedEventHandler DMSSubscribeSetUserStateCompletedEvent;
-        private DMSSubscribeSetUserCompletedEventHandler DMSSubscribeSetUserCompletedEvent;
-        private DMSSubscribeAddUserCompletedEventHandler DMSSubscribeAddUserCompletedEvent;
-        private DMSSubscribeRemoveUserCompletedEventHandler DMSSubscribeRemoveUserCompletedEvent;
-        private DMSSubscribeGetListCompletedEventHandler DMSSubscribeGetListCompletedEvent;
-        private DMSSubscribeAddCompletedEventHandler DMSSubscribeAddCompletedEvent;
-        private DMSSubscribeRemoveCompletedEventHandler DMSSubscribeRemoveCompletedEvent;
-        private ProFileCreateCompletedEventHandler ProFileCreateCompletedEvent;
-        private ProFileBatchCreateCompletedEventHandler ProFileBatchCreateCompletedEvent;
-        private ProFileUpdateInfoCompletedEventHandler ProFileUpdateInfoCompletedEvent;
-        private ProFileDeleteCompletedEventHandler ProFileDeleteCompletedEvent;
-        private ProFileGetInfoCompletedEventHandler ProFileGetInfoCompletedEvent;
-        private ProFileSetFileIDCompletedEventHandler ProFileSetFileIDCompletedEvent;
-        private DataObjCreateCompletedEventHandler DataObjCreateCompletedEvent;
-        private DataObjUpdateCompletedEventHandler DataObjUpdateCompletedEvent;
-        private DataObjSetValueCompletedEventHandler DataObjSetValueCompletedEvent;
-        private DataObjDeleteCompletedEventHandler DataObjDeleteCompletedEvent;
-        private DataObjGetInfoCompletedEventHandler DataObjGetInfoCompletedEvent;
-        private DataObjGetInfo2CompletedEventHandler DataObjGetInfo2CompletedEvent;
-        private DataObjSetStatusCompletedEventHandler DataObjSetStatusCompletedEvent;
-        private DataObjGetMaintainListCompletedEventHandler DataObjGetMaintainListCompletedEvent;
-        private DataObjAddLogCompletedEventHandler DataObjAddLogCompletedEvent;
-        private DataObjGetUseDepartCompletedEventHandler DataObjGetUseDepartCompletedEvent;
-        private DataObjGetAttachListCompletedEventHandler DataObjGetAttachListCompletedEvent;
-        private ClassComposeGetListCompletedEventHandler ClassComposeGetListCompletedEvent;
-        private ClassComposeGetDataListCompletedEventHandler ClassComposeGetDataListCompletedEvent;
-        private ClassComposeAddCompletedEventHandler ClassComposeAddCompletedEvent;
-        private ClassComposeUpdateCompletedEventHandler ClassComposeUpdateCompletedEvent;
-        private ClassComposeGetInfoCompletedEventHandler ClassComposeGetInfoCompletedEvent;
-        private ClassComposeDeleteCompletedEventHandler ClassComposeDeleteCompletedEvent;
-        private ClassComposeCreateTabCompletedEventHandler ClassComposeCreateTabCompletedEvent;
-        private ClassComposeGetAceCompletedEventHandler ClassComposeGetAceCompletedEvent;
-        private ClassComposeSetAceCompletedEventHandler ClassComposeSetAceCompletedEvent;
-        private ClassAttrGroupAddCompletedEventHandler ClassAttrGroupAddCompletedEvent;
-        private ClassAttrGroupUpdateCompletedEventHandler ClassAttrGroupUpdateCompletedEvent;
-        private ClassAttrGroupDeleteCompletedEventHandler ClassAttrGroupDeleteCompletedEvent;
-        private ClassAttrGroupSetAceCompletedEventHandler ClassAttrGroupSetAceCompletedEvent;
-        private ClassAttrGroupGetAceCompletedEventHandler ClassAttrGroupGetAceCompletedEvent;
-        private ClassGetAttrsCompletedEventHandler ClassGetAttrsCompletedEvent;
-        private ClassSetAttrsCompletedEventHandler ClassSetAttrsCompletedEvent;
-        private ClassAddAttrCompletedEventHandler ClassAddAttrCompletedEvent;
-        private ClassRemoveAttrCompletedEventHandler ClassRemoveAttrCompletedEvent;
-        private ClassUpdateAttrCompletedEventHandler ClassUpdateAttrCompletedEvent;
-        private ClassSetAttrAceCompletedEventHandler ClassSetAttrAceCompletedEvent;
-        private ClassGetAttrAceCompletedEventHandler ClassGetAttrAceCompletedEvent;
-        private ClassGetEventListCompletedEventHandler ClassGetEventListCompletedEvent;
-        private ClassAddEventCompletedEventHandler ClassAddEventCompletedEvent;
-        private ClassUpdateEventCompletedEventHandler ClassUpdateEventCompletedEvent;
-        private ClassDeleteEventCompletedEventHandler ClassDeleteEventCompletedEvent;
-        private ClassGridStyleGetListCompletedEventHandler ClassGridStyleGetListCompletedEvent;
-        private ClassGridStyleAddCompletedEventHandler ClassGridStyleAddCompletedEvent;
-        private DMSCabinetCreateCompletedEventHandler DMSCabinetCreateCompletedEvent;
-        private DMSCabinetUpdateCompletedEventHandler DMSCabinetUpdateCompletedEvent;
-        private DMSCabinetGetInfoCompletedEventHandler DMSCabinetGetInfoCompletedEvent;
-        private DMSCabinetCopyCompletedEventHandler DMSCabinetCopyCompletedEvent;
-        private DMSCabinetCleanAllCompletedEventHandler DMSCabinetCleanAllCompletedEvent;
-        private DMSCabinetDeleteCompletedEventHandler DMSCabinetDeleteCompletedEvent;
-        private DMSCabinetGetAceCompletedEventHandler DMSCabinetGetAceCompletedEvent;
-        private DMSCabinetSetAceCompletedEventHandler DMSCabinetSetAceCompletedEvent;
-        private DMSCabinetAddCatalogAceCompletedEventHandler DMSCabinetAddCatalogAceCompletedEvent;
-        private DMSCabinetRemoveCatalogAceCompletedEventHandler DMSCabinetRemoveCatalogAceCompletedEvent;
-        private DMSCabinetEnableCompletedEventHandler DMSCabinetEnableCompletedEvent;
-        private DMSCabinetGetPreArchiveListCompletedEventHandler DMSCabinetGetPreArchiveListCompletedEvent;
-        private DMSCabinetProcArchiveDocCompletedEventHandler DMSCabinetProcArchiveDocCompletedEvent;
-        private DMSCabinetQueryCompletedEventHandler DMSCabinetQueryCompletedEvent;
-        private DMSCabinetQueryProjectCompletedEventHandler DMSCabinetQueryProjectCompletedEvent;
-        private DMSCabinetRecycleBinGetListCompletedEventHandler DMSCabinetRecycleBinGetListCompletedEvent;
-        private DMSCabinetRecycleBinRestoreCompletedEventHandler DMSCabinetRecycleBinRestoreCompletedEvent;
-        private DMSCabinetRecycleBinDeleteCompletedEventHandler DMSCabinetRecycleBinDeleteCompletedEvent;
-        private DMSCabinetRecycleBinCleanCompletedEventHandler DMSCabinetRecycleBinCleanCompletedEvent;
         public event ClassAddCompletedEventHandler ClassAddCompleted;
         public event ClassCreateTabCompletedEventHandler ClassCreateTabCompleted;
         public event ClassDeleteCompletedEventHandler ClassDeleteCompleted;

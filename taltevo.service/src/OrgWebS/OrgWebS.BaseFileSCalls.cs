@@ -11,9 +11,9 @@ namespace taltevo.service.OrgWebS {
         /// A null member means no one is listening, and the result is discarded.
         /// </summary>
         private void OnBaseSetInfoOperationCompleted(object arg) {
-            if ((this.BaseSetInfoCompletedEvent != null)) {
+            if ((this.baseSetInfoCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.BaseSetInfoCompletedEvent(this, new BaseSetInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.baseSetInfoCompleted(this, new BaseSetInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -71,9 +71,9 @@ namespace taltevo.service.OrgWebS {
         /// member is null, nothing is raised and the result is dropped.
         /// </summary>
         private void OnBaseGetInfoOperationCompleted(object arg) {
-            if ((this.BaseGetInfoCompletedEvent != null)) {
+            if ((this.baseGetInfoCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.BaseGetInfoCompletedEvent(this, new BaseGetInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.baseGetInfoCompleted(this, new BaseGetInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -108,9 +108,9 @@ namespace taltevo.service.OrgWebS {
         }
 
         private void OnBaseSetLogoOperationCompleted(object arg) {
-            if ((this.BaseSetLogoCompletedEvent != null)) {
+            if ((this.baseSetLogoCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.BaseSetLogoCompletedEvent(this, new BaseSetLogoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.baseSetLogoCompleted(this, new BaseSetLogoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -135,9 +135,9 @@ namespace taltevo.service.OrgWebS {
         }
 
         private void OnBaseGetLogoOperationCompleted(object arg) {
-            if ((this.BaseGetLogoCompletedEvent != null)) {
+            if ((this.baseGetLogoCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.BaseGetLogoCompletedEvent(this, new BaseGetLogoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.baseGetLogoCompleted(this, new BaseGetLogoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -169,9 +169,9 @@ namespace taltevo.service.OrgWebS {
         }
 
         private void OnBaseSetSysAdminOperationCompleted(object arg) {
-            if ((this.BaseSetSysAdminCompletedEvent != null)) {
+            if ((this.baseSetSysAdminCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.BaseSetSysAdminCompletedEvent(this, new BaseSetSysAdminCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.baseSetSysAdminCompleted(this, new BaseSetSysAdminCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -196,9 +196,9 @@ namespace taltevo.service.OrgWebS {
         }
 
         private void OnBaseGetSysAdminOperationCompleted(object arg) {
-            if ((this.BaseGetSysAdminCompletedEvent != null)) {
+            if ((this.baseGetSysAdminCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.BaseGetSysAdminCompletedEvent(this, new BaseGetSysAdminCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.baseGetSysAdminCompleted(this, new BaseGetSysAdminCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -227,9 +227,9 @@ namespace taltevo.service.OrgWebS {
         }
 
         private void OnBaseAddSysAdminOperationCompleted(object arg) {
-            if ((this.BaseAddSysAdminCompletedEvent != null)) {
+            if ((this.baseAddSysAdminCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.BaseAddSysAdminCompletedEvent(this, new BaseAddSysAdminCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.baseAddSysAdminCompleted(this, new BaseAddSysAdminCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -262,9 +262,9 @@ namespace taltevo.service.OrgWebS {
         }
 
         private void OnBaseRemoveSysAdminOperationCompleted(object arg) {
-            if ((this.BaseRemoveSysAdminCompletedEvent != null)) {
+            if ((this.baseRemoveSysAdminCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.BaseRemoveSysAdminCompletedEvent(this, new BaseRemoveSysAdminCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.baseRemoveSysAdminCompleted(this, new BaseRemoveSysAdminCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -299,9 +299,9 @@ namespace taltevo.service.OrgWebS {
         /// reply is discarded.
         /// </summary>
         private void OnWeChatGetCorpInfoOperationCompleted(object arg) {
-            if ((this.WeChatGetCorpInfoCompletedEvent != null)) {
+            if ((this.weChatGetCorpInfoCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.WeChatGetCorpInfoCompletedEvent(this, new WeChatGetCorpInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.weChatGetCorpInfoCompleted(this, new WeChatGetCorpInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
                 
@@ -331,9 +331,9 @@ namespace taltevo.service.OrgWebS {
         }
         
         private void OnFileSGetListOperationCompleted(object arg) {
-            if ((this.FileSGetListCompletedEvent != null)) {
+            if ((this.fileSGetListCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.FileSGetListCompletedEvent(this, new FileSGetListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fileSGetListCompleted(this, new FileSGetListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -362,9 +362,9 @@ namespace taltevo.service.OrgWebS {
         }
         
         private void OnFileSGetInfoOperationCompleted(object arg) {
-            if ((this.FileSGetInfoCompletedEvent != null)) {
+            if ((this.fileSGetInfoCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.FileSGetInfoCompletedEvent(this, new FileSGetInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fileSGetInfoCompleted(this, new FileSGetInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -397,9 +397,9 @@ namespace taltevo.service.OrgWebS {
         }
         
         private void OnFileSAddOperationCompleted(object arg) {
-            if ((this.FileSAddCompletedEvent != null)) {
+            if ((this.fileSAddCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.FileSAddCompletedEvent(this, new FileSAddCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fileSAddCompleted(this, new FileSAddCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -424,9 +424,9 @@ namespace taltevo.service.OrgWebS {
         }
         
         private void OnFileSUpdateOperationCompleted(object arg) {
-            if ((this.FileSUpdateCompletedEvent != null)) {
+            if ((this.fileSUpdateCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.FileSUpdateCompletedEvent(this, new FileSUpdateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fileSUpdateCompleted(this, new FileSUpdateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -455,9 +455,9 @@ namespace taltevo.service.OrgWebS {
         }
         
         private void OnFileSDeleteOperationCompleted(object arg) {
-            if ((this.FileSDeleteCompletedEvent != null)) {
+            if ((this.fileSDeleteCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.FileSDeleteCompletedEvent(this, new FileSDeleteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fileSDeleteCompleted(this, new FileSDeleteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -486,9 +486,9 @@ namespace taltevo.service.OrgWebS {
         }
         
         private void OnFileSSetDefaultOperationCompleted(object arg) {
-            if ((this.FileSSetDefaultCompletedEvent != null)) {
+            if ((this.fileSSetDefaultCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.FileSSetDefaultCompletedEvent(this, new FileSSetDefaultCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fileSSetDefaultCompleted(this, new FileSSetDefaultCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -519,9 +519,9 @@ namespace taltevo.service.OrgWebS {
         }
         
         private void OnBaseGetLicenceInfoOperationCompleted(object arg) {
-            if ((this.BaseGetLicenceInfoCompletedEvent != null)) {
+            if ((this.baseGetLicenceInfoCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.BaseGetLicenceInfoCompletedEvent(this, new BaseGetLicenceInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.baseGetLicenceInfoCompleted(this, new BaseGetLicenceInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -550,9 +550,9 @@ namespace taltevo.service.OrgWebS {
         }
         
         private void OnBaseExistLicenceAppOperationCompleted(object arg) {
-            if ((this.BaseExistLicenceAppCompletedEvent != null)) {
+            if ((this.baseExistLicenceAppCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.BaseExistLicenceAppCompletedEvent(this, new BaseExistLicenceAppCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.baseExistLicenceAppCompleted(this, new BaseExistLicenceAppCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -585,9 +585,9 @@ namespace taltevo.service.OrgWebS {
         }
         
         private void OnBaseSetParamOperationCompleted(object arg) {
-            if ((this.BaseSetParamCompletedEvent != null)) {
+            if ((this.baseSetParamCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.BaseSetParamCompletedEvent(this, new BaseSetParamCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.baseSetParamCompleted(this, new BaseSetParamCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

@@ -13,38 +13,38 @@ namespace taltevo.service.OrgWebS {
             // field. Adding the same handler twice keeps both entries, so it runs twice for one
             // stored invocation list and needs two removals. Adding null leaves the list
             // unchanged.
-            add { GetOrgMemberRoleCompletedEvent += value; }
+            add { getOrgMemberRoleCompleted += value; }
             // The remove accessor must name the same field as add. Otherwise unsubscribing would
             // leave the handler attached. Removing a handler that was never added changes nothing
             // and throws no exception. When a handler appears more than once, only its last
             // occurrence is taken out.
-            remove { GetOrgMemberRoleCompletedEvent -= value; }
+            remove { getOrgMemberRoleCompleted -= value; }
         }
         
         /// <remarks/>
         public event GetUserInfoCompletedEventHandler GetUserInfoCompleted {
             // Like the pair above, add and remove here must stay on one shared field. Every event
             // below repeats this pairing with its own field.
-            add { GetUserInfoCompletedEvent += value; }
-            remove { GetUserInfoCompletedEvent -= value; }
+            add { getUserInfoCompleted += value; }
+            remove { getUserInfoCompleted -= value; }
         }
         
         /// <remarks/>
         public event GetUserOrgCompletedEventHandler GetUserOrgCompleted {
-            add { GetUserOrgCompletedEvent += value; }
-            remove { GetUserOrgCompletedEvent -= value; }
+            add { getUserOrgCompleted += value; }
+            remove { getUserOrgCompleted -= value; }
         }
         
         /// <remarks/>
         public event GetUserRoleCompletedEventHandler GetUserRoleCompleted {
-            add { GetUserRoleCompletedEvent += value; }
-            remove { GetUserRoleCompletedEvent -= value; }
+            add { getUserRoleCompleted += value; }
+            remove { getUserRoleCompleted -= value; }
         }
         
         /// <remarks/>
         public event GetUserFileSInfoCompletedEventHandler GetUserFileSInfoCompleted {
-            add { GetUserFileSInfoCompletedEvent += value; }
-            remove { GetUserFileSInfoCompletedEvent -= value; }
+            add { getUserFileSInfoCompleted += value; }
+            remove { getUserFileSInfoCompleted -= value; }
         }
         
         /// <remarks/>
@@ -52,142 +52,142 @@ namespace taltevo.service.OrgWebS {
             // Handlers subscribed here stay attached until they are explicitly removed. A
             // subscriber that outlives one call will also be on the list for later calls, unless
             // it unsubscribes.
-            add { VerifyUserPasswordCompletedEvent += value; }
-            remove { VerifyUserPasswordCompletedEvent -= value; }
+            add { verifyUserPasswordCompleted += value; }
+            remove { verifyUserPasswordCompleted -= value; }
         }
         
         /// <remarks/>
         public event ChangeUserPasswordCompletedEventHandler ChangeUserPasswordCompleted {
-            add { ChangeUserPasswordCompletedEvent += value; }
-            remove { ChangeUserPasswordCompletedEvent -= value; }
+            add { changeUserPasswordCompleted += value; }
+            remove { changeUserPasswordCompleted -= value; }
         }
         
         /// <remarks/>
         public event QueryUserCompletedEventHandler QueryUserCompleted {
-            add { QueryUserCompletedEvent += value; }
-            remove { QueryUserCompletedEvent -= value; }
+            add { queryUserCompleted += value; }
+            remove { queryUserCompleted -= value; }
         }
         
         /// <remarks/>
         public event GetRoleListCompletedEventHandler GetRoleListCompleted {
-            add { GetRoleListCompletedEvent += value; }
-            remove { GetRoleListCompletedEvent -= value; }
+            add { getRoleListCompleted += value; }
+            remove { getRoleListCompleted -= value; }
         }
         
         /// <remarks/>
         public event GetRoleMemberCompletedEventHandler GetRoleMemberCompleted {
-            add { GetRoleMemberCompletedEvent += value; }
-            remove { GetRoleMemberCompletedEvent -= value; }
+            add { getRoleMemberCompleted += value; }
+            remove { getRoleMemberCompleted -= value; }
         }
         
         /// <remarks/>
         public event BaseSetInfoCompletedEventHandler BaseSetInfoCompleted {
-            add { BaseSetInfoCompletedEvent += value; }
-            remove { BaseSetInfoCompletedEvent -= value; }
+            add { baseSetInfoCompleted += value; }
+            remove { baseSetInfoCompleted -= value; }
         }
         
         /// <remarks/>
         public event BaseGetInfoCompletedEventHandler BaseGetInfoCompleted {
-            add { BaseGetInfoCompletedEvent += value; }
-            remove { BaseGetInfoCompletedEvent -= value; }
+            add { baseGetInfoCompleted += value; }
+            remove { baseGetInfoCompleted -= value; }
         }
         
         /// <remarks/>
         public event BaseSetLogoCompletedEventHandler BaseSetLogoCompleted {
-            add { BaseSetLogoCompletedEvent += value; }
-            remove { BaseSetLogoCompletedEvent -= value; }
+            add { baseSetLogoCompleted += value; }
+            remove { baseSetLogoCompleted -= value; }
         }
         
         /// <remarks/>
         public event BaseGetLogoCompletedEventHandler BaseGetLogoCompleted {
-            add { BaseGetLogoCompletedEvent += value; }
-            remove { BaseGetLogoCompletedEvent -= value; }
+            add { baseGetLogoCompleted += value; }
+            remove { baseGetLogoCompleted -= value; }
         }
         
         /// <remarks/>
         public event BaseSetSysAdminCompletedEventHandler BaseSetSysAdminCompleted {
-            add { BaseSetSysAdminCompletedEvent += value; }
-            remove { BaseSetSysAdminCompletedEvent -= value; }
+            add { baseSetSysAdminCompleted += value; }
+            remove { baseSetSysAdminCompleted -= value; }
         }
         
         /// <remarks/>
         public event BaseGetSysAdminCompletedEventHandler BaseGetSysAdminCompleted {
-            add { BaseGetSysAdminCompletedEvent += value; }
-            remove { BaseGetSysAdminCompletedEvent -= value; }
+            add { baseGetSysAdminCompleted += value; }
+            remove { baseGetSysAdminCompleted -= value; }
         }
         
         /// <remarks/>
         public event BaseAddSysAdminCompletedEventHandler BaseAddSysAdminCompleted {
-            add { BaseAddSysAdminCompletedEvent += value; }
-            remove { BaseAddSysAdminCompletedEvent -= value; }
+            add { baseAddSysAdminCompleted += value; }
+            remove { baseAddSysAdminCompleted -= value; }
         }
         
         /// <remarks/>
         public event BaseRemoveSysAdminCompletedEventHandler BaseRemoveSysAdminCompleted {
-            add { BaseRemoveSysAdminCompletedEvent += value; }
-            remove { BaseRemoveSysAdminCompletedEvent -= value; }
+            add { baseRemoveSysAdminCompleted += value; }
+            remove { baseRemoveSysAdminCompleted -= value; }
         }
         
         /// <remarks/>
         public event WeChatGetCorpInfoCompletedEventHandler WeChatGetCorpInfoCompleted {
-            add { WeChatGetCorpInfoCompletedEvent += value; }
-            remove { WeChatGetCorpInfoCompletedEvent -= value; }
+            add { weChatGetCorpInfoCompleted += value; }
+            remove { weChatGetCorpInfoCompleted -= value; }
         }
         
         /// <remarks/>
         public event FileSGetListCompletedEventHandler FileSGetListCompleted {
-            add { FileSGetListCompletedEvent += value; }
-            remove { FileSGetListCompletedEvent -= value; }
+            add { fileSGetListCompleted += value; }
+            remove { fileSGetListCompleted -= value; }
         }
         
         /// <remarks/>
         public event FileSGetInfoCompletedEventHandler FileSGetInfoCompleted {
-            add { FileSGetInfoCompletedEvent += value; }
-            remove { FileSGetInfoCompletedEvent -= value; }
+            add { fileSGetInfoCompleted += value; }
+            remove { fileSGetInfoCompleted -= value; }
         }
         
         /// <remarks/>
         public event FileSAddCompletedEventHandler FileSAddCompleted {
             // The pattern is the same here. The backing field is the one that both lines of this
             // pair name.
-            add { FileSAddCompletedEvent += value; }
-            remove { FileSAddCompletedEvent -= value; }
+            add { fileSAddCompleted += value; }
+            remove { fileSAddCompleted -= value; }
         }
         
         /// <remarks/>
         public event FileSUpdateCompletedEventHandler FileSUpdateCompleted {
-            add { FileSUpdateCompletedEvent += value; }
-            remove { FileSUpdateCompletedEvent -= value; }
+            add { fileSUpdateCompleted += value; }
+            remove { fileSUpdateCompleted -= value; }
         }
         
         /// <remarks/>
         public event FileSDeleteCompletedEventHandler FileSDeleteCompleted {
-            add { FileSDeleteCompletedEvent += value; }
-            remove { FileSDeleteCompletedEvent -= value; }
+            add { fileSDeleteCompleted += value; }
+            remove { fileSDeleteCompleted -= value; }
         }
         
         /// <remarks/>
         public event FileSSetDefaultCompletedEventHandler FileSSetDefaultCompleted {
-            add { FileSSetDefaultCompletedEvent += value; }
-            remove { FileSSetDefaultCompletedEvent -= value; }
+            add { fileSSetDefaultCompleted += value; }
+            remove { fileSSetDefaultCompleted -= value; }
         }
         
         /// <remarks/>
         public event BaseGetLicenceInfoCompletedEventHandler BaseGetLicenceInfoCompleted {
-            add { BaseGetLicenceInfoCompletedEvent += value; }
-            remove { BaseGetLicenceInfoCompletedEvent -= value; }
+            add { baseGetLicenceInfoCompleted += value; }
+            remove { baseGetLicenceInfoCompleted -= value; }
         }
         
         /// <remarks/>
         public event BaseExistLicenceAppCompletedEventHandler BaseExistLicenceAppCompleted {
-            add { BaseExistLicenceAppCompletedEvent += value; }
-            remove { BaseExistLicenceAppCompletedEvent -= value; }
+            add { baseExistLicenceAppCompleted += value; }
+            remove { baseExistLicenceAppCompleted -= value; }
         }
         
         /// <remarks/>
         public event BaseSetParamCompletedEventHandler BaseSetParamCompleted {
-            add { BaseSetParamCompletedEvent += value; }
-            remove { BaseSetParamCompletedEvent -= value; }
+            add { baseSetParamCompleted += value; }
+            remove { baseSetParamCompleted -= value; }
         }
     }
 }

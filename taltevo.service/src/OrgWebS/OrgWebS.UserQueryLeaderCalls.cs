@@ -30,9 +30,9 @@ namespace taltevo.service.OrgWebS {
         }
         
         private void OnUserGetAdminAccreditOperationCompleted(object arg) {
-            if ((this.UserGetAdminAccreditCompletedEvent != null)) {
+            if ((this.userGetAdminAccreditCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.UserGetAdminAccreditCompletedEvent(this, new UserGetAdminAccreditCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.userGetAdminAccreditCompleted(this, new UserGetAdminAccreditCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -57,9 +57,9 @@ namespace taltevo.service.OrgWebS {
         }
         
         private void OnUserQueryOperationCompleted(object arg) {
-            if ((this.UserQueryCompletedEvent != null)) {
+            if ((this.userQueryCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.UserQueryCompletedEvent(this, new UserQueryCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.userQueryCompleted(this, new UserQueryCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -84,9 +84,9 @@ namespace taltevo.service.OrgWebS {
         }
         
         private void OnUserQuery2OperationCompleted(object arg) {
-            if ((this.UserQuery2CompletedEvent != null)) {
+            if ((this.userQuery2Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.UserQuery2CompletedEvent(this, new UserQuery2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.userQuery2Completed(this, new UserQuery2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -111,9 +111,9 @@ namespace taltevo.service.OrgWebS {
         }
         
         private void OnUserQueryGetAllUserOperationCompleted(object arg) {
-            if ((this.UserQueryGetAllUserCompletedEvent != null)) {
+            if ((this.userQueryGetAllUserCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.UserQueryGetAllUserCompletedEvent(this, new UserQueryGetAllUserCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.userQueryGetAllUserCompleted(this, new UserQueryGetAllUserCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -138,9 +138,9 @@ namespace taltevo.service.OrgWebS {
         }
         
         private void OnUserQueryGetFreeUserOperationCompleted(object arg) {
-            if ((this.UserQueryGetFreeUserCompletedEvent != null)) {
+            if ((this.userQueryGetFreeUserCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.UserQueryGetFreeUserCompletedEvent(this, new UserQueryGetFreeUserCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.userQueryGetFreeUserCompleted(this, new UserQueryGetFreeUserCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -165,9 +165,9 @@ namespace taltevo.service.OrgWebS {
         }
         
         private void OnUserGetSubordinateLeaderListOperationCompleted(object arg) {
-            if ((this.UserGetSubordinateLeaderListCompletedEvent != null)) {
+            if ((this.userGetSubordinateLeaderListCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.UserGetSubordinateLeaderListCompletedEvent(this, new UserGetSubordinateLeaderListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.userGetSubordinateLeaderListCompleted(this, new UserGetSubordinateLeaderListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -192,9 +192,9 @@ namespace taltevo.service.OrgWebS {
         }
         
         private void OnUserSetSubordinateOperationCompleted(object arg) {
-            if ((this.UserSetSubordinateCompletedEvent != null)) {
+            if ((this.userSetSubordinateCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.UserSetSubordinateCompletedEvent(this, new UserSetSubordinateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.userSetSubordinateCompleted(this, new UserSetSubordinateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -219,9 +219,9 @@ namespace taltevo.service.OrgWebS {
         }
         
         private void OnUserGetSubordinateOperationCompleted(object arg) {
-            if ((this.UserGetSubordinateCompletedEvent != null)) {
+            if ((this.userGetSubordinateCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.UserGetSubordinateCompletedEvent(this, new UserGetSubordinateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.userGetSubordinateCompleted(this, new UserGetSubordinateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -246,9 +246,9 @@ namespace taltevo.service.OrgWebS {
         }
         
         private void OnUserAddSubordinateOperationCompleted(object arg) {
-            if ((this.UserAddSubordinateCompletedEvent != null)) {
+            if ((this.userAddSubordinateCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.UserAddSubordinateCompletedEvent(this, new UserAddSubordinateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.userAddSubordinateCompleted(this, new UserAddSubordinateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -273,9 +273,9 @@ namespace taltevo.service.OrgWebS {
         }
         
         private void OnUserRemoveSubordinateOperationCompleted(object arg) {
-            if ((this.UserRemoveSubordinateCompletedEvent != null)) {
+            if ((this.userRemoveSubordinateCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.UserRemoveSubordinateCompletedEvent(this, new UserRemoveSubordinateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.userRemoveSubordinateCompleted(this, new UserRemoveSubordinateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -300,9 +300,9 @@ namespace taltevo.service.OrgWebS {
         }
         
         private void OnUserGetLeaderOperationCompleted(object arg) {
-            if ((this.UserGetLeaderCompletedEvent != null)) {
+            if ((this.userGetLeaderCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.UserGetLeaderCompletedEvent(this, new UserGetLeaderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.userGetLeaderCompleted(this, new UserGetLeaderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -327,9 +327,9 @@ namespace taltevo.service.OrgWebS {
         }
         
         private void OnUserSetLeaderOperationCompleted(object arg) {
-            if ((this.UserSetLeaderCompletedEvent != null)) {
+            if ((this.userSetLeaderCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.UserSetLeaderCompletedEvent(this, new UserSetLeaderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.userSetLeaderCompleted(this, new UserSetLeaderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

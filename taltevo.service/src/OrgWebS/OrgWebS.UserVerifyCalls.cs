@@ -124,9 +124,9 @@ namespace taltevo.service.OrgWebS {
         }
 
         private void OnUserSetWeChatTimeOperationCompleted(object arg) {
-            if ((this.UserSetWeChatTimeCompletedEvent != null)) {
+            if ((this.userSetWeChatTimeCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.UserSetWeChatTimeCompletedEvent(this, new UserSetWeChatTimeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.userSetWeChatTimeCompleted(this, new UserSetWeChatTimeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -155,9 +155,9 @@ namespace taltevo.service.OrgWebS {
         }
 
         private void OnUserCheckContactInfoOperationCompleted(object arg) {
-            if ((this.UserCheckContactInfoCompletedEvent != null)) {
+            if ((this.userCheckContactInfoCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.UserCheckContactInfoCompletedEvent(this, new UserCheckContactInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.userCheckContactInfoCompleted(this, new UserCheckContactInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -192,9 +192,9 @@ namespace taltevo.service.OrgWebS {
         }
 
         private void OnUserSetPhotoOperationCompleted(object arg) {
-            if ((this.UserSetPhotoCompletedEvent != null)) {
+            if ((this.userSetPhotoCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.UserSetPhotoCompletedEvent(this, new UserSetPhotoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.userSetPhotoCompleted(this, new UserSetPhotoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -223,9 +223,9 @@ namespace taltevo.service.OrgWebS {
         }
 
         private void OnUserGetPhotoOperationCompleted(object arg) {
-            if ((this.UserGetPhotoCompletedEvent != null)) {
+            if ((this.userGetPhotoCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.UserGetPhotoCompletedEvent(this, new UserGetPhotoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.userGetPhotoCompleted(this, new UserGetPhotoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -254,9 +254,9 @@ namespace taltevo.service.OrgWebS {
         }
 
         private void OnUserGetVerifyExtTypeOperationCompleted(object arg) {
-            if ((this.UserGetVerifyExtTypeCompletedEvent != null)) {
+            if ((this.userGetVerifyExtTypeCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.UserGetVerifyExtTypeCompletedEvent(this, new UserGetVerifyExtTypeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.userGetVerifyExtTypeCompleted(this, new UserGetVerifyExtTypeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -289,9 +289,9 @@ namespace taltevo.service.OrgWebS {
         }
 
         private void OnUserVerifyPasswordOperationCompleted(object arg) {
-            if ((this.UserVerifyPasswordCompletedEvent != null)) {
+            if ((this.userVerifyPasswordCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.UserVerifyPasswordCompletedEvent(this, new UserVerifyPasswordCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.userVerifyPasswordCompleted(this, new UserVerifyPasswordCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -320,9 +320,9 @@ namespace taltevo.service.OrgWebS {
         }
 
         private void OnUserVerifyCAOperationCompleted(object arg) {
-            if ((this.UserVerifyCACompletedEvent != null)) {
+            if ((this.userVerifyCACompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.UserVerifyCACompletedEvent(this, new UserVerifyCACompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.userVerifyCACompleted(this, new UserVerifyCACompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -351,9 +351,9 @@ namespace taltevo.service.OrgWebS {
         }
 
         private void OnUserVerifySessionOperationCompleted(object arg) {
-            if ((this.UserVerifySessionCompletedEvent != null)) {
+            if ((this.userVerifySessionCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.UserVerifySessionCompletedEvent(this, new UserVerifySessionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.userVerifySessionCompleted(this, new UserVerifySessionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -381,9 +381,9 @@ namespace taltevo.service.OrgWebS {
         }
 
         private void OnUserVerifyNameOperationCompleted(object arg) {
-            if ((this.UserVerifyNameCompletedEvent != null)) {
+            if ((this.userVerifyNameCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.UserVerifyNameCompletedEvent(this, new UserVerifyNameCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.userVerifyNameCompleted(this, new UserVerifyNameCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -411,9 +411,9 @@ namespace taltevo.service.OrgWebS {
         }
 
         private void OnUserVerifyWeChatOperationCompleted(object arg) {
-            if ((this.UserVerifyWeChatCompletedEvent != null)) {
+            if ((this.userVerifyWeChatCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.UserVerifyWeChatCompletedEvent(this, new UserVerifyWeChatCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.userVerifyWeChatCompleted(this, new UserVerifyWeChatCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -442,9 +442,9 @@ namespace taltevo.service.OrgWebS {
         }
 
         private void OnUserAlterPasswordOperationCompleted(object arg) {
-            if ((this.UserAlterPasswordCompletedEvent != null)) {
+            if ((this.userAlterPasswordCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.UserAlterPasswordCompletedEvent(this, new UserAlterPasswordCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.userAlterPasswordCompleted(this, new UserAlterPasswordCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -473,9 +473,9 @@ namespace taltevo.service.OrgWebS {
         }
 
         private void OnUserInitPasswordOperationCompleted(object arg) {
-            if ((this.UserInitPasswordCompletedEvent != null)) {
+            if ((this.userInitPasswordCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.UserInitPasswordCompletedEvent(this, new UserInitPasswordCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.userInitPasswordCompleted(this, new UserInitPasswordCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -504,9 +504,9 @@ namespace taltevo.service.OrgWebS {
         }
 
         private void OnUserGetAccessibleOrgOperationCompleted(object arg) {
-            if ((this.UserGetAccessibleOrgCompletedEvent != null)) {
+            if ((this.userGetAccessibleOrgCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.UserGetAccessibleOrgCompletedEvent(this, new UserGetAccessibleOrgCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.userGetAccessibleOrgCompleted(this, new UserGetAccessibleOrgCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -535,9 +535,9 @@ namespace taltevo.service.OrgWebS {
         }
 
         private void OnUserGetWorkableAppOperationCompleted(object arg) {
-            if ((this.UserGetWorkableAppCompletedEvent != null)) {
+            if ((this.userGetWorkableAppCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.UserGetWorkableAppCompletedEvent(this, new UserGetWorkableAppCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.userGetWorkableAppCompleted(this, new UserGetWorkableAppCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -566,9 +566,9 @@ namespace taltevo.service.OrgWebS {
         }
 
         private void OnUserIsWorkableAppOperationCompleted(object arg) {
-            if ((this.UserIsWorkableAppCompletedEvent != null)) {
+            if ((this.userIsWorkableAppCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.UserIsWorkableAppCompletedEvent(this, new UserIsWorkableAppCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.userIsWorkableAppCompleted(this, new UserIsWorkableAppCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -601,9 +601,9 @@ namespace taltevo.service.OrgWebS {
         }
 
         private void OnUserSetAdminAccreditOperationCompleted(object arg) {
-            if ((this.UserSetAdminAccreditCompletedEvent != null)) {
+            if ((this.userSetAdminAccreditCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.UserSetAdminAccreditCompletedEvent(this, new UserSetAdminAccreditCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.userSetAdminAccreditCompleted(this, new UserSetAdminAccreditCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }

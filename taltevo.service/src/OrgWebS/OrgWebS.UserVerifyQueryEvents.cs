@@ -10,180 +10,180 @@ namespace taltevo.service.OrgWebS
         /// <remarks/>
         public event UserSetWeChatTimeCompletedEventHandler UserSetWeChatTimeCompleted {
             // Each event keeps its handlers in its own delegate field, so a handler for one
-            // operation never runs for another; this one reads and writes only UserSetWeChatTimeCompletedEvent.
-            add { UserSetWeChatTimeCompletedEvent += value; }
-            // Removing a handler that was never added leaves UserSetWeChatTimeCompletedEvent unchanged. Removing the last one
-            // sets UserSetWeChatTimeCompletedEvent to null, so whatever raises this event has to check for null first.
-            remove { UserSetWeChatTimeCompletedEvent -= value; }
+            // operation never runs for another; this one reads and writes only userSetWeChatTimeCompleted.
+            add { userSetWeChatTimeCompleted += value; }
+            // Removing a handler that was never added leaves userSetWeChatTimeCompleted unchanged. Removing the last one
+            // sets userSetWeChatTimeCompleted to null, so whatever raises this event has to check for null first.
+            remove { userSetWeChatTimeCompleted -= value; }
         }
         
         /// <remarks/>
         public event UserCheckContactInfoCompletedEventHandler UserCheckContactInfoCompleted {
             // Adding the same handler twice makes it run twice per completion. Each remove takes
             // out only the last matching entry, so every add needs its own remove.
-            add { UserCheckContactInfoCompletedEvent += value; }
-            remove { UserCheckContactInfoCompletedEvent -= value; }
+            add { userCheckContactInfoCompleted += value; }
+            remove { userCheckContactInfoCompleted -= value; }
         }
         
         /// <remarks/>
         public event UserSetPhotoCompletedEventHandler UserSetPhotoCompleted {
-            // Adding a null handler leaves UserSetPhotoCompletedEvent as it was.
-            add { UserSetPhotoCompletedEvent += value; }
-            remove { UserSetPhotoCompletedEvent -= value; }
+            // Adding a null handler leaves userSetPhotoCompleted as it was.
+            add { userSetPhotoCompleted += value; }
+            remove { userSetPhotoCompleted -= value; }
         }
         
         /// <remarks/>
         public event UserGetPhotoCompletedEventHandler UserGetPhotoCompleted {
-            add { UserGetPhotoCompletedEvent += value; }
-            remove { UserGetPhotoCompletedEvent -= value; }
+            add { userGetPhotoCompleted += value; }
+            remove { userGetPhotoCompleted -= value; }
         }
         
         /// <remarks/>
         public event UserGetVerifyExtTypeCompletedEventHandler UserGetVerifyExtTypeCompleted {
-            add { UserGetVerifyExtTypeCompletedEvent += value; }
-            remove { UserGetVerifyExtTypeCompletedEvent -= value; }
+            add { userGetVerifyExtTypeCompleted += value; }
+            remove { userGetVerifyExtTypeCompleted -= value; }
         }
         
         /// <remarks/>
         public event UserVerifyPasswordCompletedEventHandler UserVerifyPasswordCompleted {
             // Each += or -= builds a new delegate list instead of changing the old one. A list
             // already read by code raising the event keeps the handlers it held at that moment.
-            add { UserVerifyPasswordCompletedEvent += value; }
-            remove { UserVerifyPasswordCompletedEvent -= value; }
+            add { userVerifyPasswordCompleted += value; }
+            remove { userVerifyPasswordCompleted -= value; }
         }
         
         /// <remarks/>
         public event UserVerifyCACompletedEventHandler UserVerifyCACompleted {
-            add { UserVerifyCACompletedEvent += value; }
-            remove { UserVerifyCACompletedEvent -= value; }
+            add { userVerifyCACompleted += value; }
+            remove { userVerifyCACompleted -= value; }
         }
         
         /// <remarks/>
         public event UserVerifySessionCompletedEventHandler UserVerifySessionCompleted {
-            add { UserVerifySessionCompletedEvent += value; }
-            remove { UserVerifySessionCompletedEvent -= value; }
+            add { userVerifySessionCompleted += value; }
+            remove { userVerifySessionCompleted -= value; }
         }
         
         /// <remarks/>
         public event UserVerifyNameCompletedEventHandler UserVerifyNameCompleted {
-            add { UserVerifyNameCompletedEvent += value; }
-            remove { UserVerifyNameCompletedEvent -= value; }
+            add { userVerifyNameCompleted += value; }
+            remove { userVerifyNameCompleted -= value; }
         }
         
         /// <remarks/>
         public event UserVerifyWeChatCompletedEventHandler UserVerifyWeChatCompleted {
-            add { UserVerifyWeChatCompletedEvent += value; }
-            remove { UserVerifyWeChatCompletedEvent -= value; }
+            add { userVerifyWeChatCompleted += value; }
+            remove { userVerifyWeChatCompleted -= value; }
         }
         
         /// <remarks/>
         public event UserAlterPasswordCompletedEventHandler UserAlterPasswordCompleted {
-            add { UserAlterPasswordCompletedEvent += value; }
-            remove { UserAlterPasswordCompletedEvent -= value; }
+            add { userAlterPasswordCompleted += value; }
+            remove { userAlterPasswordCompleted -= value; }
         }
         
         /// <remarks/>
         public event UserInitPasswordCompletedEventHandler UserInitPasswordCompleted {
-            add { UserInitPasswordCompletedEvent += value; }
-            remove { UserInitPasswordCompletedEvent -= value; }
+            add { userInitPasswordCompleted += value; }
+            remove { userInitPasswordCompleted -= value; }
         }
         
         /// <remarks/>
         public event UserGetAccessibleOrgCompletedEventHandler UserGetAccessibleOrgCompleted {
-            add { UserGetAccessibleOrgCompletedEvent += value; }
-            remove { UserGetAccessibleOrgCompletedEvent -= value; }
+            add { userGetAccessibleOrgCompleted += value; }
+            remove { userGetAccessibleOrgCompleted -= value; }
         }
         
         /// <remarks/>
         public event UserGetWorkableAppCompletedEventHandler UserGetWorkableAppCompleted {
-            add { UserGetWorkableAppCompletedEvent += value; }
-            remove { UserGetWorkableAppCompletedEvent -= value; }
+            add { userGetWorkableAppCompleted += value; }
+            remove { userGetWorkableAppCompleted -= value; }
         }
         
         /// <remarks/>
         public event UserIsWorkableAppCompletedEventHandler UserIsWorkableAppCompleted {
-            add { UserIsWorkableAppCompletedEvent += value; }
-            remove { UserIsWorkableAppCompletedEvent -= value; }
+            add { userIsWorkableAppCompleted += value; }
+            remove { userIsWorkableAppCompleted -= value; }
         }
         
         /// <remarks/>
         public event UserSetAdminAccreditCompletedEventHandler UserSetAdminAccreditCompleted {
-            add { UserSetAdminAccreditCompletedEvent += value; }
-            remove { UserSetAdminAccreditCompletedEvent -= value; }
+            add { userSetAdminAccreditCompleted += value; }
+            remove { userSetAdminAccreditCompleted -= value; }
         }
         
         /// <remarks/>
         public event UserGetAdminAccreditCompletedEventHandler UserGetAdminAccreditCompleted {
-            add { UserGetAdminAccreditCompletedEvent += value; }
-            remove { UserGetAdminAccreditCompletedEvent -= value; }
+            add { userGetAdminAccreditCompleted += value; }
+            remove { userGetAdminAccreditCompleted -= value; }
         }
         
         /// <remarks/>
         public event UserQueryCompletedEventHandler UserQueryCompleted {
-            add { UserQueryCompletedEvent += value; }
-            remove { UserQueryCompletedEvent -= value; }
+            add { userQueryCompleted += value; }
+            remove { userQueryCompleted -= value; }
         }
         
         /// <remarks/>
         public event UserQuery2CompletedEventHandler UserQuery2Completed {
-            add { UserQuery2CompletedEvent += value; }
-            remove { UserQuery2CompletedEvent -= value; }
+            add { userQuery2Completed += value; }
+            remove { userQuery2Completed -= value; }
         }
         
         /// <remarks/>
         public event UserQueryGetAllUserCompletedEventHandler UserQueryGetAllUserCompleted {
-            add { UserQueryGetAllUserCompletedEvent += value; }
-            remove { UserQueryGetAllUserCompletedEvent -= value; }
+            add { userQueryGetAllUserCompleted += value; }
+            remove { userQueryGetAllUserCompleted -= value; }
         }
         
         /// <remarks/>
         public event UserQueryGetFreeUserCompletedEventHandler UserQueryGetFreeUserCompleted {
-            add { UserQueryGetFreeUserCompletedEvent += value; }
-            remove { UserQueryGetFreeUserCompletedEvent -= value; }
+            add { userQueryGetFreeUserCompleted += value; }
+            remove { userQueryGetFreeUserCompleted -= value; }
         }
         
         /// <remarks/>
         public event UserGetSubordinateLeaderListCompletedEventHandler UserGetSubordinateLeaderListCompleted {
-            add { UserGetSubordinateLeaderListCompletedEvent += value; }
-            remove { UserGetSubordinateLeaderListCompletedEvent -= value; }
+            add { userGetSubordinateLeaderListCompleted += value; }
+            remove { userGetSubordinateLeaderListCompleted -= value; }
         }
         
         /// <remarks/>
         public event UserSetSubordinateCompletedEventHandler UserSetSubordinateCompleted {
             // The subordinate and leader events each use a separate field. A handler attached to
             // UserSetSubordinateCompleted is not called when UserSetLeaderCompleted is raised.
-            add { UserSetSubordinateCompletedEvent += value; }
-            remove { UserSetSubordinateCompletedEvent -= value; }
+            add { userSetSubordinateCompleted += value; }
+            remove { userSetSubordinateCompleted -= value; }
         }
         
         /// <remarks/>
         public event UserGetSubordinateCompletedEventHandler UserGetSubordinateCompleted {
-            add { UserGetSubordinateCompletedEvent += value; }
-            remove { UserGetSubordinateCompletedEvent -= value; }
+            add { userGetSubordinateCompleted += value; }
+            remove { userGetSubordinateCompleted -= value; }
         }
         
         /// <remarks/>
         public event UserAddSubordinateCompletedEventHandler UserAddSubordinateCompleted {
-            add { UserAddSubordinateCompletedEvent += value; }
-            remove { UserAddSubordinateCompletedEvent -= value; }
+            add { userAddSubordinateCompleted += value; }
+            remove { userAddSubordinateCompleted -= value; }
         }
         
         /// <remarks/>
         public event UserRemoveSubordinateCompletedEventHandler UserRemoveSubordinateCompleted {
-            add { UserRemoveSubordinateCompletedEvent += value; }
-            remove { UserRemoveSubordinateCompletedEvent -= value; }
+            add { userRemoveSubordinateCompleted += value; }
+            remove { userRemoveSubordinateCompleted -= value; }
         }
         
         /// <remarks/>
         public event UserGetLeaderCompletedEventHandler UserGetLeaderCompleted {
-            add { UserGetLeaderCompletedEvent += value; }
-            remove { UserGetLeaderCompletedEvent -= value; }
+            add { userGetLeaderCompleted += value; }
+            remove { userGetLeaderCompleted -= value; }
         }
         
         /// <remarks/>
         public event UserSetLeaderCompletedEventHandler UserSetLeaderCompleted {
-            add { UserSetLeaderCompletedEvent += value; }
-            remove { UserSetLeaderCompletedEvent -= value; }
+            add { userSetLeaderCompleted += value; }
+            remove { userSetLeaderCompleted -= value; }
         }
     }
 }

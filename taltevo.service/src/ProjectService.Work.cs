@@ -8,7 +8,7 @@ using taltevo.service.ZenvitiaWebS;
 namespace taltevo.service
 {
     /// <summary>
-    /// ProjectService methods that taltevo.work calls and no file of the first commit holds.
+    /// ProjectService methods that taltevo.work calls and no other part of ProjectService holds.
     /// The ZenvitiaWebS and NetDiskWebS ones fill the RequestConfig template of their operation
     /// with the current user; the others read and write the project tables as ProjectService.RolesAndDelays.cs
     /// does.

@@ -1,4 +1,4 @@
-// taltevo.work's view engine (namespace talteVo.framework, written nowhere in the first commit).
+// taltevo.work's view engine (namespace talteVo.framework).
 // It is TalteVo.Web.Framework.ThemeRazorViewEngine (Razor views of a theme, "default" when
 // none is set) looking where taltevo.work's view names point ("tip", "../../shared/views/tip",
 // "../../dms/views/_list"): ~/themes/{theme}/{controller}/views/{name}.cshtml, then

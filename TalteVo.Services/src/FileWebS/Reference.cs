@@ -1,5 +1,5 @@
 // Client proxy of the FileWebS SOAP server in the generated style, written from its callers in
-// TalteVo.Services (no copy of it stands in the first commit): the operations they call.
+// TalteVo.Services: the operations they call.
 namespace TalteVo.Services.FileWebS {
     using System.Diagnostics;
     using System.Web.Services;

@@ -1,4 +1,4 @@
-// Types of the generated SOAP proxy that no file of the first commit holds: COIResponse, the
+// Types of the generated SOAP proxy that none of its other files holds: COIResponse, the
 // *CompletedEventHandler delegates and *CompletedEventArgs its events name.
 namespace taltevo.service.CalendarWebS {
     using System.CodeDom.Compiler;

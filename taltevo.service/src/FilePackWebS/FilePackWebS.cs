@@ -1,5 +1,5 @@
 // Client proxy of the FilePackWebS SOAP server in the generated style, written from its callers in
-// taltevo.service (no copy of it stands in the first commit): the operations they call.
+// taltevo.service: the operations they call.
 namespace taltevo.service.FilePackWebS {
     using System.Diagnostics;
     using System.Web.Services;

@@ -1,4 +1,4 @@
-// WOPI CheckFileInfo (namespace taltevo.service.WopiOOS, written nowhere in the first commit):
+// WOPI CheckFileInfo (namespace taltevo.service.WopiOOS):
 // what taltevo.work's WOPI endpoint (oosWOPIController.Get) answers Office Online Server with.
 // The endpoint reads it from the wFileId JSON that DMSController.dDUrl and DViewController put in
 // the WOPI source address (WopiAppHelper.FomartUrl): { size | id, fileid, filename, ... }.

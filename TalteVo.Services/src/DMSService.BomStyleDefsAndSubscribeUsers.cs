@@ -199,7 +199,7 @@ namespace TalteVo.Services
                 // throws and is reported as UNKNOWN.
                 string scope = string.Format(RequestConfig.DMS_Subscribe_User_GetList,
                     query.sessionid, query.pindex, query.objType, query.objID, "", query.state,
-                    query.orderBy, query.psizx, 0, user.ID, user.Name, user.SessionID);
+                    query.orderBy, query.psize, 0, user.ID, user.Name, user.SessionID);
                 var webs=new NetDiskWebS.NetDiskWebS();
                 var result = webs.DMSSubscribeGetUserList(scope);
                 if (result.nErrCode == 0)

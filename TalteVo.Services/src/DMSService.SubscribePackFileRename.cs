@@ -37,7 +37,7 @@ namespace TalteVo.Services
                 // from the dynamic query throws at runtime, and the catch below turns that into
                 // UNKNOWN. A null member comes back as null from EscapeXmlValue, and String.Format
                 // writes it as an empty string.
-                String request = String.Format(RequestConfig.DMS_Subscribe_GetList, EscapeXmlValue(query.sessionid), EscapeXmlValue(query.pindex), EscapeXmlValue(query.subtype), "", EscapeXmlValue(query.objtype), EscapeXmlValue(query.name), EscapeXmlValue(query.orderBy), EscapeXmlValue(query.psizx), 0, currentUser.ID, currentUser.Name, currentUser.SessionID, EscapeXmlValue(query.where));
+                String request = String.Format(RequestConfig.DMS_Subscribe_GetList, EscapeXmlValue(query.sessionid), EscapeXmlValue(query.pindex), EscapeXmlValue(query.subtype), "", EscapeXmlValue(query.objtype), EscapeXmlValue(query.name), EscapeXmlValue(query.orderBy), EscapeXmlValue(query.psize), 0, currentUser.ID, currentUser.Name, currentUser.SessionID, EscapeXmlValue(query.where));
                 NetDiskWebS.NetDiskWebS wsObj = new NetDiskWebS.NetDiskWebS();
                 NetDiskWebS.COIResponse response = wsObj.DMSSubscribeGetList(request);
                 if (response.nErrCode == 0)

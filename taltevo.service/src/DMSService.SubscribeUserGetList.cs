@@ -35,7 +35,7 @@ namespace taltevo.service
                 // value with < or & would otherwise corrupt the request. The blank argument and
                 // the literal 0 are passed unescaped, and the current user's ID, name and session
                 // ID go last.
-                string queryXml = string.Format(RequestConfig.DMS_Subscribe_User_GetList, XmlText(query.sessionid), XmlText(query.pindex), XmlText(query.objType), XmlText(query.objID), "", XmlText(query.state), XmlText(query.orderBy), XmlText(query.psizx), 0, XmlText(User.ID), XmlText(User.Name), XmlText(User.SessionID));
+                string queryXml = string.Format(RequestConfig.DMS_Subscribe_User_GetList, XmlText(query.sessionid), XmlText(query.pindex), XmlText(query.objType), XmlText(query.objID), "", XmlText(query.state), XmlText(query.orderBy), XmlText(query.psize), 0, XmlText(User.ID), XmlText(User.Name), XmlText(User.SessionID));
                 taltevo.service.NetDiskWebS.NetDiskWebS s = new taltevo.service.NetDiskWebS.NetDiskWebS();
                 taltevo.service.NetDiskWebS.COIResponse scontent = s.DMSSubscribeGetUserList(queryXml);
                 if (scontent.nErrCode == 0)

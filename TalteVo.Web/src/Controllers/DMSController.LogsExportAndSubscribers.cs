@@ -171,7 +171,7 @@ namespace TalteVo.Web.Controllers
                 state = strState,
                 objType = strObjType,
                 orderBy = strOrderBy,
-                psizx = rows,
+                psize = rows,
                 sessionid = ""
             };
             ret = dmsSvc.SubscribeUserGetList(subscribeUserGetParam);

@@ -68,7 +68,7 @@ namespace TalteVo.Web.Controllers
                 subtype = subtype,
                 objtype = objtype,
                 orderBy = sortname,
-                psizx = psize,
+                psize = psize,
                 sessionid = sessionid,
                 where = where
             };
@@ -119,7 +119,7 @@ namespace TalteVo.Web.Controllers
                 subtype = "",
                 objtype = objtype,
                 orderBy = "",
-                psizx = psize,
+                psize = psize,
                 sessionid = sessionid,
                 where = ""
             };

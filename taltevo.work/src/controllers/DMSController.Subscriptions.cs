@@ -92,7 +92,7 @@ namespace taltevo.work.controllers
             if (!String.IsNullOrEmpty(sort) && Regex.IsMatch(sort, @"^[A-Za-z0-9_\.]+$"))
                 orderby = sort + " " + (String.Equals(dir, "desc", StringComparison.OrdinalIgnoreCase) ? "desc" : "asc");
 
-            object param = new { objID = objid, pindex = pageIndex, state = stat, objType = objtype, orderBy = orderby, psizx = pageSize, sessionid = sessionid };
+            object param = new { objID = objid, pindex = pageIndex, state = stat, objType = objtype, orderBy = orderby, psize = pageSize, sessionid = sessionid };
             retval = srv.SubscribeUserGetList(param);
 
             if (retval.data == null)

@@ -520,7 +520,7 @@ namespace TalteVo.Web.Controllers
                 retmsg.Add(new
                 {
                     msg = ret.msg,
-                    code = "11002"
+                    code = ResultCode.DATA_LIMIT_ERROR
                 });
             }
             
@@ -938,7 +938,7 @@ namespace TalteVo.Web.Controllers
                     retmsg.Add(new
                     {
                         msg = ret.msg,
-                        code = "11002"
+                        code = ResultCode.DATA_LIMIT_ERROR
                     });
                     return new JsonResult
                     {
@@ -1048,7 +1048,7 @@ namespace TalteVo.Web.Controllers
                     retmsg.Add(new
                     {
                         msg = ret.msg,
-                        code = "11002"
+                        code = ResultCode.DATA_LIMIT_ERROR
                     });
                 }
             }
@@ -1065,7 +1065,7 @@ namespace TalteVo.Web.Controllers
                     retmsg.Add(new
                     {
                         msg = ret.msg,
-                        code = "11002"
+                        code = ResultCode.DATA_LIMIT_ERROR
                     });
                 }
             }
@@ -1358,7 +1358,7 @@ namespace TalteVo.Web.Controllers
                 retmsg.Add(new
                 {
                     msg = ret.msg,
-                    code = "99999"
+                    code = ResultCode.UNKNOWN
                 });
             }
             else

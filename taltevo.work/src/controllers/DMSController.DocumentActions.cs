@@ -445,7 +445,7 @@ namespace taltevo.work.controllers
             }
             catch (Exception ex)
             {
-                ret.code = "99999";
+                ret.code = ResultCode.UNKNOWN;
                 ret.msg = "服务器端错误" + ex.Message;
                 ret.data = null;
             }

@@ -199,7 +199,7 @@ namespace taltevo.work.controllers
             }
             catch (Exception ex)
             {
-                delres.code = "99999";
+                delres.code = ResultCode.UNKNOWN;
                 delres.msg = "服务器端错误" + ex.Message;
                 delres.data = null;
             }
@@ -252,7 +252,7 @@ namespace taltevo.work.controllers
             }
             catch (Exception ex)
             {
-                changeres.code = "99999";
+                changeres.code = ResultCode.UNKNOWN;
                 changeres.msg = "服务器端错误" + ex.Message;
                 changeres.data = null;
             }
@@ -284,7 +284,7 @@ namespace taltevo.work.controllers
             }
             catch (Exception ex)
             {
-                catcreres.code = "99999";
+                catcreres.code = ResultCode.UNKNOWN;
                 catcreres.msg = "服务器端错误" + ex.Message;
                 catcreres.data = null;
             }

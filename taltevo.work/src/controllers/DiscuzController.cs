@@ -234,7 +234,7 @@ namespace taltevo.work.controllers
         {
             Ret ret=new Ret();
             UserInfo user = taltevo.service.UserSession.CurrentInfo.User;
-            ret.code = "00000";
+            ret.code = ResultCode.SUCCESS;
             ret.data = new { user.ID, user.Name, Time = DateTime.Now };
             ret.msg = "";
             return Json(ret);

@@ -95,7 +95,7 @@ namespace taltevo.work.controllers
         {
             Ret g = new Ret();
             UserInfo u = UserSession.CurrentInfo.User;
-            g.code = "00000";
+            g.code = ResultCode.SUCCESS;
             g.data = new
             {
                 oid = u.ID,

@@ -168,7 +168,7 @@ namespace taltevo.work.controllers
         {
             Ret r = new Ret();
             UserInfo u = UserSession.CurrentInfo.User; 
-            r.code = "00000";
+            r.code = ResultCode.SUCCESS;
             r.data = new
             {
                 updname = u.ID,

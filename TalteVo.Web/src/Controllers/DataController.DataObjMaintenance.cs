@@ -79,7 +79,7 @@ namespace TalteVo.Web.Controllers
             List<DataObjQueryDataObjAttrInfo> objArr;
 
             DMSService dmsservice = new DMSService();
-            ret = dmsservice.DataObjQueryMaintain(((object)new {
+            ret = dmsservice.DataObjQueryMaintain(new {
                                                       sessionid = sessionid,
                                                       classID = class_id,
                                                       objID = "",
@@ -89,7 +89,7 @@ namespace TalteVo.Web.Controllers
                                                       sortorder = orderby, // "sidx asc"
                                                       currentpage = page,
                                                       rowperpage = rows
-                                                  }));
+                                                  });
             if (ret.code == ResultCode.SUCCESS)
             {
                 if (ret.data.ObjList == null)

@@ -33,9 +33,9 @@ namespace DrawSeal
             FontFamily fontfy = PrivateFontMgr.LoadYouYuan();
             TWO_PI = 6.28318f;
             m_nSize = 200;
-            m_fMainFont = new Font(fontfy, (float)(m_nSize / 10), FontStyle.Regular, GraphicsUnit.Pixel);
-            m_fSubFont = new Font(fontfy, (float)(m_nSize / 10), FontStyle.Regular, GraphicsUnit.Pixel);
-            m_fSub1Font = new Font(fontfy, (float)(m_nSize / 12), FontStyle.Regular, GraphicsUnit.Pixel);
+            m_fMainFont = new Font(fontfy, m_nSize / 10, FontStyle.Regular, GraphicsUnit.Pixel);
+            m_fSubFont = new Font(fontfy, m_nSize / 10, FontStyle.Regular, GraphicsUnit.Pixel);
+            m_fSub1Font = new Font(fontfy, m_nSize / 12, FontStyle.Regular, GraphicsUnit.Pixel);
             // The ring leaves a 10 pixel margin on each side; with size 200 the radius is 90.
             m_nRadius = m_nSize / 2 - 10;
             m_nTriRadius = m_nSize / 6;
@@ -88,7 +88,7 @@ namespace DrawSeal
             float num3 = 0.0f;
             float num4 = 0.0f;
             // Converts the step from degrees to radians; 20 degrees gives about 0.349.
-            float num5 = (float)((double)m_nAngle * (double)MakeCircle.TWO_PI / 360.0);
+            float num5 = (float)(m_nAngle * (double)MakeCircle.TWO_PI / 360.0);
             point = new Point();
             point.X = point.Y = m_nSize / 2;
             // With an even count no character lands at the top: the right half starts half a step
@@ -97,12 +97,12 @@ namespace DrawSeal
             {
                 for (int index = 0; index < length / 2; ++index)
                 {
-                    num3 = (float)((double)point.X + (double)num2 * Math.Sin((double)num5 / 2.0 + (double)index * (double)num5));
-                    num4 = (float)((double)point.Y - (double)num2 * Math.Cos((double)num5 / 2.0 + (double)index * (double)num5));
+                    num3 = (float)(point.X + (double)num2 * Math.Sin((double)num5 / 2.0 + index * (double)num5));
+                    num4 = (float)(point.Y - (double)num2 * Math.Cos((double)num5 / 2.0 + index * (double)num5));
                     // The rotation in degrees matches the angle of the point on the ring, so the
                     // glyph stands upright along the radius; for 4 characters the right ones sit
                     // at 10 and 30 degrees.
-                    num = (float)(m_nAngle / 2 + index * m_nAngle);
+                    num = m_nAngle / 2 + index * m_nAngle;
                     PointF[] pts = new PointF[2];
                     pts[0].X = num3;
                     pts[0].Y = num4;
@@ -117,8 +117,8 @@ namespace DrawSeal
                 }
                 for (int index = 0; index < length / 2; ++index)
                 {
-                    num3 = (float)((double)point.X - (double)num2 * Math.Sin((double)num5 / 2.0 + (double)index * (double)num5));
-                    num4 = (float)((double)point.Y - (double)num2 * Math.Cos((double)num5 / 2.0 + (double)index * (double)num5));
+                    num3 = (float)(point.X - (double)num2 * Math.Sin((double)num5 / 2.0 + index * (double)num5));
+                    num4 = (float)(point.Y - (double)num2 * Math.Cos((double)num5 / 2.0 + index * (double)num5));
                     num = (float)-((double)(m_nAngle / 2 + index * m_nAngle));
                     PointF[] pts = new PointF[2];
                     pts[0].X = num3;
@@ -137,7 +137,7 @@ namespace DrawSeal
                 num = 0.0f;
                 PointF[] pts = new PointF[2];
                 pts[0].X = point.X;
-                pts[0].Y = (float)point.Y - num2;
+                pts[0].Y = point.Y - num2;
                 graphics.RotateTransform(num);
                 using (var m = graphics.Transform) { m.Invert(); m.TransformPoints(pts); }
                 char ch = chars[(length - 1) / 2];
@@ -146,9 +146,9 @@ namespace DrawSeal
                 graphics.ResetTransform();
                 for (int index = 1; index < (length + 1) / 2; ++index)
                 {
-                    num3 = (float)((double)point.X + (double)num2 * Math.Sin((double)index * (double)num5));
-                    num4 = (float)((double)point.Y - (double)num2 * Math.Cos((double)index * (double)num5));
-                    num = (float)((double)index * (double)m_nAngle);
+                    num3 = (float)(point.X + (double)num2 * Math.Sin(index * (double)num5));
+                    num4 = (float)(point.Y - (double)num2 * Math.Cos(index * (double)num5));
+                    num = (float)(index * (double)m_nAngle);
                     pts[0].X = num3;
                     pts[0].Y = num4;
                     graphics.RotateTransform(num);
@@ -160,9 +160,9 @@ namespace DrawSeal
                 }
                 for (int index = 1; index < (length + 1) / 2; ++index)
                 {
-                    num3 = (float)((double)point.X - (double)num2 * Math.Sin((double)index * (double)num5));
-                    num4 = (float)((double)point.Y - (double)num2 * Math.Cos((double)index * (double)num5));
-                    num = (float)-((double)index * (double)m_nAngle);
+                    num3 = (float)(point.X - (double)num2 * Math.Sin(index * (double)num5));
+                    num4 = (float)(point.Y - (double)num2 * Math.Cos(index * (double)num5));
+                    num = (float)-(index * (double)m_nAngle);
                     pts[0].X = num3;
                     pts[0].Y = num4;
                     graphics.RotateTransform(num);
@@ -185,7 +185,7 @@ namespace DrawSeal
             SizeF sizeF = graphics.MeasureString(m_strSubText, m_fSubFont);
             // Finds the height at which a chord of the text's width meets the ring, so wider text
             // sits higher.
-            double num1 = Math.Sqrt((double)m_nRadius * (double)m_nRadius - (double)sizeF.Width / 2.0 * ((double)sizeF.Width / 2.0));
+            double num1 = Math.Sqrt(m_nRadius * (double)m_nRadius - (double)sizeF.Width / 2.0 * ((double)sizeF.Width / 2.0));
             // The y is offset from the centre of the image, placing the subtitle low inside the
             // ring.
             Point point = new Point(m_nSize / 2, (int)num1 + m_nRadius - (int)sizeF.Height / 2 - 3);
@@ -203,7 +203,7 @@ namespace DrawSeal
             // The second subtitle is placed by the first subtitle's size, one line of its own
             // height above it, so both must use the current fonts.
             SizeF sizeF1 = graphics.MeasureString(m_strSubText, m_fSubFont);
-            double num1 = Math.Sqrt((double)m_nRadius * (double)m_nRadius - (double)sizeF1.Width / 2.0 * ((double)sizeF1.Width / 2.0));
+            double num1 = Math.Sqrt(m_nRadius * (double)m_nRadius - (double)sizeF1.Width / 2.0 * ((double)sizeF1.Width / 2.0));
             SizeF sizeF2 = graphics.MeasureString(m_strSub1Text, m_fSub1Font);
             Point point = new Point(m_nSize / 2, (int)num1 + m_nRadius - (int)sizeF1.Height / 2 - 3 - (int)sizeF2.Height);
             graphics.DrawString(m_strSub1Text, m_fSub1Font, m_Brush, (PointF)point, stringFormat);
@@ -225,8 +225,8 @@ namespace DrawSeal
             for (int index = 0; index < 5; ++index)
             {
                 // Vertices every 72 degrees clockwise from the top.
-                points1[index].Y = point.Y - (int)((double)num * Math.Cos((double)MakeCircle.TWO_PI * 72.0 * (double)index / 360.0));
-                points1[index].X = point.X + (int)((double)num * Math.Sin((double)MakeCircle.TWO_PI * 72.0 * (double)index / 360.0));
+                points1[index].Y = point.Y - (int)(num * Math.Cos(TWO_PI * 72.0 * index / 360.0));
+                points1[index].X = point.X + (int)(num * Math.Sin(TWO_PI * 72.0 * index / 360.0));
             }
             // Joining every second vertex (0,2,4,1,3) draws a star rather than a pentagon.
             points2[0] = points1[0];
@@ -342,9 +342,9 @@ namespace DrawSeal
 
             TWO_PI = 6.28318f;
             m_nSize = nSize;
-            m_fMainFont = new Font(fontfy, (float)(m_nSize / 10), FontStyle.Regular, GraphicsUnit.Pixel);
-            m_fSubFont = new Font(fontfy, (float)(m_nSize / 10), FontStyle.Regular, GraphicsUnit.Pixel);
-            m_fSub1Font = new Font(fontfy, (float)(m_nSize / 12), FontStyle.Regular, GraphicsUnit.Pixel);
+            m_fMainFont = new Font(fontfy, m_nSize / 10, FontStyle.Regular, GraphicsUnit.Pixel);
+            m_fSubFont = new Font(fontfy, m_nSize / 10, FontStyle.Regular, GraphicsUnit.Pixel);
+            m_fSub1Font = new Font(fontfy, m_nSize / 12, FontStyle.Regular, GraphicsUnit.Pixel);
 
             m_nRadius = m_nSize / 2 - 10;
             // The star is smaller here than the constructor default, m_nSize/7 against m_nSize/6.

@@ -47,7 +47,7 @@ namespace DrawSeal
             graphics2.DrawString(strText, m_Font, m_Brush, ef, format);
             // Stretches the text horizontally to fill the frame width while keeping its measured
             // height, centred vertically.
-            graphics.DrawImage(bmp, 10f, (10 + m_nHeight - size.Height) / 2f, (float)m_nWidth, (float)((int)size.Height + 10));
+            graphics.DrawImage(bmp, 10f, (10 + m_nHeight - size.Height) / 2f, m_nWidth, (int)size.Height + 10);
         }
 
         ~MakeRectan()
@@ -109,7 +109,7 @@ namespace DrawSeal
             // Font height is 60 percent of the frame height; 200 gives 120 pixels.
             int nSize = (int)(nHeight * 0.6);
 
-            m_Font = new Font(fontfy, (float)nSize, FontStyle.Regular, GraphicsUnit.Pixel);
+            m_Font = new Font(fontfy, nSize, FontStyle.Regular, GraphicsUnit.Pixel);
             m_Brush = new SolidBrush(hxColor);
         }
     }

@@ -36,7 +36,7 @@ namespace DrawSeal
             if (length <= 2)
             {
                 format.Alignment = StringAlignment.Center;
-                PointF ef = new PointF((float)(m_nSize / 2) + 10f, (float)(m_nSize / 2) - size.Height / 2f + 10f);
+                PointF ef = new PointF(m_nSize / 2 + 10f, m_nSize / 2 - size.Height / 2f + 10f);
                 graphics.DrawString(m_strText, m_Font, m_Brush, ef, format);
             }
             else if (length > 2)

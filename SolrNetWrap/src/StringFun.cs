@@ -52,7 +52,7 @@ namespace SolrNetWrap
 
             foreach (char c in text)
             {
-                int asiicode = (int)c;
+                int asiicode = c;
 
                 ret += DtoB(asiicode);
             }

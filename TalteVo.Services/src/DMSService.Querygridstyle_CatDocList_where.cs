@@ -109,7 +109,7 @@ namespace TalteVo.Services
                     var obj_tmp = new System.Dynamic.ExpandoObject() as IDictionary<string, Object>;
                     foreach (var yakvp in item)
                     {
-                        var obj = obj_tmp as IDictionary<string, Object>;
+                        var obj = obj_tmp;
                         var yaobjkvp = yakvp.Value == null ? "" : yakvp.Value;
 
                         if (yaobjkvp.GetType().FullName == "System.DateTime")

@@ -38,7 +38,7 @@ namespace TalteVo.Services
                 // If the session holds no UserInfo, this cast yields null and the next line
                 // throws. The catch below then reports that as ResultCode.UNKNOWN, before any
                 // remote call is made.
-                UserInfo UserInfo = UserSession.CurrentInfo.User as UserInfo;
+                UserInfo UserInfo = UserSession.CurrentInfo.User;
                 string reqBody = string.Format(RequestConfig.Nd_predef_Getlist, UserInfo.ID, UserInfo.Name, UserInfo.SessionID);
                 //O/A接口 WebService
                 TalteVo.Services.NetDiskWebS.NetDiskWebS oAPI = new TalteVo.Services.NetDiskWebS.NetDiskWebS();
@@ -105,7 +105,7 @@ namespace TalteVo.Services
             Ret ret = new Ret();
             try
             {
-                UserInfo UserInfo = UserSession.CurrentInfo.User as UserInfo;
+                UserInfo UserInfo = UserSession.CurrentInfo.User;
                 // The item ID comes before the item type here, while the add template below takes
                 // type before ID. Keep each argument order matched to its own template.
                 string reqBody = string.Format(RequestConfig.ND_Predef_Del, XmlText(pre.EmItemID), XmlText(pre.EmItemType), UserInfo.ID, UserInfo.Name, UserInfo.SessionID);
@@ -152,7 +152,7 @@ namespace TalteVo.Services
             Ret ret = new Ret();
             try
             {
-                UserInfo UserInfo = UserSession.CurrentInfo.User as UserInfo;
+                UserInfo UserInfo = UserSession.CurrentInfo.User;
 
                 string predefs = string.Empty;
                 // Each PreDef becomes one fragment, and the fragments are concatenated into a
@@ -217,7 +217,7 @@ namespace TalteVo.Services
             Ret ret = new Ret();
             try
             {
-                UserInfo UserInfo = UserSession.CurrentInfo.User as UserInfo;
+                UserInfo UserInfo = UserSession.CurrentInfo.User;
                 // The unit filter is formatted with an empty value, so the list is not narrowed to
                 // one unit.
                 string UnitID = string.Format(RequestConfig.nd_getlist_unitid, "");
@@ -305,7 +305,7 @@ namespace TalteVo.Services
             Ret ret = new Ret();
             try
             {
-                UserInfo UserInfo = UserSession.CurrentInfo.User as UserInfo;
+                UserInfo UserInfo = UserSession.CurrentInfo.User;
                 UserService serv = new UserService();
                 foreach (var p in nlist)
                 {
@@ -364,7 +364,7 @@ namespace TalteVo.Services
             Ret ret = new Ret();
             try
             {
-                UserInfo UserInfo = UserSession.CurrentInfo.User as UserInfo;
+                UserInfo UserInfo = UserSession.CurrentInfo.User;
                 string reqBody = string.Format(RequestConfig.ND_Del, XmlText(id), UserInfo.ID, UserInfo.Name, UserInfo.SessionID);
                 //O/A接口 WebService
                 TalteVo.Services.NetDiskWebS.NetDiskWebS oAPI = new TalteVo.Services.NetDiskWebS.NetDiskWebS();
@@ -414,7 +414,7 @@ namespace TalteVo.Services
             Ret ret = new Ret();
             try
             {
-                UserInfo UserInfo = UserSession.CurrentInfo.User as UserInfo;
+                UserInfo UserInfo = UserSession.CurrentInfo.User;
                 // act is passed to the service as given. Its accepted values are defined by the
                 // remote side.
                 string reqBody = string.Format(RequestConfig.ND_Enable, XmlText(id), XmlText(act), UserInfo.ID, UserInfo.Name, UserInfo.SessionID);
@@ -468,7 +468,7 @@ namespace TalteVo.Services
             Ret ret = new Ret();
             try
             {
-                UserInfo UserInfo = UserSession.CurrentInfo.User as UserInfo;
+                UserInfo UserInfo = UserSession.CurrentInfo.User;
                 string reqBody = string.Format(RequestConfig.ND_Update, XmlText(p.UserID),XmlText(p.UserName),XmlText(cap),XmlText(act),XmlText(p.UnitID),XmlText(p.UnitName),XmlText(cancln),XmlText(note), UserInfo.ID, UserInfo.Name, UserInfo.SessionID);
                 //O/A接口 WebService
                 TalteVo.Services.NetDiskWebS.NetDiskWebS oAPI = new TalteVo.Services.NetDiskWebS.NetDiskWebS();
@@ -517,7 +517,7 @@ namespace TalteVo.Services
             Ret ret = new Ret();
             try
             {
-                UserInfo UserInfo = UserSession.CurrentInfo.User as UserInfo;
+                UserInfo UserInfo = UserSession.CurrentInfo.User;
                 // The same empty unit filter as NDGetList, so the count covers all units.
                 string UnitID = string.Format(RequestConfig.nd_getlist_unitid, "");
                 string reqBody = string.Format(RequestConfig.ND_ApplyCount, UnitID, UserInfo.ID, UserInfo.Name, UserInfo.SessionID);
@@ -571,7 +571,7 @@ namespace TalteVo.Services
             Ret ret = new Ret();
             try
             {
-                UserInfo UserInfo = UserSession.CurrentInfo.User as UserInfo;
+                UserInfo UserInfo = UserSession.CurrentInfo.User;
                 string UnitID = string.Format(RequestConfig.nd_getlist_unitid, "");
                 string reqBody = string.Format(RequestConfig.ND_ApplyList, UnitID, XmlText(p), XmlText(s), UserInfo.ID, UserInfo.Name, UserInfo.SessionID);
                 //O/A接口 WebService
@@ -650,7 +650,7 @@ namespace TalteVo.Services
             Ret ret = new Ret();
             try
             {
-                UserInfo UserInfo = UserSession.CurrentInfo.User as UserInfo;
+                UserInfo UserInfo = UserSession.CurrentInfo.User;
                 string applys = string.Empty;
                 foreach (Apply item in al)
                 {
@@ -725,7 +725,7 @@ namespace TalteVo.Services
             Ret ret = new Ret();
             try
             {
-                UserInfo UserInfo = UserSession.CurrentInfo.User as UserInfo;
+                UserInfo UserInfo = UserSession.CurrentInfo.User;
                 //组子文档编号
                 string reqBody = string.Format(RequestConfig.DMS_Cabinet_GetList, "0", XmlText(pId), "0", UserInfo.ID, UserInfo.Name, UserInfo.SessionID);
                 //O/A接口 WebService
@@ -796,7 +796,7 @@ namespace TalteVo.Services
             Ret ret = new Ret();
             try
             {
-                UserInfo UserInfo = UserSession.CurrentInfo.User as UserInfo;
+                UserInfo UserInfo = UserSession.CurrentInfo.User;
 
                 //获取全部根结点,当前为空时全部查询
                 string reqBody = string.Format(RequestConfig.DMS_Cabinet_GetList, "0", "", "0", UserInfo.ID, UserInfo.Name, UserInfo.SessionID);
@@ -880,7 +880,7 @@ namespace TalteVo.Services
             Ret ret = new Ret();
             try
             {
-                UserInfo UserInfo = UserSession.CurrentInfo.User as UserInfo;
+                UserInfo UserInfo = UserSession.CurrentInfo.User;
                 if (query == null)
                 {
                     ret.code = ResultCode.PARAM_ERROR;
@@ -1006,7 +1006,7 @@ namespace TalteVo.Services
             Ret ret = new Ret();
             try
             {
-                UserInfo UserInfo = UserSession.CurrentInfo.User as UserInfo;
+                UserInfo UserInfo = UserSession.CurrentInfo.User;
                 string reqBody = string.Format(RequestConfig.DMS_Cabinet_GetInfo, XmlText(id), UserInfo.ID, UserInfo.Name, UserInfo.SessionID);
                 //O/A接口 WebService
                 TalteVo.Services.NetDiskWebS.NetDiskWebS oAPI = new TalteVo.Services.NetDiskWebS.NetDiskWebS();
@@ -1088,7 +1088,7 @@ namespace TalteVo.Services
             Ret ret = new Ret();
             try
             {
-                UserInfo UserInfo = UserSession.CurrentInfo.User as UserInfo;
+                UserInfo UserInfo = UserSession.CurrentInfo.User;
                 string reqBody = string.Format(
                         RequestConfig.DMS_Cabinet_Create,
                         (Convert.ToDouble(cabinfo.Capacity) * 1024 * 1024 * 1024).ToString(),
@@ -1161,7 +1161,7 @@ namespace TalteVo.Services
             Ret ret = new Ret();
             try
             {
-                UserInfo UserInfo = UserSession.CurrentInfo.User as UserInfo;
+                UserInfo UserInfo = UserSession.CurrentInfo.User;
                 // The argument order differs from CreDisk: the ID comes first, and there are no
                 // parent or PName slots.
                 string reqBody = string.Format(
@@ -1232,7 +1232,7 @@ namespace TalteVo.Services
             Ret ret = new Ret();
             try
             {
-                UserInfo UserInfo = UserSession.CurrentInfo.User as UserInfo;
+                UserInfo UserInfo = UserSession.CurrentInfo.User;
                 string reqBody = string.Format(RequestConfig.DMS_Cabinet_Delete, XmlText(id), UserInfo.ID, UserInfo.Name, UserInfo.SessionID);
                 //O/A接口 WebService
                 TalteVo.Services.NetDiskWebS.NetDiskWebS oAPI = new TalteVo.Services.NetDiskWebS.NetDiskWebS();
@@ -1279,7 +1279,7 @@ namespace TalteVo.Services
             Ret ret = new Ret();
             try
             {
-                UserInfo UserInfo = UserSession.CurrentInfo.User as UserInfo;
+                UserInfo UserInfo = UserSession.CurrentInfo.User;
                 // status is expected as "Y" to enable or "N" to disable, according to the
                 // parameter comment. It is sent as given.
                 string reqBody = string.Format(RequestConfig.DMS_Cabinet_Enable, XmlText(id), XmlText(status), UserInfo.ID, UserInfo.Name, UserInfo.SessionID);

@@ -49,8 +49,8 @@ namespace TalteVo.Services
                     XmlValue((object)query.Filter),
                     XmlValue((object)query.Order),
                     XmlValue((object)query.Page),
-                    XmlValue((object)user.ID),
-                    XmlValue((object)user.SessionID));
+                    XmlValue(user.ID),
+                    XmlValue(user.SessionID));
                 string resXml = orgService.UserQuery2(reqXml);
                 // A null document means the reply could not be parsed. The raw reply is kept in
                 // the message for diagnosis.

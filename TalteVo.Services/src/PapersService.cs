@@ -221,14 +221,14 @@ namespace TalteVo.Services
             paperInfo.CN_S_OBJ_ID = row.GetString("CN_S_OBJ_ID");
             paperInfo.CN_S_DISPLAY_NAME = row.GetString("CN_S_DISPLAY_NAME");
             paperInfo.CN_G_VID = row.GetString("CN_G_VID");
-            paperInfo.CN_N_RECEIVER_TYPE = (int)row.GetInt16("CN_N_RECEIVER_TYPE");
+            paperInfo.CN_N_RECEIVER_TYPE = row.GetInt16("CN_N_RECEIVER_TYPE");
             paperInfo.CN_S_RECEIVER_ID = row.GetString("CN_S_RECEIVER_ID");
             paperInfo.CN_S_RECEIVER_NAME = row.GetString("CN_S_RECEIVER_NAME");
             paperInfo.CN_S_CLS_ID = row.GetString("CN_S_CLS_ID");
             paperInfo.CN_S_CLS_NAME = row.GetString("CN_S_CLS_NAME");
-            paperInfo.CN_N_STATE = (int)row.GetInt16("CN_N_STATE");
-            paperInfo.CN_N_NUM = (int)row.GetInt32("CN_N_NUM");
-            paperInfo.CN_N_RECOVER = (int)row.GetInt32("CN_N_RECOVER");
+            paperInfo.CN_N_STATE = row.GetInt16("CN_N_STATE");
+            paperInfo.CN_N_NUM = row.GetInt32("CN_N_NUM");
+            paperInfo.CN_N_RECOVER = row.GetInt32("CN_N_RECOVER");
 
         }
     }

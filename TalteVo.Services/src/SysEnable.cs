@@ -92,7 +92,7 @@ namespace TalteVo.Services
                 int nums = this.db.Sql("select count(*) from OI_SYS_DOC_CONTROL_DEF where CN_S_CONTROL_ID=@id and CN_S_CONTROL_NAME=@name").
                     Parameter("id", fe.CN_S_CONTROL_ID, DataTypes.Object, ParameterDirection.Input).
                     Parameter("name", fe.CN_S_CONTROL_NAME, DataTypes.Object, ParameterDirection.Input).
-                    QuerySingle<int>((Action<int, IDataReader>)null);
+                    QuerySingle<int>(null);
                 if (nums > 0) 
                 {
 

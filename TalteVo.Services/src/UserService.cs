@@ -294,7 +294,7 @@ namespace TalteVo.Services
         /// <returns>Date</returns>
         public DateTime NewDate(long timestamp) {
             DateTime dtStart = new DateTime(1970, 1, 1, 0, 0, 0, 0);
-            long lTime = dtStart.Ticks + ((long)timestamp * 10000);
+            long lTime = dtStart.Ticks + (timestamp * 10000);
             return new DateTime(lTime);
         }
 

@@ -45,7 +45,7 @@ namespace ValdaNex
             foreach (char tchar in text)
             {
                 //得到char字符码
-                int code = (int)tchar;
+                int code = tchar;
 
                 strzhuan += DtoB(code);
 

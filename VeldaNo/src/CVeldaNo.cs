@@ -193,7 +193,7 @@ namespace VeldaNo
             }
             if (!service.IsHasGantNode(infoTalviRa.CN_S_CONFIG_XML))
             {
-                nGantShowType=(short)0;
+                nGantShowType=0;
             }
             ret = service.GetPMGantCfgInfo(infoTalviRa.CN_S_CONFIG_XML);
             if (ret.code != "00000")

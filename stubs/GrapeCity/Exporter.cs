@@ -31,7 +31,7 @@ namespace GrapeCity.Spread.Sheets.ExcelIO
 
         public void SaveExcel(Stream stream, ExcelFileFormat format, ExcelSaveFlags saveFlags, string password)
         {
-            IWorkbook workbook = format == ExcelFileFormat.XLS ? (IWorkbook)new HSSFWorkbook() : new XSSFWorkbook();
+            IWorkbook workbook = format == ExcelFileFormat.XLS ? new HSSFWorkbook() : new XSSFWorkbook();
             bool dataOnly = (saveFlags & ExcelSaveFlags.DataOnly) != 0;
             ICellStyle dateStyle = workbook.CreateCellStyle();
             dateStyle.DataFormat = workbook.CreateDataFormat().GetFormat("yyyy-mm-dd hh:mm:ss");

@@ -33,7 +33,7 @@ namespace taltevo.service
             try
             {  
 
-                int count1 = (int)db.Sql("select count(1) from OI_DISCUSS where CN_S_TITLE=@title")
+                int count1 = db.Sql("select count(1) from OI_DISCUSS where CN_S_TITLE=@title")
                 .Parameter("title", discuz.CN_S_TITLE, DataTypes.String, ParameterDirection.Input)
                 .QuerySingle<int>();
                 if (count1 > 0)
@@ -46,7 +46,7 @@ namespace taltevo.service
 
 
 
-                int count2 = (int)db.Sql("select count(1) from OI_DISC_TOPIC where CN_S_TOPIC=@topic")
+                int count2 = db.Sql("select count(1) from OI_DISC_TOPIC where CN_S_TOPIC=@topic")
                 .Parameter("topic", discuz.CN_S_TOPIC, DataTypes.String, ParameterDirection.Input)
                 .QuerySingle<int>();
 
@@ -345,7 +345,7 @@ namespace taltevo.service
 
                 //分页数据
                 if (type != "1") { where = where.Replace("(", "").Replace(")", ""); }
-                int totalCount = (int)db.Sql("select count(1) from dbo.OI_DISCUSS where " + where)
+                int totalCount = db.Sql("select count(1) from dbo.OI_DISCUSS where " + where)
                 .QuerySingle<int>();
                 ResultInfo res = new ResultInfo();
                 res.CurPage = pindex;
@@ -676,7 +676,7 @@ namespace taltevo.service
                 .QueryMany<DiscuzReplyInfo>(Reader_DiscuzReply);
 
                 //分页数据
-                int totalCount = (int)db.Sql("select count(1) from OI_DISC_REPLY where CN_G_DISC_ID=@id and " + where)
+                int totalCount = db.Sql("select count(1) from OI_DISC_REPLY where CN_G_DISC_ID=@id and " + where)
                     .Parameter("id", discuz_id, DataTypes.String, ParameterDirection.Input)
                     .Parameter("reply_id", reply_id, DataTypes.String, ParameterDirection.Input)
                     .Parameter("author", author, DataTypes.String, ParameterDirection.Input)

@@ -22,7 +22,7 @@ namespace taltevo.service
                 if (isinit)
                 {
                     string out_sContent = "";
-                    bool blIsSuccess = export.ZenvitiaPMExport(define_id, id, (short)1, "", ref out_sContent, ref errInfo);
+                    bool blIsSuccess = export.ZenvitiaPMExport(define_id, id, 1, "", ref out_sContent, ref errInfo);
                     if (blIsSuccess)
                     {
                         ret.code = ResultCode.SUCCESS;

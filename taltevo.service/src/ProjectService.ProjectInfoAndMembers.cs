@@ -384,7 +384,7 @@ namespace taltevo.service
                 finally
                 {
                     if (context is System.IDisposable)
-                        ((System.IDisposable)context).Dispose();
+                        context.Dispose();
                 }
 
                 rst.code = ResultCode.SUCCESS;
@@ -637,7 +637,7 @@ namespace taltevo.service
                 finally
                 {
                     if (context is System.IDisposable)
-                        ((System.IDisposable)context).Dispose();
+                        context.Dispose();
                 }
                 rst.code = ResultCode.SUCCESS;
                 rst.msg = "";

@@ -47,7 +47,7 @@ namespace taltevo.service
             string strCheck = "";
             foreach (Char chrText in text)
             {
-                int chrInt = (int)chrText;
+                int chrInt = chrText;
                 strCheck += DtoB(chrInt);
             }
             Int32 sumCheck = 0;

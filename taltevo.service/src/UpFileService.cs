@@ -433,7 +433,7 @@ namespace taltevo.service
                 for (int m = 0; m < guidArr.Length - 2; m++)
                 {
                     uint guidtmp = Convert.ToUInt32(guidArr[m], 16);
-                    guidInt16 = guidInt16 + (long)guidtmp;
+                    guidInt16 = guidInt16 + guidtmp;
                 }
                 return Convert.ToString(guidInt16 % 10);
             }

@@ -54,7 +54,7 @@ namespace taltevo.service
                 if (ret.code != ResultCode.SUCCESS)
                     return ret;
 
-                string db_name = ((dynamic)ret.data).CN_N_MOD;
+                string db_name = ret.data.CN_N_MOD;
                 List<WorkLogDTInfo> list = db.Select<WorkLogDTInfo>("CONVERT(varchar(100),CN_T_CREATE,23) dt,CN_G_TASK_ID task_id,@order _order")
                     .From("OI_TASK_LOG_" + db_name)
                     .Where("CN_G_TASK_ID=@id")
@@ -124,8 +124,8 @@ namespace taltevo.service
                 if (ret.code != ResultCode.SUCCESS)
                     return ret;
 
-                string db_name = ((dynamic)ret.data).CN_N_MOD;
-                string task_name = ((dynamic)ret.data).CN_S_NAME;
+                string db_name = ret.data.CN_N_MOD;
+                string task_name = ret.data.CN_S_NAME;
                 List<WorkLogInfo> list = db.Select<WorkLogInfo>("*,@task_name CN_S_TASK_TITLE")
                     .From("OI_TASK_LOG_" + db_name)
                     .Where("CN_G_TASK_ID=@id and CN_S_OPERATE!='版本'")

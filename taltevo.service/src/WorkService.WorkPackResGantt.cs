@@ -309,13 +309,13 @@ namespace taltevo.service
             workInfo.CN_G_PRJ_ID = prjid;
             workInfo.CN_S_PRJ_NAME = row.GetString("CN_S_PRJ_NAME").Trim();
             //解决时间空引起的异常
-            workInfo.CN_T_PLAN_START = (object)row.GetValue("CN_T_PLAN_START") == null ? null : row.GetDateTime("CN_T_PLAN_START").ToString("yyyy-MM-dd HH:mm:ss");
-            workInfo.CN_D_PLAN_DUE = (object)row.GetValue("CN_D_PLAN_DUE") == null ? null : row.GetDateTime("CN_D_PLAN_DUE").ToString("yyyy-MM-dd HH:mm:ss");
+            workInfo.CN_T_PLAN_START = row.GetValue("CN_T_PLAN_START") == null ? null : row.GetDateTime("CN_T_PLAN_START").ToString("yyyy-MM-dd HH:mm:ss");
+            workInfo.CN_D_PLAN_DUE = row.GetValue("CN_D_PLAN_DUE") == null ? null : row.GetDateTime("CN_D_PLAN_DUE").ToString("yyyy-MM-dd HH:mm:ss");
 
             // A null period or work unit becomes "0", but a null source type stays null.
-            workInfo.CN_N_P_PERIOD = ((object)row.GetValue("CN_N_P_PERIOD")) == null ? "0" : row.GetInt32("CN_N_P_PERIOD").ToString();
-            workInfo.CN_N_WORK_UNIT = ((object)row.GetValue("CN_N_WORK_UNIT")) == null ? "0" : row.GetInt16("CN_N_WORK_UNIT").ToString();
-            workInfo.CN_N_FROM_TYPE = ((object)row.GetValue("CN_N_FROM_TYPE")) == null ? null : row.GetInt16("CN_N_FROM_TYPE").ToString();
+            workInfo.CN_N_P_PERIOD = row.GetValue("CN_N_P_PERIOD") == null ? "0" : row.GetInt32("CN_N_P_PERIOD").ToString();
+            workInfo.CN_N_WORK_UNIT = row.GetValue("CN_N_WORK_UNIT") == null ? "0" : row.GetInt16("CN_N_WORK_UNIT").ToString();
+            workInfo.CN_N_FROM_TYPE = row.GetValue("CN_N_FROM_TYPE") == null ? null : row.GetInt16("CN_N_FROM_TYPE").ToString();
             // Progress and mod are read without a null check, so a null in either column throws
             // and fails the whole query.
             workInfo.CN_N_PROGRESS = row.GetInt16("CN_N_PROGRESS").ToString() ;

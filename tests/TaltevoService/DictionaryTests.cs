@@ -22,7 +22,7 @@ namespace Tests.TaltevoService
             return new TalteVoService().AddDictItem(new SysDictItemInfo
             {
                 CN_G_DICT_ID = dict, CN_S_NAME = name + " " + Guid.NewGuid(), CN_C_IS_DEFAULT = isDefault,
-                CN_G_PARENT_ITEM_ID = parent, CN_S_CODE = code, CN_N_LVL = parent == null ? (int?)null : 2
+                CN_G_PARENT_ITEM_ID = parent, CN_S_CODE = code, CN_N_LVL = parent == null ? null : 2
             });
         }
 

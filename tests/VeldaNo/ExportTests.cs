@@ -50,7 +50,7 @@ namespace Tests.VeldaNo
         {
             AddPlan();
             string file = "", err = "";
-            Assert.True(Init().ZenvitiaPMExport(GanttDef, data.PrjId, (short)1, "", ref file, ref err), err);
+            Assert.True(Init().ZenvitiaPMExport(GanttDef, data.PrjId, 1, "", ref file, ref err), err);
             IWorkbook wk = Open(file);
             ISheet sheet = wk.GetSheetAt(0);
 

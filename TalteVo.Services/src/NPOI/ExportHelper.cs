@@ -324,7 +324,7 @@ namespace TalteVo.Services.NPOI
             splitString = "\r";
             splitChars = splitString.ToCharArray();
 
-            AllText = tocRange.Text as string;
+            AllText = tocRange.Text;
             // Trailing carriage returns are stripped first so that Split does not leave an empty
             // last entry.
             AllText = AllText.TrimEnd(splitChars);

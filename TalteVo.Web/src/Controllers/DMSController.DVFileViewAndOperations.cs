@@ -163,7 +163,7 @@ namespace TalteVo.Web.Controllers
             // 应用信息
             var areaService = new AreaService();
             var appRet = areaService.GetAppInfo(appid);
-            foreach (dynamic dd in (dynamic)appRet.data)
+            foreach (dynamic dd in appRet.data)
             {
                 ViewData["ret_appicon"] = ((AppInfo)dd).ImgFontStyle;
                 ViewData["ret_appname"] = ((AppInfo)dd).Name;

@@ -34,11 +34,11 @@ namespace TalteVo.Web.Controllers
 
             var data = new jqgrid_json()
             {
-                total = (ret.data as dynamic).TotalPages,
-                records = (ret.data as dynamic).Records,
-                page = (ret.data as dynamic).CurPage,
-                rows = (ret.data as dynamic).Body,
-                sessionid = (ret.data as dynamic).SessionID + "|" + sortname
+                total = ret.data.TotalPages,
+                records = ret.data.Records,
+                page = ret.data.CurPage,
+                rows = ret.data.Body,
+                sessionid = ret.data.SessionID + "|" + sortname
             };
 
             return new JsonResult() { Data = data };

@@ -141,7 +141,7 @@ namespace TalteVo.Web.Controllers
             AreaService areaService = new AreaService();
             var ret = areaService.GetAppInfo(app_id);
 
-            foreach (AppInfo app in (dynamic)ret.data)
+            foreach (AppInfo app in ret.data)
             {
                 ViewData["ret_appicon"] = app.ImgFontStyle;
                 ViewData["ret_appname"] = app.Name;

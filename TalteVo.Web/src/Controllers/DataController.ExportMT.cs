@@ -66,7 +66,7 @@ namespace TalteVo.Web.Controllers
             headerstyle.VerticalAlignment = VerticalAlignment.Center;
             headerstyle.Alignment = HorizontalAlignment.Center;
             headerstyle.FillPattern = FillPattern.SolidForeground;
-            headerstyle.FillForegroundColor = (short)22;
+            headerstyle.FillForegroundColor = 22;
             headerstyle.BorderTop = BorderStyle.Thin;
             headerstyle.BorderRight = BorderStyle.Thin;
             headerstyle.BorderBottom = BorderStyle.Thin;

@@ -136,7 +136,7 @@ namespace TalteVo.Web.Controllers
 
             UserInfo user = UserSession.CurrentInfo.User;
             String search = "";
-            List<string> lstwhere = (List<string>)JsonConvert.DeserializeObject<List<string>>(where);
+            List<string> lstwhere = JsonConvert.DeserializeObject<List<string>>(where);
             if (lstwhere != null)
             {
                 foreach (string item in lstwhere)
@@ -245,7 +245,7 @@ namespace TalteVo.Web.Controllers
             String value = Request["name"];
             String datatype = Request["type"];
 
-            List<string> lstid = (List<string>)JsonConvert.DeserializeObject<List<string>>(dataids);
+            List<string> lstid = JsonConvert.DeserializeObject<List<string>>(dataids);
 
             DMSService DMSSrv = new DMSService();      
             foreach(string id in lstid)
@@ -276,7 +276,7 @@ namespace TalteVo.Web.Controllers
             String dataids = Request["data_id"] ?? "[]";
             String takeon = Request["takeon"];
 
-            List<string> lstid = (List<string>)JsonConvert.DeserializeObject<List<string>>(dataids);
+            List<string> lstid = JsonConvert.DeserializeObject<List<string>>(dataids);
 
             String flag = takeon.Split(',')[0];
             String takeid = takeon.Split(',')[1];
@@ -372,7 +372,7 @@ namespace TalteVo.Web.Controllers
             String classid = Request["class_id"];
             String dataids = Request["data_id"] ?? "[]";
 
-            List<string> lstid = (List<string>)JsonConvert.DeserializeObject<List<string>>(dataids);
+            List<string> lstid = JsonConvert.DeserializeObject<List<string>>(dataids);
             
             DMSService DMSSrv = new DMSService();
             foreach (string id in lstid)

@@ -19,7 +19,7 @@ namespace TalteVo.Web.Controllers
             string appid = Request["appid"];
             AreaService areaService = new AreaService();
             Ret ret = areaService.GetAppInfo(appid);
-            foreach (AppInfo info in (dynamic)ret.data)
+            foreach (AppInfo info in ret.data)
             {
                 ViewData["ret_appicon"] = info.ImgFontStyle;
                 ViewData["ret_appname"] = info.Name;

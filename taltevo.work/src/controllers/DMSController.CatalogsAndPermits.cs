@@ -35,7 +35,7 @@ namespace taltevo.work.controllers
             ret = service.GetCatalogList(taskpara);
             if (ret.code == ResultCode.SUCCESS)
             {
-                var data0 = (ret.data as List<DMSCatalogInfo>).OrderBy(x => x.Order).ToList() as List<DMSCatalogInfo>;
+                var data0 = (ret.data as List<DMSCatalogInfo>).OrderBy(x => x.Order).ToList();
                 foreach (var item in data0)
                 {
                     if (string.IsNullOrEmpty(_cataid))

@@ -65,7 +65,7 @@ namespace taltevo.work.controllers
                 {
                     foreach (string _tag in _ret.data)
                     {
-                        string tag_name = (string)_tag;
+                        string tag_name = _tag;
                         _tag_list.Add(new
                         {
                             id = string.IsNullOrEmpty(tag_name.Trim()) ? "未分组标签" : tag_name.Trim(),

@@ -62,7 +62,7 @@ namespace taltevo.work.controllers
 
             if (result.code == ResultCode.SUCCESS)
             {
-                foreach (OrgInfo info in (result.data as dynamic))
+                foreach (OrgInfo info in result.data)
                 {
                     if (String.IsNullOrEmpty(strKey)) strKey = "0";
                     bool isParent = info.SubOrgs > 0;

@@ -274,7 +274,7 @@ namespace taltevo.work.controllers
                     string[] sArray = System.Text.RegularExpressions.Regex.Split(request, "\\n", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
                     foreach (string i in sArray)
                     {
-                        string str = (string)i;
+                        string str = i;
 
                         if (!string.IsNullOrEmpty(str))
                         {
@@ -301,7 +301,7 @@ namespace taltevo.work.controllers
                     string regexp = "<[^>]+>";
                     foreach (string i in sArray)
                     {
-                        string str = (string)i;
+                        string str = i;
                         string result = System.Text.RegularExpressions.Regex.Replace(str, regexp, "");
 
                         if (!string.IsNullOrEmpty(result))

@@ -21,7 +21,7 @@ namespace TalteVo.Web.controllers.org
             string appID = Request["appid"];
             AreaService svr_area = new AreaService();
             Ret rt_apps = svr_area.GetAppInfo(appID);
-            foreach (AppInfo info in (rt_apps.data as dynamic))
+            foreach (AppInfo info in rt_apps.data)
             {
                 ViewData["ret_appicon"] = info.ImgFontStyle;
                 ViewData["ret_appname"] = info.Name;
@@ -112,7 +112,7 @@ namespace TalteVo.Web.controllers.org
             cOrgRet = svr_org.UserQuery2(ReqData);
             if (cOrgRet.code == ResultCode.SUCCESS)
             {
-                foreach (UserQuery2 result in (cOrgRet.data as dynamic).Body)
+                foreach (UserQuery2 result in cOrgRet.data.Body)
                 {
                     if (result.State == "0")
                         strState = "未审批";
@@ -234,7 +234,7 @@ namespace TalteVo.Web.controllers.org
             cOrgRet = svr_org.UserGetSubordinateLeaderList(ReqData);
             if (cOrgRet.code == ResultCode.SUCCESS)
             {
-                foreach (UserQuery2 result in (cOrgRet.data as dynamic).Body)
+                foreach (UserQuery2 result in cOrgRet.data.Body)
                 {
                     if (result.State == "0")
                         strState = "未审批";
@@ -354,7 +354,7 @@ namespace TalteVo.Web.controllers.org
             cOrgRet = svr_org.UserGetPhoto(acData);
              if (cOrgRet.code == ResultCode.SUCCESS)
              {
-                 foreach (UserGetPhoto result in (cOrgRet.data as dynamic))
+                 foreach (UserGetPhoto result in cOrgRet.data)
                  {
                      strAvatar = result.Photo;
 
@@ -386,7 +386,7 @@ namespace TalteVo.Web.controllers.org
              cOrgRet = svr_org.UserGetInfo(acData);
              if (cOrgRet.code == ResultCode.SUCCESS)
              {
-                 foreach (UserGetInfo info in (cOrgRet.data as dynamic))
+                 foreach (UserGetInfo info in cOrgRet.data)
                  {
                      if (info.Sex == "0")
                      {
@@ -447,7 +447,7 @@ namespace TalteVo.Web.controllers.org
             cOrgRet = svr_org.UserGetPhoto(acData);
             if (cOrgRet.code == ResultCode.SUCCESS)
             {
-                foreach (UserGetPhoto result in (cOrgRet.data as dynamic))
+                foreach (UserGetPhoto result in cOrgRet.data)
                 {
                     strAvatar = result.Photo;
 

@@ -69,7 +69,7 @@ namespace TalteVo.Web.controllers.prjResources
 
             var serv = new Services.PrjResources.PrjResService();
 
-            List<selpsn> list = (List<selpsn>)JsonConvert.DeserializeObject<List<selpsn>>(resManagedUser);
+            List<selpsn> list = JsonConvert.DeserializeObject<List<selpsn>>(resManagedUser);
 
             var result = serv.ProjectResAdd(new {
                 Name = resName,
@@ -93,7 +93,7 @@ namespace TalteVo.Web.controllers.prjResources
 
             var serv = new Services.PrjResources.PrjResService();
 
-            List<selpsn> list = (List<selpsn>)JsonConvert.DeserializeObject<List<selpsn>>(resManagedUser);
+            List<selpsn> list = JsonConvert.DeserializeObject<List<selpsn>>(resManagedUser);
 
             var result = serv.ProjectResUpdate(new
             {

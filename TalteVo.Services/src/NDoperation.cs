@@ -80,8 +80,7 @@ namespace TalteVo.Services
         /// <returns></returns>
         public Ret NDAddTagU(string tags, string gro)
         {
-            Ret result = new Ret();
-            return result;
+            return new Ret();
         }
 
         /// <summary>
@@ -91,8 +90,7 @@ namespace TalteVo.Services
         /// <returns></returns>
         public Ret NDDelTagU(string tags)
         {
-            Ret result = new Ret();
-            return result;
+            return new Ret();
         }
 
         /// <summary>

@@ -93,9 +93,7 @@ namespace TalteVo.Web
         /// <returns>指定时间的时间戳</returns>
         public long GetTimestamp(System.DateTime dateTime)
         {
-            long unixTimestampMilliseconds =
-            (dateTime.Ticks - 621355968000000000L) / 10000;
-            return unixTimestampMilliseconds;
+            return (dateTime.Ticks - 621355968000000000L) / 10000;
         }
         /// <summary>
         /// MD5加密

@@ -182,8 +182,7 @@ namespace taltevo.service
 
                 string t1 = System.Convert.ToBase64String(Encoding.Default.GetBytes(s2));
 
-                string t2 = server + "?ViewFile2=" + t1 + ".swf";
-                return t2;
+                return server + "?ViewFile2=" + t1 + ".swf";
             }
             catch (Exception)
             {
@@ -214,8 +213,7 @@ namespace taltevo.service
                 string s2 = string.Format(s1, fid, timeStr, md5);
 
                 string t1 = System.Convert.ToBase64String(Encoding.Default.GetBytes(s2));
-                string t2 = server + "?GetFile2=" + t1;
-                return t2;
+                return server + "?GetFile2=" + t1;
             }
             catch (Exception)
             {

@@ -491,8 +491,7 @@ namespace TalteVo.Services.Stamp
                 string sGetFile = fid + "&" + sTime + "&" + sMD5;
                 //Base64加密
                 var buffer = System.Convert.ToBase64String(System.Text.Encoding.Default.GetBytes(sGetFile));
-                string url = server + "?GetFile2=" + buffer;
-                return url;
+                return server + "?GetFile2=" + buffer;
             }
             catch (System.Exception)
             {

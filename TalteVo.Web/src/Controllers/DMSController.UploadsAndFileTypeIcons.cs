@@ -297,11 +297,10 @@ namespace TalteVo.Web.Controllers
 
             ret = fSrv.Rename2(ls, cabinet_id, catalog_id);
 
-            var js = new JsonResult()
+            return new JsonResult()
             {
                 Data = JsonConvert.SerializeObject(ret)
             };
-            return js;
         }
 
         /// <summary>

@@ -48,8 +48,7 @@ namespace TalteVo.Web.controllers
             ret = service.GetExcelPortList(creator, excel_Name, excel_type, intpage, introws, String.IsNullOrEmpty(order) ? "CN_T_CREATE" : order, sort);
             if (_view == "1")
             {
-                JsonResult result = new JsonResult { Data = Newtonsoft.Json.JsonConvert.SerializeObject(ret) };
-                return result;
+                return new JsonResult { Data = Newtonsoft.Json.JsonConvert.SerializeObject(ret) };
             }
             else
             {
@@ -61,8 +60,7 @@ namespace TalteVo.Web.controllers
                     rows = ret.data.Body,
                     sessionid = order
                 };
-                JsonResult result = new JsonResult { Data = data };
-                return result;
+                return new JsonResult { Data = data };
             }
         }
 

@@ -149,8 +149,7 @@ namespace TalteVo.Web.controllers.inboxset
                     imgicon = strImageUrlRef
                 });
             }
-            var result = new JsonResult { Data = JsonConvert.SerializeObject(myval) };
-            return result;
+            return new JsonResult { Data = JsonConvert.SerializeObject(myval) };
         }
 
         [LoginNeed]
@@ -200,8 +199,7 @@ namespace TalteVo.Web.controllers.inboxset
                 });
             }
 
-            var result = new JsonResult { Data = JsonConvert.SerializeObject(myval) };
-            return result;
+            return new JsonResult { Data = JsonConvert.SerializeObject(myval) };
         }
 
         [LoginNeed]
@@ -251,8 +249,7 @@ namespace TalteVo.Web.controllers.inboxset
                 });
             }
 
-            var result = new JsonResult { Data = JsonConvert.SerializeObject(myval) };
-            return result;
+            return new JsonResult { Data = JsonConvert.SerializeObject(myval) };
         }
 
         [LoginNeed]
@@ -303,8 +300,7 @@ namespace TalteVo.Web.controllers.inboxset
                 });
             }
 
-            var result = new JsonResult { Data = JsonConvert.SerializeObject(myval) };
-            return result;
+            return new JsonResult { Data = JsonConvert.SerializeObject(myval) };
         }
 
         [LoginNeed]
@@ -411,8 +407,7 @@ namespace TalteVo.Web.controllers.inboxset
                 }
             }
 
-            var result = new JsonResult { Data = JsonConvert.SerializeObject(myval) };
-            return result;
+            return new JsonResult { Data = JsonConvert.SerializeObject(myval) };
         }
 
         private string GetSignInfoXml(string strXml)
@@ -466,8 +461,7 @@ namespace TalteVo.Web.controllers.inboxset
                 });
             }
 
-            var result = new JsonResult { Data = JsonConvert.SerializeObject(myval) };
-            return result;
+            return new JsonResult { Data = JsonConvert.SerializeObject(myval) };
         }
 
         [LoginNeed]
@@ -643,8 +637,7 @@ namespace TalteVo.Web.controllers.inboxset
                 }
             }
 
-            var result = new JsonResult { Data = JsonConvert.SerializeObject(myval) };
-            return result;
+            return new JsonResult { Data = JsonConvert.SerializeObject(myval) };
         }
 
         private string GetImportDataXml(string strName, string strClsid, string strClsname,
@@ -759,8 +752,7 @@ namespace TalteVo.Web.controllers.inboxset
                 }
             }
 
-            var result = new JsonResult { Data = JsonConvert.SerializeObject(myval) };
-            return result;
+            return new JsonResult { Data = JsonConvert.SerializeObject(myval) };
         }
 
         private string GetImportDataFileTypeXml(string strName, string strClsid, string strClsname,
@@ -850,8 +842,7 @@ namespace TalteVo.Web.controllers.inboxset
                 }
             }
 
-            var result = new JsonResult { Data = JsonConvert.SerializeObject(myval) };
-            return result;
+            return new JsonResult { Data = JsonConvert.SerializeObject(myval) };
         }
 
         [LoginNeed]
@@ -883,8 +874,7 @@ namespace TalteVo.Web.controllers.inboxset
                 });
             }
 
-            var result = new JsonResult { Data = JsonConvert.SerializeObject(myval) };
-            return result;
+            return new JsonResult { Data = JsonConvert.SerializeObject(myval) };
         }
 
         [LoginNeed]
@@ -972,8 +962,7 @@ namespace TalteVo.Web.controllers.inboxset
                 }
             }
 
-            var result = new JsonResult { Data = JsonConvert.SerializeObject(myval) };
-            return result;
+            return new JsonResult { Data = JsonConvert.SerializeObject(myval) };
         }
     }
 }

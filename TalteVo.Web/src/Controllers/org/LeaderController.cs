@@ -492,8 +492,7 @@ namespace TalteVo.Web.controllers.org
             {
                 if (strAvatar == "")
                 {
-                    string strAvatarDefault = strPath + "themes/default/images/user_manl.png";
-                    return strAvatarDefault;
+                    return strPath + "themes/default/images/user_manl.png";
                 }
                 else
                 {
@@ -502,8 +501,7 @@ namespace TalteVo.Web.controllers.org
             }
             if (strAvatar == "")
             {
-                string strAvatarDefault = strPath + "themes/default/images/user_womanl.png";
-                return strAvatarDefault;
+                return strPath + "themes/default/images/user_womanl.png";
             }
             return strAvatar;
   

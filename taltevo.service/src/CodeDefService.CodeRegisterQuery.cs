@@ -36,6 +36,14 @@ namespace taltevo.service
                     q = q.OrWhere("CN_S_CODE   like @note)").Parameter("note", "%" + note + "%");
                 }
 
+                if (!ValdaNex.SqlCondition.IsSafe(where))
+                {
+                    ret.code = ResultCode.PARAM_ERROR;
+                    ret.msg = "参数错误：where";
+                    ret.data = null;
+                    return ret;
+                }
+
                 if (!string.IsNullOrEmpty(where))
                 {
                     q = q.AndWhere( where);

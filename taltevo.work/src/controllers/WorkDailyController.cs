@@ -737,6 +737,10 @@ namespace taltevo.work.controllers
             }
             if (dateofreport != "-1")
             {
+                if (!ValdaNex.SqlCondition.IsSafe("1=1 " + dateofreport))//dateofreport 是以 AND 开头的条件片段
+                {
+                    return Json(new Ret(ResultCode.PARAM_ERROR, "参数错误：dateofreport", null));
+                }
                 sql += dateofreport;
             }
 

@@ -138,6 +138,11 @@ namespace taltevo.work.controllers
             string sort = Request["sort"];
 
             string showtype = Request["show_type"];
+            if (!ValdaNex.SqlCondition.IsSafe(where))
+            {
+                ViewData["ret"] = new Ret(ResultCode.PARAM_ERROR, "参数错误：where", null);
+                return View("_tip");
+            }
             string sidx = "";
             string sord = "";
             if (!string.IsNullOrEmpty(sort))
@@ -258,6 +263,11 @@ namespace taltevo.work.controllers
             string psize = Request["psize"] == null ? "10" : Request["psize"];
             string where = Request["where"];
             string order = Request["order"];
+            if (!ValdaNex.SqlCondition.IsSafe(where))
+            {
+                ViewData["ret"] = new Ret(ResultCode.PARAM_ERROR, "参数错误：where", null);
+                return View("_tip");
+            }
 
             //只显示最新版本的文档信息
             if (string.IsNullOrEmpty(where))

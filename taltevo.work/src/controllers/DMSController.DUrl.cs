@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Web;
 using System.Web.Mvc;
@@ -191,6 +192,10 @@ namespace taltevo.work.controllers
                         // root "D:\files" and savepath "a\b.doc" give "D:\files\a\b.doc".
                         savepath = savepath.IndexOf("\\") == 0 ? savepath : "\\" + savepath;
                         string fpath = sFileServerPath + savepath;
+                        // GetVirtual serves only the paths recorded here for this session.
+                        List<string> virtualPaths = Session["DMSVirtualPaths"] as List<string> ?? new List<string>();
+                        if (!virtualPaths.Contains(fpath)) virtualPaths.Add(fpath);
+                        Session["DMSVirtualPaths"] = virtualPaths;
                         // The path is Base64 of Encoding.Default bytes, so GetVirtual must decode
                         // with the same code page or non-ASCII paths break.
                         durl = HostingEnvironment.ApplicationVirtualPath + "/dms/GetVirtual?name=" + Server.UrlEncode(fileinfo.data.filename) + "&path=" + Convert.ToBase64String(System.Text.Encoding.Default.GetBytes(fpath));

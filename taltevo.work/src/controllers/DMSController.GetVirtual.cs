@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Web;
 using System.Web.Mvc;
 using System.IO;
+using talteVo.framework;
 
 namespace taltevo.work.controllers
 {
@@ -11,6 +13,7 @@ namespace taltevo.work.controllers
         /// <summary>
         /// 访问虚拟目录上的物理目录的文件
         /// </summary>
+        [LoginNeed]
         public ActionResult GetVirtual()
         {
             string filename = Request["name"];
@@ -19,6 +22,8 @@ namespace taltevo.work.controllers
             {
                 filename = Server.UrlDecode(filename);
                 string _file = System.Text.Encoding.Default.GetString(Convert.FromBase64String(filepath));
+                List<string> virtualPaths = Session["DMSVirtualPaths"] as List<string>;
+                if (virtualPaths == null || !virtualPaths.Contains(_file)) return HttpNotFound();
                 try
                 {
                     using (FileStream fs = System.IO.File.OpenRead(_file))

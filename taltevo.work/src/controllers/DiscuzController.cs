@@ -134,7 +134,7 @@ namespace taltevo.work.controllers
                 sql_order = "CN_T_LAST_REPLY desc";
             }
             DiscuzService discuzService = new DiscuzService();
-            ret = discuzService.DiscuzList(pindex, psize, sql_where, sql_order,"");
+            ret = discuzService.DiscuzList(pindex, psize, sql_where, sql_order,type);
             return Json(ret);
         }
         [LoginNeed]

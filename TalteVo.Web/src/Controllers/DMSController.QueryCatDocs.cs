@@ -84,6 +84,11 @@ namespace TalteVo.Web.Controllers
             {
                 where = "";
             }
+            if (!ValdaNex.SqlCondition.IsSafe(where))
+            {
+                ViewData["ret"] = new Ret(ResultCode.PARAM_ERROR, "参数错误：where", null);
+                return View("_tip");
+            }
 
             DMSService svr = new DMSService();
             object para = new

@@ -76,10 +76,11 @@ namespace TalteVo.Services
 
                 if (!IsSafeSqlPart((string)query.fileds, @"^\s*[\w\.\[\]\*]+(\s*,\s*[\w\.\[\]\*]+)*\s*$")
                     || !IsSafeSqlPart((string)query.sindex, @"^\s*([\w\.\[\]]+(\s*,\s*[\w\.\[\]]+)*)?\s*$")
-                    || !IsSafeSqlPart((string)query.sord, @"^\s*(asc|desc)?\s*$"))
+                    || !IsSafeSqlPart((string)query.sord, @"^\s*(asc|desc)?\s*$")
+                    || !ValdaNex.SqlCondition.IsSafe((string)query.where))
                 {
                     ret.code = ResultCode.PARAM_ERROR;
-                    ret.msg = "文档查询失败，原因：参数错误：query.fileds/sindex/sord格式不正确";
+                    ret.msg = "文档查询失败，原因：参数错误：query.fileds/sindex/sord/where格式不正确";
                     ret.data = null;
                     return ret;
                 }

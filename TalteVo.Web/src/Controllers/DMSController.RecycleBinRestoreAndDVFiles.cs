@@ -113,6 +113,10 @@ namespace TalteVo.Web.Controllers
             int page = Convert.ToInt32(Request["page"]);
             int rows = Convert.ToInt32(Request["rows"]);
             string sqlwhere = Request["sqlwhere"];
+            if (!ValdaNex.SqlCondition.IsSafe(sqlwhere))
+            {
+                return new JsonResult { Data = new Ret(ResultCode.PARAM_ERROR, "参数错误：sqlwhere", null) };
+            }
 
             string sortName = Request["sidx"];
             string sortOrder = Request["sord"];//排序方式 desc asc

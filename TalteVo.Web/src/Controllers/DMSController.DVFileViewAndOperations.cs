@@ -154,7 +154,8 @@ namespace TalteVo.Web.Controllers
         private static bool TryGetHttpUri(string uripath, out Uri uri)
         {
             return Uri.TryCreate(uripath, UriKind.Absolute, out uri)
-                && (uri.Scheme == Uri.UriSchemeHttp || uri.Scheme == Uri.UriSchemeHttps);
+                && (uri.Scheme == Uri.UriSchemeHttp || uri.Scheme == Uri.UriSchemeHttps)
+                && string.Equals(uri.Authority, ConfigurationManager.AppSettings["FILE_SERVER"], StringComparison.OrdinalIgnoreCase);
         }
         public ActionResult Operatdms()
         {

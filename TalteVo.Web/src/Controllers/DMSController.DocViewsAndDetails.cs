@@ -142,6 +142,11 @@ namespace TalteVo.Web.Controllers
                 {
                     throw new ArgumentException("doc_id");
                 }
+                Uri fileUri;
+                if (!TryGetHttpUri(fileURL, out fileUri))
+                {
+                    throw new ArgumentException("url");
+                }
 
                 if (!Directory.Exists(viewDir))
                 {
@@ -149,7 +154,7 @@ namespace TalteVo.Web.Controllers
                 }
                if (!System.IO.File.Exists(localFile))
                 {
-                    fileDownClient.DownloadFile(fileURL, localFile);
+                    fileDownClient.DownloadFile(fileUri, localFile);
                 }
                 result.code = ResultCode.SUCCESS;
                 result.msg = "";

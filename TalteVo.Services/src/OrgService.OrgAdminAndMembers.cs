@@ -34,7 +34,7 @@ namespace TalteVo.Services
                 // template: organisation ID, then the current user's ID and session ID. Because
                 // query is dynamic, a missing OrgID member fails only at run time, and the catch
                 // below reports it as UNKNOWN.
-                string para = string.Format(RequestConfig.OrgGetAdmin, query.OrgID, u.ID, u.SessionID);
+                string para = string.Format(RequestConfig.OrgGetAdmin, XmlEscape(query.OrgID), u.ID, u.SessionID);
                 string rs = b.OrgGetAdmin(para);
                 XmlDocument doc = XmlFun.newDoc(rs);
                 // A null document means the reply could not be parsed, so the raw reply text goes
@@ -102,7 +102,7 @@ namespace TalteVo.Services
                 // The placeholder order in RequestConfig.OrgAddMember must be OrgID, login, type,
                 // user ID, session ID. Member names are case-sensitive on the dynamic query, so
                 // "login" and "type" must be spelled exactly as here.
-                string para = string.Format(RequestConfig.OrgAddMember, query.OrgID, query.login, query.type, u.ID, u.SessionID);
+                string para = string.Format(RequestConfig.OrgAddMember, XmlEscape(query.OrgID), XmlEscape(query.login), XmlEscape(query.type), u.ID, u.SessionID);
                 string rs = b.OrgAddMember(para);
                 XmlDocument doc = XmlFun.newDoc(rs);
                 if (doc == null)
@@ -162,7 +162,7 @@ namespace TalteVo.Services
                 OrgWebS.OrgWebS b = new OrgWebS.OrgWebS();
                 // The placeholder order in RequestConfig.OrgMoveMember must be OrgID, UserLogin,
                 // NewOrgID, user ID, session ID.
-                string para = string.Format(RequestConfig.OrgMoveMember, query.OrgID, query.UserLogin, query.NewOrgID, u.ID, u.SessionID);
+                string para = string.Format(RequestConfig.OrgMoveMember, XmlEscape(query.OrgID), XmlEscape(query.UserLogin), XmlEscape(query.NewOrgID), u.ID, u.SessionID);
                 string rs = b.OrgMoveMember(para);
                 XmlDocument doc = XmlFun.newDoc(rs);
                 if (doc == null)

@@ -21,7 +21,7 @@ namespace TalteVo.Services
                 if (query == null) { r.code = ResultCode.PARAM_ERROR; r.msg = "参数错误：query空"; r.data = null; return r; }
                 OrgWebS.OrgWebS s = new OrgWebS.OrgWebS();
                 string p = string.Format(RequestConfig.FileSSetDefault,
-                    query.FileSFlag,ui.ID,ui.SessionID);
+                    XmlEscape(query.FileSFlag),ui.ID,ui.SessionID);
                 string result = s.FileSSetDefault(p); 
                 XmlDocument xmlDoc = XmlFun.newDoc(result);
                 if(xmlDoc==null)

@@ -39,7 +39,7 @@ namespace TalteVo.Services
                 // The format string takes, in order, login, ver, user ID and session ID. Since
                 // query is dynamic, a missing login or ver member fails only at run time and lands
                 // in the catch block.
-                string para = string.Format(RequestConfig.UserGetPhoto, query.login, query.ver, userInfo.ID, userInfo.SessionID);
+                string para = string.Format(RequestConfig.UserGetPhoto, XmlEscape(query.login), XmlEscape(query.ver), userInfo.ID, userInfo.SessionID);
 
                 string xml = webS.UserGetPhoto(para);
 
@@ -215,7 +215,7 @@ namespace TalteVo.Services
                 OrgWebS.OrgWebS webS = new OrgWebS.OrgWebS();
                 // Uses the FileSGetInfo1 template with the flag, the user ID and the session ID,
                 // in that order.
-                string para = string.Format(RequestConfig.FileSGetInfo1, query.FileSFlag, userInfo.ID, userInfo.SessionID);
+                string para = string.Format(RequestConfig.FileSGetInfo1, XmlEscape(query.FileSFlag), userInfo.ID, userInfo.SessionID);
 
                 string xml = webS.FileSGetInfo(para);
 

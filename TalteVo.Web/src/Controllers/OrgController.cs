@@ -1461,6 +1461,7 @@ namespace TalteVo.Web.Controllers
                 JArray jsonArray = (JArray)JsonConvert.DeserializeObject(sWhere);
                 for (int i = 0; i < jsonArray.Count; i++)
                 {
+                    if (!ValdaNex.SqlCondition.IsSafe(jsonArray[i].ToString())) return new JsonResult { Data = new Ret(ResultCode.PARAM_ERROR, "参数错误：where") };
                     sWhereconditions += jsonArray[i].ToString();
                     sWhereconditions += " and ";
                 }

@@ -47,6 +47,7 @@ namespace TalteVo.Web.Controllers
                 JArray jarr = (JArray)JsonConvert.DeserializeObject(where);
                 for (int i = 0, jarrLen = jarr.Count; i < jarrLen; i++)
                 {
+                    if (!ValdaNex.SqlCondition.IsSafe(jarr[i].ToString())) return new JsonResult { Data = new Ret(ResultCode.PARAM_ERROR, "参数错误：where") };
                     temwhere += jarr[i];
                     if (i < jarrLen - 1)
                     {

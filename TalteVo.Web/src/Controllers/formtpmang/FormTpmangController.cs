@@ -54,6 +54,7 @@ namespace TalteVo.Web.controllers.formtpmang
                 var qlen = qarray.Count;
                 for (var i = 0; i < qlen; i++)
                 {
+                    if (!ValdaNex.SqlCondition.IsSafe(qarray[i].ToString())) return new JsonResult { Data = new TalteVo.Services.Ret(TalteVo.Services.ResultCode.PARAM_ERROR, "参数错误：where") };
                     strWhere += qarray[i].ToString();
                     if(i< qlen - 1)
                     {

@@ -159,6 +159,7 @@ namespace TalteVo.Web.Controllers
 
                 searchFilter += " (" + add_where.Replace("{","'").Replace("}", "'") + ") ";
             }
+            if (!ValdaNex.SqlCondition.IsSafe(searchFilter)) return Content(JsonConvert.SerializeObject(new Ret(ResultCode.PARAM_ERROR, "参数错误：where")));
 
 
             if (sPage=="1")

@@ -114,6 +114,7 @@ namespace TalteVo.Web.controllers.codeglquery
                 }
                 
             }
+            if (!ValdaNex.SqlCondition.IsSafe(WHERE)) return new JsonResult { Data = new Ret(ResultCode.PARAM_ERROR, "参数错误：where") };
 
             if (isquery == "Y")//刷新表格后将当前页设为第一页
             {

@@ -51,6 +51,7 @@ namespace TalteVo.Web.controllers.formanswer
                     }
                 }
             }
+            if (!ValdaNex.SqlCondition.IsSafe(where)) return new JsonResult { Data = new Ret(ResultCode.PARAM_ERROR, "参数错误：where") };
             if (IsQuery == "Y") { pageIndex = "1"; }
             object obj = new
             {

@@ -130,6 +130,7 @@ namespace TalteVo.Web.controllers.formlookout
 
                 }
             }
+            if (!ValdaNex.SqlCondition.IsSafe(sqlwhere)) return new JsonResult { Data = new Ret(ResultCode.PARAM_ERROR, "参数错误：where") };
             if (isquery == "Y")
             {
                 my_page = "1";

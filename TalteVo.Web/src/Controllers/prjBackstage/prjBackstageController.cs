@@ -66,6 +66,7 @@ namespace TalteVo.Web.controllers.prjBackstage
 
             if (!string.IsNullOrEmpty(andwhere))
             {
+                if (!ValdaNex.SqlCondition.IsSafe(andwhere)) return Json(new Ret(ResultCode.PARAM_ERROR, "参数错误：andwhere"));
                 where = where + " and " + andwhere;
             }
 

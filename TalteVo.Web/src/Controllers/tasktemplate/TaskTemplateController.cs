@@ -159,6 +159,7 @@ namespace TalteVo.Web.controllers.tasktemplate
             {
                 ord = "asc";
             }
+            if (!ValdaNex.SqlCondition.IsSafe(andwhere)) return new JsonResult { Data = new Ret(ResultCode.PARAM_ERROR, "参数错误：andwhere") };
             TaskTemplateService service = new TaskTemplateService();
             ret = service.TaskTemplateList(where, name, andwhere, state, page, psize, string.IsNullOrEmpty(sidx) ? "CN_T_CREATE" : sidx, ord);
 
@@ -594,8 +595,10 @@ namespace TalteVo.Web.controllers.tasktemplate
 
             if (!string.IsNullOrEmpty(andwhere))
             {
+                if (!ValdaNex.SqlCondition.IsSafe(andwhere)) return Json(new Ret(ResultCode.PARAM_ERROR, "参数错误：andwhere"));
                 where = where + " and " + andwhere;
             }
+            if (!ValdaNex.SqlCondition.IsSafe(timequery)) return Json(new Ret(ResultCode.PARAM_ERROR, "参数错误：datetime"));
 
             TaskTemplateService taskService = new TaskTemplateService();
 

@@ -50,6 +50,14 @@ namespace TalteVo.Web.Controllers
                     }
                 }
             }
+            if (!ValdaNex.SqlCondition.IsSafe(where))
+            {
+                return new JsonResult { Data = JsonConvert.SerializeObject(new Ret(ResultCode.PARAM_ERROR, "参数错误：andwhere")) };
+            }
+            if (!ValdaNex.SqlCondition.IsSafe(class_info))
+            {
+                return new JsonResult { Data = JsonConvert.SerializeObject(new Ret(ResultCode.PARAM_ERROR, "参数错误：class_info")) };
+            }
             string orgid = "";
             DataIssuingService _op = new DataIssuingService();
             Ret ret =  _op.GetReceiveSelList(orgid, where, receive_name, class_info, condition, page, rows, string.IsNullOrEmpty(sidx) ? "CN_S_ISSUING_CODE" : sidx, sord);

@@ -74,7 +74,7 @@ namespace TalteVo.Web.Controllers
 
             // 调用方法
             TalteVo.Services.DMSService service = new TalteVo.Services.DMSService();
-            ret = service.DataObjQuery(query);         
+            ret = ValdaNex.SqlCondition.IsSafe(w) ? service.DataObjQuery(query) : new Ret(ResultCode.PARAM_ERROR, "参数错误：req_where");
             {
                 HSSFWorkbook book = new HSSFWorkbook();
                 ICellStyle headerStyle = book.CreateCellStyle();

@@ -59,7 +59,7 @@ namespace TalteVo.Web.Controllers
             };
 
             DMSService ds = new DMSService();
-            ret = ds.DataObjQueryMaintain(result);
+            ret = ValdaNex.SqlCondition.IsSafe(strWhere) ? ds.DataObjQueryMaintain(result) : new Ret(ResultCode.PARAM_ERROR, "参数错误：req_where");
             HSSFWorkbook workbook = new HSSFWorkbook();
 
             ICellStyle headerstyle = workbook.CreateCellStyle();

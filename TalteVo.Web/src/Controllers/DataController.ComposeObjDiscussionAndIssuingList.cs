@@ -279,6 +279,10 @@ namespace TalteVo.Web.Controllers
             string page_index = Request["pindex"];
             string rows = Request["psize"];
             string where = Request["where"];
+            if (!ValdaNex.SqlCondition.IsSafe(where))
+            {
+                return Json(Newtonsoft.Json.JsonConvert.SerializeObject(new Ret(ResultCode.PARAM_ERROR, "参数错误：where")));
+            }
             var data = new
             {
                 session_id = "",
@@ -360,6 +364,8 @@ namespace TalteVo.Web.Controllers
             }
             if (!string.IsNullOrEmpty(condition))
             {
+                if (!ValdaNex.SqlCondition.IsSafe("(" + condition + ")"))
+                    return Json(new Ret(ResultCode.PARAM_ERROR, "参数错误：condition"));
                 if (!string.IsNullOrEmpty(condition2))
                     condition2 += " and ";
                 condition2 += "(" + condition + ")";
@@ -381,6 +387,8 @@ namespace TalteVo.Web.Controllers
             }
             if (!string.IsNullOrEmpty(andwhere2))
             {
+                if (!ValdaNex.SqlCondition.IsSafe(andwhere2))
+                    return Json(new Ret(ResultCode.PARAM_ERROR, "参数错误：andwhere"));
                 condition2 += (string.IsNullOrEmpty(condition2) ? "" : " and ") + andwhere2;
             }
             DataIssuingService di_svc = new DataIssuingService();

@@ -146,6 +146,14 @@ namespace TalteVo.Web.Controllers
                     }
                 }
             }
+            if (!ValdaNex.SqlCondition.IsSafe(sqlStr))
+            {
+                return new JsonResult { Data = JsonConvert.SerializeObject(new Ret(ResultCode.PARAM_ERROR, "参数错误：andwhere")) };
+            }
+            if (!ValdaNex.SqlCondition.IsSafe(class_info))
+            {
+                return new JsonResult { Data = JsonConvert.SerializeObject(new Ret(ResultCode.PARAM_ERROR, "参数错误：class_info")) };
+            }
             if (!string.IsNullOrEmpty(sqlStr))
             {
                 objectWhere += (" and " + sqlStr) ;
@@ -262,6 +270,14 @@ namespace TalteVo.Web.Controllers
                 }
             }
             class_info = class_info.Replace("|", "%").Replace("|", "%");
+            if (!ValdaNex.SqlCondition.IsSafe(sqlStr))
+            {
+                return new JsonResult { Data = JsonConvert.SerializeObject(new Ret(ResultCode.PARAM_ERROR, "参数错误：andwhere")) };
+            }
+            if (!ValdaNex.SqlCondition.IsSafe(class_info))
+            {
+                return new JsonResult { Data = JsonConvert.SerializeObject(new Ret(ResultCode.PARAM_ERROR, "参数错误：class_info")) };
+            }
             DataIssuingService dataIssuingSvr = new DataIssuingService();
             ret = dataIssuingSvr.NoticeList(objectWhere, sqlStr, notice_name, class_info, page, rows, string.IsNullOrEmpty(sidx) ? "CN_T_CREATE" : sidx, sord);
             if (app == "1")

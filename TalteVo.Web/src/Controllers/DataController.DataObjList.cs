@@ -58,6 +58,9 @@ namespace TalteVo.Web.Controllers
                 strsql = strsql.Replace("@本部门", user.DeptID.Replace("{", "").Replace("}", ""));
             }
 
+            if (!ValdaNex.SqlCondition.IsSafe(strsql))
+                return Content(JsonConvert.SerializeObject(new Ret(ResultCode.PARAM_ERROR, "参数错误：where")));
+
             if (takeon == "本人")
             {
                 if (!string.IsNullOrEmpty(strsql))

@@ -149,6 +149,10 @@ namespace TalteVo.Web.Controllers
                 }
                 search = search.Replace("@本部门", user.DeptID.Replace("{", "").Replace("}", ""));
             }
+            if (!ValdaNex.SqlCondition.IsSafe(search))
+            {
+                return Content(JsonConvert.SerializeObject(new Ret(ResultCode.PARAM_ERROR, "参数错误：where")));
+            }
 
             if (page == "1")
             {

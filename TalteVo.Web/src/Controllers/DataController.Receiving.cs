@@ -141,6 +141,10 @@ namespace TalteVo.Web.Controllers
                 }
                 condition += "(" + cls_name + ")";
             }
+            if (!string.IsNullOrEmpty(condition) && !ValdaNex.SqlCondition.IsSafe("(" + condition + ")"))
+            {
+                return new JsonResult { Data = JsonConvert.SerializeObject(new Ret(ResultCode.PARAM_ERROR, "参数错误：condition/sql/cls_name")) };
+            }
             DataIssuingService dataissuingService = new DataIssuingService();
             ret = dataissuingService.AppReceiveList(receive,title_name, condition, page, rows, sortName);
             //app应用调用时
@@ -218,7 +222,7 @@ namespace TalteVo.Web.Controllers
             string issuingID = Request["issuing_id"];
             string radiowhere = Request["radiowhere"];
             DataIssuingService dataissuingService = new DataIssuingService();
-            ret = dataissuingService.Received(issuingID, radiowhere, (string.IsNullOrEmpty(sidx)) ? "CN_S_RECEIVER_NAME" : sidx, (string.IsNullOrEmpty(sord)) ? "desc" : sord);
+            ret = !ValdaNex.SqlCondition.IsSafe(radiowhere) ? new Ret(ResultCode.PARAM_ERROR, "参数错误：radiowhere") : dataissuingService.Received(issuingID, radiowhere, (string.IsNullOrEmpty(sidx)) ? "CN_S_RECEIVER_NAME" : sidx, (string.IsNullOrEmpty(sord)) ? "desc" : sord);
              //app应用调用时
             if (app == "1")
             {

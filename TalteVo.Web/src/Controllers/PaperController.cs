@@ -134,9 +134,13 @@ namespace TalteVo.Web.controllers
             {
                 receiverType = "本单位";
             }
+            if (!ValdaNex.SqlCondition.IsSafe(sqlWhere))
+            {
+                return new JsonResult() { Data = new Ret(ResultCode.PARAM_ERROR, "参数错误：sqlwhere") };
+            }
 
             var _svr = new PaperService();
-            Ret ret = _svr.GGetIssuingList(state, receiverType, sqlWhere, pageIndex, pageSize, String.IsNullOrEmpty(sortField) ? "CN_S_DISPLAY_NAME" : sortField, sortOrder);
+            Ret ret = _svr.GGetIssuingList(state, receiverType, sqlWhere, pageIndex, pageSize, String.IsNullOrEmpty(sortField) || !sortField.All(c => char.IsLetterOrDigit(c) || c == '_') ? "CN_S_DISPLAY_NAME" : sortField, String.Equals(sortOrder, "desc", StringComparison.OrdinalIgnoreCase) ? "desc" : "asc");
 
             jqgrid_json json = new jqgrid_json();
             json.total = ret.data.TotalPages;
@@ -160,9 +164,13 @@ namespace TalteVo.Web.controllers
             String state = Request["state"];
             String sortField = Request["sidx"];
             String sortOrder = Request["sord"];
+            if (!ValdaNex.SqlCondition.IsSafe(sqlWhere))
+            {
+                return new JsonResult() { Data = new Ret(ResultCode.PARAM_ERROR, "参数错误：sqlwhere") };
+            }
 
             var _svr = new PaperService();
-            Ret ret = _svr.GGetIssuingList(state, "", sqlWhere, pageIndex, pageSize, String.IsNullOrEmpty(sortField) ? "CN_S_DISPLAY_NAME" : sortField, sortOrder);
+            Ret ret = _svr.GGetIssuingList(state, "", sqlWhere, pageIndex, pageSize, String.IsNullOrEmpty(sortField) || !sortField.All(c => char.IsLetterOrDigit(c) || c == '_') ? "CN_S_DISPLAY_NAME" : sortField, String.Equals(sortOrder, "desc", StringComparison.OrdinalIgnoreCase) ? "desc" : "asc");
 
             jqgrid_json json = new jqgrid_json();
             json.total = ret.data.TotalPages;

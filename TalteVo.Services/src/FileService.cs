@@ -88,6 +88,19 @@ namespace TalteVo.Services
         }
 
         /// <summary>
+        /// 是否为文件服务器上的 http(s) 地址: its host and port are those of GetServerInfo("")'s address.
+        /// </summary>
+        public bool IsFileServerUrl(string url)
+        {
+            Uri uri, server;
+            Ret info = GetServerInfo("");
+            return info.code == ResultCode.SUCCESS
+                && Uri.TryCreate(url, UriKind.Absolute, out uri) && (uri.Scheme == Uri.UriSchemeHttp || uri.Scheme == Uri.UriSchemeHttps)
+                && Uri.TryCreate((string)info.data, UriKind.Absolute, out server)
+                && string.Equals(uri.Authority, server.Authority, StringComparison.OrdinalIgnoreCase);
+        }
+
+        /// <summary>
         /// 生成文件下载URL (server: GetServerInfo's data, "" to look it up; fid with or without braces)
         /// </summary>
         public string FileUrl(string server, string fid)
@@ -128,6 +141,13 @@ namespace TalteVo.Services
             {
                 ret.code = ResultCode.PARAM_ERROR;
                 ret.msg = "参数错误：url空";
+                ret.data = null;
+                return ret;
+            }
+            if (!IsFileServerUrl(url))
+            {
+                ret.code = ResultCode.PARAM_ERROR;
+                ret.msg = "参数错误：url不是文件服务器地址";
                 ret.data = null;
                 return ret;
             }

@@ -96,6 +96,19 @@ namespace taltevo.service
         }
 
         /// <summary>
+        /// 是否为文件服务器上的 http(s) 地址: its host and port are those of GetServerInfo("")'s address.
+        /// </summary>
+        public bool IsFileServerUrl(string url)
+        {
+            Uri uri, server;
+            Ret info = GetServerInfo("");
+            return info.code == ResultCode.SUCCESS
+                && Uri.TryCreate(url, UriKind.Absolute, out uri) && (uri.Scheme == Uri.UriSchemeHttp || uri.Scheme == Uri.UriSchemeHttps)
+                && Uri.TryCreate((string)info.data, UriKind.Absolute, out server)
+                && string.Equals(uri.Authority, server.Authority, StringComparison.OrdinalIgnoreCase);
+        }
+
+        /// <summary>
         /// 得到文件服务器ip和port
         /// </summary>
         public Ret GetIPPort(string fileserver = "")
@@ -247,6 +260,13 @@ namespace taltevo.service
             {
                 ret.code = ResultCode.UNKNOWN;
                 ret.msg = "参数错误：url空";
+                ret.data = null;
+                return ret;
+            }
+            if (!IsFileServerUrl(url))
+            {
+                ret.code = ResultCode.PARAM_ERROR;
+                ret.msg = "参数错误：url不是文件服务器地址";
                 ret.data = null;
                 return ret;
             }

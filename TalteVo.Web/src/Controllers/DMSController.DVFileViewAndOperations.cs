@@ -155,7 +155,7 @@ namespace TalteVo.Web.Controllers
         {
             return Uri.TryCreate(uripath, UriKind.Absolute, out uri)
                 && (uri.Scheme == Uri.UriSchemeHttp || uri.Scheme == Uri.UriSchemeHttps)
-                && string.Equals(uri.Authority, ConfigurationManager.AppSettings["FILE_SERVER"], StringComparison.OrdinalIgnoreCase);
+                && new FileService().IsFileServerUrl(uripath);
         }
         public ActionResult Operatdms()
         {

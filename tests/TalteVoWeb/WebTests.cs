@@ -256,6 +256,12 @@ namespace Tests.TalteVoWeb
             string list = Json(Client(SignIn("xu")), "data/issuinglist", "page", "1", "rows", "10", "class_id", cls);
             Assert.Contains("\"records\":\"1\"", list);
             Assert.Contains("\"CN_G_ID\":\"" + id + "\"", list);
+            // a filter of two scopes sent as one "or" is refused, not joined so as to widen the class asked
+            string other = Guid.NewGuid().ToString();
+            Tests.VeldaNo.ExportData.Db().Insert("OI_ISSUING").Column("CN_G_ID", other).Column("CN_S_CLS_ID", Guid.NewGuid().ToString()).Column("CN_S_TITLE_NAME", "发放")
+                .Column("CN_N_SCOPE", 2).Column("CN_S_CREATOR_ID", "someone").Column("CN_T_CREATE", DateTime.Now).Execute();
+            list = Json(Client(SignIn("xu")), "data/issuinglist", "page", "1", "rows", "10", "class_id", cls, "andwhere", "[\"CN_N_SCOPE=1 or CN_N_SCOPE=2\"]");
+            Assert.DoesNotContain(other, list);
         }
 
         [Fact]
@@ -366,6 +372,9 @@ namespace Tests.TalteVoWeb
                 rows += Tests.VeldaNo.ExportData.Db().Sql("select count(1) from TN_SYS_OIFILE_FILE_" + n + " where CN_GUID=@0", (string)reply["data"]["ID"]).QuerySingle<int>();
             Assert.Equal(1, rows);
             Assert.Equal(second, new HttpClient().GetByteArrayAsync((string)reply["data"]["Url"]).Result);
+            // the text of a file is read from the file server alone
+            Assert.Contains("\\\"code\\\":\\\"00000\\\"", Json(client, "selatt/filecontent", "url", (string)reply["data"]["Url"]));
+            Assert.Contains("\\\"code\\\":\\\"10099\\\"", Json(client, "selatt/filecontent", "url", Site + "account"));
         }
 
         [Fact]

@@ -256,6 +256,7 @@ namespace Tests.TaltevoWork
             string title = "topic-" + Guid.NewGuid().ToString("N");
             string id = JsonValue(Site.Text(client, "discuz/adddiscuz", "discuz", "{\"CN_S_TITLE\":\"" + title + "\",\"CN_S_TOPIC\":\"t\",\"CN_S_CONTENT\":\"hello\",\"CN_C_ACE\":\"0\",\"upfile\":[]}", "discuzAce", "[]"), "data");
             Assert.Contains(title, Site.Text(client, "discuz/discuzlist", "type", "0"));
+            Assert.Contains("\"code\":\"00000\"", Site.Text(client, "discuz/discuznext", "type", "1", "order", "1", "pindex", "2", "psize", "10"));
             Site.Text(client, "discuz/addreply", "id", id, "desc", "first reply", "reply_id", "");
             Assert.Contains("first reply", Site.Text(client, "discuz/replylist", "id", id, "pindex", "1", "psize", "10", "reply_id", "", "author", "", "order", ""));
         }
@@ -362,6 +363,9 @@ namespace Tests.TaltevoWork
                 rows += ExportData.Db().Sql("select count(1) from TN_SYS_OIFILE_FILE_" + n + " where CN_GUID=@0", JsonValue(json, "ID")).QuerySingle<int>();
             Assert.Equal(1, rows);
             Assert.Equal(second, new HttpClient().GetByteArrayAsync(JsonValue(json, "Url")).Result);
+            // the text of a file is read from the file server alone
+            Assert.Contains("\"code\":\"00000\"", Site.Text(client, "taltevo/filecontent", "url", JsonValue(json, "Url")));
+            Assert.Contains("\"code\":\"10099\"", Site.Text(client, "taltevo/filecontent", "url", Site.Url + "account"));
             var empty = new MultipartFormDataContent { { new ByteArrayContent(new byte[0]), "f", "empty.txt" } };
             Assert.Contains("无法上传空文件", client.PostAsync("upfile/index", empty).Result.Content.ReadAsStringAsync().Result);
         }

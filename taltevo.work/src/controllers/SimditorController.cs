@@ -4,6 +4,7 @@ using System.Web.Mvc;
 using System.IO;
 using System.Net.Http;
 using System.Drawing.Imaging;
+using talteVo.framework;
 
 namespace taltevo.work.controllers
 {
@@ -16,6 +17,7 @@ namespace taltevo.work.controllers
             return View();
         }
 
+        [LoginNeed]
         public ActionResult Upload()
         {
             HttpPostedFileBase file = Request.Files["upfile"]; //获取上传的文件
@@ -71,6 +73,7 @@ namespace taltevo.work.controllers
 
 
 
+        [LoginNeed]
         public ActionResult AMCapture()
         {
             string picData = Request["picdata"]; //获取上传截图文件

@@ -189,6 +189,10 @@ namespace taltevo.work.controllers
             string pindex = Request["pindex"];
             string psize = Request["psize"];
             string sql = Request["sql"];
+            if (!ValdaNex.SqlCondition.IsSafe(sql))
+            {
+                return Json(new Ret(ResultCode.PARAM_ERROR, "参数错误：sql", null));
+            }
             ProjectService ps = new ProjectService();
             r = ps.WorkList(pindex, psize, sql);
             return Json(r);

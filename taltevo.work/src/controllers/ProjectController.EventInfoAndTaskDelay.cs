@@ -206,6 +206,10 @@ namespace taltevo.work.controllers
 
                 w = w + " (" + add_where.Replace("{", "'").Replace("}", "'") + ") ";
             }
+            if (!ValdaNex.SqlCondition.IsSafe(w))
+            {
+                return Content(JsonConvert.SerializeObject(new Ret(ResultCode.PARAM_ERROR, "参数错误：where", null)));
+            }
             if(page== "1")
             {
                 sessionid = "";

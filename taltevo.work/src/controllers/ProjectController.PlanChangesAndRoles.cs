@@ -687,6 +687,10 @@ namespace taltevo.work.controllers
             where = "S_PRJ_TYPE='" + (type ?? "").Replace("'", "''") + "'";
             if (!string.IsNullOrEmpty(fielerwhere))
             {
+                if (!ValdaNex.SqlCondition.IsSafe(fielerwhere))
+                {
+                    return new JsonResult() { Data = JsonConvert.SerializeObject(new Ret(ResultCode.PARAM_ERROR, "参数错误：fielerwhere", null)) };
+                }
                 where = where + " and " + fielerwhere;
             }
             ProjectService projService = new ProjectService();

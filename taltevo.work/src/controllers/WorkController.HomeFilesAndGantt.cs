@@ -38,10 +38,14 @@ namespace taltevo.work.controllers
         {
             string type = Request["type"];
             string sql = Request["sql"];
-            string order = Request["order"];
+            string order = SqlOrder(Request["order"], "");
             string pindex = Request["pindex"];
             string psize = Request["psize"];
             Ret r = new Ret();
+            if (!ValdaNex.SqlCondition.IsSafe(sql))
+            {
+                return Json(new Ret(ResultCode.PARAM_ERROR, "参数错误：sql", null));
+            }
             if (string.IsNullOrEmpty(type) || type == "0")
             {
                 WorkService ws = new WorkService();
@@ -61,6 +65,10 @@ namespace taltevo.work.controllers
             string type = Request["type"];
             string sql = Request["sql"];
             Ret r = new Ret();
+            if (!ValdaNex.SqlCondition.IsSafe(sql))
+            {
+                return Json(new Ret(ResultCode.PARAM_ERROR, "参数错误：sql", null));
+            }
             if (string.IsNullOrEmpty(type) || type == "0")
             {
                 WorkService ws = new WorkService();

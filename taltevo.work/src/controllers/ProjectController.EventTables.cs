@@ -23,6 +23,10 @@ namespace taltevo.work.controllers
             string pindex = Request["pindex"];
             string psize = Request["psize"];
             string sql = Request["sql"];          
+            if (!ValdaNex.SqlCondition.IsSafe(sql))
+            {
+                return Json(new Ret(ResultCode.PARAM_ERROR, "参数错误：sql", null));
+            }
             ProjectService srv = new ProjectService();
             ret = srv.EventList(pindex, psize, sql);
             return Json(ret);
@@ -468,6 +472,10 @@ namespace taltevo.work.controllers
                 string kw_2 = param[3];
                 string title = param[2];
                 where = param[4];
+                if (!ValdaNex.SqlCondition.IsSafe(where))
+                {
+                    return Json(new Ret(ResultCode.PARAM_ERROR, "参数错误：where", null));
+                }
                 if (!String.IsNullOrEmpty(title))
                 {
                     where = where + " and CN_S_TITLE like '%" + SqlLiteral(title) + "%'";

@@ -124,6 +124,9 @@ namespace Tests.TaltevoWork
                     "page", "1", "rows", "10", "sidx", "CN_S_E_NO", "sord", "asc");
                 Assert.Contains("已过期", grid);
                 Assert.DoesNotContain("未到期", grid);
+                // a filter of two events sent as one "or" is refused, not joined so as to pass by the state asked
+                Assert.Contains("\"code\":\"10099\"", Site.Text(client, "project/feedbackjqgrid", "showtype", "1", "where", "[\"\",\"\",\"\",\"关闭\",\"CN_S_E_NO='E-1' or CN_S_E_NO='E-2'\"]",
+                    "page", "1", "rows", "10", "sidx", "CN_S_E_NO", "sord", "asc"));
                 // the export of that list holds the same events
                 string json = Site.Text(client, "project/projectviewexportted", "type", "event", "define_id", ExportData.EventDef,
                     "where", "[\"'" + data.PrjId + "'\",\"\",\"1\",\"\"]", "order", "CN_S_E_NO");

@@ -64,6 +64,15 @@ namespace taltevo.service
                     retInfo.data = null;
                     return retInfo;
                 }
+                if (!System.Text.RegularExpressions.Regex.IsMatch((string)query.fileds, @"^\s*[\w\.\[\]\*]+(\s*,\s*[\w\.\[\]\*]+)*\s*$")
+                    || !System.Text.RegularExpressions.Regex.IsMatch((string)query.sort ?? "", @"^\s*\w+(\s+(asc|desc))?(\s*,\s*\w+(\s+(asc|desc))?)*\s*$", System.Text.RegularExpressions.RegexOptions.IgnoreCase)
+                    || !ValdaNex.SqlCondition.IsSafe((string)query.where))
+                {
+                    retInfo.code = ResultCode.PARAM_ERROR;
+                    retInfo.msg = "文档查询失败，原因：参数错误：query.fileds/sort/where格式不正确";
+                    retInfo.data = null;
+                    return retInfo;
+                }
 
                 string sqlcount = "select count(*) from OI_DMS_DOC ";
                 string sqlWhere = "";

@@ -61,18 +61,18 @@ namespace TalteVo.Services
                 else sorder = string.Format("{0} {1}", query.sindex, query.sord);
                 string strIn = string.Format(
                     RequestConfig.DMSQueryDoc_where,
-                    query.kw,
-                    query.type,
-                    query.sessionid,
-                    query.pindex,
-                    query.psize,
-                    query.cabinet_id,
+                    XmlEscape(query.kw),
+                    XmlEscape(query.type),
+                    XmlEscape(query.sessionid),
+                    XmlEscape(query.pindex),
+                    XmlEscape(query.psize),
+                    XmlEscape(query.cabinet_id),
                     "CN_C_ACTIVE_VER = 'Y'",
                     sorder,
                     user.ID,
                     user.Name,
                     user.SessionID,
-                    query.in_cat
+                    XmlEscape(query.in_cat)
                     );
                 String strOut = nWebS.DMSQueryDoc(strIn);
                 XmlDocument xDoc = XmlFun.newDoc(strOut);

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Configuration;
+using System.Security;
 using System.Xml;
 using TalteVo.Core;
 using System.Web;
@@ -39,7 +40,7 @@ namespace TalteVo.Services
                 //url参数设置
                 string requestUrl = string.Format(
                     RequestConfig.ND_CatGetLists,
-                    query.parentid,
+                    SecurityElement.Escape((string)query.parentid),
                     shareonwid, uid, username, sessionId);
                 NetDiskWebS.NetDiskWebS wb = new NetDiskWebS.NetDiskWebS();
                 string nDCatListStr = wb.NDCatalogGetList(requestUrl);
@@ -124,9 +125,9 @@ namespace TalteVo.Services
                 //url参数设置
                 string requestUrl = string.Format(
                     RequestConfig.ND_Doc_GetList,
-                    req_CatID, req_CurPage, req_PageRows,
-                    req_Size, uid, username,
-                    sessionId, order);
+                    SecurityElement.Escape(req_CatID), req_CurPage, SecurityElement.Escape(req_PageRows),
+                    SecurityElement.Escape(req_Size), uid, username,
+                    sessionId, SecurityElement.Escape(order));
                 NetDiskWebS.NetDiskWebS wb = new NetDiskWebS.NetDiskWebS();
                 string nDCatListStr = wb.NDDocGetList(requestUrl);
                 XmlDocument nDCatListDoc = XmlFun.newDoc(nDCatListStr);
@@ -249,7 +250,7 @@ namespace TalteVo.Services
             try
             {
                 UserInfo userinfo = UserSession.CurrentInfo.User;
-                string url = string.Format(RequestConfig.ND_Query_CatalogDoc, sessionid, count, size, id, name, userinfo.ID, userinfo.Name, userinfo.SessionID, order);
+                string url = string.Format(RequestConfig.ND_Query_CatalogDoc, SecurityElement.Escape(sessionid), SecurityElement.Escape(count), SecurityElement.Escape(size), SecurityElement.Escape(id), SecurityElement.Escape(name), userinfo.ID, userinfo.Name, userinfo.SessionID, SecurityElement.Escape(order));
                 NetDiskWebS.NetDiskWebS wb = new NetDiskWebS.NetDiskWebS();
                 string docquerystr = wb.NDQueryCatalogDoc(url);
                 XmlDocument docdoc = XmlFun.newDoc(docquerystr);
@@ -366,7 +367,7 @@ namespace TalteVo.Services
             try
             {
                 UserInfo user = UserSession.CurrentInfo.User;
-                string url = string.Format(RequestConfig.ND_ByTagGetDoc, session, p, s, lab, user.ID, user.Name, user.SessionID);
+                string url = string.Format(RequestConfig.ND_ByTagGetDoc, SecurityElement.Escape(session), SecurityElement.Escape(p), SecurityElement.Escape(s), SecurityElement.Escape(lab), user.ID, user.Name, user.SessionID);
                 NetDiskWebS.NetDiskWebS wb = new NetDiskWebS.NetDiskWebS();
                 string docquerystr = wb.NDTagQueryDoc(url);
                 XmlDocument docdoc = XmlFun.newDoc(docquerystr);
@@ -483,7 +484,7 @@ namespace TalteVo.Services
                 //url参数设置
                 string requestUrl = string.Format(
                     RequestConfig.DMS_Favorite_GetList,
-                    query.parentid, user.ID, user.Name, user.SessionID);
+                    SecurityElement.Escape((string)query.parentid), user.ID, user.Name, user.SessionID);
                 NetDiskWebS.NetDiskWebS wb = new NetDiskWebS.NetDiskWebS();
                 string listStr = wb.DMSFavoriteGetList(requestUrl);
                 XmlDocument listDoc = XmlFun.newDoc(listStr);
@@ -544,7 +545,7 @@ namespace TalteVo.Services
             try
             {
                 UserInfo user = UserSession.CurrentInfo.User;
-                string url = string.Format(RequestConfig.DMS_Favorite_GetDocList, id, 1, count, pz, user.ID, user.Name, user.SessionID);
+                string url = string.Format(RequestConfig.DMS_Favorite_GetDocList, SecurityElement.Escape(id), 1, SecurityElement.Escape(count), SecurityElement.Escape(pz), user.ID, user.Name, user.SessionID);
                 NetDiskWebS.NetDiskWebS wb = new NetDiskWebS.NetDiskWebS();
                 string listStr = wb.DMSFavoriteGetDocList(url);
                 XmlDocument listDoc = XmlFun.newDoc(listStr);
@@ -666,7 +667,7 @@ namespace TalteVo.Services
                 UserInfo user = UserSession.CurrentInfo.User;
                 string url = string.Format(
                     RequestConfig.DMS_Favorite_Create,
-                    id, name, user.ID, user.Name, user.SessionID);
+                    SecurityElement.Escape(id), SecurityElement.Escape(name), user.ID, user.Name, user.SessionID);
                 NetDiskWebS.NetDiskWebS wb = new NetDiskWebS.NetDiskWebS();
                 string creString = wb.DMSFavoriteCreate(url);
                 XmlDocument creDoc = XmlFun.newDoc(creString);
@@ -780,7 +781,7 @@ namespace TalteVo.Services
             {
                 UserInfo user = UserSession.CurrentInfo.User;
                 string url = string.Format(RequestConfig.ND_RecycleBin_GetList,
-                    sessionid, count, name, start, end, order, size, 0, user.ID, user.Name, user.SessionID);
+                    SecurityElement.Escape(sessionid), SecurityElement.Escape(count), SecurityElement.Escape(name), SecurityElement.Escape(start), SecurityElement.Escape(end), SecurityElement.Escape(order), SecurityElement.Escape(size), 0, user.ID, user.Name, user.SessionID);
                 NetDiskWebS.NetDiskWebS wb = new NetDiskWebS.NetDiskWebS();
                 COIResponse res = wb.NDRecycleBinGetList(url);
                 if (res.nErrCode == 0)

@@ -42,7 +42,7 @@ namespace taltevo.work.controllers
             string pindex = Request["pindex"];
             string psize = Request["psize"];
             Ret r = new Ret();
-            if (!ValdaNex.SqlCondition.IsSafe(sql))
+            if (!ValdaNex.SqlCondition.IsSafe(string.IsNullOrEmpty(sql) ? sql : "(" + sql + ")"))
             {
                 return Json(new Ret(ResultCode.PARAM_ERROR, "参数错误：sql", null));
             }
@@ -65,7 +65,7 @@ namespace taltevo.work.controllers
             string type = Request["type"];
             string sql = Request["sql"];
             Ret r = new Ret();
-            if (!ValdaNex.SqlCondition.IsSafe(sql))
+            if (!ValdaNex.SqlCondition.IsSafe(string.IsNullOrEmpty(sql) ? sql : "(" + sql + ")"))
             {
                 return Json(new Ret(ResultCode.PARAM_ERROR, "参数错误：sql", null));
             }

@@ -23,7 +23,7 @@ namespace taltevo.work.controllers
             string pindex = Request["pindex"];
             string psize = Request["psize"];
             string sql = Request["sql"];          
-            if (!ValdaNex.SqlCondition.IsSafe(sql))
+            if (!ValdaNex.SqlCondition.IsSafe(string.IsNullOrEmpty(sql) ? sql : "(" + sql + ")"))
             {
                 return Json(new Ret(ResultCode.PARAM_ERROR, "参数错误：sql", null));
             }
@@ -49,7 +49,7 @@ namespace taltevo.work.controllers
             string group = Request["group"];
             string creator = Request["creator"];
             string kw = Request["kw"];
-            string order = Request["order"]??"";
+            string order = SqlOrder(Request["order"]??"");
             string pindex = Request["pindex"];
             string psize = Request["psize"];
             string where = "";
@@ -309,7 +309,7 @@ namespace taltevo.work.controllers
             string kw_3 = param[5];
             string kw_4 = param[6];
             string kw_type = param[7];
-            string order = sidx + " " + sord;
+            string order = SqlOrder(sidx + " " + sord);
             string where = "";
             UserInfo userinfo = UserSession.CurrentInfo.User;
             where = "CN_G_PRJ_ID IN(" + SqlInList(prjids) + ")";
@@ -422,7 +422,7 @@ namespace taltevo.work.controllers
             FiltersInfo Jsonfilter = JsonConvert.DeserializeObject<FiltersInfo>(filter);
             List<string> param = JsonConvert.DeserializeObject<List<string>>(Request["where"] ?? "[]");
 
-            string order = sidx + " " + sord;
+            string order = SqlOrder(sidx + " " + sord);
             string where = "";
             UserInfo userinfo = UserSession.CurrentInfo.User;
             if (showtype == "2")

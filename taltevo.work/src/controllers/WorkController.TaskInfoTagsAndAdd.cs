@@ -184,6 +184,10 @@ namespace taltevo.work.controllers {
             string pindex = Request["pindex"];
             string psize = Request["psize"];
             string sql = Request["sql"];
+            if (!ValdaNex.SqlCondition.IsSafe(string.IsNullOrEmpty(sql) ? sql : "(" + sql + ")"))
+            {
+                return Json(new Ret(ResultCode.PARAM_ERROR, "参数错误：sql", null));
+            }
 
             WorkService svc = new WorkService();
             ret = svc.WorkList(pindex, psize, sql);

@@ -31,7 +31,7 @@ namespace TalteVo.Web.Controllers
         {
             Ret ret = new Ret(ResultCode.SUCCESS, "");
             Uri target;
-            if (!Uri.TryCreate(url, UriKind.Absolute, out target) || (target.Scheme != Uri.UriSchemeHttp && target.Scheme != Uri.UriSchemeHttps))
+            if (!Uri.TryCreate(url, UriKind.Absolute, out target) || (target.Scheme != Uri.UriSchemeHttp && target.Scheme != Uri.UriSchemeHttps) || !new FileService().IsFileServerUrl(url))
                 return string.Empty;
 
             WebClient MyWebClient = new WebClient();

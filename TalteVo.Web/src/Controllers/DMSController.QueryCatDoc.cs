@@ -49,6 +49,11 @@ namespace TalteVo.Web.Controllers
             {
                 ViewData["ttttt"] = type;
             }
+            if (!ValdaNex.SqlCondition.IsSafe(where))
+            {
+                ViewData["ret"] = new Ret(ResultCode.PARAM_ERROR, "参数错误：where", null);
+                return View("_tip");
+            }
             //为修改数据:添加已过期,已失效的判断
             if (String.IsNullOrEmpty(where))
             {

@@ -130,7 +130,7 @@ namespace TalteVo.Web.controllers.codeglquery
                 codename = codename,
                 note = note,
                 where = WHERE,
-                Order = sidx + " " + sord
+                Order = (System.Text.RegularExpressions.Regex.IsMatch(sidx ?? "", "^[A-Za-z0-9_]+$") ? sidx : "CN_T_CREATE") + " " + (String.Equals(sord, "desc", StringComparison.OrdinalIgnoreCase) ? "desc" : "asc")
             };
 
             CodeDefService codequeryservice = new CodeDefService();

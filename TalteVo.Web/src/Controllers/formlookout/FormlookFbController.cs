@@ -79,6 +79,7 @@ namespace TalteVo.Web.controllers.formlookout
                     }
                 }
             }
+            if (!ValdaNex.SqlCondition.IsSafe(strWhere)) return new JsonResult { Data = new Ret(ResultCode.PARAM_ERROR, "参数错误：where") };
           
             if (isquery == "Y")
             {

@@ -165,11 +165,31 @@ namespace Tests.TalteVoWeb
         }
 
         [Fact]
+        public void TheCodeRegisterListAnswersWithoutASortColumn()
+        {
+            string code = Guid.NewGuid().ToString();
+            Tests.VeldaNo.ExportData.Db().Insert("OI_CODE_REGISTER").Column("CN_G_CODE_ID", code).Column("CN_S_CODE", "A1").Column("CN_T_CREATE", DateTime.Now).Execute();
+            Assert.Contains("\"records\":\"1\"", Json(Client(SignIn("wu")), "codeglquery/coderegisterquery", "page", "1", "rows", "10", "codeid", code, "sidx", "", "sord", "asc"));
+        }
+
+        [Fact]
         public void WhoAnswersAQuestionnaireSignsInApart()
         {
             HttpClient client = Client(new CookieContainer());
             Assert.Contains("\"ID\":\"qian\"", Json(client, "formlogin/signin", "uname", "qian", "pwd", "secret", "type", "0"));
             Assert.Equal(HttpStatusCode.Redirect, client.GetAsync("org/index?appid=1").Result.StatusCode);
+        }
+
+        [Fact]
+        public void TheAnswerListKeepsToTheReleaseAsked()
+        {
+            string release = Guid.NewGuid().ToString(), id = Guid.NewGuid().ToString(), other = Guid.NewGuid().ToString();
+            Tests.VeldaNo.ExportData.Db().Insert("OI_QI_ANSWER").Column("CN_G_ID", id).Column("CN_G_QI_RELEASE_ID", release).Execute();
+            Tests.VeldaNo.ExportData.Db().Insert("OI_QI_ANSWER").Column("CN_G_ID", other).Column("CN_G_QI_RELEASE_ID", Guid.NewGuid().ToString()).Execute();
+            HttpClient client = Client(SignIn("qian"));
+            Assert.Contains(id, Json(client, "formlookfb/formanswerquery", "page", "1", "rows", "10", "releaseid", release));
+            // a filter of two answers sent as one "or" is refused, not joined so as to widen the release asked
+            Assert.DoesNotContain(other, Json(client, "formlookfb/formanswerquery", "page", "1", "rows", "10", "releaseid", release, "where", "[\"CN_G_ID='" + id + "' or CN_G_ID='" + other + "'\"]"));
         }
 
         [Fact]
@@ -375,6 +395,7 @@ namespace Tests.TalteVoWeb
             // the text of a file is read from the file server alone
             Assert.Contains("\\\"code\\\":\\\"00000\\\"", Json(client, "selatt/filecontent", "url", (string)reply["data"]["Url"]));
             Assert.Contains("\\\"code\\\":\\\"10099\\\"", Json(client, "selatt/filecontent", "url", Site + "account"));
+            Assert.Equal("", Json(client, "dms/txtstream", "url", Site + "account"));
         }
 
         [Fact]

@@ -303,6 +303,10 @@ namespace Tests.TaltevoWork
             string path = JsonValue(json, "path");
             Assert.Equal(png, client.GetByteArrayAsync(path.TrimStart('/')).Result);
             File.Delete(Path.Combine(RepoRoot(), "taltevo.work", path.TrimStart('/')));
+            var anonymous = new HttpClient { BaseAddress = new Uri(Site.Url) };
+            form = new MultipartFormDataContent();
+            form.Add(new ByteArrayContent(png), "upfile", "shot.png");
+            Assert.DoesNotContain("\"success\":true", anonymous.PostAsync("simditor/upload", form).Result.Content.ReadAsStringAsync().Result);
         }
 
         [Fact]

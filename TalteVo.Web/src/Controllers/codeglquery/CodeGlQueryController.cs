@@ -47,6 +47,8 @@ namespace TalteVo.Web.controllers.codeglquery
             {
                 page = "1";
             }
+            if (!System.Text.RegularExpressions.Regex.IsMatch(sidx ?? "", "^[A-Za-z0-9_]+$")) sidx = "CN_T_CREATE";
+            if (!String.Equals(sord, "desc", StringComparison.OrdinalIgnoreCase)) sord = "asc";
             if (sidx == "CN_S_SHOWCODE")
             {
                 sidx = "CN_S_RESULT,CN_S_CODE";

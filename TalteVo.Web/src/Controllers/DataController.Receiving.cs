@@ -105,7 +105,7 @@ namespace TalteVo.Web.Controllers
             string sortName = prop + " " + order;
             string xSql = Request["sql"];
             string cls_name = Request["cls_name"];
-            if (string.IsNullOrEmpty(prop))
+            if (!System.Text.RegularExpressions.Regex.IsMatch(prop, "^[A-Za-z_][A-Za-z0-9_]*$") || !System.Text.RegularExpressions.Regex.IsMatch(order, "^(?i:asc|desc)?$"))
             {
                 sortName = "";
             }
@@ -222,7 +222,7 @@ namespace TalteVo.Web.Controllers
             string issuingID = Request["issuing_id"];
             string radiowhere = Request["radiowhere"];
             DataIssuingService dataissuingService = new DataIssuingService();
-            ret = !ValdaNex.SqlCondition.IsSafe(radiowhere) ? new Ret(ResultCode.PARAM_ERROR, "参数错误：radiowhere") : dataissuingService.Received(issuingID, radiowhere, (string.IsNullOrEmpty(sidx)) ? "CN_S_RECEIVER_NAME" : sidx, (string.IsNullOrEmpty(sord)) ? "desc" : sord);
+            ret = !ValdaNex.SqlCondition.IsSafe(radiowhere) ? new Ret(ResultCode.PARAM_ERROR, "参数错误：radiowhere") : dataissuingService.Received(issuingID, radiowhere, !System.Text.RegularExpressions.Regex.IsMatch(sidx ?? "", "^[A-Za-z_][A-Za-z0-9_]*$") ? "CN_S_RECEIVER_NAME" : sidx, String.Equals(sord, "asc", StringComparison.OrdinalIgnoreCase) ? "asc" : "desc");
              //app应用调用时
             if (app == "1")
             {

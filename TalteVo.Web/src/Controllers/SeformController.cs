@@ -663,6 +663,7 @@ namespace TalteVo.Web.Controllers
         }
 
         //office编辑用
+        [LoginNeed]
         public ActionResult GetColeditTask()
         {
             Ret ret = new Ret();

@@ -165,11 +165,13 @@ namespace Tests.TalteVoWeb
         }
 
         [Fact]
-        public void TheCodeRegisterListAnswersWithoutASortColumn()
+        public void TheCodeListsAnswerWithoutASortColumn()
         {
             string code = Guid.NewGuid().ToString();
             Tests.VeldaNo.ExportData.Db().Insert("OI_CODE_REGISTER").Column("CN_G_CODE_ID", code).Column("CN_S_CODE", "A1").Column("CN_T_CREATE", DateTime.Now).Execute();
             Assert.Contains("\"records\":\"1\"", Json(Client(SignIn("wu")), "codeglquery/coderegisterquery", "page", "1", "rows", "10", "codeid", code, "sidx", "", "sord", "asc"));
+            Tests.VeldaNo.ExportData.Db().Insert("OI_CODE_REQUEST_REC").Column("CN_G_ID", code).Column("CN_G_CODE_ID", code).Column("CN_S_STATE", "通过").Column("CN_T_CREATE", DateTime.Now).Execute();
+            Assert.Contains("\"records\":\"1\"", Json(Client(SignIn("wu")), "codeglquery/coderequestquery", "page", "1", "rows", "10", "codeid", code, "sidx", "", "sord", "asc"));
         }
 
         [Fact]
@@ -365,6 +367,11 @@ namespace Tests.TalteVoWeb
             string form = "{\"CN_G_PARENT_ID\":\"\",\"CN_S_NAME\":\"表" + Guid.NewGuid().ToString("N") + "\",\"CN_C_ISFOLDER\":\"N\",\"CN_S_DEF\":\"{}\"}";
             string id = Id(Json(client, "seform/addform", "seform", form, "emlist", "[{\"id\":\"zhang\",\"name\":\"张三\",\"type\":1}]"));
             Assert.Contains("{\"id\":\"zhang\",\"text\":\"张三\",\"type\":1", Json(client, "seform/seformteamjson", "id", id));
+            // A task of the team is read by whoever signed in, and by no one else.
+            string task = Guid.NewGuid().ToString();
+            Tests.VeldaNo.ExportData.Db().Insert("OI_COLEDIT_TASK").Column("CN_G_ID", task).Column("CN_G_FORMDEF_ID", id).Execute();
+            Assert.Contains(task, Json(client, "seform/getcoledittask", "task_id", task));
+            Assert.DoesNotContain(task, Json(Client(new CookieContainer()), "seform/getcoledittask", "task_id", task));
         }
 
         [Fact]

@@ -455,6 +455,7 @@ namespace taltevo.work.controllers
             return Json(ret);
         }
         //历数据
+        [LoginNeed]
         public ActionResult ShopCalendar_GetIDByYearOrg()
         {
             Ret ret = new Ret();
@@ -486,6 +487,7 @@ namespace taltevo.work.controllers
         /// 获取日历的工作星期,工作,休息
         /// </summary>
         /// <returns></returns>
+        [LoginNeed]
         public ActionResult ShopCalendarGetInfo()
         {
             string calendarid = Request["calendarid"];
@@ -535,6 +537,7 @@ namespace taltevo.work.controllers
 
         }
 
+        [LoginNeed]
         public ActionResult ShopCalendarGetUserRestDay()
         {
             Ret ret = new Ret();
@@ -559,6 +562,7 @@ namespace taltevo.work.controllers
         /// 删除日历
         /// </summary>
         /// <returns></returns>
+        [LoginNeed]
         public ActionResult ShopCalendarDelete()
         {
             Ret ret = new Ret();
@@ -571,6 +575,7 @@ namespace taltevo.work.controllers
             return Json(ret);
         }
 
+        [LoginNeed]
         public ActionResult ShopCalendarCreate()
         {
             Ret ret = new Ret();
@@ -589,6 +594,7 @@ namespace taltevo.work.controllers
         /// 设置例外
         /// </summary>
         /// <returns></returns>
+        [LoginNeed]
         public ActionResult ShopCalendarSetException()
         {
             Ret ret = new Ret();
@@ -602,6 +608,7 @@ namespace taltevo.work.controllers
             return new JsonResult { Data = JsonConvert.SerializeObject(ret) };
         }
 
+        [LoginNeed]
         public ActionResult ShopCalendarSetWeekRest()
         {
             Ret ret = new Ret();

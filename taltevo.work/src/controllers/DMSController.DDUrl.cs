@@ -132,8 +132,8 @@ namespace taltevo.work.controllers
                             }
                             else
                             {
-                                string downurl = fileService.FileUrl(get_ret.data, get_dv_ret.data.FileID);
-                                geturl = downurl;
+                                ref_ret_ = new Ret(ResultCode.UNKNOWN, "没有下载权限..", 0);
+                                return new JsonResult { Data = JsonConvert.SerializeObject(ref_ret_), JsonRequestBehavior = JsonRequestBehavior.AllowGet };
                             }
 
 

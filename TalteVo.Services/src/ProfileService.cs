@@ -132,7 +132,7 @@ namespace TalteVo.Services
         {
             string ret=null;
             EncryptComClass vstpe = new EncryptComClass();
-            ret=vstpe.Encrypt(strPwd,"YOUR_ENCRYPT_KEY");
+            ret=vstpe.Encrypt(strPwd,System.Configuration.ConfigurationManager.AppSettings["EncryptKey"]);
             return ret;
         }
         public Ret UserUpdate(dynamic query = null)

@@ -54,7 +54,7 @@ namespace TalteVo.Services
                 else if (encrypt)
                 {
                     ASENCRYPTLib.EncryptComClass encryptComClass = new ASENCRYPTLib.EncryptComClass();
-                    decryptPwd = encryptComClass.Decrypt(pwd, "YOUR_ENCRYPT_KEY");
+                    decryptPwd = encryptComClass.Decrypt(pwd, System.Configuration.ConfigurationManager.AppSettings["EncryptKey"]);
                 }
 
                 //验证用户名密码，得到sessionid
@@ -111,7 +111,7 @@ namespace TalteVo.Services
                     if (!encrypt)
                     {
                         ASENCRYPTLib.EncryptComClass encryptComClass = new ASENCRYPTLib.EncryptComClass();
-                        oldEncryptPwd = encryptComClass.Encrypt(decryptPwd, "YOUR_ENCRYPT_KEY");
+                        oldEncryptPwd = encryptComClass.Encrypt(decryptPwd, System.Configuration.ConfigurationManager.AppSettings["EncryptKey"]);
                     }
                     userInfo.EncryptPwd = oldEncryptPwd;
                     userInfo.connIP = ip;

@@ -60,7 +60,7 @@ namespace taltevo.service
                 if (encrypt)
                 {
                     ASENCRYPTLib.EncryptComClass encry = new ASENCRYPTLib.EncryptComClass();
-                    pwd_encry = encry.Decrypt(pwd, "ENCRYPTION_KEY_PLACEHOLDER");
+                    pwd_encry = encry.Decrypt(pwd, System.Configuration.ConfigurationManager.AppSettings["EncryptKey"]);
                 }
 
                 // The template's slots are {0} uid, {1} password, {2} ip and {3} host_name. The
@@ -119,7 +119,7 @@ namespace taltevo.service
                     if (!encrypt)
                     {
                         ASENCRYPTLib.EncryptComClass encry = new ASENCRYPTLib.EncryptComClass();
-                        encrypt_pwd = encry.Encrypt(pwd, "ENCRYPTION_KEY_PLACEHOLDER");
+                        encrypt_pwd = encry.Encrypt(pwd, System.Configuration.ConfigurationManager.AppSettings["EncryptKey"]);
                     }
 
                     // connIP and connName record the caller-supplied ip and host_name as given,

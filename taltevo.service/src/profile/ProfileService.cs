@@ -384,7 +384,7 @@ namespace taltevo.service.profile
         {
             string strNewPwd = null;
             ASENCRYPTLib.EncryptComClass encrypt = new ASENCRYPTLib.EncryptComClass();
-            strNewPwd = encrypt.Encrypt(strPwd, "ENCRYPTION_KEY_PLACEHOLDER");
+            strNewPwd = encrypt.Encrypt(strPwd, System.Configuration.ConfigurationManager.AppSettings["EncryptKey"]);
 
             return strNewPwd;
         }

@@ -197,6 +197,7 @@ namespace TalteVo.Services.QuestionNaire
             string pageNumber = query.Page;
             string order = SafeOrder((string)query.Order);
             string search = query.where;
+            if (!ValdaNex.SqlCondition.IsSafe(search)) return new Ret(ResultCode.PARAM_ERROR, "参数错误：where");
             string state = query.state;//状态
             string group = query.group;//组
             string title = query.title;//标题关键字
@@ -289,6 +290,7 @@ namespace TalteVo.Services.QuestionNaire
             string pageNumber = query.Page;
             string order = SafeOrder((string)query.Order);
             string search = query.where;
+            if (!ValdaNex.SqlCondition.IsSafe(search)) return new Ret(ResultCode.PARAM_ERROR, "参数错误：where");
             string state = query.state;
             string group = query.group;
             string title = query.title;

@@ -20,6 +20,7 @@ namespace Tests.VeldaNo
         public const string TaskDef = "855b7edb-50ad-4c2d-89ec-820b10ffb2b2";
         public const string DelayDef = "2be0eadc-bd1d-4e8d-a0b3-55644bb6cf75";
         const string GanttTemplate = "7ab44ad0-ac88-4963-895e-35fe74b796a8";
+        const string EventTemplate = "ac9e960a-20f3-4ed7-abef-c8512cb54d0a";
 
         public readonly string PrjId = Guid.NewGuid().ToString();
         public readonly string PrjName = "测试项目" + new Random().Next(1000, 9999);
@@ -46,12 +47,12 @@ namespace Tests.VeldaNo
                 .Column("CN_T_JOIN", new DateTime(2024, 3, 1)).Column("CN_N_PR_TYPE", 0).Execute();
         }
 
-        public string AddTask(int gpt, string code, string name, string phase, string state, string takeon, DateTime start, DateTime due, DateTime? actStart = null)
+        public string AddTask(int gpt, string code, string name, string phase, string state, string takeon, DateTime start, DateTime due, DateTime? actStart = null, DateTime? finish = null)
         {
             string id = Guid.NewGuid().ToString();
             Db().Insert("OI_TASK").Column("CN_G_ID", id).Column("CN_G_PRJ_ID", PrjId)
                 .Column("CN_C_MILESTONE", "N").Column("CN_S_STATE", state).Column("CN_S_NAME", name).Column("CN_S_TAKEON_NAME", takeon)
-                .Column("CN_T_PLAN_START", start).Column("CN_D_PLAN_DUE", due).Column("CN_D_DUE_DATE", due).Column("CN_T_ACT_START", actStart)
+                .Column("CN_T_PLAN_START", start).Column("CN_D_PLAN_DUE", due).Column("CN_D_DUE_DATE", due).Column("CN_T_ACT_START", actStart).Column("CN_T_FINISH", finish)
                 .Column("CN_S_TASK_CODE", code).Column("CN_S_PHASE_NAME", phase).Column("CN_N_GPT_ID", gpt).Execute();
             return id;
         }
@@ -62,6 +63,25 @@ namespace Tests.VeldaNo
             Db().Insert("OI_PM_PRJ_ECO").Column("CN_G_ID", Guid.NewGuid().ToString()).Column("CN_G_PRJ_ID", PrjId)
                 .Column("CN_G_TASK_ID", taskId).Column("CN_S_CHG_TYPE", chgType)
                 .Column("CN_D_NEW_START", newStart).Column("CN_D_NEW_DUE", newDue).Execute();
+        }
+
+        /// <summary>
+        /// A copy of the event definition whose template, kept by the file server stand-in
+        /// (run/files), has a row with the given text below the list's first row; its id.
+        /// </summary>
+        public string AddEventDefWithRowBelow(string text)
+        {
+            IWorkbook wk;
+            using (FileStream fs = File.OpenRead(Path.Combine(Tests.TaltevoWork.JobTests.RepoRoot(), "taltevo.work/App_Data/files", EventTemplate, "event.xlsx")))
+                wk = WorkbookFactory.Create(fs);
+            wk.GetSheetAt(0).CreateRow(4).CreateCell(0).SetCellValue(text);
+            using (FileStream fs = File.Create(Path.Combine(Directory.CreateDirectory(Path.Combine(Tests.TaltevoWork.JobTests.RepoRoot(), "run/files", DefId)).FullName, "event.xlsx")))
+                wk.Write(fs);
+            string xml = Db().Sql("select CN_S_CONFIG_XML from OI_GH_EXPORT_DEF where CN_G_ID=@0", EventDef).QuerySingle<string>();
+            Db().Insert("OI_GH_EXPORT_DEF").Column("CN_G_ID", DefId).Column("CN_S_TYPE", "PMEVENT").Column("CN_S_NAME", "测试")
+                .Column("CN_G_TEMPLATE_FILEID", DefId).Column("CN_S_FILE_NAME", "event.xlsx").Column("CN_S_FILE_SERVER", "1")
+                .Column("CN_S_CONFIG_XML", xml).Execute();
+            return DefId;
         }
 
         /// <summary>A PLANAUDIT definition of the test's own on the Gantt template; its id.</summary>

@@ -77,6 +77,22 @@ namespace Tests.VeldaNo
         }
 
         [Fact]
+        public void ExportGanttByMonth()
+        {
+            data.AddTask(1, "T-1", "需求调研", "设计", "执行", "王五", new DateTime(2024, 3, 28), new DateTime(2024, 4, 2), new DateTime(2024, 3, 29));
+            data.AddTask(2, "T-2", "方案设计", "设计", "完成", "赵六", new DateTime(2024, 4, 1), new DateTime(2024, 4, 5), new DateTime(2024, 4, 1), new DateTime(2024, 5, 6));
+            string file = "", err = "";
+            Assert.True(Init().ZenvitiaPMExport(GanttDef, data.PrjId, 3, "", ref file, ref err), err);
+            ISheet sheet = Open(file).GetSheetAt(0);
+
+            // One column a month from March at H, up to May, when 方案设计 was finished; the
+            // unfinished 需求调研 is marked in the month it started, March, alone.
+            Assert.Equal(new[] { "2024", "3", "4", "5", "" }, new[] { Text(sheet, "H3"), Text(sheet, "H4"), Text(sheet, "I4"), Text(sheet, "J4"), Text(sheet, "K4") });
+            Assert.Equal(new[] { "●", "" }, Row(sheet, 5, "H", "I"));
+            Assert.Equal(new[] { "", "●", "●" }, Row(sheet, 6, "H", "I", "J"));
+        }
+
+        [Fact]
         public void ExportPlanChangeByWeek()
         {
             // A plan-change sheet with a week chart; the change order of 方案设计 sets no new start.
@@ -118,6 +134,12 @@ namespace Tests.VeldaNo
             // A closed event's row is grey, the others in the list's default colour.
             Assert.Equal(HSSFColor.Grey50Percent.Index, Cell(sheet, "B5").CellStyle.GetFont(wk).Color);
             Assert.Equal(HSSFColor.Black.Index, Cell(sheet, "B4").CellStyle.GetFont(wk).Color);
+
+            // On a copy of the template with a row below the list, that row moves down below the events.
+            string def = data.AddEventDefWithRowBelow("合计");
+            Assert.True(Init().ZenvitiaPMEventExport("王五", def, data.PrjId, "", "CN_S_E_NO", ref file, ref err), err);
+            sheet = Open(file).GetSheetAt(0);
+            Assert.Equal(new[] { "E-1", "E-2", "合计" }, new[] { Text(sheet, "A4"), Text(sheet, "A5"), Text(sheet, "A6") });
         }
 
         [Fact]

@@ -36,7 +36,7 @@ namespace ValdaNex.Task
             timeList.Add(maxTime3);
             timeList.Add(minTime3);
 
-            List<DateTime?> t4 = taskList.Select(p => p.CN_T_ACT_START).ToList();
+            List<DateTime?> t4 = taskList.Select(p => p.CN_T_FINISH).ToList();
             DateTime? maxTime4 = t4.Max();
             DateTime? minTime4 = t4.Min();
             timeList.Add(maxTime4);

@@ -1913,7 +1913,7 @@ namespace VeldaNo.NPOIExcel
                     }
                     else
                     {
-                        nPlanStartColIndex = GantStartColIndex + minTime.Value.GetMonthSub(dtActStart.Value) + 1;
+                        nPlanStartColIndex = GantStartColIndex + minTime.Value.GetMonthSub(dtActStart.Value);
                         nPlanEndColIndex = nPlanStartColIndex;
                         if (nPlanStartColIndex == nPlanEndColIndex)
                         {

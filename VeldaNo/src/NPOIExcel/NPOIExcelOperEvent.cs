@@ -877,12 +877,15 @@ namespace VeldaNo.NPOIExcel
         }
 
         /// <summary>
-        /// Creates rows nRow+1 through nRow+nRowCount. Each cell in [startCol, endCol) gets the
+        /// Shifts the rows below nRow down by nRowCount, then creates rows nRow+1 through
+        /// nRow+nRowCount. Each cell in [startCol, endCol) gets the
         /// style and cell type of orgRow, but values are not copied. Cells that are absent in
         /// orgRow are not created.
         /// </summary>
         private void MyInsertRow(ISheet sheet, int nRow,int nRowCount, IRow orgRow, int startCol, int endCol)
         {
+            if (nRow < sheet.LastRowNum)
+                sheet.ShiftRows(nRow + 1, sheet.LastRowNum, nRowCount, true, false);
             for (int i = nRow; i < nRow+nRowCount; i++)
             {
                 IRow sourceRow = null;

@@ -48,8 +48,8 @@ namespace taltevo.service
             get {
                 if (userList == null)
                 {
-                    // The field is set to an empty list before the call, so an exception leaves it
-                    // non-null. Later reads then return that empty list instead of retrying.
+                    // The field is set to an empty list before the call; a failed lookup sets it back
+                    // to null, so a later read asks again.
                     userList = new List<UserContactGroupMemberInfo>();
                     STKExtService s = new STKExtService();
                     Ret sRet = s.UserContantGroupMemberList(this.ID);
@@ -62,6 +62,7 @@ namespace taltevo.service
                     {
                         // A failed lookup surfaces as an exception from the property getter, so
                         // code that reads UserList, such as a serializer, must be ready for it.
+                        userList = null;
                         throw new Exception(sRet.code + "，" + sRet.msg);
                     }
                 }

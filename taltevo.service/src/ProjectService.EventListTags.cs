@@ -122,20 +122,42 @@ namespace taltevo.service
                         result.CurPage = XmlFun.selectNodeValue(doc, "//CurPage");
                         result.PageSize = XmlFun.selectNodeValue(doc, "//PageSize");
                         result.SessionID = XmlFun.selectNodeValue(doc, "//SessionID");
-                        result.Body = new List<PrjEventStatusInfo>();
-                        XmlNodeList nodeList = doc.SelectNodes("//Body/Status");
+                        result.Body = new List<PrjEventInfo>();
+                        XmlNodeList nodeList = doc.SelectNodes("//Body/Event");
                         if (nodeList != null)
                         {
                             foreach (XmlNode node in nodeList)
                             {
                                 XmlElement elem = node as XmlElement;
-                                PrjEventStatusInfo value = new PrjEventStatusInfo();
+                                PrjEventInfo value = new PrjEventInfo();
+                                value.ID = XmlFun.selectAttributValue(elem, "ID");
+                                value.Code = XmlFun.selectAttributValue(elem, "Code");
                                 value.Type = XmlFun.selectAttributValue(elem, "Type");
-                                value.Order = XmlFun.selectAttributValue(elem, "Order");
-                                value.Img = XmlFun.selectAttributValue(elem, "Img");
-                                value.ImgColor = XmlFun.selectAttributValue(elem, "ImgColor");
-                                value.Name = XmlFun.selectNodeValue(elem, "Name");
-                                value.Desc = XmlFun.selectNodeValue(elem, "Desc");
+                                value.State = XmlFun.selectAttributValue(elem, "State");
+                                value.PrjID = XmlFun.selectAttributValue(elem, "PrjID");
+                                value.Phase = XmlFun.selectAttributValue(elem, "Phase");
+                                value.VerID = XmlFun.selectAttributValue(elem, "VerID");
+                                value.Classify = XmlFun.selectAttributValue(elem, "Classify");
+                                value.Version = XmlFun.selectAttributValue(elem, "Version");
+                                value.Quadrant = XmlFun.selectAttributValue(elem, "Quadrant");
+                                value.Takeon = XmlFun.selectAttributValue(elem, "Takeon");
+                                value.TakeonName = XmlFun.selectAttributValue(elem, "TakeonName");
+                                value.TaskID = XmlFun.selectAttributValue(elem, "TaskID");
+                                value.PlanClose = XmlFun.selectAttributValue(elem, "PlanClose");
+                                value.CloseTime = XmlFun.selectAttributValue(elem, "CloseTime");
+                                value.GapDay = XmlFun.selectAttributValue(elem, "GapDay");
+                                value.ReplyCount = XmlFun.selectAttributValue(elem, "ReplyCount");
+                                value.ClickCount = XmlFun.selectAttributValue(elem, "ClickCount");
+                                value.Creator = XmlFun.selectAttributValue(elem, "Creator");
+                                value.CreatorName = XmlFun.selectAttributValue(elem, "CreatorName");
+                                value.CreateTime = XmlFun.selectAttributValue(elem, "CreateTime");
+                                value.RespDepID = XmlFun.selectAttributValue(elem, "RespDepID");
+                                value.RespDepName = XmlFun.selectAttributValue(elem, "RespDepName");
+                                value.Title = XmlFun.selectNodeValue(elem, "Title");
+                                value.Content = XmlFun.selectNodeValue(elem, "Content");
+                                value.PrjName = XmlFun.selectNodeValue(elem, "PrjName");
+                                value.Tag = XmlFun.selectNodeValue(elem, "Tag");
+                                value.RelPerson = XmlFun.selectNodeValue(elem, "RelPerson");
                                 result.Body.Add(value);
                             }
                         }

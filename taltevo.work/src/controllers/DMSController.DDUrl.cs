@@ -132,8 +132,13 @@ namespace taltevo.work.controllers
                             }
                             else
                             {
-                                ref_ret_ = new Ret(ResultCode.UNKNOWN, "没有下载权限..", 0);
-                                return new JsonResult { Data = JsonConvert.SerializeObject(ref_ret_), JsonRequestBehavior = JsonRequestBehavior.AllowGet };
+                                if (viewdown != "1")
+                                {
+                                    ref_ret_ = new Ret(ResultCode.UNKNOWN, "没有下载权限..", 0);
+                                    return new JsonResult { Data = JsonConvert.SerializeObject(ref_ret_), JsonRequestBehavior = JsonRequestBehavior.AllowGet };
+                                }
+                                string downurl = fileService.FileUrl(get_ret.data, get_dv_ret.data.FileID);
+                                geturl = downurl;
                             }
 
 

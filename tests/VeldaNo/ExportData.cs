@@ -20,7 +20,6 @@ namespace Tests.VeldaNo
         public const string TaskDef = "855b7edb-50ad-4c2d-89ec-820b10ffb2b2";
         public const string DelayDef = "2be0eadc-bd1d-4e8d-a0b3-55644bb6cf75";
         const string GanttTemplate = "7ab44ad0-ac88-4963-895e-35fe74b796a8";
-        const string EventTemplate = "ac9e960a-20f3-4ed7-abef-c8512cb54d0a";
 
         public readonly string PrjId = Guid.NewGuid().ToString();
         public readonly string PrjName = "测试项目" + new Random().Next(1000, 9999);
@@ -66,21 +65,21 @@ namespace Tests.VeldaNo
         }
 
         /// <summary>
-        /// A copy of the event definition whose template, kept by the file server stand-in
+        /// A copy of a shipped list definition whose template, kept by the file server stand-in
         /// (run/files), has a row with the given text below the list's first row; its id.
         /// </summary>
-        public string AddEventDefWithRowBelow(string text)
+        public string AddDefWithRowBelow(string def, string text)
         {
+            dynamic row = Db().Sql("select CN_S_TYPE, CN_G_TEMPLATE_FILEID, CN_S_FILE_NAME, CN_S_CONFIG_XML from OI_GH_EXPORT_DEF where CN_G_ID=@0", def).QuerySingle<dynamic>();
             IWorkbook wk;
-            using (FileStream fs = File.OpenRead(Path.Combine(Tests.TaltevoWork.JobTests.RepoRoot(), "taltevo.work/App_Data/files", EventTemplate, "event.xlsx")))
+            using (FileStream fs = File.OpenRead(Path.Combine(Tests.TaltevoWork.JobTests.RepoRoot(), "taltevo.work/App_Data/files", (string)row.CN_G_TEMPLATE_FILEID, (string)row.CN_S_FILE_NAME)))
                 wk = WorkbookFactory.Create(fs);
             wk.GetSheetAt(0).CreateRow(4).CreateCell(0).SetCellValue(text);
-            using (FileStream fs = File.Create(Path.Combine(Directory.CreateDirectory(Path.Combine(Tests.TaltevoWork.JobTests.RepoRoot(), "run/files", DefId)).FullName, "event.xlsx")))
+            using (FileStream fs = File.Create(Path.Combine(Directory.CreateDirectory(Path.Combine(Tests.TaltevoWork.JobTests.RepoRoot(), "run/files", DefId)).FullName, (string)row.CN_S_FILE_NAME)))
                 wk.Write(fs);
-            string xml = Db().Sql("select CN_S_CONFIG_XML from OI_GH_EXPORT_DEF where CN_G_ID=@0", EventDef).QuerySingle<string>();
-            Db().Insert("OI_GH_EXPORT_DEF").Column("CN_G_ID", DefId).Column("CN_S_TYPE", "PMEVENT").Column("CN_S_NAME", "测试")
-                .Column("CN_G_TEMPLATE_FILEID", DefId).Column("CN_S_FILE_NAME", "event.xlsx").Column("CN_S_FILE_SERVER", "1")
-                .Column("CN_S_CONFIG_XML", xml).Execute();
+            Db().Insert("OI_GH_EXPORT_DEF").Column("CN_G_ID", DefId).Column("CN_S_TYPE", (string)row.CN_S_TYPE).Column("CN_S_NAME", "测试")
+                .Column("CN_G_TEMPLATE_FILEID", DefId).Column("CN_S_FILE_NAME", (string)row.CN_S_FILE_NAME).Column("CN_S_FILE_SERVER", "1")
+                .Column("CN_S_CONFIG_XML", (string)row.CN_S_CONFIG_XML).Execute();
             return DefId;
         }
 

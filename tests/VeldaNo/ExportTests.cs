@@ -136,7 +136,7 @@ namespace Tests.VeldaNo
             Assert.Equal(HSSFColor.Black.Index, Cell(sheet, "B4").CellStyle.GetFont(wk).Color);
 
             // On a copy of the template with a row below the list, that row moves down below the events.
-            string def = data.AddEventDefWithRowBelow("合计");
+            string def = data.AddDefWithRowBelow(EventDef, "合计");
             Assert.True(Init().ZenvitiaPMEventExport("王五", def, data.PrjId, "", "CN_S_E_NO", ref file, ref err), err);
             sheet = Open(file).GetSheetAt(0);
             Assert.Equal(new[] { "E-1", "E-2", "合计" }, new[] { Text(sheet, "A4"), Text(sheet, "A5"), Text(sheet, "A6") });
@@ -170,6 +170,12 @@ namespace Tests.VeldaNo
             Assert.Equal("", Text(sheet, "A6"));
             Assert.Equal(HSSFColor.Green.Index, Cell(sheet, "B4").CellStyle.GetFont(wk).Color);
             Assert.Equal(HSSFColor.Black.Index, Cell(sheet, "B5").CellStyle.GetFont(wk).Color);
+
+            // On a copy of the template with a row below the list, that row moves down below the tasks.
+            string def = data.AddDefWithRowBelow(TaskDef, "合计");
+            Assert.True(Init().ZenvitiaPMTaskExport("王五", def, data.PrjId, "CN_S_STATE<>'未读'", "CN_N_GPT_ID desc", ref file, ref err), err);
+            sheet = Open(file).GetSheetAt(0);
+            Assert.Equal(new[] { "T-2", "T-1", "合计" }, new[] { Text(sheet, "A4"), Text(sheet, "A5"), Text(sheet, "A6") });
         }
 
         [Fact]

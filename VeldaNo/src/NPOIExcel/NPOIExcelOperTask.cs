@@ -352,7 +352,7 @@ namespace VeldaNo.NPOIExcel
             IRow tempRowSrc = iSheet.GetRow(nEndRow);
             // One task uses the template row itself. With n tasks, n-1 rows are created from
             // nEndRow+1 through nEndRow+n-1. The template row has to exist in this case, because
-            // its cells are read. Rows below are not shifted down.
+            // its cells are read. Rows below are shifted down by n-1.
             if (nTaskCount > 1)
             {
                 // MyInsertRow's end column is exclusive, hence nEndCol + 1.
@@ -971,6 +971,8 @@ namespace VeldaNo.NPOIExcel
         /// <param name="endCol"></param>
         private void MyInsertRow(ISheet sheet, int nRow, int nRowCount, IRow orgRow, int startCol, int endCol)
         {
+            if (nRow < sheet.LastRowNum)
+                sheet.ShiftRows(nRow + 1, sheet.LastRowNum, nRowCount, true, false);
             for (int i = nRow; i < nRow + nRowCount; i++)
             {
                 IRow row = null;

@@ -108,7 +108,7 @@ namespace taltevo.service
                 }
                 UserInfo user = UserSession.CurrentInfo.User;
                 CalendarWebS.CalendarWebS ws = new CalendarWebS.CalendarWebS();
-                string requestText = string.Format(RequestConfig.CalendarCreate,
+                string requestText = string.Format(RequestConfig.CalendarUpdate,
                     calendar_id,
                     name,
                     type,

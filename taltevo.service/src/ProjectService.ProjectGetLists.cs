@@ -209,18 +209,19 @@ namespace taltevo.service
                         userInfor.data = null;
                     }
                 }
-                else if(coiResp.nErrCode == 4540)
+                else if(coiResp.nErrCode == 4540 && !string.IsNullOrEmpty((string)query.session))
                 {
-                    // On error code 4540 the query is re-run from page 1 with an empty session,
-                    // empty name filter and page size 20. The result of this call is discarded, so
-                    // the caller still gets a Ret whose code was never set.
-                    ProjectGetAnalysisList(new
+                    // On error code 4540 the query is re-run once from page 1 with an empty
+                    // session, empty name filter and page size 20, and its result is returned.
+                    userInfor = ProjectGetAnalysisList(new
                     {
                         session = "",
                         page = "1",
                         kw = query.kw,
                         type = query.type,
                         relation = query.relation,
+                        prjrel = query.prjrel,
+                        progress = query.progress,
                         prjname = "",
                         tag = query.tag,
                         orderby = "",

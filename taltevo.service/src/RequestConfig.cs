@@ -245,7 +245,7 @@ namespace taltevo.service
         /// <summary>
         /// 日志
         /// </summary>
-        public static readonly string DMSDocOpRegister = "<Req><DataInfo><DocID>{0}</DocID><OpType>{1}</OpType><Note>{2}</Note></DataInfo><UserInfo Login='{3}' Name='{4}' SessionID='{5}' />  "+Auth()+"</Req>";
+        public static string DMSDocOpRegister => "<Req><DataInfo><DocID>{0}</DocID><OpType>{1}</OpType><Note>{2}</Note></DataInfo><UserInfo Login='{3}' Name='{4}' SessionID='{5}' />  "+Auth()+"</Req>";
 
         /// <summary>
         /// Needs 7 arguments: AreaID, AreaName, NeedAce, Json, then the identity block.
@@ -475,7 +475,7 @@ namespace taltevo.service
         /// <summary>
         /// 创建个人文档
         /// </summary>
-        public static readonly string NDDocCreate = "<Req><DataInfo><CatalogID>{0}</CatalogID><Doc Ver='{1}' FileServer='{2}' FileID='{3}' FileSize='{4}' FileMD5='{5}' FileTime='{6}' ><FileName>{7}</FileName><Tags>{8}</Tags><Note>{9}</Note></Doc></DataInfo><UserInfo Login='{10}' Name='{11}' SessionID='{12}' />"+Auth()+"</Req>";
+        public static string NDDocCreate => "<Req><DataInfo><CatalogID>{0}</CatalogID><Doc Ver='{1}' FileServer='{2}' FileID='{3}' FileSize='{4}' FileMD5='{5}' FileTime='{6}' ><FileName>{7}</FileName><Tags>{8}</Tags><Note>{9}</Note></Doc></DataInfo><UserInfo Login='{10}' Name='{11}' SessionID='{12}' />"+Auth()+"</Req>";
 
         /// <summary>
         /// 获取个人文档信息
@@ -485,7 +485,7 @@ namespace taltevo.service
         /// <summary>
         /// 获取个人文档信息（被共享文档）
         /// </summary>
-        public static readonly string NDDocGetInfo_s = "<Req><DataInfo><DocID>{0}</DocID><ShareOwnerID>{1}</ShareOwnerID></DataInfo><UserInfo Login='{2}' Name='{3}' SessionID='{4}' />"+Auth()+"</Req>";
+        public static string NDDocGetInfo_s => "<Req><DataInfo><DocID>{0}</DocID><ShareOwnerID>{1}</ShareOwnerID></DataInfo><UserInfo Login='{2}' Name='{3}' SessionID='{4}' />"+Auth()+"</Req>";
 
         /// <summary>
         /// 获取个人文档列表
@@ -500,7 +500,7 @@ namespace taltevo.service
         /// <summary>
         /// 个人文档创建新记录
         /// </summary>
-        public static readonly string ND_Doc_Create = "<Req><DataInfo><CatalogID>{0}</CatalogID><Doc ClassID='{1}' Ver='' FileServer='{2}' FileID='{3}' FileSize='{4}'  FilePsw='{5}' FileMD5='{6}' FileTime='{7}'><Name><![CDATA[{8}]]></Name><FileName><![CDATA[{9}]]></FileName><Tags><![CDATA[{10}]]></Tags><Note><![CDATA[{11}]]></Note>{12}</Doc></DataInfo><UserInfo Login='{13}' Name='{14}' SessionID='{15}' />" + Auth() + "</Req>";
+        public static string ND_Doc_Create => "<Req><DataInfo><CatalogID>{0}</CatalogID><Doc ClassID='{1}' Ver='' FileServer='{2}' FileID='{3}' FileSize='{4}'  FilePsw='{5}' FileMD5='{6}' FileTime='{7}'><Name><![CDATA[{8}]]></Name><FileName><![CDATA[{9}]]></FileName><Tags><![CDATA[{10}]]></Tags><Note><![CDATA[{11}]]></Note>{12}</Doc></DataInfo><UserInfo Login='{13}' Name='{14}' SessionID='{15}' />" + Auth() + "</Req>";
 
         /// <summary>
         /// 新建个人文档创建附件
@@ -575,17 +575,17 @@ namespace taltevo.service
         /// <summary>
         /// 创建文档柜
         /// </summary>
-        public static readonly string DMSCabinetCreate = "<Req><DataInfo><Cabinet AdminLogin='{0}' AdminName='{1}' Order='{2}' PType='{3}' PID='{4}' PName='{5}' OrgID='{6}' Capacity='{7}' ArchiveAdmin='{8}' BkColor='{9}' ImgFontStyle='{10}' EnableDocMonitor='{11}' DownloadAudit='{12}'  RecycleAdminLogin='{13}' RecycleAdminName='{14}' ><Name>{15}</Name><Group>{16}</Group><Memo>{17}</Memo></Cabinet></DataInfo><UserInfo Login='{18}' Name='{19}' SessionID='{20}' />"+Auth()+"</Req>";
+        public static string DMSCabinetCreate => "<Req><DataInfo><Cabinet AdminLogin='{0}' AdminName='{1}' Order='{2}' PType='{3}' PID='{4}' PName='{5}' OrgID='{6}' Capacity='{7}' ArchiveAdmin='{8}' BkColor='{9}' ImgFontStyle='{10}' EnableDocMonitor='{11}' DownloadAudit='{12}'  RecycleAdminLogin='{13}' RecycleAdminName='{14}' ><Name>{15}</Name><Group>{16}</Group><Memo>{17}</Memo></Cabinet></DataInfo><UserInfo Login='{18}' Name='{19}' SessionID='{20}' />"+Auth()+"</Req>";
 
         /// <summary>
         /// DMS获取文档库信息
         /// </summary>
-        public static readonly string DMSCabinetGetInfo = "<Req><DataInfo><CabinetID>{0}</CabinetID></DataInfo><UserInfo Login='{1}' Name='{2}' SessionID='{3}' />"+Auth()+"</Req>";
+        public static string DMSCabinetGetInfo => "<Req><DataInfo><CabinetID>{0}</CabinetID></DataInfo><UserInfo Login='{1}' Name='{2}' SessionID='{3}' />"+Auth()+"</Req>";
 
         /// <summary>
         /// 设置文档库权限（全局）
         /// </summary>
-        public static readonly string DMSCabinetSetAce = "<Req><DataInfo><CabinetID>{0}</CabinetID><IsOverlay>{1}</IsOverlay><Body>{2}</Body></DataInfo><UserInfo Login='{3}' Name='{4}' SessionID='{5}' />" + Auth() + "</Req>";
+        public static string DMSCabinetSetAce => "<Req><DataInfo><CabinetID>{0}</CabinetID><IsOverlay>{1}</IsOverlay><Body>{2}</Body></DataInfo><UserInfo Login='{3}' Name='{4}' SessionID='{5}' />" + Auth() + "</Req>";
         /// <summary>
         /// One access entry for the Body of DMSCabinetSetAce. Permit is sent as given.
         /// </summary>
@@ -594,67 +594,67 @@ namespace taltevo.service
         /// <summary>
         /// 文档柜管理员修改文件夹
         /// </summary>
-        public static readonly string DMSCatUpdate = "<Req><DataInfo><CabinetID>{0}</CabinetID><CatalogID>{1}</CatalogID><Catalog ListType='' Order='{9}' GlobalEdit='{2}' MasterID='{3}' MasterName='{4}'><Name><![CDATA[{5}]]></Name><Desc></Desc></Catalog></DataInfo><UserInfo Login='{6}' Name='{7}' SessionID='{8}' />"+Auth()+"</Req>";
+        public static string DMSCatUpdate => "<Req><DataInfo><CabinetID>{0}</CabinetID><CatalogID>{1}</CatalogID><Catalog ListType='' Order='{9}' GlobalEdit='{2}' MasterID='{3}' MasterName='{4}'><Name><![CDATA[{5}]]></Name><Desc></Desc></Catalog></DataInfo><UserInfo Login='{6}' Name='{7}' SessionID='{8}' />"+Auth()+"</Req>";
 
         /// <summary>
         /// 文档柜管理员修改文件柜
         /// </summary>
-        public static readonly string DMSCabinetUpdate = "<Req><DataInfo><CabinetID>{0}</CabinetID><Cabinet AdminLogin='{1}' AdminName='{2}' RecycleAdminLogin='{3}' RecycleAdminName='{4}' Order='{5}' Status='{6}' Capacity='{7}' ArchiveAdmin='{8}' BkColor='{9}' ImgFontStyle='{10}'  EnableDocMonitor='{11}' DownloadAudit='{12}'><Name>{13}</Name><Group>{14}</Group><Memo>{15}</Memo></Cabinet></DataInfo><UserInfo Login='{16}' Name='{17}' SessionID='{18}' />"+Auth()+"</Req>";
+        public static string DMSCabinetUpdate => "<Req><DataInfo><CabinetID>{0}</CabinetID><Cabinet AdminLogin='{1}' AdminName='{2}' RecycleAdminLogin='{3}' RecycleAdminName='{4}' Order='{5}' Status='{6}' Capacity='{7}' ArchiveAdmin='{8}' BkColor='{9}' ImgFontStyle='{10}'  EnableDocMonitor='{11}' DownloadAudit='{12}'><Name>{13}</Name><Group>{14}</Group><Memo>{15}</Memo></Cabinet></DataInfo><UserInfo Login='{16}' Name='{17}' SessionID='{18}' />"+Auth()+"</Req>";
 
         /// <summary>
         /// 修改文档库管理员
         /// </summary>
-        public static readonly string DMSCabinetUpdateAdmin = "<Req><DataInfo><CabinetID>{0}</CabinetID><Cabinet AdminLogin='{2}' AdminName='{3}'><Name>{1}</Name></Cabinet></DataInfo><UserInfo Login='{4}' Name='{5}' SessionID='{6}' />"+Auth()+"</Req>";
+        public static string DMSCabinetUpdateAdmin => "<Req><DataInfo><CabinetID>{0}</CabinetID><Cabinet AdminLogin='{2}' AdminName='{3}'><Name>{1}</Name></Cabinet></DataInfo><UserInfo Login='{4}' Name='{5}' SessionID='{6}' />"+Auth()+"</Req>";
 
         /// <summary>
         /// 获取ID
         /// </summary>
-        public static readonly string DMSCatalogGetID = "<Req><DataInfo><CabinetID>{0}</CabinetID><PType>{1}</PType><PID>{2}</PID><CabinetName>{3}</CabinetName><CatalogName>{4}</CatalogName></DataInfo><UserInfo Login='{5}' Name='{6}' SessionID='{7}' /> "+Auth()+"</Req>";
+        public static string DMSCatalogGetID => "<Req><DataInfo><CabinetID>{0}</CabinetID><PType>{1}</PType><PID>{2}</PID><CabinetName>{3}</CabinetName><CatalogName>{4}</CatalogName></DataInfo><UserInfo Login='{5}' Name='{6}' SessionID='{7}' /> "+Auth()+"</Req>";
 
         /// <summary>
         /// 获取子文档柜及文件夹列表
         /// </summary>
-        public static readonly string DMSCatalogGetList = "<Req><DataInfo><CabinetID>{0}</CabinetID><ParentID>{1}</ParentID></DataInfo><UserInfo Login='{2}' Name='{3}' SessionID='{4}' />"+Auth()+"</Req>";
+        public static string DMSCatalogGetList => "<Req><DataInfo><CabinetID>{0}</CabinetID><ParentID>{1}</ParentID></DataInfo><UserInfo Login='{2}' Name='{3}' SessionID='{4}' />"+Auth()+"</Req>";
 
         /// <summary>
         /// 根据标签查询文档
         /// </summary>
-        public static readonly string DMSTagQueryDoc = "<Req><DataInfo><CabinetID>{0}</CabinetID><Tags>{1}</Tags><Page>{2}</Page><NumPerPage>{3}</NumPerPage></DataInfo><UserInfo Login='{4}' Name='{5}' SessionID='{6}' />"+Auth()+"</Req>";
+        public static string DMSTagQueryDoc => "<Req><DataInfo><CabinetID>{0}</CabinetID><Tags>{1}</Tags><Page>{2}</Page><NumPerPage>{3}</NumPerPage></DataInfo><UserInfo Login='{4}' Name='{5}' SessionID='{6}' />"+Auth()+"</Req>";
 
         /// <summary>
         /// 文档柜中创建文件夹
         /// </summary>
-        public static readonly string DMSCatalogCreate = "<Req><DataInfo><CabinetID>{0}</CabinetID><ParentID>{1}</ParentID><CatalogName><![CDATA[{2}]]></CatalogName><InheritACE>1</InheritACE></DataInfo><UserInfo Login='{3}' Name='{4}' SessionID='{5}' />"+Auth()+"</Req>";
+        public static string DMSCatalogCreate => "<Req><DataInfo><CabinetID>{0}</CabinetID><ParentID>{1}</ParentID><CatalogName><![CDATA[{2}]]></CatalogName><InheritACE>1</InheritACE></DataInfo><UserInfo Login='{3}' Name='{4}' SessionID='{5}' />"+Auth()+"</Req>";
 
         /// <summary>
         /// 删除文档柜中的文件夹
         /// </summary>
-        public static readonly string DMSCatalogDelete = "<Req><DataInfo><CabinetID>{0}</CabinetID><CatalogID>{1}</CatalogID></DataInfo><UserInfo Login='{2}' Name='{3}' SessionID='{4}' />"+Auth()+"</Req>";
+        public static string DMSCatalogDelete => "<Req><DataInfo><CabinetID>{0}</CabinetID><CatalogID>{1}</CatalogID></DataInfo><UserInfo Login='{2}' Name='{3}' SessionID='{4}' />"+Auth()+"</Req>";
 
         /// <summary>
         /// 删除文件库中的文档
         /// </summary>
-        public static readonly string DMSDocDelete = "<Req><DataInfo><DocID>{0}</DocID></DataInfo><UserInfo Login='{1}' Name='{2}' SessionID='{3}' />"+Auth()+"</Req>";
+        public static string DMSDocDelete => "<Req><DataInfo><DocID>{0}</DocID></DataInfo><UserInfo Login='{1}' Name='{2}' SessionID='{3}' />"+Auth()+"</Req>";
 
         /// <summary>
         /// 文档柜中文件夹重命名
         /// </summary>
-        public static readonly string DMSCatalogRename = "<Req><DataInfo><CabinetID>{0}</CabinetID><CatalogID>{1}</CatalogID><CatalogName>{2}</CatalogName></DataInfo><UserInfo Login='{3}' Name='{4}' SessionID='{5}' />"+Auth()+"</Req>";
+        public static string DMSCatalogRename => "<Req><DataInfo><CabinetID>{0}</CabinetID><CatalogID>{1}</CatalogID><CatalogName>{2}</CatalogName></DataInfo><UserInfo Login='{3}' Name='{4}' SessionID='{5}' />"+Auth()+"</Req>";
 
         /// <summary>
         /// 获取文件夹管理员
         /// </summary>
-        public static readonly string DMSCatalogGetAdmin = "<Req><DataInfo><CabinetID>{0}</CabinetID><CatalogID>{1}</CatalogID></DataInfo><UserInfo Login='{2}' Name='{3}' SessionID='{4}' />"+Auth()+"</Req>";
+        public static string DMSCatalogGetAdmin => "<Req><DataInfo><CabinetID>{0}</CabinetID><CatalogID>{1}</CatalogID></DataInfo><UserInfo Login='{2}' Name='{3}' SessionID='{4}' />"+Auth()+"</Req>";
 
         /// <summary>
         /// 获取文件夹权限
         /// </summary>
-        public static readonly string DMSCatalogGetAce = "<Req><DataInfo><CabinetID>{0}</CabinetID><CatalogID>{1}</CatalogID></DataInfo><UserInfo Login='{2}' Name='{3}' SessionID='{4}' />" + Auth() + "</Req>";
+        public static string DMSCatalogGetAce => "<Req><DataInfo><CabinetID>{0}</CabinetID><CatalogID>{1}</CatalogID></DataInfo><UserInfo Login='{2}' Name='{3}' SessionID='{4}' />" + Auth() + "</Req>";
 
         /// <summary>
         /// 设置文件夹权限
         /// </summary>
-        public static readonly string DMSCatalogSetAce = "<Req><DataInfo><CabinetID>{0}</CabinetID><CatalogID>{1}</CatalogID><IsOverlay>{6}</IsOverlay><Body>{2}</Body></DataInfo><UserInfo Login='{3}' Name='{4}' SessionID='{5}' />" + Auth() + "</Req>";
+        public static string DMSCatalogSetAce => "<Req><DataInfo><CabinetID>{0}</CabinetID><CatalogID>{1}</CatalogID><IsOverlay>{6}</IsOverlay><Body>{2}</Body></DataInfo><UserInfo Login='{3}' Name='{4}' SessionID='{5}' />" + Auth() + "</Req>";
         /// <summary>
         /// Same markup as DMSCabinetSetAce_Ace, used as the Body entries of DMSCatalogSetAce.
         /// </summary>
@@ -663,17 +663,17 @@ namespace taltevo.service
         /// <summary>
         /// 获取文档柜权限
         /// </summary>
-        public static readonly string DMSCabinetGetAce = "<Req><DataInfo><CabinetID>{0}</CabinetID></DataInfo><UserInfo Login='{1}' Name='{2}' SessionID='{3}' />" + Auth() + "</Req>";
+        public static string DMSCabinetGetAce => "<Req><DataInfo><CabinetID>{0}</CabinetID></DataInfo><UserInfo Login='{1}' Name='{2}' SessionID='{3}' />" + Auth() + "</Req>";
 
         /// <summary>
         /// 设置文件夹管理员
         /// </summary>
-        public static readonly string DMSCatalogSetAdmin = "<Req><DataInfo><CabinetID>{0}</CabinetID><CatalogID>{1}</CatalogID><MasterID>{2}</MasterID><MasterName>{3}</MasterName></DataInfo><UserInfo Login='{4}' Name='{5}' SessionID='{6}' />" + Auth() + "</Req>";
+        public static string DMSCatalogSetAdmin => "<Req><DataInfo><CabinetID>{0}</CabinetID><CatalogID>{1}</CatalogID><MasterID>{2}</MasterID><MasterName>{3}</MasterName></DataInfo><UserInfo Login='{4}' Name='{5}' SessionID='{6}' />" + Auth() + "</Req>";
 
         /// <summary>
         /// 设置文档柜下目录和文档权限
         /// </summary>
-        public static readonly string DMSCabinetAddCatalogAce = "<Req><DataInfo><CabinetID>{0}</CabinetID><CatalogID>{1}</CatalogID><Body>{2}</Body></DataInfo><UserInfo Login='{3}' Name='{4}' SessionID='{5}' />" + Auth() + "</Req>";
+        public static string DMSCabinetAddCatalogAce => "<Req><DataInfo><CabinetID>{0}</CabinetID><CatalogID>{1}</CatalogID><Body>{2}</Body></DataInfo><UserInfo Login='{3}' Name='{4}' SessionID='{5}' />" + Auth() + "</Req>";
 
         /// <summary>
         /// 心跳
@@ -693,7 +693,7 @@ namespace taltevo.service
         /// <summary>
         /// The body mirrors DMSCabinetAddCatalogAce. {2} lists the access entries to take away.
         /// </summary>
-        public static readonly string DMSCabinetRemoveCatalogAce = "<Req><DataInfo><CabinetID>{0}</CabinetID><CatalogID>{1}</CatalogID><Body>{2}</Body></DataInfo><UserInfo Login='{3}' Name='{4}' SessionID='{5}' />" + Auth() + "</Req>";
+        public static string DMSCabinetRemoveCatalogAce => "<Req><DataInfo><CabinetID>{0}</CabinetID><CatalogID>{1}</CatalogID><Body>{2}</Body></DataInfo><UserInfo Login='{3}' Name='{4}' SessionID='{5}' />" + Auth() + "</Req>";
         /// <summary>
         /// Access entry for DMSCabinetRemoveCatalogAce.
         /// </summary>
@@ -702,22 +702,22 @@ namespace taltevo.service
         /// <summary>
         /// 关注添加
         /// </summary>
-        public static readonly string DMS_Attention_Add = "<Req><DataInfo><DocID>{0}</DocID></DataInfo><UserInfo Login='{1}' Name='{2}' SessionID='{3}' />" + Auth() + "</Req>";
+        public static string DMS_Attention_Add => "<Req><DataInfo><DocID>{0}</DocID></DataInfo><UserInfo Login='{1}' Name='{2}' SessionID='{3}' />" + Auth() + "</Req>";
 
         /// <summary>
         /// 通用对象属性查询
         /// </summary>
-        public static readonly string DataObjQuery = "<Req><DataInfo><SessionID>{0}</SessionID><ClassID>{1}</ClassID><Attrs>{2}</Attrs><QueryCondition><![CDATA[{3}]]></QueryCondition><PrjRelType>{11}</PrjRelType><OrderBy>{4}</OrderBy><Page>{5}</Page><NumPerPage>{6}</NumPerPage><Json>{7}</Json></DataInfo><UserInfo Login='{8}' Name='{9}' SessionID='{10}' />" + Auth() + "</Req>";
+        public static string DataObjQuery => "<Req><DataInfo><SessionID>{0}</SessionID><ClassID>{1}</ClassID><Attrs>{2}</Attrs><QueryCondition><![CDATA[{3}]]></QueryCondition><PrjRelType>{11}</PrjRelType><OrderBy>{4}</OrderBy><Page>{5}</Page><NumPerPage>{6}</NumPerPage><Json>{7}</Json></DataInfo><UserInfo Login='{8}' Name='{9}' SessionID='{10}' />" + Auth() + "</Req>";
 
         /// <summary>
         /// 通用对象属性获取
         /// </summary>
-        public static readonly string DataObjGetInfo = "<Req><DataInfo><ClassID>{0}</ClassID><ObjID>{1}</ObjID><Attrs>{2}</Attrs><Json>{3}</Json><CheckCompose>{4}</CheckCompose></DataInfo><UserInfo Login='{5}' Name='{6}' SessionID='{7}' /> " + Auth() + "</Req>";
+        public static string DataObjGetInfo => "<Req><DataInfo><ClassID>{0}</ClassID><ObjID>{1}</ObjID><Attrs>{2}</Attrs><Json>{3}</Json><CheckCompose>{4}</CheckCompose></DataInfo><UserInfo Login='{5}' Name='{6}' SessionID='{7}' /> " + Auth() + "</Req>";
 
         /// <summary>
         /// 通用对象业务数据删除
         /// </summary>
-        public static readonly string DataObjDelete = "<Req><DataInfo><ClassID>{0}</ClassID><ObjID>{1}</ObjID></DataInfo><UserInfo Login='{2}' Name='{3}' SessionID='{4}' />" + Auth() + "</Req>";
+        public static string DataObjDelete => "<Req><DataInfo><ClassID>{0}</ClassID><ObjID>{1}</ObjID></DataInfo><UserInfo Login='{2}' Name='{3}' SessionID='{4}' />" + Auth() + "</Req>";
 
         #endregion
 
@@ -726,7 +726,7 @@ namespace taltevo.service
         /// <summary>
         /// 添加文档借阅申请
         /// </summary>
-        public static readonly string DMSdocApply = "<Req><DataInfo><DocID>{0}</DocID><ActionType>{1}</ActionType><Cause>{2}</Cause></DataInfo><UserInfo Login='{3}' Name='{4}' SessionID='{5}' />" + Auth() + "</Req>";
+        public static string DMSdocApply => "<Req><DataInfo><DocID>{0}</DocID><ActionType>{1}</ActionType><Cause>{2}</Cause></DataInfo><UserInfo Login='{3}' Name='{4}' SessionID='{5}' />" + Auth() + "</Req>";
 
         #endregion
 
@@ -735,17 +735,17 @@ namespace taltevo.service
         /// <summary>
         /// 创建项目文件
         /// </summary>
-        public static readonly string ProFileCreate = "<Req><DataInfo><Doc FileServer='{0}' FileID='{1}' FileSize='{2}' FileMD5='{3}' FileTime='{4}' ><FileName><![CDATA[{5}]]></FileName><Note>{6}</Note></Doc></DataInfo><UserInfo Login='{7}' Name='{8}' SessionID='{9}' />" + Auth() + "</Req>";
+        public static string ProFileCreate => "<Req><DataInfo><Doc FileServer='{0}' FileID='{1}' FileSize='{2}' FileMD5='{3}' FileTime='{4}' ><FileName><![CDATA[{5}]]></FileName><Note>{6}</Note></Doc></DataInfo><UserInfo Login='{7}' Name='{8}' SessionID='{9}' />" + Auth() + "</Req>";
 
         /// <summary>
         /// 获取项目文件信息
         /// </summary>
-        public static readonly string ProFileGetInfo = "<Req><DataInfo><DocID>{0}</DocID></DataInfo><UserInfo Login='{1}' Name='{2}' SessionID='{3}' />" + Auth() + "</Req>";
+        public static string ProFileGetInfo => "<Req><DataInfo><DocID>{0}</DocID></DataInfo><UserInfo Login='{1}' Name='{2}' SessionID='{3}' />" + Auth() + "</Req>";
 
         /// <summary>
         /// 项目文件更新
         /// </summary>
-        public static readonly string ProFileUpdateInfo = "<Req><DataInfo><DocID>{0}</DocID><Doc FileServer='{1}' FileID='{2}' FileSize='{3}' FileMD5='{4}' FileTime='{5}' ><FileName>{6}</FileName><Note>{7}</Note></Doc></DataInfo><UserInfo Login='{8}' Name='{9}' SessionID='{10}' />" + Auth() + "</Req>";
+        public static string ProFileUpdateInfo => "<Req><DataInfo><DocID>{0}</DocID><Doc FileServer='{1}' FileID='{2}' FileSize='{3}' FileMD5='{4}' FileTime='{5}' ><FileName>{6}</FileName><Note>{7}</Note></Doc></DataInfo><UserInfo Login='{8}' Name='{9}' SessionID='{10}' />" + Auth() + "</Req>";
 
         #endregion
 
@@ -754,7 +754,7 @@ namespace taltevo.service
         /// <summary>
         /// 创建文档记录到文档柜
         /// </summary>
-        public static readonly string DMSDocBatchCreate = "<Req><DataInfo><CabinetID>{0}</CabinetID><CatalogID>{1}</CatalogID>{2}</DataInfo><UserInfo Login='{3}' Name='{4}' SessionID='{5}' />" + Auth() + "</Req>";
+        public static string DMSDocBatchCreate => "<Req><DataInfo><CabinetID>{0}</CabinetID><CatalogID>{1}</CatalogID>{2}</DataInfo><UserInfo Login='{3}' Name='{4}' SessionID='{5}' />" + Auth() + "</Req>";
         
 		/// <summary>
 		/// 批量创建文件记录,Doc节点
@@ -764,7 +764,7 @@ namespace taltevo.service
 		/// <summary>
 		/// 创建文档记录到文档柜
 		/// </summary>
-		public static readonly string DMSDocCreate = "<Req><DataInfo><CabinetID>{0}</CabinetID><CatalogID>{1}</CatalogID><ForcedPreArchive>{2}</ForcedPreArchive><Doc ClassID='{3}' Code='{4}' Version='{5}' VID='{6}' TaskCode='{30}' FileServer='{7}' FileID='{8}' FileSize='{9}' FilePsw='{10}' FileMD5='{11}' FileTime='{12}' SecretLvl='{13}' SecretName='{14}' Phase='{15}' ExpDate='{16}' Author='{17}' AuthorDepart='{18}'><Name> <![CDATA[{19}]]></Name><Desc><![CDATA[{20}]]></Desc><FileName><![CDATA[{21}]]></FileName><Note><![CDATA[{22}]]></Note><Tags>{23}</Tags><ChgReason>{24}</ChgReason>{25}<ExtAttr>{26}</ExtAttr></Doc></DataInfo><UserInfo Login='{27}' Name='{28}' SessionID='{29}' />" + Auth() + "</Req>";
+		public static string DMSDocCreate => "<Req><DataInfo><CabinetID>{0}</CabinetID><CatalogID>{1}</CatalogID><ForcedPreArchive>{2}</ForcedPreArchive><Doc ClassID='{3}' Code='{4}' Version='{5}' VID='{6}' TaskCode='{30}' FileServer='{7}' FileID='{8}' FileSize='{9}' FilePsw='{10}' FileMD5='{11}' FileTime='{12}' SecretLvl='{13}' SecretName='{14}' Phase='{15}' ExpDate='{16}' Author='{17}' AuthorDepart='{18}'><Name> <![CDATA[{19}]]></Name><Desc><![CDATA[{20}]]></Desc><FileName><![CDATA[{21}]]></FileName><Note><![CDATA[{22}]]></Note><Tags>{23}</Tags><ChgReason>{24}</ChgReason>{25}<ExtAttr>{26}</ExtAttr></Doc></DataInfo><UserInfo Login='{27}' Name='{28}' SessionID='{29}' />" + Auth() + "</Req>";
 
         
         /// <summary>
@@ -781,12 +781,12 @@ namespace taltevo.service
         /// <summary>
         /// 从文档柜中获取文档信息
         /// </summary>
-        public static readonly string DMSDocGetInfo = "<Req><DataInfo><DocID>{0}</DocID><ProcessID>{1}</ProcessID></DataInfo><UserInfo Login='{2}' Name='{3}' SessionID='{4}' />" + Auth() + "</Req>";
+        public static string DMSDocGetInfo => "<Req><DataInfo><DocID>{0}</DocID><ProcessID>{1}</ProcessID></DataInfo><UserInfo Login='{2}' Name='{3}' SessionID='{4}' />" + Auth() + "</Req>";
 
         /// <summary>
         /// 更新文档柜中的文档（同版本）
         /// </summary>
-        public static readonly string DMSDocUpdateInfo = "<Req><DataInfo><DocID>{0}</DocID><Doc ClassID='{1}' Ver='{17}' Author='{18}' AuthorDepart='{19}' Code='{20}' SecretLvl='{21}' SecretName='{22}' FileServer='{2}' FileID='{3}' FileSize='{4}' FilePsw='{5}' FileMD5='{6}' FileTime='{7}' Phase='{15}' ExpDate='{16}'><Name><![CDATA[{8}]]></Name><FileName><![CDATA[{9}]]></FileName><Desc><![CDATA[{10}]]></Desc><Note><![CDATA[{23}]]></Note><ExtAttr>{11}</ExtAttr></Doc></DataInfo><UserInfo Login='{12}' Name='{13}' SessionID='{14}' />" + Auth() + "</Req>";
+        public static string DMSDocUpdateInfo => "<Req><DataInfo><DocID>{0}</DocID><Doc ClassID='{1}' Ver='{17}' Author='{18}' AuthorDepart='{19}' Code='{20}' SecretLvl='{21}' SecretName='{22}' FileServer='{2}' FileID='{3}' FileSize='{4}' FilePsw='{5}' FileMD5='{6}' FileTime='{7}' Phase='{15}' ExpDate='{16}'><Name><![CDATA[{8}]]></Name><FileName><![CDATA[{9}]]></FileName><Desc><![CDATA[{10}]]></Desc><Note><![CDATA[{23}]]></Note><ExtAttr>{11}</ExtAttr></Doc></DataInfo><UserInfo Login='{12}' Name='{13}' SessionID='{14}' />" + Auth() + "</Req>";
 
 		/// <summary>
 		/// 更新文档柜中的文档--扩展属性节点
@@ -797,38 +797,38 @@ namespace taltevo.service
         /// <summary>
         /// 文档归档
         /// </summary>
-        public static readonly string DMSDocArchive = "<Req><DataInfo><DocID>{0}</DocID><CabinetID>{1}</CabinetID><CatalogID>{2}</CatalogID></DataInfo><UserInfo Login='{3}' Name='{4}' SessionID='{5}' />" + Auth() + "</Req>";
+        public static string DMSDocArchive => "<Req><DataInfo><DocID>{0}</DocID><CabinetID>{1}</CabinetID><CatalogID>{2}</CatalogID></DataInfo><UserInfo Login='{3}' Name='{4}' SessionID='{5}' />" + Auth() + "</Req>";
         /// <summary>
         /// 文档的撤销归档
         /// </summary>
-        public static readonly string DMSDocUnarchive = "<Req><DataInfo><DocID>{0}</DocID></DataInfo><UserInfo Login='{1}' Name='{2}' SessionID='{3}' />" + Auth() + "</Req>";
+        public static string DMSDocUnarchive => "<Req><DataInfo><DocID>{0}</DocID></DataInfo><UserInfo Login='{1}' Name='{2}' SessionID='{3}' />" + Auth() + "</Req>";
 
         /// <summary>
         /// 归档文档的处置
         /// </summary>
-        public static readonly string DMSCabinetProcArchiveDoc = "<Req><DataInfo><ProcType>{0}</ProcType><CabinetID>{1}</CabinetID><DocID>{2}</DocID><CatalogID>{3}</CatalogID><Note>{4}</Note></DataInfo><UserInfo Login='{5}' Name='{6}' SessionID='{7}' />" + Auth() + "</Req>";
+        public static string DMSCabinetProcArchiveDoc => "<Req><DataInfo><ProcType>{0}</ProcType><CabinetID>{1}</CabinetID><DocID>{2}</DocID><CatalogID>{3}</CatalogID><Note>{4}</Note></DataInfo><UserInfo Login='{5}' Name='{6}' SessionID='{7}' />" + Auth() + "</Req>";
 
         /// <summary>
         /// 获取文件夹中的文档列表
         /// </summary>
-        public static readonly string DMSDocGetList = "<Req><DataInfo><CabinetID>{0}</CabinetID><CatalogID>{1}</CatalogID><IncludeCatalog>{2}</IncludeCatalog><Page>{3}</Page><NumPerPage>{4}</NumPerPage><OrderBy>{5}</OrderBy></DataInfo><UserInfo Login='{6}' Name='{7}' SessionID='{8}' />" + Auth() + "</Req>";
+        public static string DMSDocGetList => "<Req><DataInfo><CabinetID>{0}</CabinetID><CatalogID>{1}</CatalogID><IncludeCatalog>{2}</IncludeCatalog><Page>{3}</Page><NumPerPage>{4}</NumPerPage><OrderBy>{5}</OrderBy></DataInfo><UserInfo Login='{6}' Name='{7}' SessionID='{8}' />" + Auth() + "</Req>";
 
 
         /// <summary>
         /// 移动文档柜中的文件夹
         /// </summary>
-        public static readonly string DMSCatalogMove = "<Req><DataInfo><CabinetID>{0}</CabinetID><CatalogID>{1}</CatalogID><ParentID>{2}</ParentID></DataInfo><UserInfo Login='{3}' Name='{4}' SessionID='{5}' />" + Auth() + "</Req>";
+        public static string DMSCatalogMove => "<Req><DataInfo><CabinetID>{0}</CabinetID><CatalogID>{1}</CatalogID><ParentID>{2}</ParentID></DataInfo><UserInfo Login='{3}' Name='{4}' SessionID='{5}' />" + Auth() + "</Req>";
 
         /// <summary>
         /// DMS文档-移动文档
         /// </summary>
-        public static readonly string DMSDocMove = "<Req><DataInfo><DocID>{0}</DocID><CatalogID>{1}</CatalogID><CabinetID>{2}</CabinetID></DataInfo><UserInfo Login='{3}' Name='{4}' SessionID='{5}' />" + Auth() + "</Req>";
+        public static string DMSDocMove => "<Req><DataInfo><DocID>{0}</DocID><CatalogID>{1}</CatalogID><CabinetID>{2}</CabinetID></DataInfo><UserInfo Login='{3}' Name='{4}' SessionID='{5}' />" + Auth() + "</Req>";
 
 
         /// <summary>
         /// 获取文档变更日志
         /// </summary>
-        public static readonly string DMSDocGetTypeLog = "<Req><DataInfo><Page>{0}</Page><NumPerPage>{1}</NumPerPage><DocID>{2}</DocID><LogType>{3}</LogType><Operator>{4}</Operator></DataInfo><UserInfo Login='{5}' Name='{6}' SessionID='{7}' />" + Auth() + "</Req>";
+        public static string DMSDocGetTypeLog => "<Req><DataInfo><Page>{0}</Page><NumPerPage>{1}</NumPerPage><DocID>{2}</DocID><LogType>{3}</LogType><Operator>{4}</Operator></DataInfo><UserInfo Login='{5}' Name='{6}' SessionID='{7}' />" + Auth() + "</Req>";
 
 
         #region 7.2 文档交流
@@ -836,12 +836,12 @@ namespace taltevo.service
 		/// <summary>
         /// 获取文档交流内容列表
         /// </summary>
-        public static readonly string DMSDocDiscussGetList = "<Req><DataInfo><SessionID>{0}</SessionID><DocID>{1}</DocID><Page>{2}</Page><NumPerPage>{3}</NumPerPage></DataInfo><UserInfo Login='{4}' Name='{5}' SessionID='{6}' />" + Auth() + "</Req>";
+        public static string DMSDocDiscussGetList => "<Req><DataInfo><SessionID>{0}</SessionID><DocID>{1}</DocID><Page>{2}</Page><NumPerPage>{3}</NumPerPage></DataInfo><UserInfo Login='{4}' Name='{5}' SessionID='{6}' />" + Auth() + "</Req>";
 
         /// <summary>
         /// 添加文档交流记录
         /// </summary>
-        public static readonly string DMSDocDiscussAdd = "<Req><DataInfo><DocID>{0}</DocID><Discuss>{1}</Discuss></DataInfo><UserInfo Login='{2}' Name='{3}' SessionID='{4}' />" + Auth() + "</Req>";
+        public static string DMSDocDiscussAdd => "<Req><DataInfo><DocID>{0}</DocID><Discuss>{1}</Discuss></DataInfo><UserInfo Login='{2}' Name='{3}' SessionID='{4}' />" + Auth() + "</Req>";
 
         #endregion
 
@@ -850,17 +850,17 @@ namespace taltevo.service
         /// <summary>
         /// 获取历史版本列表
         /// </summary>
-        public static readonly string DMSDocHistoryGetList = "<Req><DataInfo><DocID>{0}</DocID><Json >0</Json ></DataInfo><UserInfo Login='{1}' Name='{2}' SessionID='{3}' />" + Auth() + "</Req>";
+        public static string DMSDocHistoryGetList => "<Req><DataInfo><DocID>{0}</DocID><Json >0</Json ></DataInfo><UserInfo Login='{1}' Name='{2}' SessionID='{3}' />" + Auth() + "</Req>";
 
         /// <summary>
         /// 设置为主版本
         /// </summary>
-        public static readonly string DMSDocHistorySetActive = "<Req><DataInfo><DocID>{0}</DocID></DataInfo><UserInfo Login='{1}' Name='{2}' SessionID='{3}' />" + Auth() + "</Req>";
+        public static string DMSDocHistorySetActive => "<Req><DataInfo><DocID>{0}</DocID></DataInfo><UserInfo Login='{1}' Name='{2}' SessionID='{3}' />" + Auth() + "</Req>";
 
         /// <summary>
         /// 从数据库删除文档历史版本记录
         /// </summary>
-        public static readonly string DMSDocHistoryDelete = "<Req><DataInfo><DocID>{0}</DocID></DataInfo><UserInfo Login='{1}' Name='{2}' SessionID='{3}' />" + Auth() + "</Req>";
+        public static string DMSDocHistoryDelete => "<Req><DataInfo><DocID>{0}</DocID></DataInfo><UserInfo Login='{1}' Name='{2}' SessionID='{3}' />" + Auth() + "</Req>";
 
          
         #endregion
@@ -879,18 +879,18 @@ namespace taltevo.service
         /// <summary>
         /// Needs 4 arguments: DocID, then the identity block.
         /// </summary>
-        public static readonly string DMSDocGetEvaluation = "<Req><DataInfo><DocID>{0}</DocID></DataInfo><UserInfo Login='{1}' Name='{2}' SessionID='{3}' />" + Auth() + "</Req>";
+        public static string DMSDocGetEvaluation => "<Req><DataInfo><DocID>{0}</DocID></DataInfo><UserInfo Login='{1}' Name='{2}' SessionID='{3}' />" + Auth() + "</Req>";
 
 
         /// <summary>
         /// 添加或修改文档评价
         /// </summary>
-        public static readonly string DMSDocAddEvaluation = "<Req><DataInfo><DocID>{0}</DocID><Evaluation>{1}</Evaluation></DataInfo><UserInfo Login='{2}' Name='{3}' SessionID='{4}' />" + Auth() + "</Req>";
+        public static string DMSDocAddEvaluation => "<Req><DataInfo><DocID>{0}</DocID><Evaluation>{1}</Evaluation></DataInfo><UserInfo Login='{2}' Name='{3}' SessionID='{4}' />" + Auth() + "</Req>";
 
         /// <summary>
         /// 删除文档评价
         /// </summary>
-        public static readonly string DMSDocDelEvaluation = "<Req><DataInfo><DocID>{0}</DocID></DataInfo><UserInfo Login='{1}' Name='{2}' SessionID='{3}' />" + Auth() + "</Req>";
+        public static string DMSDocDelEvaluation => "<Req><DataInfo><DocID>{0}</DocID></DataInfo><UserInfo Login='{1}' Name='{2}' SessionID='{3}' />" + Auth() + "</Req>";
 
 
 		#endregion
@@ -901,11 +901,11 @@ namespace taltevo.service
 		/// The file name is wrapped in CDATA. FileServer, FileID and FileSize are single-quoted
 		/// attributes.
 		/// </summary>
-		public static readonly string DMSDocAddAttach = "<Req><DataInfo><DocID>{0}</DocID><AttachDoc FileServer='{1}' FileID='{2}' FileSize='{3}' ><FileName><![CDATA[{4}]]></FileName></AttachDoc></DataInfo><UserInfo Login='{5}' Name='{6}' SessionID='{7}' />" + Auth() + "</Req>";
+		public static string DMSDocAddAttach => "<Req><DataInfo><DocID>{0}</DocID><AttachDoc FileServer='{1}' FileID='{2}' FileSize='{3}' ><FileName><![CDATA[{4}]]></FileName></AttachDoc></DataInfo><UserInfo Login='{5}' Name='{6}' SessionID='{7}' />" + Auth() + "</Req>";
         /// <summary>
         /// The attachment is addressed by its own AttachDocID inside the parent DocID.
         /// </summary>
-        public static readonly string DMSDocRemoveAttach = "<Req><DataInfo><DocID>{0}</DocID><AttachDocID>{1}</AttachDocID></DataInfo><UserInfo Login='{2}' Name='{3}' SessionID='{4}' />" + Auth() + "</Req>";
+        public static string DMSDocRemoveAttach => "<Req><DataInfo><DocID>{0}</DocID><AttachDocID>{1}</AttachDocID></DataInfo><UserInfo Login='{2}' Name='{3}' SessionID='{4}' />" + Auth() + "</Req>";
 
         #endregion
 
@@ -914,12 +914,12 @@ namespace taltevo.service
         /// <summary>
         /// Needs 4 arguments: DocID, then the identity block.
         /// </summary>
-        public static readonly string DMSDocGetLink = "<Req><DataInfo><DocID>{0}</DocID></DataInfo><UserInfo Login='{1}' Name='{2}' SessionID='{3}' />" + Auth() + "</Req>";
+        public static string DMSDocGetLink => "<Req><DataInfo><DocID>{0}</DocID></DataInfo><UserInfo Login='{1}' Name='{2}' SessionID='{3}' />" + Auth() + "</Req>";
 
         /// <summary>
         /// {1} is raw XML made of DMSDocAddLink_Doc entries.
         /// </summary>
-        public static readonly string DMSDocAddLink = "<Req><DataInfo><DocID>{0}</DocID><LinkDoc>{1}</LinkDoc></DataInfo><UserInfo Login='{2}' Name='{3}' SessionID='{4}' />" + Auth() + "</Req>";
+        public static string DMSDocAddLink => "<Req><DataInfo><DocID>{0}</DocID><LinkDoc>{1}</LinkDoc></DataInfo><UserInfo Login='{2}' Name='{3}' SessionID='{4}' />" + Auth() + "</Req>";
         /// <summary>
         /// One linked document. Name is plain element content, not CDATA, so it must be escaped.
         /// </summary>
@@ -929,7 +929,7 @@ namespace taltevo.service
         /// <summary>
         /// {1} is made of DMSDocRemoveLink_Doc entries, which carry only the ID.
         /// </summary>
-        public static readonly string DMSDocRemoveLink = "<Req><DataInfo><DocID>{0}</DocID><LinkDoc>{1}</LinkDoc></DataInfo><UserInfo Login='{2}' Name='{3}' SessionID='{4}' />" + Auth() + "</Req>";
+        public static string DMSDocRemoveLink => "<Req><DataInfo><DocID>{0}</DocID><LinkDoc>{1}</LinkDoc></DataInfo><UserInfo Login='{2}' Name='{3}' SessionID='{4}' />" + Auth() + "</Req>";
         /// <summary>
         /// Removal entry that addresses the linked document by ID alone.
         /// </summary>
@@ -944,21 +944,21 @@ namespace taltevo.service
         /// <summary>
         /// 根据条件查询文档
         /// </summary>
-        public static readonly string DMSQueryDoc_where = "<Req><DataInfo><QueryContent>{0}</QueryContent><QueryMode>{1}</QueryMode><SessionID>{2}</SessionID><Page>{3}</Page><NumPerPage>{4}</NumPerPage><CabinetID>{5}</CabinetID><AppendWhere><![CDATA[{6}]]></AppendWhere><Order>{7}</Order></DataInfo><UserInfo Login='{8}' Name='{9}' SessionID='{10}' />" + Auth() + "</Req>";
+        public static string DMSQueryDoc_where => "<Req><DataInfo><QueryContent>{0}</QueryContent><QueryMode>{1}</QueryMode><SessionID>{2}</SessionID><Page>{3}</Page><NumPerPage>{4}</NumPerPage><CabinetID>{5}</CabinetID><AppendWhere><![CDATA[{6}]]></AppendWhere><Order>{7}</Order></DataInfo><UserInfo Login='{8}' Name='{9}' SessionID='{10}' />" + Auth() + "</Req>";
         /// <summary>
         /// Has the same layout as DMS_Cabinet_Query. Only the operation it is sent as differs.
         /// </summary>
-        public static readonly string DMS_Cabinet_QueryProject = "<Req><DataInfo><SessionID>{0}</SessionID><Page>{1}</Page><QueryContent>{2}</QueryContent><NumPerPage>{3}</NumPerPage><Json>{4}</Json></DataInfo><UserInfo Login='{5}' Name='{6}' SessionID='{7}' />" + Auth() + "</Req>";
+        public static string DMS_Cabinet_QueryProject => "<Req><DataInfo><SessionID>{0}</SessionID><Page>{1}</Page><QueryContent>{2}</QueryContent><NumPerPage>{3}</NumPerPage><Json>{4}</Json></DataInfo><UserInfo Login='{5}' Name='{6}' SessionID='{7}' />" + Auth() + "</Req>";
         /// <summary>
         /// QueryContent {2} sits between Page and NumPerPage. Argument order follows the index, not
         /// the position in the element.
         /// </summary>
-        public static readonly string DMS_Cabinet_Query = "<Req><DataInfo><SessionID>{0}</SessionID><Page>{1}</Page><QueryContent>{2}</QueryContent><NumPerPage>{3}</NumPerPage><Json>{4}</Json></DataInfo><UserInfo Login='{5}' Name='{6}' SessionID='{7}' />" + Auth() + "</Req>";
+        public static string DMS_Cabinet_Query => "<Req><DataInfo><SessionID>{0}</SessionID><Page>{1}</Page><QueryContent>{2}</QueryContent><NumPerPage>{3}</NumPerPage><Json>{4}</Json></DataInfo><UserInfo Login='{5}' Name='{6}' SessionID='{7}' />" + Auth() + "</Req>";
 
         /// <summary>
         ///  获取文档柜列表用于全文检索（企业,公共，师欧）
         /// </summary>
-        public static readonly string DMSCabinetGetList2 = "<Req><DataInfo><Type>{0}</Type></DataInfo><UserInfo Login='{1}' Name='{2}' SessionID='{3}' />" + Auth() + "</Req>";
+        public static string DMSCabinetGetList2 => "<Req><DataInfo><Type>{0}</Type></DataInfo><UserInfo Login='{1}' Name='{2}' SessionID='{3}' />" + Auth() + "</Req>";
 
 
         #endregion
@@ -969,7 +969,7 @@ namespace taltevo.service
         /// <summary>
         /// 创建小组
         /// </summary>
-        public static readonly string GroupCreate = "<Req><DataInfo><Group OwnerType='{0}' OwnerID='{1}' ><Name><![CDATA[{2}]]></Name><Desc><![CDATA[{3}]]></Desc><OwnerName>{4}</OwnerName><Note>{5}</Note></Group><Member>{6}</Member></DataInfo><UserInfo Login='{7}' Name='{8}' SessionID='{9}' />" + Auth() + "</Req>";
+        public static string GroupCreate => "<Req><DataInfo><Group OwnerType='{0}' OwnerID='{1}' ><Name><![CDATA[{2}]]></Name><Desc><![CDATA[{3}]]></Desc><OwnerName>{4}</OwnerName><Note>{5}</Note></Group><Member>{6}</Member></DataInfo><UserInfo Login='{7}' Name='{8}' SessionID='{9}' />" + Auth() + "</Req>";
 
         /// <summary>
         /// 创建小组--成员节点
@@ -979,7 +979,7 @@ namespace taltevo.service
         /// <summary>
         /// 非共享型小组添加成员
         /// </summary>
-        public static readonly string GroupAddMember = "<Req><DataInfo><GroupID>{0}</GroupID><Member>{1}</Member></DataInfo><UserInfo Login='{2}' Name='{3}' SessionID='{4}' />" + Auth() + "</Req>";
+        public static string GroupAddMember => "<Req><DataInfo><GroupID>{0}</GroupID><Member>{1}</Member></DataInfo><UserInfo Login='{2}' Name='{3}' SessionID='{4}' />" + Auth() + "</Req>";
 
         /// <summary>
         /// 添加小组成员节点
@@ -989,7 +989,7 @@ namespace taltevo.service
         /// <summary>
         /// 非共享型小组移除成员
         /// </summary>
-        public static readonly string GroupRemoveMember = "<Req><DataInfo><GroupID>{0}</GroupID><UserLogin>{1}</UserLogin></DataInfo><UserInfo Login='{2}' Name='{3}' SessionID='{4}' />" + Auth() + "</Req>";
+        public static string GroupRemoveMember => "<Req><DataInfo><GroupID>{0}</GroupID><UserLogin>{1}</UserLogin></DataInfo><UserInfo Login='{2}' Name='{3}' SessionID='{4}' />" + Auth() + "</Req>";
 
 
         #endregion
@@ -998,27 +998,27 @@ namespace taltevo.service
         /// <summary>
         /// 获取类别列表
         /// </summary>
-        public static readonly string ClassGetList = "<Req><DataInfo><ClassType>{0}</ClassType><ClassStyle>{1}</ClassStyle><NeedAce>{2}</NeedAce><Json>{3}</Json></DataInfo><UserInfo Login='{4}' Name='{5}' SessionID='{6}' />" + Auth() + "</Req>";
+        public static string ClassGetList => "<Req><DataInfo><ClassType>{0}</ClassType><ClassStyle>{1}</ClassStyle><NeedAce>{2}</NeedAce><Json>{3}</Json></DataInfo><UserInfo Login='{4}' Name='{5}' SessionID='{6}' />" + Auth() + "</Req>";
 
         /// <summary>
         /// 获取类别列表(不鉴权)
         /// </summary>
-        public static readonly string ClassGetListNoAuth = "<Req><DataInfo><ClassType>{0}</ClassType><ClassStyle>{1}</ClassStyle><NeedAce>{2}</NeedAce><Json>{3}</Json></DataInfo><UserInfo Login='{4}' Name='{5}' SessionID='{6}' />" + Auth() + "</Req>";
+        public static string ClassGetListNoAuth => "<Req><DataInfo><ClassType>{0}</ClassType><ClassStyle>{1}</ClassStyle><NeedAce>{2}</NeedAce><Json>{3}</Json></DataInfo><UserInfo Login='{4}' Name='{5}' SessionID='{6}' />" + Auth() + "</Req>";
 
         /// <summary>
         /// 获取对象类别信息
         /// </summary>
-        public static readonly string ClassGetInfo = "<Req><DataInfo><ClassID>{0}</ClassID><Json>{1}</Json></DataInfo><UserInfo Login='{2}' Name='{3}' SessionID='{4}' />" + Auth() + "</Req>";
+        public static string ClassGetInfo => "<Req><DataInfo><ClassID>{0}</ClassID><Json>{1}</Json></DataInfo><UserInfo Login='{2}' Name='{3}' SessionID='{4}' />" + Auth() + "</Req>";
 
         /// <summary>
         /// 获取对象类别属性
         /// </summary>
-        public static readonly string ClassGetAttrs = "<Req><DataInfo><ClassID>{0}</ClassID><GroupName>{1}</GroupName><Json>0</Json></DataInfo><UserInfo Login='{2}' Name='{3}' SessionID='{4}' />" + Auth() + "</Req>";
+        public static string ClassGetAttrs => "<Req><DataInfo><ClassID>{0}</ClassID><GroupName>{1}</GroupName><Json>0</Json></DataInfo><UserInfo Login='{2}' Name='{3}' SessionID='{4}' />" + Auth() + "</Req>";
 
         /// <summary>
         /// 获取用户表格默认样式
         /// </summary>
-        public static readonly string ClassGridStyleGetDefaultInfo = "<Req><DataInfo><ClassID>{0}</ClassID></DataInfo><UserInfo Login='{1}' Name='{2}' SessionID='{3}' />" + Auth() + "</Req>";
+        public static string ClassGridStyleGetDefaultInfo => "<Req><DataInfo><ClassID>{0}</ClassID></DataInfo><UserInfo Login='{1}' Name='{2}' SessionID='{3}' />" + Auth() + "</Req>";
 
         #endregion
 
@@ -1108,7 +1108,7 @@ namespace taltevo.service
         /// <summary>
         /// 获取扩展属性的聚类信息
         /// </summary>
-        public static readonly string DataObj_GetGroupInfo = "<Req><DataInfo><ClassID>{0}</ClassID><ClassName>{1}</ClassName><FieldList>{2}</FieldList><FilterWhere>{3}</FilterWhere ><Json>{4}</Json></DataInfo><UserInfo Login='{5}' Name='{6}' SessionID='{7}' /> " + Auth() + "</Req>";
+        public static string DataObj_GetGroupInfo => "<Req><DataInfo><ClassID>{0}</ClassID><ClassName>{1}</ClassName><FieldList>{2}</FieldList><FilterWhere>{3}</FilterWhere ><Json>{4}</Json></DataInfo><UserInfo Login='{5}' Name='{6}' SessionID='{7}' /> " + Auth() + "</Req>";
 
 
         /// <summary>
@@ -1920,37 +1920,37 @@ namespace taltevo.service
         /// <summary>
         /// 获取表格样式
         /// </summary>
-        public static readonly string Class_GridStyle_GetList = "<Req><DataInfo><ClassID>{0}</ClassID><Json>{1}</Json></DataInfo><UserInfo Login='{2}' Name='{3}' SessionID='{4}' />" + Auth() + "</Req>";
+        public static string Class_GridStyle_GetList => "<Req><DataInfo><ClassID>{0}</ClassID><Json>{1}</Json></DataInfo><UserInfo Login='{2}' Name='{3}' SessionID='{4}' />" + Auth() + "</Req>";
 
         /// <summary>
         /// 添加表格样式
         /// </summary>
-        public static readonly string Class_GridStyle_Add = "<Req><DataInfo><ClassID>{0}</ClassID><GridStyle IsDefault='{1}'><Name>{2}</Name><StyleDef>{3}</StyleDef></GridStyle></DataInfo><UserInfo Login='{4}' Name='{5}' SessionID='{6}' />" + Auth() + "</Req>";
+        public static string Class_GridStyle_Add => "<Req><DataInfo><ClassID>{0}</ClassID><GridStyle IsDefault='{1}'><Name>{2}</Name><StyleDef>{3}</StyleDef></GridStyle></DataInfo><UserInfo Login='{4}' Name='{5}' SessionID='{6}' />" + Auth() + "</Req>";
 
         /// <summary>
         /// 修改表格样式
         /// </summary>
-        public static readonly string Class_GridStyle_Update = "<Req><DataInfo><ClassID>{0}</ClassID><StyleName>{1}</StyleName><GridStyle IsDefault='{2}'><Name>{3}</Name><StyleDef>{4}</StyleDef></GridStyle></DataInfo><UserInfo Login='{5}' Name='{6}' SessionID='{7}' />" + Auth() + "</Req>";
+        public static string Class_GridStyle_Update => "<Req><DataInfo><ClassID>{0}</ClassID><StyleName>{1}</StyleName><GridStyle IsDefault='{2}'><Name>{3}</Name><StyleDef>{4}</StyleDef></GridStyle></DataInfo><UserInfo Login='{5}' Name='{6}' SessionID='{7}' />" + Auth() + "</Req>";
 
         /// <summary>
         /// 删除表格样式
         /// </summary>
-        public static readonly string Class_GridStyle_Delete = "<Req><DataInfo><ClassID>{0}</ClassID><StyleName>{1}</StyleName></DataInfo><UserInfo Login='{2}' Name='{3}' SessionID='{4}' />" + Auth() + "</Req>";
+        public static string Class_GridStyle_Delete => "<Req><DataInfo><ClassID>{0}</ClassID><StyleName>{1}</StyleName></DataInfo><UserInfo Login='{2}' Name='{3}' SessionID='{4}' />" + Auth() + "</Req>";
 
         /// <summary>
 		/// 获取指定样式
 		/// </summary>
-        public static readonly string Class_GridStyle_GetInfo = "<Req><DataInfo><ClassID>{0}</ClassID><StyleName>{1}</StyleName><Json>{2}</Json></DataInfo><UserInfo Login='{3}' Name='{4}' SessionID='{5}' />" + Auth() + "</Req>";
+        public static string Class_GridStyle_GetInfo => "<Req><DataInfo><ClassID>{0}</ClassID><StyleName>{1}</StyleName><Json>{2}</Json></DataInfo><UserInfo Login='{3}' Name='{4}' SessionID='{5}' />" + Auth() + "</Req>";
 
         /// <summary>
         /// 获取用户表格默认样式
         /// </summary>
-        public static readonly string Class_GridStyle_GetDefaultInfo = "<Req><DataInfo><ClassID>{0}</ClassID></DataInfo><UserInfo Login='{1}' Name='{2}' SessionID='{3}' />" + Auth() + "</Req>";
+        public static string Class_GridStyle_GetDefaultInfo => "<Req><DataInfo><ClassID>{0}</ClassID></DataInfo><UserInfo Login='{1}' Name='{2}' SessionID='{3}' />" + Auth() + "</Req>";
 
         /// <summary>
         /// 项目信息维护--设置扩展属性
         /// </summary>
-        public static readonly string Project_ExtDataUpdate = "<Req><DataInfo><PrjID>{0}</PrjID><ObjAttr>{1}</ObjAttr></DataInfo><UserInfo Login='{2}' Name='{3}' SessionID='{4}' /> " + Auth() + "</Req>";
+        public static string Project_ExtDataUpdate => "<Req><DataInfo><PrjID>{0}</PrjID><ObjAttr>{1}</ObjAttr></DataInfo><UserInfo Login='{2}' Name='{3}' SessionID='{4}' /> " + Auth() + "</Req>";
 
         /// <summary>
 		/// 项目信息维护--设置扩展属性
@@ -2457,7 +2457,7 @@ namespace taltevo.service
         /// <summary>
         /// SUBSCRIBE.UserBook用户訂閱內容查詢
         ///</summary>
-        public static string DMS_Subscribe_User_GetList = "<Req><DataInfo>[<SessionID>{0}</SessionID>  <Page>{1}</Page>]"
+        public static string DMS_Subscribe_User_GetList => "<Req><DataInfo>[<SessionID>{0}</SessionID>  <Page>{1}</Page>]"
                                                               + "<ObjType>{2}</ObjType>"
                                                               + "<ObjID>{3}</ObjID>"
                                                               + "<SubscribeType>{4}</SubscribeType>"
@@ -2472,7 +2472,7 @@ namespace taltevo.service
         /// <summary>
         /// 设置用户订阅状态
         ///</summary>
-        public static string DMS_Subscribe_SetUserState = "<Req><DataInfo><ObjType>{0}</ObjType>"
+        public static string DMS_Subscribe_SetUserState => "<Req><DataInfo><ObjType>{0}</ObjType>"
                                                           + "<ObjID>{1}</ObjID>"
                                                           + "<State>{2}</State>"
                                                           + "<UserList>{3}</UserList></DataInfo>"
@@ -2487,20 +2487,20 @@ namespace taltevo.service
         /// <summary>
         /// SUBSCRIBE.AddObjUser订阅对象添加成员
         ///</summary>
-        public static string DMS_Subscribe_AddUser = "<Req><DataInfo><Obj ID='{0}' Type='{1}' Version='{2}' MasterID='{3}' MasterName='{4}'> <Name>{5}</Name></Obj><UserList>{6}</UserList></DataInfo>"
+        public static string DMS_Subscribe_AddUser => "<Req><DataInfo><Obj ID='{0}' Type='{1}' Version='{2}' MasterID='{3}' MasterName='{4}'> <Name>{5}</Name></Obj><UserList>{6}</UserList></DataInfo>"
                                                 + "<UserInfo Login='{7}' Name='{8}' SessionID='{9}' /> " + Auth() + "</Req>";
 
 
         /// <summary>
         /// SUBSCRIBE.RemoveObjUser退订某对象 
         ///</summary>
-        public static string DMS_Subscribe_RemoveUser = "<Req><DataInfo><ObjType>{0}</ObjType><ObjID>{1}</ObjID><UserList>{2}</UserList></DataInfo><UserInfo Login='{3}' Name='{4}' SessionID='{5}' />" + Auth() + "</Req>";
+        public static string DMS_Subscribe_RemoveUser => "<Req><DataInfo><ObjType>{0}</ObjType><ObjID>{1}</ObjID><UserList>{2}</UserList></DataInfo><UserInfo Login='{3}' Name='{4}' SessionID='{5}' />" + Auth() + "</Req>";
 
 
         /// <summary>
         /// SUBSCRIBE.UserSubscribe订阅信息查询
         ///</summary>
-        public static string DMS_Subscribe_GetList = "<Req><DataInfo>[<SessionID>{0}</SessionID><Page>{1}</Page>] "
+        public static string DMS_Subscribe_GetList => "<Req><DataInfo>[<SessionID>{0}</SessionID><Page>{1}</Page>] "
                                                      + "<SubscribeType>{2}</SubscribeType>"
                                                      + "<State>{3}</State>"
                                                      + "<ObjType>{4}</ObjType>"
@@ -2516,7 +2516,7 @@ namespace taltevo.service
         /// <summary>
         ///  SUBSCRIBE.AddObjSubscribe  订阅对象添加
         ///</summary>
-        public static string DMS_Subscribe_Add = "<Req><DataInfo><ObjList>{0}</ObjList>"
+        public static string DMS_Subscribe_Add => "<Req><DataInfo><ObjList>{0}</ObjList>"
                                                  + "</DataInfo>"
                                                  + "<UserInfo Login='{1}' Name='{2}' SessionID='{3}' /> " + Auth() + "</Req>";
         /// <summary>
@@ -2527,7 +2527,7 @@ namespace taltevo.service
         /// <summary>
         /// SUBSCRIBE.RemoveObjSubscribe  订阅对象移除
         ///</summary>
-        public static string DMS_Subscribe_Remove = " <Req>"
+        public static string DMS_Subscribe_Remove => " <Req>"
                                                     + " <DataInfo>"
                                                     + " <ObjList> {0} </ObjList>"
                                                     + " </DataInfo>"

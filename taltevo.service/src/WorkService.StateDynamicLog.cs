@@ -429,6 +429,12 @@ namespace taltevo.service
                     filter = "CN_S_CREATOR_ID=@exec_id";
                     exec = exec_id.Trim();
                 }
+                String prj = "";
+                if (!String.IsNullOrEmpty(prj_id))
+                {
+                    filter += " and CN_G_TASK_ID in (select CN_G_ID from OI_TASK where CN_G_PRJ_ID=@prj_id)";
+                    prj = prj_id.Trim();
+                }
 
 
                 String order = "CN_T_CREATE";
@@ -452,12 +458,13 @@ namespace taltevo.service
                     .OrderBy(order)
                     .Parameter("uid", user.ID)
                     .Parameter("exec_id", exec)
+                    .Parameter("prj_id", prj)
                     .Paging(pindex_i, psize_i)
                     .QueryMany(Reader_WorkLog);
 
                 //总记录
                 String sql = "select count(1) from OI_TASK_SYS_LOG where CN_S_TASK_CREATOR=@uid and " + filter;
-                int total = db.Sql(sql).Parameter("uid", user.ID).Parameter("exec_id", exec).QuerySingle<int>(null);
+                int total = db.Sql(sql).Parameter("uid", user.ID).Parameter("exec_id", exec).Parameter("prj_id", prj).QuerySingle<int>(null);
 
                 ResultInfo rs = new ResultInfo();
                 rs.CurPage = pindex;

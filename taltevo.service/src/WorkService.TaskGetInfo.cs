@@ -91,7 +91,7 @@ namespace taltevo.service
                     info.CN_T_FINISH = XmlFun.selectAttributValue(el, "FinishTime"); 	// 实际结束时间
                     info.CN_N_R_PERIOD = XmlFun.selectAttributValue(el, "RealPeriod"); 	// 实际工期
                     info.CN_N_ACTUAL_WH = XmlFun.selectAttributValue(el, "ActWH"); 		// 实际工时
-                    info.CN_N_ACTUAL_WH = XmlFun.selectAttributValue(el, "SubmitTime"); 	// 提交时间
+                    info.CN_T_SUBMIT = XmlFun.selectAttributValue(el, "SubmitTime"); 	// 提交时间
                     info.CN_N_SUBMIT_COUNT = XmlFun.selectAttributValue(el, "SubmitCount"); 	// 提交次数
                     info.CN_G_PRJ_ID = XmlFun.selectAttributValue(el, "PrjID"); 		// 项目ID
                     info.CN_S_PRJ_NAME = XmlFun.selectNodeValue(el, "PrjName"); 		// 项目名称

@@ -356,7 +356,7 @@ namespace taltevo.service
 
                             List<WorkUpFileInfo> fi = db.Select<WorkUpFileInfo>(@"*")
                                 .From(@"OI_TASK_ATTACH")
-                                .Where(@"CN_G_TASK_ID=@id and CN_C_ISOUT='Y'")
+                                .Where(@"CN_G_TASK_ID=@id and CN_C_ISOUT='Y' and CN_T_UPLOAD<=@dt")
                                 .Parameter("id", id)
                                 .Parameter("dt", dt)
                                 .QueryMany(Reader_WorkUpFile);

@@ -248,7 +248,7 @@ namespace TalteVo.Services
 
                 NetDiskWebS.NetDiskWebS service = new NetDiskWebS.NetDiskWebS();
 
-                string send_xml = string.Format(RequestConfig.DMSDocCreate, cabinet_id, catalog_id, docinfo.ClassID, docinfo.FileServer, "{" + docinfo.FileID + "}", docinfo.FileSize, docinfo.Name, docinfo.FileName, docinfo.Tags, docinfo.Desc, str_attach, str_extattr, user.ID, user.Name, user.SessionID, docinfo.FileMD5, docinfo.FileTime, docinfo.Code, miji, qixian,docinfo.Author,docinfo.AuthorDepart,docinfo.Ver,miji.Split('|')[0],miji.Split('|')[1], docinfo.Note);
+                string send_xml = string.Format(RequestConfig.DMSDocCreate, cabinet_id, catalog_id, docinfo.ClassID, docinfo.FileServer, "{" + docinfo.FileID + "}", docinfo.FileSize, docinfo.Name, docinfo.FileName, docinfo.Tags, docinfo.Desc, str_attach, str_extattr, user.ID, user.Name, user.SessionID, docinfo.FileMD5, docinfo.FileTime, docinfo.Code, miji, qixian,docinfo.Author,docinfo.AuthorDepart,docinfo.Ver,miji.Split('|')[0],miji.Split('|').Length > 1 ? miji.Split('|')[1] : "", docinfo.Note);
                 
                 string ret_xml = service.DMSDocCreate(send_xml);
                 XmlDocument doc = XmlFun.newDoc(ret_xml);
@@ -308,7 +308,7 @@ namespace TalteVo.Services
 
                 NetDiskWebS.NetDiskWebS service = new NetDiskWebS.NetDiskWebS();
 
-                string send_xml = string.Format(RequestConfig.DMSDocCreate, cabinet_id, catalog_id, docinfo.ClassID, docinfo.FileServer, "{" + docinfo.FileID + "}", docinfo.FileSize, docinfo.Name, docinfo.FileName, docinfo.Tags, docinfo.Note, str_attach, str_extattr, user.ID, user.Name, user.SessionID, docinfo.FileMD5, docinfo.FileTime, docinfo.Code, miji, qixian, docinfo.Author, docinfo.AuthorDepart, docinfo.Ver, miji.Split('|')[0], miji.Split('|')[1]);
+                string send_xml = string.Format(RequestConfig.DMSDocCreate, cabinet_id, catalog_id, docinfo.ClassID, docinfo.FileServer, "{" + docinfo.FileID + "}", docinfo.FileSize, docinfo.Name, docinfo.FileName, docinfo.Tags, docinfo.Note, str_attach, str_extattr, user.ID, user.Name, user.SessionID, docinfo.FileMD5, docinfo.FileTime, docinfo.Code, miji, qixian, docinfo.Author, docinfo.AuthorDepart, docinfo.Ver, miji.Split('|')[0], miji.Split('|').Length > 1 ? miji.Split('|')[1] : "", docinfo.Note);
 
                 string ret_xml = service.DMSDocCreate(send_xml);
                 XmlDocument doc = XmlFun.newDoc(ret_xml);

@@ -178,7 +178,7 @@ namespace TalteVo.Services
                         if (string.IsNullOrEmpty(Core.XmlFun.selectNodeValue(nodeResult, "ErrInfo")))
                         {
                             strApplyId = Core.XmlFun.selectAttributValue(nodeResult, "ID");
-                            strFileId = Core.XmlFun.selectAttributValue(nodeResult, "ID");
+                            strFileId = Core.XmlFun.selectAttributValue(nodeResult, "FileID");
                         }
                         else
                         {

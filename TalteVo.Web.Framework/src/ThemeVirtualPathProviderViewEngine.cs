@@ -72,7 +72,9 @@ namespace TalteVo.Web.Framework
         /// <returns></returns>
         public override ViewEngineResult FindPartialView(ControllerContext controllerContext, string partialViewName, bool useCache)
         {
-            return FindView(controllerContext, partialViewName, null, useCache);
+            ViewEngineResult result = FindView(controllerContext, partialViewName, null, useCache);
+            // A partial view found at the same places is created as a partial: no view-start pages and no layout.
+            return result.View == null ? result : new ViewEngineResult(CreatePartialView(controllerContext, ((BuildManagerCompiledView)result.View).ViewPath), this);
         }
 
         private string GetRouteDataTokenValue(string key, RouteValueDictionary dict)

@@ -23,8 +23,8 @@ namespace TalteVo.Web
         protected string UserName= string.Empty;
         protected string TimesTamp=string.Empty;
         protected string Sign = string.Empty;
-        public static string hip = string.Empty;
-        public static string h_n = string.Empty;
+        public string hip = string.Empty;
+        public string h_n = string.Empty;
         protected static readonly string Key = "SIGN_KEY_PLACEHOLDER";
         protected void Page_Load(object sender, EventArgs e)
         {

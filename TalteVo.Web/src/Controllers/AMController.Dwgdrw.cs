@@ -71,7 +71,7 @@ namespace TalteVo.Web.Controllers
                 return Json("");
 
             }else{
-                return RedirectToAction("DataObjView", new { path = "0000", oid = RecordIDs, uid = u1.ID, sid = u1.SessionID, idx = "false" });
+                return RedirectToAction("DataObjView", new { ClsID = "0000", ObjID = RecordIDs, UserID = u1.ID, Session = u1.SessionID, oos = "false" });
             }
         }
     }

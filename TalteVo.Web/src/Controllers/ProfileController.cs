@@ -289,7 +289,7 @@ namespace TalteVo.Web.Controllers
                 {
                     var login = userInfo.ID;
 
-                    var alterPassword = new { Login = "", OldPsw = OldPassWord, NewPsw = NewPassWord };
+                    var alterPassword = new { Login = login, OldPsw = OldPassWord, NewPsw = NewPassWord };
                     {
                         ret = profileService.UserAlterPassword(alterPassword);
                     }
@@ -533,7 +533,7 @@ namespace TalteVo.Web.Controllers
             }
             DataList.Add(new
             {
-                CODE = "0",
+                CODE = ret.code,
                 MSG = ret.msg
             });
 

@@ -318,9 +318,9 @@ namespace taltevo.work.controllers
             ProfileService bs = new ProfileService();
 
             string sys = userInfo.ID;
-            // The values read into confirmreset and sys are not passed to the service; only the
-            // old and new passwords go in.
-            var tmpinfo = new { Login = strnull, OldPsw = oldpwd, NewPsw = resetpd };
+            // The value read into confirmreset is not passed to the service; the user's own login
+            // and the old and new passwords go in.
+            var tmpinfo = new { Login = sys, OldPsw = oldpwd, NewPsw = resetpd };
             ret = bs.UserAlterPassword(tmpinfo);
             userList.Add(new { code = ret.code, msg = ret.msg });
             return new JsonResult { Data = JsonConvert.SerializeObject(userList) };

@@ -419,6 +419,8 @@ namespace taltevo.work.controllers
             string _task_list = Request["tasklist"] ?? "";
             TempProjectInfo _prj_info = JsonConvert.DeserializeObject<TempProjectInfo>(_prj);
             List<project_atten_psn> _atten = JsonConvert.DeserializeObject<List<project_atten_psn>>(Request["atten"] ?? "[]");
+            if (_atten.Count > 0)
+                _prj_info.AttenList = _atten.Select(_psn => new TempProjectAttenInfo { Type = _psn.type, ID = _psn.id, Name = _psn.name }).ToList();
             ProjectTemplateService _service = new ProjectTemplateService();
             _ret = _service.AddProjectFromTemplate(_prj_info, _task_list);
             return Json(_ret);

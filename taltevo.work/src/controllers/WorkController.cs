@@ -155,6 +155,10 @@ namespace taltevo.work.controllers
             string V_PageSize = Request["psize"];
 
             string V_Where = " CN_G_PRJ_ID ='" + SqlEscape(V_Id) + "'";
+            if (!string.IsNullOrEmpty(V_KeyWord))
+            {
+                V_Where += " and CN_S_NAME like '%" + SqlEscape(V_KeyWord) + "%'";
+            }
 
             UserInfo V_User = UserSession.CurrentInfo.User;
 

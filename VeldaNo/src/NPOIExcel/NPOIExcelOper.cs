@@ -1506,10 +1506,9 @@ namespace VeldaNo.NPOIExcel
                 if (dtPlanStart.HasValue && dtPlanEnd.HasValue)
                 {
                     // Both start and end columns are week offsets. WriteGantTaskPlan fills up to,
-                    // not including, the end column. A start and end in the same week are widened
-                    // to one cell.
+                    // not including, the end column, so the end is the column after the due week.
                     nPlanStartColIndex = GetCurGridCountToWeek(minTime, dtPlanStart) + GantStartColIndex;
-                    nPlanEndColIndex = GetCurGridCountToWeek(minTime, dtPlanEnd) + GantStartColIndex;
+                    nPlanEndColIndex = GetCurGridCountToWeek(minTime, dtPlanEnd) + GantStartColIndex + 1;
                     if (nPlanStartColIndex == nPlanEndColIndex)
                     {
                         nPlanEndColIndex++;
@@ -1522,7 +1521,7 @@ namespace VeldaNo.NPOIExcel
                     if (dtActEnd.HasValue)
                     {
                         nPlanStartColIndex = GetCurGridCountToWeek(minTime, dtActStart) + GantStartColIndex;
-                        nPlanEndColIndex = GetCurGridCountToWeek(minTime, dtActEnd) + GantStartColIndex;
+                        nPlanEndColIndex = GetCurGridCountToWeek(minTime, dtActEnd) + GantStartColIndex + 1;
                         if (nPlanStartColIndex == nPlanEndColIndex)
                         {
                             nPlanEndColIndex++;
@@ -1967,7 +1966,9 @@ namespace VeldaNo.NPOIExcel
                     style.VerticalAlignment = VerticalAlignment.Center;
                     style.FillPattern = FillPattern.SolidForeground;
                     style.FillForegroundColor = oColor;
-                    style.GetFont(wk).Color = oFColor;
+                    IFont font = wk.CreateFont();
+                    font.Color = oFColor;
+                    style.SetFont(font);
 
                     StyleManager.mICellStyle.Add(style);
                 }
@@ -2013,7 +2014,9 @@ namespace VeldaNo.NPOIExcel
                     style.VerticalAlignment = VerticalAlignment.Center;
                     style.FillPattern = FillPattern.SolidForeground;
                     style.FillForegroundColor = oColor;
-                    style.GetFont(wk).Color = oFColor;
+                    IFont font = wk.CreateFont();
+                    font.Color = oFColor;
+                    style.SetFont(font);
 
                     StyleManager.mICellStyle.Add(style);
                 }

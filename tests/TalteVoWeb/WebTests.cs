@@ -509,5 +509,27 @@ namespace Tests.TalteVoWeb
             Assert.Contains("<p class=\"code\">99999</p>", page);
             Assert.DoesNotContain("扩展参数解析错误", page);
         }
+
+        // A document is added without a secret level, and by drag-upload into its catalog.
+        [Fact]
+        public void ADocumentIsAddedWithOrWithoutASecretLevel()
+        {
+            HttpClient client = Client(SignIn("qian"));
+            string doc = "{\"Name\":\"a\",\"FileName\":\"a.txt\",\"FileID\":\"x\",\"Attach\":[],\"ExtAttr\":[]}";
+            Assert.Contains("\\\"code\\\":\\\"00000\\\"", Json(client, "dms/adddoc", "cabinet_id", "c", "catalog_id", "k", "miji", "", "qixian", "", "req", doc));
+            Assert.Contains("\\\"code\\\":\\\"00000\\\"", Json(client, "dms/adddocc", "cabinet_id", "c", "catalog_id", "k", "miji", "1|秘密", "qixian", "", "req", doc, "path", "a.txt"));
+        }
+
+        // A drawing opened without the online viewer goes to the object view with what it reads.
+        [Fact]
+        public void ADrawingOpensInTheObjectView()
+        {
+            HttpClient client = Client(SignIn("feng"));
+            var r = client.GetAsync("am/dwgdrw?id=%7Babc%7D").Result;
+            Assert.Equal(HttpStatusCode.Redirect, r.StatusCode);
+            string page = client.GetStringAsync(r.Headers.Location.OriginalString.TrimStart('/')).Result;
+            Assert.DoesNotContain("参数非法", page);
+            Assert.DoesNotContain("不能为空", page);
+        }
     }
 }

@@ -436,6 +436,55 @@ namespace Tests.TaltevoWork
             }
         }
 
+        [Fact]
+        public void AnEarlierVersionOfATaskListsTheAttachmentsItHadThen()
+        {
+            HttpClient client = Site.SignedIn("vr" + Guid.NewGuid().ToString("N").Substring(0, 8));
+            string id = JsonValue(Site.Text(client, "work/add", "title", "vr" + Guid.NewGuid().ToString("N"), "type", "1"), "data");
+            var db = ExportData.Db();
+            string mod = db.Sql("select CN_N_MOD from OI_TASK where CN_G_ID=@0", id).QuerySingle<string>();
+            DateTime older = DateTime.Now.AddDays(-2);
+            try
+            {
+                // two versions logged; the newest is the current one
+                foreach (DateTime at in new[] { older, older.AddDays(1) })
+                    db.Insert("OI_TASK_LOG_" + mod).Column("CN_G_TASK_ID", id).Column("CN_S_OPERATE", "版本").Column("CN_T_CREATE", at).Execute();
+                foreach (string name in new[] { "before.txt", "after.txt" })
+                    db.Insert("OI_TASK_ATTACH").Column("CN_G_TASK_ID", id).Column("CN_C_ISOUT", "Y").Column("CN_S_DISPLAY_NAME", name).Column("CN_G_FILE_ID", Guid.NewGuid().ToString()).Column("CN_N_FILE_SIZE", 1)
+                        .Column("CN_T_UPLOAD", name == "before.txt" ? older.AddHours(-1) : older.AddHours(1)).Execute();
+                var versions = Newtonsoft.Json.Linq.JObject.Parse(Site.Text(client, "work/getinfo", "id", id))["data"]["upfile_version"];
+                Assert.Contains("after.txt", versions[0]["upfile"].ToString());
+                Assert.Equal("版本1", (string)versions[1]["version"]);
+                Assert.Contains("before.txt", versions[1]["upfile"].ToString());
+                Assert.DoesNotContain("after.txt", versions[1]["upfile"].ToString());
+            }
+            finally
+            {
+                db.Sql("delete from OI_TASK_ATTACH where CN_G_TASK_ID=@0", id).Execute();
+                db.Sql("delete from OI_TASK_LOG_" + mod + " where CN_G_TASK_ID=@0", id).Execute();
+                db.Sql("delete from OI_TASK where CN_G_ID=@0", id).Execute();
+            }
+        }
+
+        [Fact]
+        public void TheAppsTaskListOfAProjectKeepsToTheKeyword()
+        {
+            HttpClient client = Site.SignedIn("kw" + Guid.NewGuid().ToString("N").Substring(0, 8));
+            string project = Guid.NewGuid().ToString(), title = Guid.NewGuid().ToString("N");
+            try
+            {
+                foreach (string name in new[] { "needle" + title, "other" + title })
+                    Site.Text(client, "work/add", "title", name, "type", "1", "project_id", project, "project_name", "P");
+                string list = Site.Text(client, "work/appgetlist", "id", project, "kw", "needle", "pindex", "1", "psize", "10");
+                Assert.Contains("needle" + title, list);
+                Assert.DoesNotContain("other" + title, list);
+            }
+            finally
+            {
+                ExportData.Db().Sql("delete from OI_TASK where CN_G_PRJ_ID=@0", project).Execute();
+            }
+        }
+
         /// <summary>A field of a JSON reply (the reply itself may be a JSON string).</summary>
         internal static string JsonValue(string json, string name)
         {

@@ -74,6 +74,24 @@ namespace Tests.VeldaNo
             Assert.Equal(HSSFColor.SkyBlue.Index, Cell(sheet, "M5").CellStyle.FillForegroundColor);
             Assert.NotEqual(HSSFColor.SkyBlue.Index, Cell(sheet, "N5").CellStyle.FillForegroundColor);
             Assert.Equal("●", Text(sheet, "I5"));
+            // The marker keeps its red in a font of its own; the workbook's shared default font
+            // is left alone, so later cells don't recolour it.
+            Assert.Equal(HSSFColor.Red.Index, Cell(sheet, "I5").CellStyle.GetFont(wk).Color);
+        }
+
+        [Fact]
+        public void ExportGanttByWeek()
+        {
+            AddPlan();
+            string file = "", err = "";
+            Assert.True(Init().ZenvitiaPMExport(GanttDef, data.PrjId, 2, "", ref file, ref err), err);
+            ISheet sheet = Open(file).GetSheetAt(0);
+
+            // One column a week from week 13 at H: 样机制作 4/3-4/8 fills weeks 14 and 15, its due week included.
+            Assert.Equal(new[] { "13", "14", "15" }, Row(sheet, 4, "H", "I", "J"));
+            Assert.NotEqual(HSSFColor.SkyBlue.Index, Cell(sheet, "H7").CellStyle.FillForegroundColor);
+            Assert.Equal(HSSFColor.SkyBlue.Index, Cell(sheet, "I7").CellStyle.FillForegroundColor);
+            Assert.Equal(HSSFColor.SkyBlue.Index, Cell(sheet, "J7").CellStyle.FillForegroundColor);
         }
 
         [Fact]
